@@ -1,0 +1,50 @@
+namespace IXRIRIO.Clr2WpfControls.Properties
+{
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool IsProgressDetailsExpanderExpanded
+        {
+            get
+            {
+                return ((bool)(this["IsProgressDetailsExpanderExpanded"]));
+            }
+            set
+            {
+                this["IsProgressDetailsExpanderExpanded"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool IsPercentageNoticeEnabled
+        {
+            get
+            {
+                return ((bool)(this["IsPercentageNoticeEnabled"]));
+            }
+            set
+            {
+                this["IsPercentageNoticeEnabled"] = value;
+            }
+        }
+    }
+}

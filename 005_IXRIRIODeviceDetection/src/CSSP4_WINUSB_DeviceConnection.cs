@@ -1,0 +1,30 @@
+using IXRIRIO.BaseInterfacesAndTypes;
+using System.Collections.Generic;
+
+namespace IXRIRIO.DeviceDetection
+{
+	/// <summary>
+	/// Probes a WINUSB connection with the SSP4 protocol.
+	/// </summary>
+	internal class CSSP4_WINUSB_DeviceConnection : IDeviceConnection
+	{
+		private static CSSP4_WINUSB_ConnectionType m_connectionType = new CSSP4_WINUSB_ConnectionType();
+		private CDeviceDetection m_deviceDetection;
+
+		public CSSP4_WINUSB_DeviceConnection(CConnectionInfo a_connectionInfo, CDeviceDetection a_deviceDetection)
+		{
+			connectionInfo = a_connectionInfo;
+			m_deviceDetection = a_deviceDetection;
+		}
+
+		public CConnectionInfo connectionInfo { get; private set; }
+
+		public IConnectionType connectionTyp => m_connectionType;
+
+		public IEnumerable<CDetectedDeviceInfo> detectDevices()
+		{
+			// This shares its probe with the other SSP4 connections.
+			return CSSP4DeviceDetection.detectDevices(m_deviceDetection, connectionInfo);
+		}
+	}
+}

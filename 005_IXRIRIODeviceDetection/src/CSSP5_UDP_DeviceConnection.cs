@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using IXRIRIO.BaseInterfacesAndTypes;
+
+namespace IXRIRIO.DeviceDetection
+{
+	/// <summary>
+	/// Probes a UDP connection with the SSP5 protocol.
+	/// </summary>
+	internal class CSSP5_UDP_DeviceConnection : IDeviceConnection
+	{
+		private static CSSP5_UDP_ConnectionType m_connectionType = new CSSP5_UDP_ConnectionType();
+		private CDeviceDetection m_deviceDetection;
+
+		public CSSP5_UDP_DeviceConnection(CConnectionInfo a_connectionInfo, CDeviceDetection a_deviceDetection)
+		{
+			connectionInfo = a_connectionInfo;
+			m_deviceDetection = a_deviceDetection;
+		}
+
+		public CConnectionInfo connectionInfo { get; private set; }
+
+		public IConnectionType connectionTyp => m_connectionType;
+
+		public IEnumerable<CDetectedDeviceInfo> detectDevices()
+		{
+			// This shares its probe with every other SSP5 connection.
+			return CSSP5DeviceDetection.detectDevices(m_deviceDetection, connectionInfo);
+		}
+	}
+}

@@ -1,0 +1,79 @@
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.View;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.ViewModel.TestLogViewModels;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
+using System.Collections.Specialized;
+using System.Linq;
+
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.ViewModel
+{
+    /// <summary>
+    /// View model for one watch parameter that lists only its log entries whose source is Expected,
+    /// kept in step with the parameter's full log.
+    /// </summary>
+    public class CTestLogExpectedParameterViewModel : CTestLogBaseParameterViewModel
+    {
+        private FullyObservableCollection<CLogEntryParameter> m_LogEntriesFiltered;
+
+        public override FullyObservableCollection<CLogEntryParameter> LogEntries
+        {
+            get
+            {
+                // The filtered copy is built on first read from the entries present then; later
+                // changes reach it only through the CollectionChanged handler.
+                if (m_LogEntriesFiltered == null)
+                {
+                    m_LogEntriesFiltered = new FullyObservableCollection<CLogEntryParameter>(m_ExecutionParameterBase.LogEntries.Where(l => l.ParameterSource == CLogEntryParameter.EParameterSource.Expected));
+                }
+                return m_LogEntriesFiltered;
+            }
+        }
+
+        public CTestLogExpectedParameterViewModel(CExecutionWatchParameter a_ExecutionParameterBase, TreeNode a_Parent) : base(a_ExecutionParameterBase, a_Parent)
+        {
+            m_ExecutionParameterBase.LogEntries.CollectionChanged += ExpectedLogEntries_CollectionChanged;
+        }
+
+        /// <summary>
+        /// Removals are applied before additions, so a Replace event swaps the old entry for the
+        /// new one instead of leaving both.
+        /// </summary>
+        protected void ExpectedLogEntries_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            // OldItems and NewItems are null for events such as Reset, so those events change
+            // nothing here.
+            if (e.OldItems != null && e.OldItems.Count > 0)
+            {
+                foreach (CLogEntryParameter oldEntry in e.OldItems)
+                {
+                    if (oldEntry.ParameterSource == CLogEntryParameter.EParameterSource.Expected)
+                    {
+                        LogEntries.Remove(oldEntry);
+                    }
+                }
+            }
+            if (e.NewItems != null && e.NewItems.Count > 0)
+            {
+                foreach (CLogEntryParameter newEntry in e.NewItems)
+                {
+                    if (newEntry.ParameterSource == CLogEntryParameter.EParameterSource.Expected)
+                    {
+                        LogEntries.Add(newEntry);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Detaching from the source collection first stops further events from reaching this
+        /// instance once it is torn down.
+        /// </summary>
+        public override void Dispose()
+        {
+            m_ExecutionParameterBase.LogEntries.CollectionChanged -= ExpectedLogEntries_CollectionChanged;
+            TreeNode = null;
+            ParentNode = null;
+            base.Dispose();
+        }
+    }
+}

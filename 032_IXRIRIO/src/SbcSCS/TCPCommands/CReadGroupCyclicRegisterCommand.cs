@@ -1,0 +1,21 @@
+using System;
+namespace IXRIRIO.SbcSCS.TCPCommands
+{
+	internal class CReadGroupCyclicRegisterCommand : CTCPCommand
+	{
+		internal override void execute()
+		{
+			string text = m_tcpConnection.sbc.readStringFromInputBuffer("groupName");
+			if (!m_tcpConnection.groupsDict.ContainsKey(text))
+			{
+				throw new ArgumentException("There is no group:" + text, "strGroupName");
+			}
+			CTCPGroup cTCPGroup = m_tcpConnection.groupsDict[text];
+			BaseInterfacesAndTypes.IClientDeviceCommunication clientDeviceCommunication = m_tcpConnection.clientConnnection;
+			string groupName = cTCPGroup.groupName;
+			System.Collections.Generic.IList<BaseInterfacesAndTypes.CReadWriteParameter> parameters = cTCPGroup.parameters;
+			clientDeviceCommunication.readGroupCyclicRegister(groupName, parameters);
+			cTCPGroup.groupAction = GroupAction.CYCLIC;
+		}
+	}
+}

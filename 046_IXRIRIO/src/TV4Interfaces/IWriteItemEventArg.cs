@@ -1,0 +1,7 @@
+namespace IXRIRIO.TV4Interfaces
+{
+    public interface IWriteItemEventArg
+    {
+        string item { get; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
+{
+    /// <summary>
+    /// Update step that pushes maximum X and Y values and the byte order for each series group.
+    /// </summary>
+    public class CSTRUCT_ZERO_POINT_SHIFT_UPDATE_TO_SIF : IXRIRIO.CoreDatabaseLogic.CBaseStructTable
+    {
+        public CSTRUCT_ZERO_POINT_SHIFT_UPDATE_TO_SIF (IXRIRIO.CoreDatabaseLogic.CBaseDatabase a_database) : base (a_database)
+        {
+            // There are three groups, with labels 211, 2602 and 1637. Each group repeats the same
+            // pattern: a label pair, parameter 0x0C200003, then MaxXRead and MaxYRead, each
+            // followed by ByteOrder. The final element, 0, closes the list.
+            m_links = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(211,this.m_database)/* [0] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(211,this.m_database)/* [1] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CParameterLinkLinkResolver(203423747,"",this.m_database)/* [2] 0x0C200003 */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxXRead",this.m_database,true)/* [3] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [4] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxYRead",this.m_database,true)/* [5] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [6] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(2602,this.m_database)/* [7] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(2602,this.m_database)/* [8] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CParameterLinkLinkResolver(203423747,"",this.m_database)/* [9] 0x0C200003 */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxXRead",this.m_database,true)/* [10] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [11] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxYRead",this.m_database,true)/* [12] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [13] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(1637,this.m_database)/* [14] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CLStringLinkResolver(1637,this.m_database)/* [15] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CParameterLinkLinkResolver(203423747,"",this.m_database)/* [16] 0x0C200003 */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxXRead",this.m_database,true)/* [17] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [18] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftMaxYRead",this.m_database,true)/* [19] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver("ZeroPointShiftByteOrder",this.m_database,true)/* [20] */, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CIntLinkResolver(0,this.m_database)/* [21] */ };
+        }
+    }
+}

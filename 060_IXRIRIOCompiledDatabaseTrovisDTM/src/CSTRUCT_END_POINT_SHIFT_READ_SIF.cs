@@ -1,0 +1,27 @@
+using System;
+
+using IXRIRIO.CoreDatabaseLogic;
+using IXRIRIO.CoreDatabaseLogic.LinkResolver;
+using IXRIRIO.CoreDatabaseLogic.NameResolver;
+using IXRIRIO.CoreDatabaseLogic.Parser;
+
+namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
+{
+    /// <summary>
+    /// Holds two entries that point to the same parameter link, one per series read in the shift
+    /// table, so both read through one source.
+    /// </summary>
+    public class CSTRUCT_END_POINT_SHIFT_READ_SIF : IXRIRIO.CoreDatabaseLogic.CBaseStructTable
+    {
+        public CSTRUCT_END_POINT_SHIFT_READ_SIF (IXRIRIO.CoreDatabaseLogic.CBaseDatabase a_database)
+            :base(a_database)
+        {
+            m_links =
+                new CBaseLinkResolver[] 
+                {
+new CParameterLinkLinkResolver((System.UInt32)203423748, "", m_database),
+new CParameterLinkLinkResolver((System.UInt32)203423748, "", m_database),
+                };
+        }
+    }
+}

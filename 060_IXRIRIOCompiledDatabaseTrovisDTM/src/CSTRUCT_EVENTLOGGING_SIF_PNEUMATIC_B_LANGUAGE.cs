@@ -1,0 +1,26 @@
+using System;
+
+using IXRIRIO.CoreDatabaseLogic;
+using IXRIRIO.CoreDatabaseLogic.LinkResolver;
+using IXRIRIO.CoreDatabaseLogic.NameResolver;
+using IXRIRIO.CoreDatabaseLogic.Parser;
+
+namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
+{
+    /// <summary>
+    /// Holds the name that links this caption to pneumatic log B; it must match the name used in
+    /// that log's table.
+    /// </summary>
+    public class CSTRUCT_EVENTLOGGING_SIF_PNEUMATIC_B_LANGUAGE : IXRIRIO.CoreDatabaseLogic.CBaseStructTable
+    {
+        public CSTRUCT_EVENTLOGGING_SIF_PNEUMATIC_B_LANGUAGE (IXRIRIO.CoreDatabaseLogic.CBaseDatabase a_database)
+            :base(a_database)
+        {
+            m_links =
+                new CBaseLinkResolver[] 
+                {
+new CStringLinkResolver("EventLogPneumaticB", m_database, (System.Boolean)true),
+                };
+        }
+    }
+}

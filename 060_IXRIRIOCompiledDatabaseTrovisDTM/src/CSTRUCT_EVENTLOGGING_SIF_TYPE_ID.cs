@@ -1,0 +1,29 @@
+using System;
+
+using IXRIRIO.CoreDatabaseLogic;
+using IXRIRIO.CoreDatabaseLogic.LinkResolver;
+using IXRIRIO.CoreDatabaseLogic.NameResolver;
+using IXRIRIO.CoreDatabaseLogic.Parser;
+
+namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
+{
+    /// <summary>
+    /// Column definition for the event type field, read as WORD and shown as text; it differs from
+    /// the event id column only in its code, 28672.
+    /// </summary>
+    public class CSTRUCT_EVENTLOGGING_SIF_TYPE_ID : IXRIRIO.CoreDatabaseLogic.CBaseStructTable
+    {
+        public CSTRUCT_EVENTLOGGING_SIF_TYPE_ID (IXRIRIO.CoreDatabaseLogic.CBaseDatabase a_database)
+            :base(a_database)
+        {
+            m_links =
+                new CBaseLinkResolver[] 
+                {
+new CStringLinkResolver("Type_ID", m_database, (System.Boolean)true),
+new CIntLinkResolver ((Int32)28672, m_database),
+new CStringLinkResolver("WORD", m_database, (System.Boolean)true),
+new CStringLinkResolver("Text", m_database, (System.Boolean)true),
+                };
+        }
+    }
+}

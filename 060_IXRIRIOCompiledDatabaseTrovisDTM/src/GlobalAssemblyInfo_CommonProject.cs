@@ -1,0 +1,1 @@
+[assembly: System.Reflection.AssemblyVersion("1.2.0.6612")]

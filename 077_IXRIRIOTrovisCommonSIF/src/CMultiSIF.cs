@@ -1,0 +1,298 @@
+using IXRIRIO.BaseInterfacesAndTypes;
+using IXRIRIO.CoreObjects;
+using IXRIRIO.TroFileManager;
+using IXRIRIO.TurboDataSet;
+using IXRIRIO.TV4Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace IXRIRIO.TrovisCommonSIF
+{
+    /// <summary>
+    /// Combines several SIF modules into one; the parameter list is the concatenation of each
+    /// module's block in sifs order.
+    /// </summary>
+    public class CMultiSIF : IfSIF4Extended, IfSIF4DataCore, IDisposable
+    {
+        private List<int> m_readItemCount;
+        private List<int> m_writeItemCount;
+
+        internal IMultiSIF_GUI gui { get; set; }
+
+        internal List<IfSIF4Extended> sifs { get; private set; }
+        internal List<string> currentSifNames { get; private set; }
+
+        public WM_UpdateDelegate WM_UpdateEvent { get; set; }
+
+        public bool checkModified()
+        {
+            bool isModified = false;
+            foreach (IfSIF4Extended sif in sifs)
+                isModified |= ((IfSIF4DataCore)sif).checkModified();
+            return isModified;
+        }
+
+        public void clearModified()
+        {
+            if (this.sifs == null)
+                return;
+            foreach (IfSIF4Extended icf4 in this.sifs)
+                ((IfSIF4DataCore)icf4).clearModified();
+        }
+
+        internal List<string[]> guiTypes { get; private set; }
+
+        public void create(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo)
+        {
+            // Layout: a module count, then one "location,CoreType;GuiType" entry per module, then
+            // per module a display name and a counted parameter block.
+            int index1 = 0;
+            int intValue = a_params[index1].intValue;
+            int index2 = index1 + 1;
+
+            this.sifs = new List<IfSIF4Extended>(intValue);
+            this.guiTypes = new List<string[]>(intValue);
+            for (int index3 = 0; index3 < intValue; ++index3)
+            {
+                string id = a_params[index2].Value;
+                ++index2;
+                string location = id.Split(',')[0];
+                // An entry without "," or ";" throws IndexOutOfRangeException here.
+                string strCoreTypeName = id.Split(',')[1].Split(';')[0];
+                string strGuiTypeName = id.Split(',')[1].Split(';')[1];
+                this.guiTypes.Add(new string[] {location, strGuiTypeName});
+                Assembly assembly = null;
+                try {
+                    // The assembly is loaded by its file name without extension, so location only
+                    // supplies that name; load errors are swallowed and reported below.
+                    assembly = Assembly.Load(System.IO.Path.GetFileNameWithoutExtension(location));
+                } catch {
+                }
+                if (assembly == null) {
+                    throw new System.IO.FileNotFoundException(@"Die Datei " + location + @" konnte nicht geladen werden.");
+                }
+                Type type = Enumerable.Where<Type>((IEnumerable<Type>)assembly.GetTypes(), (Func<Type, bool>)(ty =>
+                {
+                    if (ty.IsClass)
+                        return ty.Name == strCoreTypeName;
+                    return false;
+                })).FirstOrDefault<Type>();
+                // The type is matched by simple class name, and the interface only by its name.
+                if ((object)type != null && Enumerable.Any<Type>((IEnumerable<Type>)type.GetInterfaces(), (Func<Type, bool>)(interf => interf.Name == "IfSIF4Extended")))
+                    this.sifs.Add((IfSIF4Extended)Activator.CreateInstance(type));
+                else
+                    throw new Exception("Das SIF " + strCoreTypeName + " in " + location + " konnte nicht gefunden werden.");
+            }
+            this.currentSifNames = new List<string>(this.sifs.Count);
+            foreach (IfSIF4Extended icf4Extended in this.sifs)
+            {
+                IfSIF4DataCore ifSif4DataCore = (IfSIF4DataCore)icf4Extended;
+                this.currentSifNames.Add(a_params[index2].Value);
+                ++index2;
+                IList<ITreeItem> aParams = this.getNextParams(a_params, ref index2);
+                ifSif4DataCore.create(aParams, a_applicationInfo);
+                // Each module's update event is forwarded to this object's WM_UpdateEvent, read
+                // when it fires, so a later-assigned handler still receives it.
+                ifSif4DataCore.WM_UpdateEvent = (WM_UpdateDelegate)Delegate.Combine((Delegate)ifSif4DataCore.WM_UpdateEvent, (Delegate)new WM_UpdateDelegate((EventArgs a, object s) =>
+                {
+                    WM_UpdateEvent?.Invoke(a, s);
+                }));
+                // Passes on the language stored before sifs existed.
+                ifSif4DataCore.setLanguage(this.m_strLanguage);
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var sif in sifs)
+                ((IDisposable)sif).Dispose();
+        }
+
+        public void exportToDataSet(CTurboDataSet a_dataSet)
+        {
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).exportToDataSet(a_dataSet);
+        }
+
+        public int getReadItemCount()
+        {
+            // Also stores per-module counts; read and write depend on these and throw if this runs
+            // after no call or a changed module set.
+            this.m_readItemCount = new List<int>(this.sifs.Count);
+            foreach (IfSIF4Extended sif in this.sifs)
+                this.m_readItemCount.Add(((IfSIF4DataCore)sif).getReadItemCount());
+            return Enumerable.Sum((IEnumerable<int>)this.m_readItemCount);
+        }
+
+        public int getWriteItemCount()
+        {
+            this.m_writeItemCount = new List<int>(this.sifs.Count);
+            foreach (IfSIF4Extended sif in this.sifs)
+                this.m_writeItemCount.Add(((IfSIF4DataCore)sif).getWriteItemCount());
+            return Enumerable.Sum((IEnumerable<int>)this.m_writeItemCount);
+        }
+
+        public bool read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        {
+            int a_nOffset = 0;
+            bool a_bError = false;
+            int nProgressOffset = 0;
+            int index = 0;
+            foreach (IfSIF4Extended icf4Extended in sifs)
+            {
+                if (!((IfSIF4DataCore)icf4Extended).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                    (int c, bool e, string strName) => {
+                        // Progress is made global by adding the item counts of earlier modules:
+                        // with counts 10 and 5, item 3 of the second module reports 13.
+                        a_ProgressDelegate.Invoke(nProgressOffset + c, a_bError, strName);
+                    }
+                ))
+                    return false;
+                nProgressOffset += m_readItemCount[index];
+                ++index;
+            }
+            return true;
+        }
+
+        public void readFromFile(CTroFile a_file)
+        {
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).readFromFile(a_file);
+        }
+
+        public void reinitialize()
+        {
+            foreach (var sif in sifs)
+                ((IfSIF4DataCore)sif).reinitialize();
+        }
+
+        public void setCommunication(IClientConnection a_Sdc)
+        {
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).setCommunication(a_Sdc);
+        }
+
+        private string m_strLanguage = "eng";
+
+        public void setLanguage(string a_strLanguage)
+        {
+            this.m_strLanguage = a_strLanguage;
+            if (this.sifs == null)
+                return;
+            foreach (IfSIF4Extended icf4Extended in this.sifs)
+                ((IfSIF4DataCore)icf4Extended).setLanguage(a_strLanguage);
+        }
+
+        public void setOperatingMode(bool a_bOnline)
+        {
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).setOperatingMode(a_bOnline);
+        }
+
+        public void updateFromSIF(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo)
+        {
+            int a_nOffset = 0;
+            // Here the parameters begin directly with name and block pairs, without the count and
+            // type entries used in create.
+            this.currentSifNames = new List<string>(this.sifs.Count);
+            foreach (var sif in sifs)
+            {
+                this.currentSifNames.Add(a_params[a_nOffset].Value);
+                ++a_nOffset;
+                ((IfSIF4DataCore)sif).updateFromSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
+            }
+            // Tab headers are refreshed only once a GUI has been attached.
+            gui?.updateSIFNames();
+        }
+
+        public void updateToSIF(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo)
+        {
+            int a_nOffset = 0;
+            foreach (IfSIF4Extended sif in sifs)
+                ((IfSIF4DataCore)sif).updateToSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
+        }
+
+        public bool write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        {
+            int a_nOffset = 0;
+            bool a_bError = false;
+            int nProgressOffset = 0;
+            int index = 0;
+            foreach (IfSIF4Extended icf4Extended in sifs)
+            {
+                if (!((IfSIF4DataCore)icf4Extended).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                    (int c, bool e, string strName) => {
+                        a_ProgressDelegate.Invoke(nProgressOffset + c, a_bError, strName);
+                    }
+                ))
+                    return false;
+                nProgressOffset += m_writeItemCount[index];
+                ++index;
+            }
+            return true;
+        }
+
+        public void writeToFile(CTroFile a_file)
+        {
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).writeToFile(a_file);
+        }
+
+        private IList<ITreeItem> getNextParams(IList<ITreeItem> a_params, ref int a_nOffset)
+        {
+            // An empty list yields empty blocks for every module without moving the offset.
+            if (a_params.Count == 0)
+                return (IList<ITreeItem>)new System.Collections.Generic.List<ITreeItem>();
+            // A block is a count followed by that many items; the offset ends just after the
+            // block.
+            int intValue = a_params[a_nOffset].intValue;
+            ++a_nOffset;
+            List<ITreeItem> treeItemList = new List<ITreeItem>(intValue);
+            for (int index = 0; index < intValue; ++index)
+            {
+                treeItemList.Add(a_params[a_nOffset]);
+                ++a_nOffset;
+            }
+            return (IList<ITreeItem>)treeItemList;
+        }
+
+        public void writeToStream(System.IO.Stream a_stream)
+        {
+            foreach (IfSIF4Extended icf4Extended in this.sifs)
+                icf4Extended.writeToStream(a_stream);
+        }
+
+        public void readFromStream(System.IO.Stream a_stream)
+        {
+            foreach (IfSIF4Extended icf4Extended in this.sifs)
+                icf4Extended.readFromStream(a_stream);
+        }
+
+        public RWParameterErrorEnum errorEnum
+        {
+            get
+            {
+                foreach (IfSIF4Extended icf4Extended in this.sifs)
+                {
+                    // Reports the first module error in sifs order.
+                    if (icf4Extended.errorEnum != RWParameterErrorEnum.NoError)
+                        return icf4Extended.errorEnum;
+                }
+                return RWParameterErrorEnum.NoError;
+            }
+        }
+
+        public bool requiresParentDirectoryDataForReading
+        {
+            get
+            {
+                bool flag = false;
+                foreach (IfSIF4Extended sif in this.sifs)
+                    flag |= sif.requiresParentDirectoryDataForReading;
+                return flag;
+            }
+        }
+    }
+}
