@@ -219,9 +219,14 @@ namespace IXRIRIO.CoreSCS
             return m_clientConnection.getGroupMembers(a_strGroupName);
         }
 
-        public IList<string> getPossibleConnections()
+        public IList<CConnectionInfo> getPossibleConnections()
         {
             return m_clientConnection.getPossibleConnections();
+        }
+
+        public string connectionDisplayName
+        {
+            get { return m_clientConnection.connectionDisplayName; }
         }
 
         public TServerProperties getServerProperties()

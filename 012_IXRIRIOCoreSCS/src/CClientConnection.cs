@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Linq;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.Evaluator;
 using System.Net.NetworkInformation;
@@ -136,7 +137,7 @@ namespace IXRIRIO.CoreSCS
             }
         }
 
-        public IList<string> getPossibleConnections()
+        public IList<CConnectionInfo> getPossibleConnections()
         {
             addLogLine("getPossibleConnections() begin.");
             try
@@ -149,8 +150,8 @@ namespace IXRIRIO.CoreSCS
                             " possisbleConnections before the scmTypeName was set!");
 
                     }
-                    IList<string> ret = m_deviceConnection.getPossibleConnections();
-                    addLogLine("getPossibleConnections() end. Return:", ret);
+                    IList<CConnectionInfo> ret = m_deviceConnection.getPossibleConnections();
+                    addLogLine("getPossibleConnections() end. Return:", ret.Select(c => c.ToString()).ToList());
                     return ret;
                 }
             }
@@ -321,6 +322,17 @@ namespace IXRIRIO.CoreSCS
                 {
                     addLogLine("connection(set) Exception:" + _exception.ToString());
                     throw;
+                }
+            }
+        }
+
+        public string connectionDisplayName
+        {
+            get
+            {
+                lock (this)
+                {
+                    return m_deviceConnection != null ? m_deviceConnection.connectionDisplayName : m_strConnection;
                 }
             }
         }
@@ -691,7 +703,7 @@ namespace IXRIRIO.CoreSCS
         /// <summary>
         /// Progress is the share of parameters with a non-zero timestamp. The error is the first
         /// non-OK error among finished parameters; if finished parameters report different errors,
-        /// the result is RWPAR_UNDEFINED. Unfinished parameters never affect the error.
+        /// the result is GENERIC_ERROR. Unfinished parameters never affect the error.
         /// </summary>
         public void getAsyncGroupState(string a_strGroupName, out RWParameterErrorEnum a_Error, out byte a_nProgress)
         {
@@ -702,7 +714,7 @@ namespace IXRIRIO.CoreSCS
                 {
                     // The out values are assigned before any throw, as C# requires for out
                     // parameters on every return path.
-                    a_Error = RWParameterErrorEnum.RWPAR_OK;
+                    a_Error = RWParameterErrorEnum.NO_ERROR;
                     a_nProgress = 0;
                     if (!m_groupDict.ContainsKey(a_strGroupName))
                     {
@@ -723,15 +735,15 @@ namespace IXRIRIO.CoreSCS
                         if (parameter.timeStamp != 0)
                         {
                             nReadyParametersCnt++;
-                            if (parameter.errorEnum != RWParameterErrorEnum.RWPAR_OK)
+                            if (parameter.errorEnum != RWParameterErrorEnum.NO_ERROR)
                             {
-                                if (a_Error == RWParameterErrorEnum.RWPAR_OK)
+                                if (a_Error == RWParameterErrorEnum.NO_ERROR)
                                 {
                                     a_Error = parameter.errorEnum;
                                 }
                                 else if (a_Error != parameter.errorEnum)
                                 {
-                                    a_Error = RWParameterErrorEnum.RWPAR_UNDEFINED;
+                                    a_Error = RWParameterErrorEnum.GENERIC_ERROR;
                                 }
                             }
                         }
@@ -1064,12 +1076,12 @@ namespace IXRIRIO.CoreSCS
         }
 
         /// <summary>
-        /// Uses the enum name unless the error is UNDEFINED, in which case the free error text is
+        /// Uses the enum name unless the error is GENERIC_ERROR, in which case the free error text is
         /// the only detail available.
         /// </summary>
         private string getErrorText(CReadWriteParameter a_parameter)
         {
-            if (a_parameter.errorEnum != RWParameterErrorEnum.RWPAR_UNDEFINED)
+            if (a_parameter.errorEnum != RWParameterErrorEnum.GENERIC_ERROR)
             {
                 return a_parameter.errorEnum.ToString();
             }

@@ -524,6 +524,6 @@ namespace IXRIRIO.CoreSCS
         /// <summary>
         /// Shared by all instances; it creates the SCM module for a given type name.
         /// </summary>
-        internal static ICoreSCSPlatformProvider provider{get;} = new CWindowsCoreSCSProvider();
+        public static ICoreSCSPlatformProvider provider{get; set;} = new CLinuxCoreSCSProvider();
 	}
 }

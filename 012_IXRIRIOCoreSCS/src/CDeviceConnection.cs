@@ -99,10 +99,15 @@ namespace IXRIRIO.CoreSCS
                 return m_scm.moduleName;
 			}
 		}
-		internal IList<string> getPossibleConnections()
+		internal IList<CConnectionInfo> getPossibleConnections()
 		{
             return m_scm.getPossibleConnections();
 		}
+
+        internal string connectionDisplayName
+        {
+            get { return m_scm.connectionDisplayName; }
+        }
 
         internal string language
         {

@@ -9,8 +9,6 @@ namespace IXRIRIO.TV4Interfaces
 	/// Handler signatures for the adapter's asynchronous results; only asynchronous versions of
 	/// these exist.
 	/// </summary>
-	public delegate void ReadResultEventHandler( object a_Sender, IReadItemEventArg a_ReadEventArgs ); // no sync versions
-	public delegate void WriteResultEventHandler( object a_Sender, IWriteItemEventArg a_WriteEventArg ); // not implemented
 	public delegate void ErrorEventHandler( object a_Sender, IErrorEventArg a_EventArgs );  // no sync versions
 	#endregion
 	/// <summary>

@@ -71,6 +71,7 @@ namespace IXRIRIO.TV4Interfaces
 	// host application implements and registers MessageBoxProvider as well as other stuff
 	public interface IMessageBoxProvider
 	{
+		void setLanguage(string a_strLanguage);
 		ProviderMessageBoxResultEx Show(string a_strText);
 		ProviderMessageBoxResultEx Show(string a_strText,
 			string a_strCaption);

@@ -280,7 +280,7 @@ namespace IXRIRIO.TroDatabase
                     bNeedsDataType = true;
                 if (parameter.referenceParam.ToString() != "")
                     bNeedsReferenceParam = true;
-                if (parameter.persistence != CParameter.PersistenceOption.NVRAM)
+                if (parameter.persistence != PersistenceType.FALSE)
                     bNeedsPersistence = true;
                 if (parameter.delayedTransfer)
                     bNeedsDelayedTransfer = true;

@@ -150,7 +150,7 @@ namespace IXRIRIO.TroDatabase
                         }
                     }
                 }
-                else if (this.type == CClass.CLASSES.INT)
+                else if (this.type == CClass.CLASSES.VALUE)
                 {
                     if (a_strValue.Length == 0)
                     {

@@ -1087,7 +1087,7 @@ namespace IXRIRIO.TroDatabase
                 {
                     if (node.source != CTreeNode.SOURCE._SEPARATOR)
                     {
-                        if (node.edit.permissionKind != CTreeNodePermission.PERMISSIONKIND.INTRANGE)
+                        if (node.edit.permissionKind != CTreeNodePermission.PermissionKind.INT_RANGE)
                         {
                             throw new NotSupportedException("Es darf keinen logischen Ausdruck in der LOCKED Spalte geben für die Umkehrung in der EDIT-Spalte.");
                         }

@@ -1064,7 +1064,7 @@ namespace IXRIRIO.TroDatabase
                             if (treeTableToCheck != myListOfTrees[smallestTreeTable])
                             {
                                 CTreeNode searchItem = treeTableToCheck.TREENodes.getByID(current.id);
-                                if (searchItem == null || !current.equalsAllInOldColumns(searchItem))
+                                if (searchItem == null || !current.equalsAll(searchItem))
                                 {
                                     foundInALl = false;
                                     break;

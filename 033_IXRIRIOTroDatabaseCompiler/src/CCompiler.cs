@@ -10,6 +10,7 @@ using System.Diagnostics;
 using System.Linq;
 
 
+using IXRIRIO.CoreObjects;
 using IXRIRIO.TroDatabase;
 using Microsoft.CodeAnalysis.CSharp;
 using Microsoft.CodeAnalysis;
@@ -107,8 +108,8 @@ namespace IXRIRIO.TroDatabaseCompiler
             m_strModuleName = a_strFileName;
             // Module name is the bare file name without directory or .xml. It is compiled into
             // CDatabase.moduleName.
-            if (m_strModuleName.IndexOf('\\') >= 0)
-                m_strModuleName = m_strModuleName.Substring(m_strModuleName.LastIndexOf('\\') + 1);
+            if (m_strModuleName.IndexOfAny(new[] { '\\', '/' }) >= 0)
+                m_strModuleName = m_strModuleName.Substring(m_strModuleName.LastIndexOfAny(new[] { '\\', '/' }) + 1);
             if (m_strModuleName.ToLowerInvariant().EndsWith(".xml", StringComparison.Ordinal))
                 m_strModuleName = m_strModuleName.Substring(0, m_strModuleName.Length - 4);
             filterNotIncludedVersions();
@@ -165,15 +166,15 @@ namespace IXRIRIO.TroDatabaseCompiler
             if (m_strSourceCodeFileName != null)
             {
                 // The target assembly name is the source file name without its last extension,
-                // split at the last backslash into path and name. Example: "out\\Db.cs" gives path
+                // split at the last backslash (or slash) into path and name. Example: "out\\Db.cs" gives path
                 // "out\\" and assembly "Db".
                 m_strTargetAssembly = a_strSourceCodeFileName;
                 if (m_strTargetAssembly.IndexOf('.') >= 0)
                     m_strTargetAssembly = m_strTargetAssembly.Substring(0, m_strTargetAssembly.LastIndexOf('.'));
-                if (m_strTargetAssembly.IndexOf('\\') >= 0)
+                if (m_strTargetAssembly.IndexOfAny(new[] { '\\', '/' }) >= 0)
                 {
-                    m_strTargetPath = m_strTargetAssembly.Substring(0, m_strTargetAssembly.LastIndexOf('\\') + 1);
-                    m_strTargetAssembly = m_strTargetAssembly.Substring(m_strTargetAssembly.LastIndexOf('\\') + 1);
+                    m_strTargetPath = m_strTargetAssembly.Substring(0, m_strTargetAssembly.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+                    m_strTargetAssembly = m_strTargetAssembly.Substring(m_strTargetAssembly.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 }
             }
 
@@ -320,7 +321,8 @@ namespace IXRIRIO.TroDatabaseCompiler
                 m_strAssemblies.Add(Path.Combine(strCommonFolder, "mscorlib.dll"));
                 m_strAssemblies.Add(Path.Combine(strCommonFolder, "System.dll"));
                 m_strAssemblies.Add(Path.Combine(strCommonFolder, "System.Core.dll"));
-                m_strAssemblies.Add(Path.Combine(strCommonFolder, "netstandard.dll"));
+                // Mono keeps netstandard.dll in the Facades subfolder of its runtime folder.
+                m_strAssemblies.Add(File.Exists(Path.Combine(strCommonFolder, "netstandard.dll")) ? Path.Combine(strCommonFolder, "netstandard.dll") : Path.Combine(strCommonFolder, "Facades", "netstandard.dll"));
                 string strDllFolder = Path.GetDirectoryName(this.GetType().Assembly.Location);
                 m_strAssemblies.Add(Path.Combine(strDllFolder, "IXRIRIO.CoreDatabaseLogic.dll"));
             }
@@ -1205,12 +1207,12 @@ namespace IXRIRIO.TroDatabaseCompiler
                     a_sb.Append(toCSString( a_link.column));
                     a_sb.Append("\",m_database)");
                     break;
-                case CLink.TARGET.VERSION_NR:
+                case CLink.TARGET.VERSION:
                     a_sb.Append("new CVersionLinkLinkResolver(\"");
                     a_sb.Append(toCSString(a_link.column));
                     a_sb.Append("\",m_database)");
                     break;
-                case CLink.TARGET.CALL_PARAMETER:
+                case CLink.TARGET.CALLER:
                     a_sb.Append("new CCallerLinkLinkResolver(\"");
                     a_sb.Append(toCSString(a_link.column));
                     a_sb.Append("\",m_database)");
@@ -2407,11 +2409,10 @@ namespace IXRIRIO.TroDatabaseCompiler
             m_communicationParameterLinks.Clear();
             switch (a_parameter.Class.classtype)
             {
-                case CClass.CLASSES.COMBO:
+                case CClass.CLASSES.COMBOBOX:
                 case CClass.CLASSES.TOGGLE:
                     addComboParameterClass(a_parameter);
                     break;
-                case CClass.CLASSES.DT_STRING:
                 case CClass.CLASSES.STRING:
                     addStringParameterClass(a_parameter);
                     break;
@@ -2778,9 +2779,8 @@ namespace IXRIRIO.TroDatabaseCompiler
             {
                 case CClass.CLASSES.VALUE: return getUsableBaseClass("CValueParameter");
                 case CClass.CLASSES.STRING:
-                case CClass.CLASSES.DT_STRING:
                     return getUsableBaseClass("CStringParameter");
-                case CClass.CLASSES.COMBO:
+                case CClass.CLASSES.COMBOBOX:
                 case CClass.CLASSES.TOGGLE:
                     return getUsableBaseClass("CComboParameter");
                 default:
@@ -3809,13 +3809,13 @@ namespace IXRIRIO.TroDatabaseCompiler
                 m_sb.Append("a_list.Add(");
                 switch (item.source)
                 {
-                    case CTreeNode.SOURCE.DIRECTORY:
+                    case CTreeNode.SOURCE._DIRECTORY:
                         m_sb.Append("new " + getUsableBaseClass("CDirectoryTreeNode") + "(");
                         break;
-                    case CTreeNode.SOURCE.SEPERATOR:
+                    case CTreeNode.SOURCE._SEPARATOR:
                         m_sb.Append("new " + getUsableBaseClass("CSeparatorTreeNode") + "(");
                         break;
-                    case CTreeNode.SOURCE.PARAMETER:
+                    case CTreeNode.SOURCE._PARAMETER:
                         m_sb.Append("new " + getUsableBaseClass("CParameterTreeNode") + "(");
                         break;
                     default:
@@ -3831,16 +3831,16 @@ namespace IXRIRIO.TroDatabaseCompiler
                 {
                     // From 4.2 on, only always-true permissions are written as text. Others are
                     // passed as delegates to generated callback methods.
-                    if (item.read.permissionKind==CTreeNodePermission.PermissionKind.ALWAYS_TRUE)
+                    if (item.read.permissionKind==CTreeNodePermission.PermissionKind.INT_RANGE)
                     m_sb.Append(item.read);
                     m_sb.Append("\",\"");
-                    if (item.write.permissionKind==CTreeNodePermission.PermissionKind.ALWAYS_TRUE)
+                    if (item.write.permissionKind==CTreeNodePermission.PermissionKind.INT_RANGE)
                     m_sb.Append(item.write);
                     m_sb.Append("\",\"");
-                    if (item.edit.permissionKind==CTreeNodePermission.PermissionKind.ALWAYS_TRUE)
+                    if (item.edit.permissionKind==CTreeNodePermission.PermissionKind.INT_RANGE)
                     m_sb.Append(item.edit);
                     m_sb.Append("\",\"");
-                    if (item.visible.permissionKind==CTreeNodePermission.PermissionKind.ALWAYS_TRUE)
+                    if (item.visible.permissionKind==CTreeNodePermission.PermissionKind.INT_RANGE)
                     m_sb.Append(item.visible);
                 }
                 else
@@ -3912,7 +3912,7 @@ namespace IXRIRIO.TroDatabaseCompiler
         private void addPermissionDelegate(CTreeNodePermission a_TreeNodePermission, CTreeNodePermissionMethodManager a_tnpmm, string a_sourceCol, int a_nTID)
         {
             // Always-true permissions need no callback and are passed as null.
-            if (a_TreeNodePermission.permissionKind == CTreeNodePermission.PermissionKind.ALWAYS_TRUE)
+            if (a_TreeNodePermission.permissionKind == CTreeNodePermission.PermissionKind.INT_RANGE)
             {
                 m_sb.Append("null");
                 return;
@@ -4127,7 +4127,7 @@ namespace IXRIRIO.TroDatabaseCompiler
                 }
                 // Caller links are stored as id -1 in the same array as parameter links, so the
                 // negative flags loop must include both targets to stay aligned.
-                if (link.target == CLink.TARGET.CALL_PARAMETER)
+                if (link.target == CLink.TARGET.CALLER)
                 {
                     if (!bAdded)
                         m_sb.Append("m_n" + a_strName + "ParameterIDs[" + a_nRow.ToString() + "]=new int[]{");
@@ -4148,7 +4148,7 @@ namespace IXRIRIO.TroDatabaseCompiler
                         m_sb.Append(link.negativLink.ToString().ToLowerInvariant());
                         m_sb.Append(",");
                     }
-                    if (link.target == CLink.TARGET.CALL_PARAMETER)
+                    if (link.target == CLink.TARGET.CALLER)
                     {
                         m_sb.Append(link.negativLink.ToString().ToLowerInvariant());
                         m_sb.Append(",");
@@ -4225,7 +4225,7 @@ namespace IXRIRIO.TroDatabaseCompiler
                 m_sb.Append("m_userColumns[" + i.ToString() + "," + m_db._VERSION.otherColumns.Count.ToString() + "]=");
                 int nVersion = vts.version;
                 // The VER column holds the version number as a string resolver.
-                addNewObjectFunctionParameterListLinkedString( new CFunctionParameterListLinkedString(nVersion.ToString(),m_db._LANGUAGE, IXRIRIO.TroDatabase.lstring.Source.VERSION_CONVERSION, true) ,"VER");
+                addNewObjectFunctionParameterListLinkedString( new CFunctionParameterListLinkedString(nVersion.ToString(),m_db._LANGUAGE, IXRIRIO.TroDatabase.lstring.Source.VersionLink, true) ,"VER");
                 m_sb.AppendLine(";");
                 m_sb.Append("m_convertFunctionParameters[" + i.ToString() + "]=");
                 addDynamicParameterArray(vts.versionConversionParameter,"Parameter");

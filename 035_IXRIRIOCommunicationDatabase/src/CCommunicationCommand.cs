@@ -153,7 +153,7 @@ namespace IXRIRIO.CommunicationDatabase
                 {
                     // A VOID parameter can be written but never read, so R and RW commands are
                     // rejected for it.
-                    if (a_ParameterDict[details].type == EParameterType.VOID && isReadable)
+                    if (a_ParameterDict[details].type == TParameterType.Void && isReadable)
                         throw new ArgumentException("Es ist nicht möglich, einen Parameter vom Typ VOID zu lesen.");
 
                     // The wrapper is registered under its own name, so a later command naming the

@@ -1,4 +1,3 @@
-using IXRIRIO.BaseDeviceCommunication;
 
 namespace IXRIRIO.CommunicationDatabase
 {

@@ -1,5 +1,4 @@
 using System;
-using IXRIRIO.BaseDeviceCommunication;
 
 namespace IXRIRIO.CommunicationDatabase
 {

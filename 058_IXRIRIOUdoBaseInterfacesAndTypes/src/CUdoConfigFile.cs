@@ -1,5 +1,4 @@
 using IXRIRIO.Common;
-using IXRIRIO.Common.ProjectOpening;
 
 
 namespace IXRIRIO.Udo.BaseInterfacesAndTypes

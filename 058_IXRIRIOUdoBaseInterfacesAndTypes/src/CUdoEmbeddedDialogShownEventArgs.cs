@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 
 using IXRIRIO.TV4Interfaces;
-using IXRIRIO.TV4Interfaces.UI;
 
 namespace IXRIRIO.Udo.BaseInterfacesAndTypes
 {
@@ -18,7 +17,7 @@ namespace IXRIRIO.Udo.BaseInterfacesAndTypes
             embeddedDialog = a_embeddedDialog;
             // Defaults to Canceled, so a handler that never sets a result reports the dialog as
             // canceled.
-            embeddedDialogResult = ProviderMessageBoxResultEx.Canceled;
+            embeddedDialogResult = ProviderMessageBoxResultEx.Cancel;
         }
     }
 }

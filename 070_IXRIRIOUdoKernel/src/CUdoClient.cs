@@ -11,7 +11,6 @@ using IXRIRIO.Common;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Common.FileIO;
 using IXRIRIO.DeviceIntegration.DataModel;
 
 namespace IXRIRIO.Udo.Kernel

@@ -222,6 +222,10 @@ namespace IXRIRIO.Udo.Kernel
             this.communication.beginTreeNodesWriting(a_treeNodes, a_bIncludeChildren, a_bShowProgress, true, true, a_bCheckStatus, a_callback, a_tag);
         }
 
+        public void beginReadTreeNodes(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bShowProgress, bool a_bCheckStatus, bool a_bIgnoreCommExceptions, GUIModeHandling a_GUIModeHandling, asyncCommunicationDelegate a_callback, object a_tag) => beginReadTreeNodes(a_treeNodes, a_bIncludeChildren, a_bShowProgress, a_bCheckStatus, a_bIgnoreCommExceptions, a_callback, a_tag);
+
+        public void beginWriteTreeNodes(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bShowProgress, bool a_bCheckStatus, bool a_bIgnoreCommExceptions, GUIModeHandling a_GUIModeHandling, asyncCommunicationDelegate a_callback, bool a_bCheckInvalidValues, bool a_bAlwaysConfirmCompleteWrite, bool a_bAbortOnFirstError, object a_tag) => beginWriteTreeNodes(a_treeNodes, a_bIncludeChildren, a_bShowProgress, a_bCheckStatus, a_bIgnoreCommExceptions, a_callback, a_bCheckInvalidValues, a_tag);
+
         /// <summary>
         /// Unknown command names are ignored. Handlers are copied under the lock and invoked
         /// outside it, in registration order, so a handler may register further commands without

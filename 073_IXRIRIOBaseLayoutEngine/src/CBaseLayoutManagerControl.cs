@@ -176,17 +176,17 @@ namespace IXRIRIO.BaseLayoutEngine
                 foreach (CLayoutTableEntry entry in a_layoutTable.layoutEntries)
                 {
                     // An evaluator is created for every entry, but it is kept and refreshed only
-                    // when the entry is bound below. Entries whose elseType is neither Hidden nor
-                    // Collapsed are always visible.
+                    // when the entry is bound below. Entries whose elseType is neither Hide nor
+                    // Collapse are always visible.
                     CConditionEvaluator cond = new CConditionEvaluator(entry.condition, m_valueResolver);
 
 
                     Visibility cIsType = Visibility.Visible;
-                    if (entry.condition.elseType == ElseType.Hidden)
+                    if (entry.condition.elseType == ElseType.Hide)
                     {
                         cIsType = Visibility.Hidden;
                     }
-                    if (entry.condition.elseType == ElseType.Collapsed)
+                    if (entry.condition.elseType == ElseType.Collapse)
                     {
                         cIsType = Visibility.Collapsed;
                     }
@@ -598,7 +598,7 @@ namespace IXRIRIO.BaseLayoutEngine
                     bool bVolatile = false;
 
                     //Attached Property.
-                    if (p.propertyType.ToString().Contains('_'))
+                    if (p.propertyType.ToString().Contains("_"))
                     {
                         string strParentAttached = (p.propertyType).ToString().Substring(0, (p.propertyType).ToString().IndexOf('_'));
                         string strProperty = (p.propertyType).ToString().Substring((p.propertyType).ToString().IndexOf('_') + 1);

@@ -200,10 +200,10 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(a_data[2].Value, out strMessage, out strDescription);
 
-                CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.information, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
                 // While the message box is still pending, the delayed result goes back to the
                 // caller so the action can be re-entered later; after that it reports 1.
-                if (oDelayedActionResult.result == TResult.E_DELAYED)
+                if (oDelayedActionResult.result == TResult.Delayed)
                 {
                     return oDelayedActionResult;
                 }
@@ -266,7 +266,7 @@ namespace IXRIRIO.TrovisCommonTools3
             }
             catch (IOException error)
             {
-                return CMessageBox.showDelayedMessageBox(error.Message, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.error, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(error.Message, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, a_delayedOperations);
             }
             return CDelayedActionResult.ok(0);
         }
@@ -343,7 +343,7 @@ namespace IXRIRIO.TrovisCommonTools3
             }
             catch (IOException error)
             {
-                return CMessageBox.showDelayedMessageBox(error.Message, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.error, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(error.Message, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, a_delayedOperations);
             }
             return CDelayedActionResult.ok(0);
         }
@@ -387,7 +387,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(a_data[2].Value, out strMessage, out strDescription);
 
-                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
             }
             else
             {
@@ -418,7 +418,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(a_data[2].Value, out strMessage, out strDescription);
 
-                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_data[3].Value, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_data[3].Value, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
             }
             else
             {
@@ -437,7 +437,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(a_data[2].Value, out strMessage, out strDescription);
 
-                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_data[3].Value, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_data[3].Value, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Question, ProviderMessageBoxDefaultButton.Button2, a_delayedOperations);
             }
             else
             {
@@ -488,7 +488,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(strMsgText, out strMessage, out strDescription);
 
-                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.question, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                return CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Question, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
             }
 
             return CDelayedActionResult.ok(0);
@@ -510,8 +510,8 @@ namespace IXRIRIO.TrovisCommonTools3
 
                 splitMessageBoxText(a_data[2].Value, out strMessage, out strDescription);
 
-                CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
-                if (oDelayedActionResult.result == TResult.E_DELAYED)
+                CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_info.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                if (oDelayedActionResult.result == TResult.Delayed)
                 {
                     return oDelayedActionResult;
                 }
@@ -538,7 +538,7 @@ namespace IXRIRIO.TrovisCommonTools3
                 {
                     // The first result of the first delayed operation is cast to the box answer;
                     // only YES lets the action continue, with ok(1).
-                    if ((ProviderMessageBoxResultEx)((IList<object>)a_delayedOperations[0].results)[0] == ProviderMessageBoxResultEx.YES)
+                    if ((ProviderMessageBoxResultEx)((IList<object>)a_delayedOperations[0].results)[0] == ProviderMessageBoxResultEx.Yes)
                     {
                         return CDelayedActionResult.ok(1);
                     }
@@ -597,7 +597,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                             splitMessageBoxText(strErrorText, out strMessage, out strDescription);
 
-                            CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                            CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
                             return oDelayedActionResult;
                         }
                         try
@@ -642,7 +642,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                             splitMessageBoxText(strMsgText, out strMessage, out strDescription);
 
-                            CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                            CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
                             return oDelayedActionResult;
                         }
                     }
@@ -664,7 +664,7 @@ namespace IXRIRIO.TrovisCommonTools3
 
                         // delayState is marked true so a re-entry can tell this Yes/No answer
                         // apart from an earlier error box.
-                        CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.question, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
+                        CDelayedActionResult oDelayedActionResult = CMessageBox.showDelayedMessageBox(strMessage, strDescription, a_applicationInfo.applicationTitle, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Question, ProviderMessageBoxDefaultButton.Button1, a_delayedOperations);
 
                         ((CDelayedOperationDesc)oDelayedActionResult.delayedPropertyStore[0]).delayState = true;
 

@@ -317,7 +317,7 @@ namespace IXRIRIO.TrovisCommonTools3
         }
         if ((presFlags & TGraphPresentationFlags.ShowPoints) == TGraphPresentationFlags.ShowPoints)
         {
-            xyGraph2.drawPointStyle = TDrawPointStyles.OpenSquare;
+            xyGraph2.drawPointStyle = TDrawPointStyles.squareLarge;
         }
 
         int count = a_params[15].intValue;//15/SetValues+16/AddGraph1XYPoints+17/AddGraph1XYPoints+19/SetGraph1XYPointListColor
@@ -384,7 +384,7 @@ namespace IXRIRIO.TrovisCommonTools3
                     CPointLineGraph cPLGAddMark = new CPointLineGraph
                     {
                         foreground = myBrush,
-                        drawPointStyle = TDrawPointStyles.None,
+                        drawPointStyle = TDrawPointStyles.none,
                         xAxeCore = xAxe.axeCore,
                         yAxeCore = YAxe.axeCore,
                         legendItemType = null

@@ -40,15 +40,15 @@ namespace IXRIRIO.CoreDatabaseLogic.LinkResolver
                 IBaseTreeNode treenode = m_database.currentTreeTable.nodeDictionary[m_nTreeID];
                 switch (treenode.treeItemType)
                 {
-                    case TTreeItemTypes.TIT_PARAMETER:
+                    case TTreeItemTypes.Parameter:
                         (treenode.treeItemParameter as CBaseParameter).currentTreeNode = treenode;
                         return new ITreeItem[] { treenode.treeItemParameter};
 
-                    case TTreeItemTypes.TIT_DIRECTORY:
+                    case TTreeItemTypes.Directory:
                         (treenode.treeItemDirectory as CBaseDirectory).currentTreeNode = treenode;
                         return new ITreeItem[] { treenode.treeItemDirectory };
 
-                    case TTreeItemTypes.TIT_SEPARATOR:
+                    case TTreeItemTypes.Separator:
                         (treenode.treeItemSeparator as CBaseSeparator).currentTreeNode = treenode;
                         return new ITreeItem[] { treenode.treeItemSeparator };
 
@@ -90,7 +90,7 @@ namespace IXRIRIO.CoreDatabaseLogic.LinkResolver
         {
             // Only nodes holding a parameter can be a struct; this also throws if the node is
             // missing.
-            get { return (m_database.currentTreeTable.nodeDictionary[m_nTreeID].treeItemType == TTreeItemTypes.TIT_PARAMETER); }
+            get { return (m_database.currentTreeTable.nodeDictionary[m_nTreeID].treeItemType == TTreeItemTypes.Parameter); }
         }
 
         internal override void addDependentParametersToDict(SortedDictionary<int, IBaseParameter> a_Dict, int a_nCallerParameterID, TDependencyResolveFlags a_resolveFlags)
@@ -99,7 +99,7 @@ namespace IXRIRIO.CoreDatabaseLogic.LinkResolver
 
             // Only parameter nodes have dependencies to collect; linking a directory or separator
             // throws NotSupportedException.
-            if (sl_tn.treeItemType == TTreeItemTypes.TIT_PARAMETER)
+            if (sl_tn.treeItemType == TTreeItemTypes.Parameter)
             {
                 IBaseParameter sl_p = sl_tn.treeItemParameter;
                 addDependenParametersToDictInternal(a_Dict, sl_p, m_strColumn, a_resolveFlags);
@@ -118,7 +118,7 @@ namespace IXRIRIO.CoreDatabaseLogic.LinkResolver
         {
                 IBaseTreeNode sl_tn = m_database.currentTreeTable.nodeDictionary[m_nTreeID];
 
-            if (sl_tn.treeItemType == TTreeItemTypes.TIT_PARAMETER)
+            if (sl_tn.treeItemType == TTreeItemTypes.Parameter)
             {
                 return (new CParameterLinkLinkResolver(sl_tn.treeItemParameter.id, m_strColumn, m_database));
             }

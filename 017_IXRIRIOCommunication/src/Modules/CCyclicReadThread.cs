@@ -77,7 +77,7 @@ namespace IXRIRIO.Communication.Modules
                     catch (Exception ex)
                     {
                         m_baseSCM2.addLogLine("CCyclicReadThread | workerMain", "Exception catched! Message: " + ex.Message);
-                        setErrorsInParametersList(paramList, RWParameterErrorEnum.CommunicationError, ex.Message);
+                        setErrorsInParametersList(paramList, RWParameterErrorEnum.GENERIC_ERROR, ex.Message);
                     }
                     // After a list change the next round starts without the pause, so a new set is
                     // read at once.

@@ -94,7 +94,7 @@ namespace IXRIRIO.Communication.Modules
                     // cancel had cleared it.
                     if (m_currentReadQueueEntry != null)
                     {
-                        setErrorsInParametersList(m_currentReadQueueEntry.parameterList, RWParameterErrorEnum.CommunicationError, ex.Message);
+                        setErrorsInParametersList(m_currentReadQueueEntry.parameterList, RWParameterErrorEnum.GENERIC_ERROR, ex.Message);
                     }
                 }
                 // Clearing the entry makes hasWork false once the queue is empty, which lets lower

@@ -55,6 +55,8 @@ namespace IXRIRIO.Communication.Modules
         /// </summary>
         public abstract IList<CConnectionInfo> getPossibleConnections();
 
+        public abstract string connectionDisplayName { get; }
+
         /// <summary>
         /// This method checks whether the given communication parameter set is compatible to the device.
         /// </summary>

@@ -93,7 +93,7 @@ namespace IXRIRIO.Communication.Modules
                     // The entry is null only if the delegate threw after a cancel.
                     if (m_currentWriteQueueEntry != null)
                     {
-                        setErrorsInParametersList(m_currentWriteQueueEntry.parameterList, RWParameterErrorEnum.CommunicationError, ex.Message);
+                        setErrorsInParametersList(m_currentWriteQueueEntry.parameterList, RWParameterErrorEnum.GENERIC_ERROR, ex.Message);
                     }
                 }
                 // Clearing the entry releases priority to reads once the queue is empty.

@@ -278,7 +278,7 @@ namespace IXRIRIO.SSP
 
         public IXRIRIO.BasicSerialComm.ParityType parity { get { return BasicSerialComm.ParityType.NONE; } }
 
-        public IXRIRIO.BasicSerialComm.FlowControl flowControl { get { return BasicSerialComm.FlowControl.NONE; } }
+        public IXRIRIO.BasicSerialComm.FlowControl flowControl { get { return BasicSerialComm.FlowControl.FlowNone; } }
 
         public bool enableManualCommandDelay
         {
@@ -694,7 +694,7 @@ namespace IXRIRIO.SSP
             updateSSPSettings();
         }
 
-        public void readParametersFromDevice(IList<IXRIRIO.BaseInterfacesAndTypes.CReadWriteParameter> a_ParameterList, bool a_bLoop, IXRIRIO.GenericSCM2.ProgressDelegate a_progessDelegate)
+        public void readParametersFromDevice(IList<IXRIRIO.BaseInterfacesAndTypes.CReadWriteParameter> a_ParameterList, bool a_bLoop, IXRIRIO.GenericSCM2.ProgressDelegate a_progessDelegate = null)
         {
             addLogLine("CSSP::readParametersFromDevice() Count:" + a_ParameterList.Count.ToString() + " Loop:" + a_bLoop.ToString(), 1);
             if (!checkOpen(a_ParameterList))
@@ -712,10 +712,10 @@ namespace IXRIRIO.SSP
             // Seperate Parameters from complex Parameters
             List<IXRIRIO.BaseInterfacesAndTypes.CReadWriteParameter> normalParameters, complexWriteParameters;
             buildComplexWriteParametersSeperatedLists(workingParameterList, out normalParameters, out complexWriteParameters);
-            // A non-loop read asks for no struct-analysis quality. Loop reads ask for
-            // READ_RESPONSE_SMALL.
+            // A non-loop read asks for no struct-analysis quality. Loop reads ask for the exact
+            // analysis (smallest responses).
             IXRIRIO.CommunicationDatabase.TStructAnalyseQuality structAnalyseQuality = 0;
-            if (a_bLoop) { structAnalyseQuality = IXRIRIO.CommunicationDatabase.TStructAnalyseQuality.READ_RESPONSE_SMALL; }
+            if (a_bLoop) { structAnalyseQuality = IXRIRIO.CommunicationDatabase.TStructAnalyseQuality.exact; }
             List<IList<IXRIRIO.CommunicationDatabase.CCommunicationCommand<IXRIRIO.CommunicationDatabase.SSP.CSSPReadCommand, IXRIRIO.CommunicationDatabase.SSP.CSSPWriteCommand>>> commandsListList;
             Dictionary<IList<IXRIRIO.CommunicationDatabase.CCommunicationCommand<IXRIRIO.CommunicationDatabase.SSP.CSSPReadCommand, IXRIRIO.CommunicationDatabase.SSP.CSSPWriteCommand>>, Dictionary<string, IXRIRIO.BaseInterfacesAndTypes.CReadWriteParameter>> commandsListParametersDict;
             // Build database commands
@@ -1710,7 +1710,7 @@ namespace IXRIRIO.SSP
                         // int.Parse throws if the read value is not a decimal integer. The
                         // exception falls through to the caller's catch, which marks the command's
                         // parameters with its message.
-                        IXRIRIO.CommunicationDatabase.CResponseCode matchingResponseCode = a_command.respCodeTable.getMatchingResponseCode(int.Parse(internalErrorParameter.data));
+                        IXRIRIO.CommunicationDatabase.CResponseCode matchingResponseCode = a_command.respCodeTable.getMatchingResponseCode(new[] { int.Parse(internalErrorParameter.data) });
                         if (matchingResponseCode != null)
                         {
                             strError = matchingResponseCode.getText(m_rm.getLanguage());
@@ -1919,7 +1919,7 @@ namespace IXRIRIO.SSP
                 {
                     m_lastAswerReceived = DateTime.Now;
                 }
-                if (ret == ExecuteCommandResult.OK)
+                if (ret == ExecuteCommandResult.Ok)
                 {
                     // Answer header: bytes 0–1 hold the device type, high byte first. Example:
                     // 0x12, 0x34 gives 0x1234.

@@ -21,10 +21,22 @@ namespace IXRIRIO.SSP
 
         private List<IPAddress> m_detectedDeviceList = new List<IPAddress>();
 
+        /// <summary>
+        /// Where the detection request goes. Broadcast (the default) asks on every NIC that is up;
+        /// any other address (tests: 127.0.0.1) is asked directly, from a free local port.
+        /// </summary>
+        public static IPAddress detectionAddress { get; set; } = IPAddress.Broadcast;
+
         public void detectDevices()
         {
             // A set, so a device answering on several interfaces or addresses is listed once.
             var found = new HashSet<IPAddress>();
+            if (!detectionAddress.Equals(IPAddress.Broadcast))
+            {
+                scanInterfaceAddress(found, null, IPAddress.Any);
+                this.m_detectedDeviceList = found.ToList();
+                return;
+            }
 
             foreach (var ni in NetworkInterface.GetAllNetworkInterfaces().Where(
                 (nwi) => nwi.OperationalStatus == OperationalStatus.Up && nwi.Supports(NetworkInterfaceComponent.IPv4) &&
@@ -58,8 +70,8 @@ namespace IXRIRIO.SSP
                 {
                     // Binding to each local address sends the broadcast out of that interface; the
                     // fixed port 52111 is also where replies arrive.
-                    udpClient.Client.Bind(new IPEndPoint(a_address, 52111));
-                    udpClient.Send(DETECTION_REQUEST_GUID, DETECTION_REQUEST_GUID.Length, new IPEndPoint(IPAddress.Broadcast, 52111));
+                    udpClient.Client.Bind(new IPEndPoint(a_address, detectionAddress.Equals(IPAddress.Broadcast) ? 52111 : 0));
+                    udpClient.Send(DETECTION_REQUEST_GUID, DETECTION_REQUEST_GUID.Length, new IPEndPoint(detectionAddress, 52111));
 
                     // Replies are only read if they arrived within 150 ms; the loop then drains
                     // what is queued and stops once nothing is available.

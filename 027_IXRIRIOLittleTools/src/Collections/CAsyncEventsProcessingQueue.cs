@@ -91,7 +91,7 @@ namespace IXRIRIO.LittleTools.Collections
                 return;
             }
             
-            queueEvent( new CAsyncEvent<SenderType, EventArgsType>( a_eventHandler, 
+            queueEvent( new CAsyncEvent<SenderType, EventArgsType>( a_eventHandler.Invoke, 
                                         a_sender, a_eventArgs, a_strId) );
         }
 

@@ -1,6 +1,5 @@
 using System;
 using IXRIRIO;
-using IXRIRIO.GenericSCM;
 using IXRIRIO.PureBaseTools;
 
 namespace IXRIRIO.BaseInterfaces

@@ -1,5 +1,4 @@
 using System;
-using IXRIRIO.BaseInterfaces.Exceptions;
 
 namespace IXRIRIO.BaseInterfaces
 {

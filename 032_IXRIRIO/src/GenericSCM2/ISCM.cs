@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using IXRIRIO.CommunicationUtils.Exceptions;
 using IXRIRIO.BaseInterfacesAndTypes;
 
 namespace IXRIRIO.GenericSCM2

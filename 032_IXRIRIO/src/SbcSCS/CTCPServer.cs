@@ -108,7 +108,7 @@ namespace IXRIRIO.SbcSCS
     /// Returns the log entries of the core SCS.
     /// </summary>
     /// <returns>List of log entries.</returns>
-    public IList<TLogEntry> getLogEntries()
+    public IList<IXRIRIO.CoreSCS.TLogEntry> getLogEntries()
     {
       return m_coreSCS.getLogEntries();
     }

@@ -9,7 +9,6 @@ using System.Collections.ObjectModel;
 using System.Collections;
 using System.Collections.Specialized;
 using IXRIRIO.DraveNiaAllBase;
-using IXRIRIO.LRM;
 
 namespace IXRIRIO.DraveNiaWPF
 {

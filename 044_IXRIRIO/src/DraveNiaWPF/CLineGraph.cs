@@ -6,7 +6,6 @@ using System.Windows.Media;
 using IXRIRIO.GARNOTEC;
 using System.ComponentModel;
 using IXRIRIO.Common;
-using IXRIRIO.LRM;
 
 namespace IXRIRIO.DraveNiaWPF
 {

@@ -67,7 +67,7 @@ namespace IXRIRIO.DraveNiaWPF
             lineConnectStyleProperty = DependencyProperty.Register("lineConnectStyle"
                     , typeof(TLineConnectStyle)
                     , typeof(CPointLineGraph)
-                    , new FrameworkPropertyMetadata(TLineConnectStyle.lineDirect, FrameworkPropertyMetadataOptions.AffectsRender, pointLlineGraphDepPropertyChanged));
+                    , new FrameworkPropertyMetadata(TLineConnectStyle.Direct, FrameworkPropertyMetadataOptions.AffectsRender, pointLlineGraphDepPropertyChanged));
         }
 
         /// <summary>
@@ -336,22 +336,22 @@ namespace IXRIRIO.DraveNiaWPF
                         else
                         {
                             Point newPoint = getPointFromGraphPoint(graphPoint);
-                            // lineDirect adds nothing here and falls through to the direct segment
-                            // below. For lineHV from (10,50) to (30,20) the corner is (30,50):
-                            // horizontal first, then vertical. lineVH uses (10,20) instead:
+                            // Direct adds nothing here and falls through to the direct segment
+                            // below. For XBeforeY from (10,50) to (30,20) the corner is (30,50):
+                            // horizontal first, then vertical. YBeforeX uses (10,20) instead:
                             // vertical first, then horizontal.
                             switch (tlcs)
                             {
-                                case TLineConnectStyle.lineDirect:
+                                case TLineConnectStyle.Direct:
                                     {
                                         break;
                                     }
-                                case TLineConnectStyle.lineHV:
+                                case TLineConnectStyle.XBeforeY:
                                     {
                                         pathFigure.Segments.Add(new LineSegment(new Point(newPoint.X, p_startPoint.Y), true) { IsSmoothJoin = true });
                                         break;
                                     }
-                                case TLineConnectStyle.lineVH:
+                                case TLineConnectStyle.YBeforeX:
                                     {
                                         pathFigure.Segments.Add(new LineSegment(new Point(p_startPoint.X, newPoint.Y), true) { IsSmoothJoin = true });
                                         break;

@@ -1,4 +1,3 @@
-using Common.Language;
 using IXRIRIO.DraveNiaAllBase;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,4 +1,5 @@
 using IXRIRIO.DraveNiaAllBase;
+using IXRIRIO.CommonWPFControls;
 using System.ComponentModel;
 using System;
 using System.Windows;

@@ -171,14 +171,14 @@ public partial class CValueTableControl
             SaveFileDialog sfd = new();
             switch (m_exportOptions.fileFormat)
             {
-                case TExportFileFormat.XML:
-                case TExportFileFormat.XML_DATASET:
+                case TExportFileFormat.XML_ONE_TABLE:
+                case TExportFileFormat.XML_MANY_TABLES:
                     sfd.DefaultExt = @".xml";
                     sfd.Filter = "*.xml|*.xml";
                     break;
-                case TExportFileFormat.CSV:
-                case TExportFileFormat.XLS:
-                case TExportFileFormat.MS_EXCELLE:
+                case TExportFileFormat.CSV_COMMA:
+                case TExportFileFormat.CSV_SEMICOLON:
+                case TExportFileFormat.CSV_TAB:
                     sfd.DefaultExt = @".csv";
                     sfd.Filter = "*.csv|*.csv|*.xls|*.xls";
                     break;
@@ -212,7 +212,7 @@ public partial class CValueTableControl
                                 mainGraphName += g.graphShortName + "_";
                             }
                             if (mainGraphName.EndsWith("_", StringComparison.Ordinal))
-                                mainGraphName = mainGraphName[..^1];
+                                mainGraphName = mainGraphName.Substring(0, mainGraphName.Length - 1);
                         }
                         // A non-empty comment overrides both the title and the joined names.
                         if (!String.IsNullOrEmpty(graph.hostingGraphPanel.hostingDraveNiaWPF.comment))

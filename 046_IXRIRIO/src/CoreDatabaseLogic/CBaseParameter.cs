@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
 
 namespace IXRIRIO.CoreDatabaseLogic
 {

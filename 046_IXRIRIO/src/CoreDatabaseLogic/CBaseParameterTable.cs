@@ -64,10 +64,10 @@ namespace IXRIRIO.CoreDatabaseLogic
             IBaseUserTable tmpTable = getLinkedTable();
             CBaseUserTable user = (CBaseUserTable)tmpTable;
             if (user == null)
-                return new CStringLinkResolver(a_strRawValue, m_database);
+                return new CStringLinkResolver(a_strRawValue, m_database, false);
             CBaseLinkResolver valString = user.getCurrentForValue(id, a_strRawValue, getValueColumn(), a_strColumn);
             if (valString == null)
-                return new CStringLinkResolver(a_strRawValue, m_database);
+                return new CStringLinkResolver(a_strRawValue, m_database, false);
 
             return valString;
         }

@@ -241,7 +241,7 @@ namespace IXRIRIO.CoreDatabaseLogic
           if (m_database.currentTreeTable.nodeDictionary.ContainsKey(nTreeID))
           {
             IBaseTreeNode tempTreeNode = m_database.currentTreeTable.nodeDictionary[nTreeID];
-            if (tempTreeNode.treeItemType == ETreeItemType.Parameter)
+            if (tempTreeNode.treeItemType == TTreeItemTypes.Parameter)
             {
               tempTreeNode.treeItemParameter.invalidFlag = !m_bInvalidTreeNegativLink[a_nRow][nTreeIDIndex];
             }

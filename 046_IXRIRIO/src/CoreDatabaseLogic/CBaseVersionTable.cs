@@ -333,7 +333,7 @@ namespace IXRIRIO.CoreDatabaseLogic
       Dictionary<int, IBaseParameter> dictSetParametersBeforeConvertion = new Dictionary<int, IBaseParameter>();
       foreach (IBaseTreeNode node in m_currentTreeTable.nodeList)
       {
-        if (node.treeItemType == ETreeItemType.Parameter &&
+        if (node.treeItemType == TTreeItemTypes.Parameter &&
             node.treeItemParameter.invalidFlag)
         {
           if (!dictSetParametersBeforeConvertion.ContainsKey(node.treeItemParameter.id))
@@ -359,7 +359,7 @@ namespace IXRIRIO.CoreDatabaseLogic
       Dictionary<int, IBaseParameter> parametersSet = new Dictionary<int, IBaseParameter>();
       foreach (IBaseTreeNode node in m_currentTreeTable.nodeList)
       {
-        if (node.treeItemType == ETreeItemType.Parameter &&
+        if (node.treeItemType == TTreeItemTypes.Parameter &&
             !node.treeItemParameter.isParameterValueInitialized &&
             !parametersSet.ContainsKey(node.treeItemParameter.id))
         {
@@ -407,7 +407,7 @@ namespace IXRIRIO.CoreDatabaseLogic
       // have been invalid before the convert step
       foreach (IBaseTreeNode node in m_currentTreeTable.nodeList)
       {
-        if (node.treeItemType == ETreeItemType.Parameter &&
+        if (node.treeItemType == TTreeItemTypes.Parameter &&
           node.treeItemParameter.invalidFlag &&
           !dictSetParametersBeforeConvertion.ContainsKey(node.treeItemParameter.id))
         {

@@ -2,7 +2,7 @@ using System;
 
 using IXRIRIO.Common.Diagnostics;
 
-namespace IXRIRIO.FLoad2BaseLib
+namespace IXRIRIO.LittleTools
 {
     // CAsyncEvent
     internal class CAsyncEvent<SenderType, EventArgsType> : CBaseEvent

@@ -1,4 +1,4 @@
-namespace IXRIRIO.FLoad2BaseLib
+namespace IXRIRIO.LittleTools
 {
 	/// <summary>
 	/// Specifies settings which markup an event

@@ -6,6 +6,7 @@ using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.CoreSCS;
 
 using IXRIRIO.Common.Diagnostics;
+using IXRIRIO.LittleTools;
 using System.Threading;
 using System.Diagnostics;
 
@@ -92,84 +93,6 @@ namespace IXRIRIO.FLoad2BaseLib
     }
 
     #endregion
-
-    #region class CBaseEvent
-
-    /// <summary>
-    /// Base for commands placed on the asynchronous processing queue; every event starts out
-    /// asynchronous.
-    /// </summary>
-    public abstract class CBaseEvent : IAsyncProcessingQueueCommand
-    {
-        #region construction
-
-        public CBaseEvent() => isAsync = true;
-
-        #endregion
-
-        #region methods
-
-        /// <summary>
-        /// Any exception thrown by raise is traced and swallowed, so one failing handler cannot
-        /// stop the queue from processing later events.
-        /// </summary>
-        public void process()
-        {
-            try
-            {
-                raise();
-            }
-            catch (Exception ex)
-            {
-                // ensure, that exceptions won't leave the event processing queue
-                CTracer.traceException(id, ex);
-            }
-        }
-
-        #endregion
-
-        #region properties
-
-        /// <summary>
-        /// Delay before processing; TEventsConfig rejects negative values, but this setter does not
-        /// check.
-        /// </summary>
-        public int asyncDelay { get; set; }
-
-        public bool isAsync { get; set; }
-
-        public bool isCancelled { get; set; }
-
-        public abstract string id { get; }
-        #endregion
-
-        #region protected methods
-
-        protected abstract void raise();
-        #endregion
-    }
-
-    #endregion
-
-	#region CSelfTerminatingEvent
-
-	/// <summary>
-	/// Does nothing but trace its id and async settings when processed.
-	/// </summary>
-	public class CSelfTerminatingEvent : CBaseEvent
-	{
-		#region properties
-
-		public override string id => "CSelfTerminatingEvent";
-		#endregion
-
-		#region protected methods
-
-		protected override void raise() => CTracer.traceInfo(id, isAsync.ToString(), asyncDelay.ToString());
-		#endregion
-	}
-
-	#endregion
 
     #region CEventHandlerEvent
 

@@ -169,6 +169,8 @@ namespace IXRIRIO.DraveNiaAllBase {
 
         #region IValueTableGraph Members
 
+        bool IValueTableGraph.IsVisible { get { return isVisible; } }
+
         public int pointCount
         {
             // The count is read live from the current values collection, so it follows later

@@ -41,6 +41,8 @@ namespace IXRIRIO.DraveNiaAllBase {
 			set { }
 		}
 
+		bool IValueTableGraph.IsVisible { get { return isVisible; } }
+
 		public int pointCount {
 			get {
 				return m_dataCore.graphPoints.Count;

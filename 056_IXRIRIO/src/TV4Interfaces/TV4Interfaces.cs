@@ -12,16 +12,8 @@ namespace IXRIRIO.TV4Interfaces
 {
     #region used TV4 Types
 
-    /// <summary>
-    /// Tells a context menu handler whether the popup came from the main list view or from an
-    /// add-on.
-    /// </summary>
-    public enum TContextMenuPopupSource
-    {
-        MainAppListView = 0,
-
-        AddOn = 1
-    }
+    // TContextMenuPopupSource, TDockSituations (and TDragOperation below) are built once, from 024's
+    // TV4InterfacesTypes.cs in IXRIRIO.CoreDatabaseLogic (same names and values).
 
     /// <summary>
     /// Default, with user interaction (GUI) or without any prompt (Silent).
@@ -33,33 +25,6 @@ namespace IXRIRIO.TV4Interfaces
         Silent
     }
 
-    /// <summary>
-    /// Bit flags that may be combined, for example Left | Floating lets a window dock left or
-    /// float.
-    /// </summary>
-    [Flags]
-    public enum TDockSituations
-    {
-        None = 0x00,
-
-        Left = 0x1, //Left side of the "mainform"
-        Top = 0x2, //Top side of the "mainform"
-        Bottom = 0x4, //Bottom side of the "mainform"
-        Right = 0x8, //Right side of the "mainform"
-
-        Tabbed = 0x10,
-
-        /// <summary>
-        /// Combines Left, Top, Bottom, Right and Tabbed: 0x1+0x2+0x4+0x8+0x10 = 0x1F.
-        /// </summary>
-        AllDocked = 0x1F,
-
-        Floating = 0x20,
-        /// <summary>
-        /// AllDocked plus Floating: 0x1F | 0x20 = 0x3F.
-        /// </summary>
-        All = 0x3F //use all of the above
-    }
     #endregion
 
     #region V4-Main
@@ -525,16 +490,6 @@ namespace IXRIRIO.TV4Interfaces
         bool isPasteable { get; }
 
         bool isDeleteable { get; }
-    }
-
-    /// <summary>
-    /// Bit flags so an operation may allow both copy and move.
-    /// </summary>
-    [Flags]
-    public enum TDragOperation
-    {
-        COPY = 1,
-        MOVE = 2
     }
 
     #endregion

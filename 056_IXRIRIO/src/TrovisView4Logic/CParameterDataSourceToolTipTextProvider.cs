@@ -16,7 +16,7 @@ namespace IXRIRIO.TrovisView4Logic
                 return "";
             }
 
-            if (a_treeNode.treeItemType == TTreeItemTypes.ParameterCollection)
+            if (a_treeNode.treeItemType == TTreeItemTypes.Separator)
             {
                 return "";
             }
@@ -25,43 +25,43 @@ namespace IXRIRIO.TrovisView4Logic
             // and cast directly. A parameter that does not implement ITV4Parameter throws.
             ITV4Parameter l_TV4Param = (ITV4Parameter)a_treeNode.treeItemParameter;
 
-            if (l_TV4Param.parameterSource == TParameterDataSource.noData)
+            if (l_TV4Param.parameterSource == TParameterDataSource.None)
             {
                 return "";
             }
-            else if (l_TV4Param.parameterSource == TParameterDataSource.fromDevice)
+            else if (l_TV4Param.parameterSource == TParameterDataSource.Device)
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromDevice");
             }
-            else if (l_TV4Param.parameterSource == TParameterDataSource.edit)
+            else if (l_TV4Param.parameterSource == TParameterDataSource.Edit)
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromEdit");
             }
-            else if (l_TV4Param.parameterSource == TParameterDataSource.file)
+            else if (l_TV4Param.parameterSource == TParameterDataSource.File)
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromFile");
             }
-            else if (l_TV4Param.parameterSource == TParameterDataSource.memopen)
+            else if (l_TV4Param.parameterSource == TParameterDataSource.Memopen)
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromMemopen");
             }
-            else if (l_TV4Param.parameterSource == TParameterDataSource.io)
+            else if (l_TV4Param.parameterSource == TParameterDataSource.IO)
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromIO");
             }
-            else if (l_TV4Param.parameterSource == (TParameterDataSource.file | TParameterDataSource.fromDevice))
+            else if (l_TV4Param.parameterSource == (TParameterDataSource.File | TParameterDataSource.Device))
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromFileAndDevice");
             }
-            else if (l_TV4Param.parameterSource == (TParameterDataSource.file | TParameterDataSource.memopen))
+            else if (l_TV4Param.parameterSource == (TParameterDataSource.File | TParameterDataSource.Memopen))
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromFileAndMemopen");
             }
-            else if (l_TV4Param.parameterSource == (TParameterDataSource.file | TParameterDataSource.io))
+            else if (l_TV4Param.parameterSource == (TParameterDataSource.File | TParameterDataSource.IO))
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromFileAndIO");
             }
-            else if (l_TV4Param.parameterSource == (TParameterDataSource.file | TParameterDataSource.edit))
+            else if (l_TV4Param.parameterSource == (TParameterDataSource.File | TParameterDataSource.Edit))
             {
                 return CTV4LanguageManager.languageManager.getString("strDataSourceFromFileAndEdit");
             }

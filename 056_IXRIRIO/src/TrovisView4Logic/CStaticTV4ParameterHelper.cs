@@ -57,29 +57,29 @@ namespace IXRIRIO.TrovisView4Logic
             checkThreadAccess();
 
             // The checks are not exclusive; when several match, the last one wins. For example, an
-            // action with both the Download and Upload bits set ends with the Upload source.
-            if (a_database.tv4Action == TTV4Action.Save)
+            // action with both the STATUS_USER and STATUS_FILE bits set ends with the File source.
+            if (a_database.tv4Action == TTV4Action.STATUS_DEVICE_WRITE)
             {
                 ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Device;
 
             }
 
             // While creating, parameters whose actionFlag is set keep their current source.
-            if (a_database.tv4Action == TTV4Action.Create && !((IBaseParameter)a_tv4Parameter).actionFlag)
+            if (a_database.tv4Action == TTV4Action.STATUS_DEVICE && !((IBaseParameter)a_tv4Parameter).actionFlag)
             {
                 ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Device;
 
             }
 
 
-            if ((a_database.tv4Action & TTV4Action.Download) == TTV4Action.Download)
+            if ((a_database.tv4Action & TTV4Action.STATUS_USER) == TTV4Action.STATUS_USER)
             {
-                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Normal;
+                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Edit;
             }
 
-            if ((a_database.tv4Action & TTV4Action.Upload) == TTV4Action.Upload)
+            if ((a_database.tv4Action & TTV4Action.STATUS_FILE) == TTV4Action.STATUS_FILE)
             {
-                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Upload;
+                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.File;
             }
 
 
@@ -113,16 +113,16 @@ namespace IXRIRIO.TrovisView4Logic
 
         internal static void onErrorMessageChanged(CTV4BaseDatabase a_database, ITV4Parameter a_tv4Parameter)
         {
-            // During a download or upload, a changed error message sets the source to Normal, even
-            // for an upload.
-            if ((a_database.tv4Action & TTV4Action.Download) == TTV4Action.Download)
+            // During an edit or a file action, a changed error message sets the source to Edit or
+            // File.
+            if ((a_database.tv4Action & TTV4Action.STATUS_USER) == TTV4Action.STATUS_USER)
             {
-                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Normal;
+                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Edit;
             }
 
-            if ((a_database.tv4Action & TTV4Action.Upload) == TTV4Action.Upload)
+            if ((a_database.tv4Action & TTV4Action.STATUS_FILE) == TTV4Action.STATUS_FILE)
             {
-                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.Normal;
+                ((IBaseParameter)a_tv4Parameter).parameterSource = TParameterDataSource.File;
             }
 
 

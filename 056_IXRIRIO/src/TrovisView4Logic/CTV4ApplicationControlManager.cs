@@ -138,7 +138,7 @@ namespace IXRIRIO.TrovisView4Logic
          this.m_Database.currentMainTable.sdcCurrentProtocolIndexChanged += new EventHandler(this.currentMainTable_currentProtocolIndexChanged);
          // The defaults load and the SIF creation run under the changingCommunicationProtocol
          // action, which is popped again after the loop.
-         this.m_Database.pushTV4Action(TTV4Action.changingCommunicationProtocol);
+         this.m_Database.pushTV4Action(TTV4Action.STATUS_COMMUNICATION_CHANGED);
          this.m_Database.currentTreeTable.loadDefaults(true); // this seems a bit like a hack. Should be OK, as we need ReSort anyhow
          this.m_Database.loadTV4SettingsDatabase();
 
@@ -168,7 +168,7 @@ namespace IXRIRIO.TrovisView4Logic
          this.communicationManager.communicationThread.initCommunication(this.database);
          CTV4DatabaseFunctions dbf = new CTV4DatabaseFunctions();
          dbf.database = this.m_Database;
-         dbf.executeGlobalValidate(TTV4Action.allowDisableChecking);
+         dbf.executeGlobalValidate(TTV4Action.STATUS_COMMUNICATION_CHANGED);
          if (this.communicationChangedEvent != null)
          {
             this.communicationChangedEvent(this, EventArgs.Empty);
@@ -231,7 +231,7 @@ namespace IXRIRIO.TrovisView4Logic
       {
          // Only a successful connect continues a pending operation. Other successful commands
          // leave m_currentOperation unchanged.
-         if (a_args.resultType == CommunicationResultType.DONE)
+         if (a_args.resultType == CommunicationResultType.NO_ERROR)
          {
             if (this.m_currentOperation == TOperation.connectAndDoEdit)
             {
@@ -598,7 +598,7 @@ namespace IXRIRIO.TrovisView4Logic
 
          // A non-zero result from the file operation manager means a failure or that checkLoad
          // cancelled. The file name and the selection then stay unchanged.
-         if (this.fileOperationManager.loadFile(a_strPath, this, this.checkLoad, true, TTV4Action.none) != 0)
+         if (this.fileOperationManager.loadFile(a_strPath, this, this.checkLoad, true, TTV4Action.STATUS_NO) != 0)
          {
             return false;
          }
@@ -630,8 +630,8 @@ namespace IXRIRIO.TrovisView4Logic
 
          List<TTreeNodeFindInfo> currentSelectionList = this.saveCurrentSelectionState();
 
-         // a_additionalTV4ActionFlags is not passed on; the loader always gets TTV4Action.none.
-         if (this.fileOperationManager.loadFile(a_strPath, a_troFile, this, this.checkLoad, true, TTV4Action.none) != 0)
+         // a_additionalTV4ActionFlags is not passed on; the loader always gets TTV4Action.STATUS_NO.
+         if (this.fileOperationManager.loadFile(a_strPath, a_troFile, this, this.checkLoad, true, TTV4Action.STATUS_NO) != 0)
          {
             return false;
          }
@@ -1721,7 +1721,7 @@ namespace IXRIRIO.TrovisView4Logic
          {
             foreach (IBaseTreeNode node in currentSelectedTreeNodes)
             {
-               if (node.treeItemType == TTreeItemTypes.parameter)
+               if (node.treeItemType == TTreeItemTypes.Parameter)
                {
                   if (node.treeItemParameter.communicationFlag != false)
                   {
@@ -1764,7 +1764,7 @@ namespace IXRIRIO.TrovisView4Logic
             this.currentSelectedTreeNodes.CopyTo(currentSelectedTreeNodes, 0);
             foreach (IBaseTreeNode node in currentSelectedTreeNodes)
             {
-               if (node.treeItemType == TTreeItemTypes.parameter)
+               if (node.treeItemType == TTreeItemTypes.Parameter)
                {
                   this.doEditParameter(node, node.treeItemParameter.defaultValue);
                }
@@ -1791,7 +1791,7 @@ namespace IXRIRIO.TrovisView4Logic
             this.currentSelectedTreeNodes.CopyTo(currentSelectedTreeNodes, 0);
             foreach (IBaseTreeNode node in currentSelectedTreeNodes)
             {
-               if (node.treeItemType == TTreeItemTypes.parameter)
+               if (node.treeItemType == TTreeItemTypes.Parameter)
                {
                   // Round-trip format with the invariant culture, so the double goes through the
                   // string value without loss or a culture-dependent decimal sign.
@@ -1820,7 +1820,7 @@ namespace IXRIRIO.TrovisView4Logic
             this.currentSelectedTreeNodes.CopyTo(currentSelectedTreeNodes, 0);
             foreach (IBaseTreeNode node in currentSelectedTreeNodes)
             {
-               if (node.treeItemType == TTreeItemTypes.parameter)
+               if (node.treeItemType == TTreeItemTypes.Parameter)
                {
                   this.doEditParameter(node, node.treeItemParameter.maxValue.ToString("r", CultureInfo.InvariantCulture));
                }
@@ -1901,12 +1901,12 @@ namespace IXRIRIO.TrovisView4Logic
       {
          try
          {
-            if (a_node.treeItemType == TTreeItemTypes.directory)
+            if (a_node.treeItemType == TTreeItemTypes.Directory)
             {
                this.openDirectory((ITV4DirectoryTreeNode)a_node);
             }
 
-            if (a_node.treeItemType == TTreeItemTypes.parameter)
+            if (a_node.treeItemType == TTreeItemTypes.Parameter)
             {
                this.doEditParameter(a_node, null);
             }
@@ -1963,7 +1963,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             // Every path from here on pops the action again at the end. An exception thrown before
             // popTV4Action leaves the action pushed.
-            this.m_Database.pushTV4Action(TTV4Action.editingParameter);
+            this.m_Database.pushTV4Action(TTV4Action.STATUS_USER);
 
             // A locked parameter never gets preEdit or doEdit. In online mode it is only written
             // when it is writable and has executeFlag set, for example to trigger an action on the
@@ -2161,7 +2161,7 @@ namespace IXRIRIO.TrovisView4Logic
          this.m_Database.currentMainTable.sdcCurrentProtocolIndex = 0;
          this.database.currentMainTable.sdcCurrentProtocolIndexChanged += this.currentMainTable_currentProtocolIndexChanged;
 
-         this.m_Database.pushTV4Action(TTV4Action.changingCommunicationProtocol);
+         this.m_Database.pushTV4Action(TTV4Action.STATUS_COMMUNICATION_CHANGED);
          this.m_Database.currentTreeTable.loadDefaults(true);
          // The index is set to 0 again after loadDefaults, with the handler attached. If the value
          // is already 0 this may raise nothing, depending on how the main table handles an
@@ -2327,7 +2327,7 @@ namespace IXRIRIO.TrovisView4Logic
       /// </remarks>
       public void loadDefaults()
       {
-         this.m_Database.pushTV4Action(TTV4Action.changingCommunicationProtocol);
+         this.m_Database.pushTV4Action(TTV4Action.STATUS_COMMUNICATION_CHANGED);
          // The tree defaults are loaded without the flag used in init and setVersion.
          this.m_Database.currentTreeTable.loadDefaults(false);
          CTV4Clipboard.clipboard.data.Clear();  // no need for this anymore. All nodes are invalid anyhow
@@ -2338,7 +2338,7 @@ namespace IXRIRIO.TrovisView4Logic
          // directories are not reset; their content persists for the session.
          foreach (IBaseTreeNode node in this.m_Database.currentTreeTable.nodeList)
          {
-            if (node.treeItemType == TTreeItemTypes.directory)
+            if (node.treeItemType == TTreeItemTypes.Directory)
             {
                var directory = node.treeItemDirectory as CTV4Directory;
                if (sifHashSet.Contains(directory.sif) == false)
@@ -2714,7 +2714,7 @@ namespace IXRIRIO.TrovisView4Logic
       {
          switch (a_OriginalTreeNode.treeItemType)
          {
-            case TTreeItemTypes.parameter:
+            case TTreeItemTypes.Parameter:
                // Chains of links are followed to the real node, so a new link never points to
                // another link.
                while (a_OriginalTreeNode is CVirtualLinkedParameterTreeNode)
@@ -2727,7 +2727,7 @@ namespace IXRIRIO.TrovisView4Logic
                   this.m_virtualTreeManager.rebuildTreeFlags();
                }
                return newNodeParameter;
-            case TTreeItemTypes.directory:
+            case TTreeItemTypes.Directory:
                while (a_OriginalTreeNode is CVirtualLinkedDirectoryTreeNode)
                {
                   a_OriginalTreeNode = ((CVirtualLinkedDirectoryTreeNode)a_OriginalTreeNode).linkedTreeNode;
@@ -2754,7 +2754,7 @@ namespace IXRIRIO.TrovisView4Logic
                   this.m_virtualTreeManager.rebuildTreeFlags();
                }
                return newNodeDir;
-            case TTreeItemTypes.separator:
+            case TTreeItemTypes.Separator:
                while (a_OriginalTreeNode is CVirtualLinkedSeparatorTreeNode)
                {
                   a_OriginalTreeNode = ((CVirtualLinkedSeparatorTreeNode)a_OriginalTreeNode).linkedTreeNode;
@@ -2809,10 +2809,10 @@ namespace IXRIRIO.TrovisView4Logic
          // before their children in extendedAttrNodes.
          foreach (var node in a_OriginalTreeNodes)
          {
-            if (node.treeItemType == TTreeItemTypes.parameter)
+            if (node.treeItemType == TTreeItemTypes.Parameter)
                extendedAttrNodes.Add(node);
 
-            if (node.treeItemType == TTreeItemTypes.directory)
+            if (node.treeItemType == TTreeItemTypes.Directory)
             {
                extendedAttrNodes.Add(node);
 
@@ -2855,13 +2855,13 @@ namespace IXRIRIO.TrovisView4Logic
       {
          switch (a_TreeNodeToDelete.treeItemType)
          {
-            case TTreeItemTypes.parameter:
+            case TTreeItemTypes.Parameter:
                this.m_virtualTreeManager.deleteOrRemoveVirtualParameter(a_TreeNodeToDelete);
                return;
-            case TTreeItemTypes.directory:
+            case TTreeItemTypes.Directory:
                this.m_virtualTreeManager.deleteOrRemoveVirtualDirectory((ITV4DirectoryTreeNode)a_TreeNodeToDelete);
                return;
-            case TTreeItemTypes.separator:
+            case TTreeItemTypes.Separator:
                this.m_virtualTreeManager.deleteOrRemoveVirtualSeparator(a_TreeNodeToDelete);
                return;
             default:
@@ -3348,7 +3348,7 @@ namespace IXRIRIO.TrovisView4Logic
       /// <param name="a_sifHashSet">The hash set of SIF object references which have already been exported.</param>
       private void exportSifs(CTurboDataSet a_ds, IBaseTreeNode a_treeNode, HashSet<ISIFDataCoreWrapper> a_sifHashSet)
       {
-         if (a_treeNode.treeItemType == TTreeItemTypes.directory)
+         if (a_treeNode.treeItemType == TTreeItemTypes.Directory)
          {
             // Directories without a SIF are skipped, but their children are still searched.
             if (a_treeNode.treeItemDirectory.hasSIF == true)
@@ -3381,7 +3381,7 @@ namespace IXRIRIO.TrovisView4Logic
          {
             switch (a_treeNode.treeItemType)
             {
-               case TTreeItemTypes.parameter:
+               case TTreeItemTypes.Parameter:
                   var row = new string[a_parameterTable.columnCount];
                   row[0] = a_treeNode.treeItemParameter.id.ToString();
                   row[1] = a_treeNode.treeItemParameter.name;
@@ -3406,12 +3406,12 @@ namespace IXRIRIO.TrovisView4Logic
 
                   a_parameterTable.addRow(row);
                   break;
-               case TTreeItemTypes.directory:
+               case TTreeItemTypes.Directory:
                   // Directory rows have only eight cells, so any add-on columns are left out of
                   // these rows.
                   a_parameterTable.addRow(new[] { "Directory", a_treeNode.treeItemDirectory.name, "", "", "", "", "", a_treeNode.help });
                   break;
-               case TTreeItemTypes.separator:
+               case TTreeItemTypes.Separator:
                   break;
                default:
                   throw new ArgumentOutOfRangeException();
@@ -3435,10 +3435,10 @@ namespace IXRIRIO.TrovisView4Logic
          bool bDeviceDataFound = false;
          foreach (IBaseTreeNode node in this.m_Database.currentTreeTable.nodeList)
          {
-            if (node.treeItemType == TTreeItemTypes.parameter && node.isItemReadable)
+            if (node.treeItemType == TTreeItemTypes.Parameter && node.isItemReadable)
             {
                ITV4Parameter parameter = node.treeItemParameter as ITV4Parameter;
-               if (parameter.parameterSource == TParameterDataSource.device && string.IsNullOrEmpty(parameter.errorMessage))
+               if (parameter.parameterSource == TParameterDataSource.Device && string.IsNullOrEmpty(parameter.errorMessage))
                {
                   bDeviceDataFound = true;
                   break;

@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.PureBaseTools;
@@ -22,7 +23,7 @@ namespace IXRIRIO.TrovisView4Logic
 
         internal delegate bool executeGlobalPreWriteDelegate(IList<CTV4CommunicationParameter> a_parameterList, TTV4Action a_tv4Action);
 
-        internal delegate void executeParameterPrePostFunctionsDelegate(ICollection<IBaseTreeNode> a_NodeList, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, CTV4DatabaseFunctions.TPrePostFunction a_prePostFunction, bool a_bAbortOnError, bool a_bRekursivOnDirectories, TTV4Action a_tv4Action);
+        internal delegate void executeParameterPrePostFunctionsDelegate(ICollection<IBaseTreeNode> a_NodeList, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, CTV4DatabaseFunctions.TPrePostFunction a_prePostFunction, bool a_bAbortOnError, bool a_bRekursivOnDirectories, TTV4Action a_tv4Action);
 
         internal delegate void executeDirectoryPrePostDelegate(IList<IBaseTreeNode> a_NodeList, CTV4DatabaseFunctions.TPrePostFunction a_prePostFunction, TTV4Action a_tv4Action);
 
@@ -232,7 +233,7 @@ namespace IXRIRIO.TrovisView4Logic
             IEnumerable<IBaseTreeNode> nodes = null;
 
             //get all Tree Nodes
-            if (a_nodeToCheck.treeItemType == TTreeItemTypes.directory)
+            if (a_nodeToCheck.treeItemType == TTreeItemTypes.Directory)
             {
                 nodes = ((CTV4DirectoryTreeNode)a_nodeToCheck).getAllTreeNodesInDirectory(a_bRekursivOnSubdirectories);
 
@@ -250,7 +251,7 @@ namespace IXRIRIO.TrovisView4Logic
 
                 nodes = dirDataTreeNodes.Concat(nodes);
             }
-            else if (a_nodeToCheck.treeItemType == TTreeItemTypes.data)
+            else if (a_nodeToCheck.treeItemType == TTreeItemTypes.Parameter)
             {
                 if (a_bIsInGUIMode)
 	            {
@@ -340,7 +341,7 @@ namespace IXRIRIO.TrovisView4Logic
             // the compatibility check and to the conversion event.
             bool bWasDataModified = applicationControlManager.isModified();
 
-            CommunicationResultType result = readParametersInternal(m_databaseFunctions.database.currentTreeTable.getParameterTreeNodes(m_databaseFunctions.database.currentMainTable.versionParameter), CTV4LanguageManager.languageManager.getString("text_CheckVersion"), true, null, a_bWriteFollowing ? TTV4Action.writing : TTV4Action.reading);
+            CommunicationResultType result = readParametersInternal(m_databaseFunctions.database.currentTreeTable.getParameterTreeNodes(m_databaseFunctions.database.currentMainTable.versionParameter), CTV4LanguageManager.languageManager.getString("text_CheckVersion"), true, null, a_bWriteFollowing ? TTV4Action.STATUS_DEVICE_WRITE : TTV4Action.STATUS_DEVICE);
 
             if (result != CommunicationResultType.NO_ERROR)
             {
@@ -455,7 +456,7 @@ namespace IXRIRIO.TrovisView4Logic
                     }
                 }
 
-                COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> commParametersDict = CTV4DatabaseFunctions.generateCommParametersDict(a_parameterTreeNodes, CTV4DatabaseFunctions.TCommunicationType.read, true, databaseFunctions.getCommunicationDataSource(), false);
+                COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> commParametersDict = CTV4DatabaseFunctions.generateCommParametersDict(a_parameterTreeNodes, CTV4DatabaseFunctions.TCommunicationType.read, true, databaseFunctions.getCommunicationDataSource(), false);
                 CTV4DatabaseFunctions.addAllAPsToCommParametersDict(commParametersDict, CTV4DatabaseFunctions.TCommunicationType.read, databaseFunctions.getCommunicationDataSource());
                 // The exclusion is applied a second time because addAllAPsToCommParametersDict can
                 // add excluded parameters back as dependencies of the others.
@@ -489,7 +490,7 @@ namespace IXRIRIO.TrovisView4Logic
                 // Parameters that share a communication string are grouped together. Each string
                 // is read from the device once and its value is handed to every parameter in the
                 // group.
-                COrderdDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(commParametersDict.Values, true);
+                COrderedDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(commParametersDict.Values, true);
 
                 ICollection<string> commStrings = dictCommunicationStringsToParameter.Keys;
                 List<CReadWriteParameter> rwParameters = new List<CReadWriteParameter>(commStrings.Count);
@@ -514,8 +515,8 @@ namespace IXRIRIO.TrovisView4Logic
                         // are. Any other error is prefixed with the incompatible-device text, and
                         // the first faulty parameter always ends the read with an exception.
                         if ((!a_bIncompatibleMessage)
-                            || (rwParameter.error.errorEnum == RWParameterErrorEnum.ERROR_WRONG_PARAMETERS)
-                            || (rwParameter.error.errorEnum == RWParameterErrorEnum.ERROR_PARAMETER_ACCESS_FAILED)
+                            || (rwParameter.error.errorEnum == RWParameterErrorEnum.illegalArgument)
+                            || (rwParameter.error.errorEnum == RWParameterErrorEnum.PARAMETER_NOT_FOUND)
                             )
                         {
                             throw new Exception(communicationThread.threadGetParameterError(rwParameter));
@@ -584,7 +585,7 @@ namespace IXRIRIO.TrovisView4Logic
 
         private CommunicationResultType checkStatusParameter(bool a_bWriteFollowing)
         {
-            TTV4Action modAction = a_bWriteFollowing ? TTV4Action.writing : TTV4Action.reading;
+            TTV4Action modAction = a_bWriteFollowing ? TTV4Action.STATUS_DEVICE_WRITE : TTV4Action.STATUS_DEVICE;
             CommunicationResultType retResult = readParametersInternal(databaseFunctions.getStatusTreeNodes(), CTV4LanguageManager.languageManager.getString("text_CheckStatus"), false, null, modAction);
             // The global validation runs even when the status read failed. It is given the
             // communication action combined with the reading or writing flag.
@@ -703,8 +704,8 @@ namespace IXRIRIO.TrovisView4Logic
             m_parameter.errorMessage = null;
             // The value is assigned whatever the previous state, and the state is then moved to
             // TRANSFER_SUCCEEDED.
-            m_parameter.setValueAndParameterSource(a_strValue, m_dataSource);
-            m_parameter.lastDeviceTime = a_LastDeviceTime;
+            ((ITV4Parameter)m_parameter).setValueAndParameterSource(a_strValue, m_dataSource);
+            ((ITV4Parameter)m_parameter).lastDeviceTime = a_LastDeviceTime;
             m_state = TStateCommunication.TRANSFER_SUCCEEDED;
         }
 
@@ -717,7 +718,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             m_parameter.errorMessage = null;
             m_parameter.parameterSource = m_dataSource;
-            m_parameter.lastDeviceTime = a_LastDeviceTime;
+            ((ITV4Parameter)m_parameter).lastDeviceTime = a_LastDeviceTime;
             m_state = TStateCommunication.TRANSFER_SUCCEEDED;
         }
 
@@ -731,7 +732,7 @@ namespace IXRIRIO.TrovisView4Logic
         internal void assignTransferError(string a_strErrorMessage, DateTime a_LastDeviceTime)
         {
             m_parameter.errorMessage = a_strErrorMessage;
-            m_parameter.lastDeviceTime = a_LastDeviceTime;
+            ((ITV4Parameter)m_parameter).lastDeviceTime = a_LastDeviceTime;
             m_state = TStateCommunication.TRANSFER_FAILED;
         }
 

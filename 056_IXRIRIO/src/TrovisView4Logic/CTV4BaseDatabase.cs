@@ -234,7 +234,7 @@ namespace IXRIRIO.TrovisView4Logic
                 // Unknown tokens give null rather than an exception, so callers must check the
                 // result.
                 case "ClientServerContext":
-                    return EClientServerContexts.ClientApplication;
+                    return EClientServerContexts.Client;
                 default:
                     return null;
             }
@@ -384,12 +384,12 @@ namespace IXRIRIO.TrovisView4Logic
 
             switch (treeItemType)
             {
-                case TTreeItemTypes.parameter:
+                case TTreeItemTypes.Parameter:
                     {
                         setParameterTreeNodeToSpecialValue(a_Node, a_ParameterValue);
                     }
                     break;
-                case TTreeItemTypes.directory:
+                case TTreeItemTypes.Directory:
                     {
 
                         var directory = (CTV4DirectoryTreeNode)a_Node;
@@ -400,14 +400,14 @@ namespace IXRIRIO.TrovisView4Logic
 
                         foreach (var item in nodeList)
                         {
-                            if (item.treeItemType == TTreeItemTypes.parameter)
+                            if (item.treeItemType == TTreeItemTypes.Parameter)
                             {
                                 setParameterTreeNodeToSpecialValue(item, a_ParameterValue);
                             }
                         }
                     }
                     break;
-                case TTreeItemTypes.list:
+                case TTreeItemTypes.Separator:
                     break;
                 default:
                     throw new Exception("Unknown nodetype");
@@ -428,7 +428,7 @@ namespace IXRIRIO.TrovisView4Logic
                 {
                     ITV4Parameter parameter = (ITV4Parameter)a_Node.treeItemParameter;
                     // Marks the value as preset so it is fetched from the adaptor.
-                    parameter.parameterSource = TParameterDataSource.PresetFetchFromAdaptor;
+                    parameter.parameterSource = TParameterDataSource.Edit;
 
                     switch (a_ParameterValue)
                     {
@@ -471,7 +471,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             // All edits run under editValueOrAction so listeners see a single action change. If an
             // exception is thrown, the pop is skipped and the stack stays unbalanced.
-            pushTV4Action(TTV4Action.editValueOrAction);
+            pushTV4Action(TTV4Action.STATUS_USER);
 
             foreach (var item in a_NodeList)
             {
@@ -511,7 +511,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             foreach (IBaseTreeNode item in a_List)
             {
-                if (item.treeItemType == TTreeItemTypes.parameter)
+                if (item.treeItemType == TTreeItemTypes.Parameter)
                 {
                     foreach (IBaseTreeNode subitem in item.childNodes)
                     {
@@ -653,7 +653,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// <summary>
         /// Gets the current TV4Action
         /// </summary>
-        public TTV4Action tv4Action => m_tv4ActionStack.Count > 0 ? m_tv4ActionStack.Peek() : TTV4Action.none;
+        public TTV4Action tv4Action => m_tv4ActionStack.Count > 0 ? m_tv4ActionStack.Peek() : TTV4Action.STATUS_NO;
 
         /// <summary>
         /// The module key of the current logic module.

@@ -12,7 +12,7 @@ namespace IXRIRIO.TrovisView4Logic
 	/// <summary>
 	/// Class represents a normal IParameterLayout parameter and can call call DELTA_D, DELTA_E, ... via Parameter specific callbacks
 	/// </summary>
-    public class CTV4ComboParameter : CComboParameter, ITV4Parameter
+    public partial class CTV4ComboParameter : CComboParameter, ITV4Parameter
     {
         #region delegates, we need this functions for some functionality, but we don't want to have them depend on the logic
 		/// <summary>
@@ -177,7 +177,7 @@ namespace IXRIRIO.TrovisView4Logic
                 {
                     for (int i = 0; i < dimension; i++)
                     {
-                        setParameterDataSource(TParameterDataSource.COMPUTED, i);
+                        setParameterDataSource(TParameterDataSource.Default, i);
                     }
 
                     errorMessage = null;
@@ -189,7 +189,7 @@ namespace IXRIRIO.TrovisView4Logic
                 // counts as unmodified.
                 for (int i = 0; i < dimension; i++)
                 {
-                    setParameterDataSource(TParameterDataSource.COMPUTED, i);
+                    setParameterDataSource(TParameterDataSource.Default, i);
                 }
 
                 errorMessage = null;

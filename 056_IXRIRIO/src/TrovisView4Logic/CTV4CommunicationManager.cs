@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -143,13 +144,13 @@ namespace IXRIRIO.TrovisView4Logic
         void communicationThread_onlineModeProblemEvent(object a_sender, COnlineProblemEventArgs a_args)
         {
             //Server lost or communication error
-            if (a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.ServerLost
-             || a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.CommunicationError)
+            if (a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.SERVER_CONNECTION_LOST
+             || a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.STATUS_ERROR)
             {
                 doCommunication(TCommunicationCommand.goOffline);
             }
             //Device lost --> Wait For Reconnect
-            if (a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.DeviceLost
+            if (a_args.onlineModeProblem == COnlineProblemEventArgs.OnlineModeProblemType.DEVICE_TIMEOUT
             && (m_OnlineWaitForDeviceStep == OnlineWaitStep.STOP_ONLINE))
             {
                 doCommunication(TCommunicationCommand.onlineWaitForDeviceReconnect);
@@ -935,7 +936,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// Cancels a parameter change made off the UI thread, or made while the communication
         /// thread is inside an online invoke.
         /// </summary>
-        private void currentEditParameter_beforeParameterValueChangedEvent(IBaseParameter a_sender, CancelEventArgs a_args)
+        private void currentEditParameter_beforeParameterValueChangedEvent(object a_sender, CancelEventArgs a_args)
         {
             if (communicationThread.communicationManager.applicationControlManager.invokeObject.isInvokeRequired)
             {
@@ -1098,7 +1099,7 @@ namespace IXRIRIO.TrovisView4Logic
                 // A GetLastError failure is reported as server loss only if the server is really
                 // gone. Otherwise it is swallowed.
                 if (!communicationThread.isServerConnected)
-                    communicationThread.onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.ServerLost);
+                    communicationThread.onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.SERVER_CONNECTION_LOST);
             }
             finally
             {
@@ -1214,7 +1215,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// Subscribers may shrink the parameter list in the event args. Only the parameters they
         /// keep are communicated.
         /// </summary>
-        internal void invokeReadParametersEvent(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
+        internal void invokeReadParametersEvent(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
         {
             if (readParametersEvent == null) return;
             CParameterCommunicationEventArgs args = new CParameterCommunicationEventArgs(a_commParametersDict.Keys.ToList());
@@ -1222,7 +1223,7 @@ namespace IXRIRIO.TrovisView4Logic
             updateCommParametersDict(a_commParametersDict, args);
         }
 
-        internal void invokeWriteParametersEvent(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
+        internal void invokeWriteParametersEvent(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
         {
             if (writeParametersEvent == null) return;
             CParameterCommunicationEventArgs args = new CParameterCommunicationEventArgs(a_commParametersDict.Keys.ToList());
@@ -1230,7 +1231,7 @@ namespace IXRIRIO.TrovisView4Logic
             updateCommParametersDict(a_commParametersDict, args);
         }
 
-        internal void invokeOnlineReadParametersEvent(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
+        internal void invokeOnlineReadParametersEvent(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict)
         {
             if (readOnlineParametersEvent == null) return;
             CParameterCommunicationEventArgs args = new CParameterCommunicationEventArgs(a_commParametersDict.Keys.ToList());
@@ -1243,7 +1244,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// already in the dictionary causes NotSupportedException, because the list may only
         /// shrink.
         /// </summary>
-        private static void updateCommParametersDict(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, CParameterCommunicationEventArgs a_args)
+        private static void updateCommParametersDict(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, CParameterCommunicationEventArgs a_args)
         {
             IBaseParameter[] removedParameters = (from parameter in a_commParametersDict.Keys
                                                   where !a_args.communicationParameters.Contains(parameter)
@@ -1308,7 +1309,7 @@ namespace IXRIRIO.TrovisView4Logic
                 HashSet<IBaseTreeNode> tempNodes = new HashSet<IBaseTreeNode>();
                 tempNodes.Add(node);
 
-                if (node.treeItemType == TTreeItemTypes.directory)
+                if (node.treeItemType == TTreeItemTypes.Directory)
                 {
                     var children = ((CTV4DirectoryTreeNode)node).getAllTreeNodesInDirectory(false);
                     foreach (var child in children)
@@ -1345,7 +1346,7 @@ namespace IXRIRIO.TrovisView4Logic
             // The visibility dependencies of every directory in the tree are added as well, not
             // only those on the paths of the given nodes.
             IEnumerable<IBaseTreeNode> directories = from tn in ((CBaseDatabase)applicationControlManager.database).currentTreeTable.nodeList
-                                                     where tn.treeItemType == TTreeItemTypes.directory
+                                                     where tn.treeItemType == TTreeItemTypes.Directory
                                                      select tn;
             foreach(var dir in directories)
             {
@@ -1363,7 +1364,7 @@ namespace IXRIRIO.TrovisView4Logic
             return parameterSet;
         }
 
-        private void autoTreeDepParameterValueChangedEvent(IBaseParameter a_sender, EventArgs a_args)
+        private void autoTreeDepParameterValueChangedEvent(object a_sender, EventArgs a_args)
         {
             restartOnlineMode();
         }

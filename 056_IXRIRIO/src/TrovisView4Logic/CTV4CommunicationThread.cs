@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -614,12 +615,12 @@ namespace IXRIRIO.TrovisView4Logic
 						return;
 					}
 
-					// An ABORTED result is not an error here. Other errors throw, and the worker's
+					// A CANCELED result is not an error here. Other errors throw, and the worker's
 					// catch clears the queue.
-					if (errorInfo.hasError && (errorInfo.errorEnum != RWParameterErrorEnum.ABORTED))
+					if (errorInfo.hasError && (errorInfo.errorEnum != RWParameterErrorEnum.CANCELED))
 					{
 						string strErrorMessage = errorInfo.errorText;
-						if (errorInfo.errorEnum != RWParameterErrorEnum.NONE)
+						if (errorInfo.errorEnum != RWParameterErrorEnum.NO_ERROR)
 						{
 							strErrorMessage = m_ISdcBaseGUI.getParameterErrorEnumText(errorInfo.errorEnum);
 						}
@@ -722,13 +723,13 @@ namespace IXRIRIO.TrovisView4Logic
 			return m_ISdcBaseGUI.getParameterErrorText(a_rwParameter);
 		}
 
-		COrderdDictionary<string, List<CTV4CommunicationParameter>> m_DictOnlineCommunicationStringsToParameter;
-		COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> m_OnlineCommParametersDict;
+		COrderedDictionary<string, List<CTV4CommunicationParameter>> m_DictOnlineCommunicationStringsToParameter;
+		COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> m_OnlineCommParametersDict;
 		CTV4DatabaseFunctions m_OnlineDatabaseFunctions;
 		Dictionary<CTV4CommunicationParameter, IList<CTV4CommunicationParameter>> m_OnlineAPtoPmADict;
 		List<IBaseTreeNode> m_OnlineNodeList;
 
-		internal void threadStartOnlineMode(COrderdDictionary<string, List<CTV4CommunicationParameter>> a_dictOnlineCommunicationStringsToParameter, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict,
+		internal void threadStartOnlineMode(COrderedDictionary<string, List<CTV4CommunicationParameter>> a_dictOnlineCommunicationStringsToParameter, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict,
 				Dictionary<CTV4CommunicationParameter, IList<CTV4CommunicationParameter>> a_OnlineAPtoPmADict, CTV4DatabaseFunctions a_OnlineDatabaseFunctions, List<IBaseTreeNode> a_OnlineNodeList)
 		{
 			if (m_OnlineCommParametersDict != null)
@@ -930,7 +931,7 @@ namespace IXRIRIO.TrovisView4Logic
 			if (progressChangedEvent != null)
 			{
 				string errorString = a_errorInfo.errorText;
-				if (a_errorInfo.errorEnum != RWParameterErrorEnum.NONE && a_errorInfo.hasError)
+				if (a_errorInfo.errorEnum != RWParameterErrorEnum.NO_ERROR && a_errorInfo.hasError)
 				{
 					errorString = m_ISdcBaseGUI.getParameterErrorEnumText(a_errorInfo.errorEnum);
 				}
@@ -1030,9 +1031,9 @@ namespace IXRIRIO.TrovisView4Logic
 			{ // ignore (older)
 				return;
 			}
-			if (parameter.error.errorEnum == RWParameterErrorEnum.CONNECT_FAILED)
+			if (parameter.error.errorEnum == RWParameterErrorEnum.NOT_CONNECTED)
 			{
-				onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.DEVICE);
+				onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.DEVICE_TIMEOUT);
 			}
 			lock (m_onlineReadedParametersList)
 			{
@@ -1061,7 +1062,7 @@ namespace IXRIRIO.TrovisView4Logic
 			// Only reports the problem. Processing continues with results already collected.
 			if (!m_ISdcBaseGUI.remoteClientConnection.isServerConnected)
 			{
-				onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.SERVER);
+				onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.SERVER_CONNECTION_LOST);
 			}
 
 			lock (m_onlineReadedParametersList)
@@ -1204,13 +1205,13 @@ namespace IXRIRIO.TrovisView4Logic
 						ListOfPmsAndApsToPrePost);
 
 				CTV4DatabaseFunctions.setPmAErrorMessagesOnAPErrors(m_OnlineCommParametersDict, DateTime.Now);
-				communicationManager.applicationControlManager.invokeObject.invoke(new invokeGlobalValidateDelegate(m_OnlineDatabaseFunctions.executeGlobalValidate), m_OnlineDatabaseFunctions.getCommunicationTV4Action() | TTV4Action.ACTUAL_PM_VALUE_READ);
+				communicationManager.applicationControlManager.invokeObject.invoke(new invokeGlobalValidateDelegate(m_OnlineDatabaseFunctions.executeGlobalValidate), m_OnlineDatabaseFunctions.getCommunicationTV4Action() | TTV4Action.STATUS_ONLINE);
 
 				foreach (CTV4CommunicationParameter APorPmP in ListOfPmsAndApsToPrePost)
 				{
 					if ((APorPmP.state == CTV4CommunicationParameter.TStateCommunication.POST_FUNCTION_FAILED) && APorPmP.parameter.statusFlag)
 					{
-						onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.PARAMETER);
+						onOnlineModeProblem(COnlineProblemEventArgs.OnlineModeProblemType.STATUS_ERROR);
 					}
 				}
 

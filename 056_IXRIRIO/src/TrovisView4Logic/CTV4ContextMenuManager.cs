@@ -228,7 +228,7 @@ namespace IXRIRIO.TrovisView4Logic
                         throw new System.ArgumentException();
 
                     // Parameter collections never make a folder readable.
-                    case TTreeItemTypes.ParameterCollection:
+                    case TTreeItemTypes.Separator:
                         break;
                 }
             }
@@ -291,7 +291,7 @@ namespace IXRIRIO.TrovisView4Logic
                         default:
                         throw new System.ArgumentException();
 
-                    case TTreeItemTypes.ParameterCollection:
+                    case TTreeItemTypes.Separator:
                         break;
                 }
             }

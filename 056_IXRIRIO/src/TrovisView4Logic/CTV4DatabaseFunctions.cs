@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using System;
 using System.Collections.Generic;
 using IXRIRIO.TurboDataSet;
@@ -9,7 +10,7 @@ using IXRIRIO.TV4Interfaces;
 
 namespace IXRIRIO.TrovisView4Logic
 {
-	internal class CTV4DatabaseFunctions
+	internal partial class CTV4DatabaseFunctions
 	{
 		#region internal constant types
 
@@ -49,7 +50,7 @@ namespace IXRIRIO.TrovisView4Logic
 		//
 		// Returns always valid IntValues or FloatValues in case of pre or post function failure
 		//
-		private static bool executeParameterPrePostFunctionInternal(IBaseTreeNode a_Node, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError)
+		private static bool executeParameterPrePostFunctionInternal(IBaseTreeNode a_Node, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError)
 		{
 			//
 			// AnalogOutputs must not be member of this list. So we can return true.
@@ -96,7 +97,7 @@ namespace IXRIRIO.TrovisView4Logic
 			return true;
 		}
 
-		private static void executeParameterPreFunctionInternal(CTV4CommunicationParameter a_commParameter, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction)
+		private static void executeParameterPreFunctionInternal(CTV4CommunicationParameter a_commParameter, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction)
 		{
 			// Pre functions run top-down: this parameter first, then each dependency. A parameter
 			// that already succeeded is skipped, so a dependency shared by several parameters is
@@ -128,7 +129,7 @@ namespace IXRIRIO.TrovisView4Logic
 			}
 		}
 
-		private static void executeParameterPostFunctionInternal(CTV4CommunicationParameter a_commParameter, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError, Dictionary<CTV4CommunicationParameter, CTV4CommunicationParameter> a_visitedDict)
+		private static void executeParameterPostFunctionInternal(CTV4CommunicationParameter a_commParameter, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError, Dictionary<CTV4CommunicationParameter, CTV4CommunicationParameter> a_visitedDict)
 		{
 			// A parameter reached again through another dependency chain returns at once, so
 			// cyclic or shared dependencies run each post function only once per top-level call.
@@ -180,7 +181,7 @@ namespace IXRIRIO.TrovisView4Logic
 
 			foreach(IBaseTreeNode subNode in a_Node.childNodes)
 			{
-				if(subNode.treeItemType == TTreeItemTypes.tiDirectory)
+				if(subNode.treeItemType == TTreeItemTypes.Directory)
 				{
 					addDirectoryWithSubDirsInternal(subNode, a_dirs, a_commType);
 				}
@@ -228,7 +229,7 @@ namespace IXRIRIO.TrovisView4Logic
 		{
 			switch(a_Node.treeItemType)
 			{
-				case TTreeItemTypes.tiDirectory:
+				case TTreeItemTypes.Directory:
 					//
 					// Pruefe ob welche der Subtreenodes invalid sind (nur parameterknoten kommen in Frage, keine Links oder Divider)
 					//
@@ -236,15 +237,15 @@ namespace IXRIRIO.TrovisView4Logic
 					{
 						// Links and dividers are never counted. Only parameter nodes that are both
 						// invalid and writeable make the result true.
-						if(node.treeItemType == TTreeItemTypes.tiParameter && node.isInvalid && node.isItemWriteable)
+						if(node.treeItemType == TTreeItemTypes.Parameter && node.isInvalid && node.isItemWriteable)
 						{
 							return true;
 						}
 					}
 					return false;
-				case TTreeItemTypes.tiParameter:
+				case TTreeItemTypes.Parameter:
 					return a_Node.isInvalid && a_Node.isItemWriteable;
-				case TTreeItemTypes.tiDivider:
+				case TTreeItemTypes.Separator:
 					return false;
 				default:
 					throw new Exception("Unknown TTreeItemType");
@@ -312,11 +313,11 @@ namespace IXRIRIO.TrovisView4Logic
 				//
 				// SDCs of MEMORYMODULE type communicate via the memory module
 				//
-				return TParameterDataSource.MEMORYMODULE;
+				return TParameterDataSource.Memopen;
 			}
             else
             {
-                return TParameterDataSource.DEVICETERMINAL;
+                return TParameterDataSource.Device;
             }
         }
 
@@ -327,11 +328,11 @@ namespace IXRIRIO.TrovisView4Logic
                 //
                 // SDCs of MEMORYMODULE type communicate via the memory module
                 //
-                return TTV4Action.readFromMemoryModule;
+                return TTV4Action.STATUS_MEMORYMODULE;
             }
             else
             { 
-                return TTV4Action.readFromDevice; 
+                return TTV4Action.STATUS_DEVICE; 
             }
         }
 
@@ -342,11 +343,11 @@ namespace IXRIRIO.TrovisView4Logic
                 //
                 // SDCs of MEMORYMODULE type communicate via the memory module
                 //
-                return TTV4Action.writeToMemoryModule;
+                return TTV4Action.STATUS_MEMORYMODULE_WRITE;
             }
             else
             {
-                return TTV4Action.writeToDevice;
+                return TTV4Action.STATUS_DEVICE_WRITE;
             }
         }
 
@@ -369,7 +370,7 @@ namespace IXRIRIO.TrovisView4Logic
 			return false;
 		}
 
-		internal static void addAllAPsToCommParametersDict(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, TCommunicationType a_commType, TParameterDataSource a_dataSource)
+		internal static void addAllAPsToCommParametersDict(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, TCommunicationType a_commType, TParameterDataSource a_dataSource)
 		{
 			// Count is read again on every pass, so dependencies inserted below are visited in
 			// turn and their own dependencies are added too. Inserting at i + 1 puts each
@@ -399,7 +400,7 @@ namespace IXRIRIO.TrovisView4Logic
 			}
 		}
 
-		internal void executeParameterPrePostFunctions(ICollection<IBaseTreeNode> a_NodeList, COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError, bool a_bRekursivOnDirectories, TTV4Action a_tv4Action)
+		internal void executeParameterPrePostFunctions(ICollection<IBaseTreeNode> a_NodeList, COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParameters, TPrePostFunction a_prePostFunction, bool a_bAbortOnError, bool a_bRekursivOnDirectories, TTV4Action a_tv4Action)
 		{
 			// An empty list returns before the push, so no action is pushed or popped.
 			if(a_NodeList.Count == 0)
@@ -416,7 +417,7 @@ namespace IXRIRIO.TrovisView4Logic
 				{
 					switch(node.treeItemType)
 					{
-						case TTreeItemTypes.tiParameter:
+						case TTreeItemTypes.Parameter:
 							// A commanded parameter is skipped only when more than one node is
 							// selected. Alone, it runs its pre and post write actions. Inside a
 							// directory it is always skipped, whatever the list size.
@@ -433,10 +434,10 @@ namespace IXRIRIO.TrovisView4Logic
 								}
 							}
 							break;
-						case TTreeItemTypes.tiDirectory:
+						case TTreeItemTypes.Directory:
 							foreach(IBaseTreeNode nodeDir in ((CTV4DirectoryTreeNode)node).getAllTreeNodesInDirectory(a_bRekursivOnDirectories))
 							{
-								if(nodeDir.treeItemType == TTreeItemTypes.tiParameter)
+								if(nodeDir.treeItemType == TTreeItemTypes.Parameter)
 								{
 									if((a_prePostFunction == TPrePostFunction.preWriteAction || a_prePostFunction == TPrePostFunction.postWriteAction) && nodeDir.treeItemParameter.executeFlag)
 									{
@@ -453,7 +454,7 @@ namespace IXRIRIO.TrovisView4Logic
 								}
 							}
 							break;
-						case TTreeItemTypes.tiDivider:
+						case TTreeItemTypes.Separator:
 							break;
 						default:
 							throw new Exception("Unknown treeItemType");
@@ -466,9 +467,9 @@ namespace IXRIRIO.TrovisView4Logic
 			}
 		}
 
-		internal static COrderdDictionary<string, List<CTV4CommunicationParameter>> generateCommStringsDict(ICollection<CTV4CommunicationParameter> a_commParameters, bool a_bCheckPreFunction)
+		internal static COrderedDictionary<string, List<CTV4CommunicationParameter>> generateCommStringsDict(ICollection<CTV4CommunicationParameter> a_commParameters, bool a_bCheckPreFunction)
 		{
-			COrderdDictionary<string, List<CTV4CommunicationParameter>> returnCommStringDict = new COrderdDictionary<string, List<CTV4CommunicationParameter>>(a_commParameters.Count);
+			COrderedDictionary<string, List<CTV4CommunicationParameter>> returnCommStringDict = new COrderedDictionary<string, List<CTV4CommunicationParameter>>(a_commParameters.Count);
 
 			foreach(CTV4CommunicationParameter commParameter in a_commParameters)
 			{
@@ -494,9 +495,9 @@ namespace IXRIRIO.TrovisView4Logic
 			return returnCommStringDict;
 		}
 
-		internal static COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> generateCommParametersDict(ICollection<IBaseTreeNode> a_Nodes, TCommunicationType a_commType, bool a_bRekursivOnDirectories, TParameterDataSource a_dataSource, bool a_bWriteInvalidValues)
+		internal static COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> generateCommParametersDict(ICollection<IBaseTreeNode> a_Nodes, TCommunicationType a_commType, bool a_bRekursivOnDirectories, TParameterDataSource a_dataSource, bool a_bWriteInvalidValues)
 		{
-			COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> commParameters = new COrderdDictionary<IBaseParameter, CTV4CommunicationParameter>();
+			COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> commParameters = new COrderedDictionary<IBaseParameter, CTV4CommunicationParameter>();
 			
 			foreach(IBaseTreeNode node in a_Nodes)
 			{				
@@ -510,7 +511,7 @@ namespace IXRIRIO.TrovisView4Logic
 
 				switch(node.treeItemType)
 				{
-					case TTreeItemTypes.tiParameter:
+					case TTreeItemTypes.Parameter:
 						//
 						// Ein Parameter, der mittels des commandieren-Schalters beschrieben werden soll, darf nicht in einem
 						// schreibe alle kommen.
@@ -532,7 +533,7 @@ namespace IXRIRIO.TrovisView4Logic
 							}
 						}
 						break;
-					case TTreeItemTypes.tiDirectory:
+					case TTreeItemTypes.Directory:
 						foreach(IBaseTreeNode nodeDir in ((CTV4DirectoryTreeNode)node).getAllTreeNodesInDirectory(a_bRekursivOnDirectories))
 						{
 							if((a_commType == TCommunicationType.read && nodeDir.isItemReadable == false) ||
@@ -541,7 +542,7 @@ namespace IXRIRIO.TrovisView4Logic
 								continue;
 							}
 
-							if(nodeDir.treeItemType == TTreeItemTypes.tiParameter)
+							if(nodeDir.treeItemType == TTreeItemTypes.Parameter)
 							{
 								//
 								// Ein Parameter, der mittels des commandieren-Schalters beschrieben werden soll, darf nicht in einem
@@ -562,7 +563,7 @@ namespace IXRIRIO.TrovisView4Logic
 							}
 						}
 						break;
-					case TTreeItemTypes.tiDivider:
+					case TTreeItemTypes.Separator:
 						break;
 						default:
 							throw new Exception("Unknown TreeItemType!");
@@ -572,7 +573,7 @@ namespace IXRIRIO.TrovisView4Logic
 			return commParameters;
 		}
 
-		internal static void setPmAErrorMessagesOnAPErrors(COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, DateTime a_lastDeviceTime)
+		internal static void setPmAErrorMessagesOnAPErrors(COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> a_commParametersDict, DateTime a_lastDeviceTime)
 		{
 			// The loop repeats while any pass marked an error. It ends only if assignTransferError
 			// moves the parameter out of the three checked states, so the same parameter is not
@@ -657,7 +658,7 @@ namespace IXRIRIO.TrovisView4Logic
 				for(int i = 0; i < a_NodeList.Count; ++i)
 				{
 					IBaseTreeNode node = a_NodeList[i];
-					if(node.treeItemType == TTreeItemTypes.tiDirectory)
+					if(node.treeItemType == TTreeItemTypes.Directory)
 					{
 						IBaseDirectory dir = node.treeItemDirectory;
 						bool returnValue = true;
@@ -713,7 +714,7 @@ namespace IXRIRIO.TrovisView4Logic
 
 			foreach(IBaseTreeNode node in a_NodeList)
 			{
-				if(node.treeItemType == TTreeItemTypes.tiDirectory)
+				if(node.treeItemType == TTreeItemTypes.Directory)
 				{
 					addDirectoryWithSubDirsInternal(node, returnValue, a_commType);
 				}

@@ -155,7 +155,7 @@ namespace IXRIRIO.TrovisView4Logic
         {
             // The pushed action marks everything below as a file load; the finally block pops it
             // on every return path, including early returns and exceptions.
-            a_applicationControlManager.database.pushTV4Action(TTV4Action.LOAD_FILE | a_additionalTV4StateFlags);
+            a_applicationControlManager.database.pushTV4Action(TTV4Action.STATUS_FILE | a_additionalTV4StateFlags);
             try
             {
                 // The module key in the file header decides whether this instance can take the
@@ -386,7 +386,7 @@ namespace IXRIRIO.TrovisView4Logic
             // exactly once.
             foreach (CBaseTreeNode dbTreeEntry in a_applicationControlManager.database.currentTreeTable.nodeList)
             {
-                if (dbTreeEntry.treeItemType == TTreeItemTypes.DIRECTORY)
+                if (dbTreeEntry.treeItemType == TTreeItemTypes.Directory)
                 {
                     CTV4Directory dbDirectory = (CTV4Directory)dbTreeEntry.treeItemDirectory;
                     if (!sifSet.Contains(dbDirectory.sif))
@@ -441,7 +441,7 @@ namespace IXRIRIO.TrovisView4Logic
         {
             // Saving pushes the LOAD_FILE action as well, so parameter change handlers treat the
             // save the same way as a load.
-            a_applicationControlManager.database.pushTV4Action(TTV4Action.LOAD_FILE);
+            a_applicationControlManager.database.pushTV4Action(TTV4Action.STATUS_FILE);
             try
             {
                 CTroFile troFile = makeTroFile(a_applicationControlManager, a_directoryTreeNode);
@@ -473,7 +473,7 @@ namespace IXRIRIO.TrovisView4Logic
             CTV4ApplicationControlManager a_applicationControlManager, 
             IBaseDirectoryTreeNode a_directoryTreeNode)
         {
-            a_applicationControlManager.database.pushTV4Action(TTV4Action.LOAD_FILE);
+            a_applicationControlManager.database.pushTV4Action(TTV4Action.STATUS_FILE);
             try
             {
                 CTroFile troFile = makeTroFile(a_applicationControlManager, a_directoryTreeNode);
@@ -550,7 +550,7 @@ namespace IXRIRIO.TrovisView4Logic
             // shared by several directories.
             foreach (CBaseTreeNode dbTreeEntry in a_applicationControlManager.database.currentTreeTable.nodeList)
             {
-                if (dbTreeEntry.treeItemType == TTreeItemTypes.DIRECTORY)
+                if (dbTreeEntry.treeItemType == TTreeItemTypes.Directory)
                 {
                     // save all menu trees reachable from given in a_directoryTreeNode
                     // save directory in a_directoryTreeNode
@@ -573,7 +573,7 @@ namespace IXRIRIO.TrovisView4Logic
             {
                 // Parameters are written only when they are children of the node; the node itself
                 // is a directory and is not a parameter.
-                if (dbTreeEntry.treeItemType == TTreeItemTypes.PARAMETER)
+                if (dbTreeEntry.treeItemType == TTreeItemTypes.Parameter)
                 {
                     // save all menu trees reachable from given in a_directoryTreeNode
 

@@ -58,7 +58,7 @@ namespace IXRIRIO.TrovisView4Logic
                // Hidden separators are skipped, so the name can change when a separator's
                // visibility changes.
                if (parentDirectoryTreeNode.childNodes[i].isItemVisible &&
-                   parentDirectoryTreeNode.childNodes[i].treeItemType == TTreeItemTypes.tiSeparator)
+                   parentDirectoryTreeNode.childNodes[i].treeItemType == TTreeItemTypes.Separator)
                {
                   l_strName += ",Sep:" + parentDirectoryTreeNode.childNodes[i].treeItemSeparator.name;
                   break;

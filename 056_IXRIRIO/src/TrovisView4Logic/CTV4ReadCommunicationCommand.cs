@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using System;
 using System.Collections.Generic;
 using IXRIRIO.BaseInterfacesAndTypes;
@@ -111,7 +112,7 @@ namespace IXRIRIO.TrovisView4Logic
 
                     // Any other result but OK, including VERSION_CONVERTED, stops the read after
                     // the flag has been set.
-                    if (res != CommunicationResultType.OK)
+                    if (res != CommunicationResultType.NO_ERROR)
                         return true;
                     }
 
@@ -127,7 +128,7 @@ namespace IXRIRIO.TrovisView4Logic
                         return true;
                         }
 
-                    if (res != CommunicationResultType.OK)
+                    if (res != CommunicationResultType.NO_ERROR)
                         return true;
                     }
 
@@ -165,7 +166,7 @@ namespace IXRIRIO.TrovisView4Logic
                         List<CTV4Directory> lDirs = new List<CTV4Directory>();
                         foreach (IBaseTreeNode node in m_NodeList)
                             {
-                            if (node.treeItemType == TTreeItemTypes.BD_DIRECTORY)
+                            if (node.treeItemType == TTreeItemTypes.Directory)
                                 lDirs.Add((CTV4Directory)node.treeItemDirectory);
                             }
                         directories = lDirs;
@@ -173,7 +174,7 @@ namespace IXRIRIO.TrovisView4Logic
 
                     communicationThread.threadCalculateSifsActionsCount(directories, false);
 
-                    COrderdDictionary<IBaseParameter, CTV4CommunicationParameter>
+                    COrderedDictionary<IBaseParameter, CTV4CommunicationParameter>
                         commParametersDict = CTV4DatabaseFunctions.generateCommParametersDict(m_NodeList,
                                                                                               CTV4DatabaseFunctions.TCommunicationType.read,
                                                                                               m_bRekursivOnSubdirectories,
@@ -191,7 +192,7 @@ namespace IXRIRIO.TrovisView4Logic
 
                     // Several parameters can share one communication string; each string is read
                     // once and its value is later given to every parameter that uses it.
-                    COrderdDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(
+                    COrderedDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(
                         commParametersDict.Values, true);
 
                     ICollection<string> communicationStrings = dictCommunicationStringsToParameter.Keys;
@@ -207,7 +208,7 @@ namespace IXRIRIO.TrovisView4Logic
                     communicationThread.threadRead(rwParameters, CTV4LanguageManager.languageManager.getString("text_ReadParameter"), out m_bTerminatedByUser,
                                                    tag);
                     if (m_bTerminatedByUser)
-                        TV4Action |= TTV4Action.userTerminate;
+                        TV4Action |= TTV4Action.STATUS_ABORTED_ACTION;
 
                     if (!communicationThread.beginDatabaseProcessing())
                         {
@@ -281,7 +282,7 @@ namespace IXRIRIO.TrovisView4Logic
                         communicationThread.threadReadWriteSifs(directories, false, out m_bTerminatedByUser, tag);
 
                         if (m_bTerminatedByUser)
-                            TV4Action |= TTV4Action.userTerminate;
+                            TV4Action |= TTV4Action.STATUS_ABORTED_ACTION;
                         }
 
                     communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeParameterPrePostFunctionsDelegate(databaseFunctions.executeParameterPrePostFunctions), m_NodeList, commParametersDict,
@@ -354,7 +355,7 @@ namespace IXRIRIO.TrovisView4Logic
                                           CTV4LanguageManager.languageManager.getString("text_AutoDep"),
                                           false,
                                           null,
-                                          TTV4Action.nothing);
+                                          TTV4Action.STATUS_NO);
             }
         }
     }

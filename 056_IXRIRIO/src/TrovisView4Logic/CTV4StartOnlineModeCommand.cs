@@ -1,3 +1,4 @@
+using IXRIRIO.Common.Collections;
 using System;
 using System.Collections.Generic;
 using IXRIRIO.CoreDatabaseLogic;
@@ -34,7 +35,7 @@ namespace IXRIRIO.TrovisView4Logic
             // Bearbeiten des PrePostFunction "preStartOnlineAction"
             communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), m_NodeList,
                                                                                                    CTV4DatabaseFunctions.TPrePostFunction.preReadAction,
-                                                                                                   databaseFunctions.getCommunicationTV4Action() | TTV4Action.startOnlineMode);
+                                                                                                   databaseFunctions.getCommunicationTV4Action() | TTV4Action.STATUS_ONLINE);
 
             List<IBaseTreeNode> onlineNodeList = databaseFunctions.getStatusTreeNodes();
             CListDict<IBaseTreeNode> allOnlineTreeNodes = new CListDict<IBaseTreeNode>(onlineNodeList.Count + m_NodeList.Count);
@@ -53,7 +54,7 @@ namespace IXRIRIO.TrovisView4Logic
                     addTreeNodesToList(databaseFunctions.database.currentTreeTable.getParameterTreeNodes(autoDepParam), allOnlineTreeNodes);
                 }
 
-            COrderdDictionary<IBaseParameter, CTV4CommunicationParameter> commParametersDict
+            COrderedDictionary<IBaseParameter, CTV4CommunicationParameter> commParametersDict
                 = CTV4DatabaseFunctions.generateCommParametersDict(allOnlineTreeNodes, CTV4DatabaseFunctions.TCommunicationType.read, false,
                                                                    databaseFunctions.getCommunicationDataSource(), false);
             CTV4DatabaseFunctions.addAllAPsToCommParametersDict(commParametersDict, CTV4DatabaseFunctions.TCommunicationType.read,
@@ -61,7 +62,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             communicationThread.communicationManager.invokeOnlineReadParametersEvent(commParametersDict);
 
-            COrderdDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(
+            COrderedDictionary<string, List<CTV4CommunicationParameter>> dictCommunicationStringsToParameter = CTV4DatabaseFunctions.generateCommStringsDict(
                 commParametersDict.Values, false);
 
             var param2PM = new Dictionary<CTV4CommunicationParameter, IList<CTV4CommunicationParameter>>(commParametersDict.Count);

@@ -50,7 +50,7 @@ namespace IXRIRIO.TrovisView4Logic
                 // stopOnlineMode flag added.
                 communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), notDeletedOnlineTreeNodes,
                                                                                                        CTV4DatabaseFunctions.TPrePostFunction.postReadAction,
-                                                                                                       TTV4Action.stopOnlineMode | databaseFunctions.getCommunicationTV4Action());
+                                                                                                       TTV4Action.STATUS_ONLINE | databaseFunctions.getCommunicationTV4Action());
                 return true;
                 }
             else

@@ -13,7 +13,7 @@ namespace IXRIRIO.TrovisView4Logic
     /// flag, icon and error changes to the view change manager. It has no value range, so the range
     /// members are fixed.
     /// </summary>
-    public abstract class CTV4StringParameter : CStringParameter, ITV4Parameter
+    public abstract partial class CTV4StringParameter : CStringParameter, ITV4Parameter
     {
         /// <summary>
         /// Signature of the shared edit handler; the parameter is passed as its base type so one
@@ -277,11 +277,11 @@ namespace IXRIRIO.TrovisView4Logic
                 {
                     // Reads the owner's source for this element; the link keeps no source of its
                     // own.
-                    return ((IBaseParameter)m_originalParameter).getParameterDataSource(m_nArrayIndex);
+                    return ((CBaseParameter)m_originalParameter).getParameterDataSource(m_nArrayIndex);
                 }
                 set
                 {
-                    ((IBaseParameter)m_originalParameter).setParameterDataSource(value, m_nArrayIndex);
+                    ((CBaseParameter)m_originalParameter).setParameterDataSource(value, m_nArrayIndex);
                 }
             }
 

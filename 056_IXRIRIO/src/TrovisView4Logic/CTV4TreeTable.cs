@@ -61,7 +61,7 @@ namespace IXRIRIO.TrovisView4Logic
          base.clearModified();
          foreach (IBaseTreeNode l_node in m_treeNodeList)
          {
-            if (l_node.treeItemType == TTreeItemTypes.tiDirectory)
+            if (l_node.treeItemType == TTreeItemTypes.Directory)
                ((CTV4Directory)l_node.treeItemDirectory).sif.clearModified();
          }
       }
@@ -76,7 +76,7 @@ namespace IXRIRIO.TrovisView4Logic
             return true;
          foreach (IBaseTreeNode l_node in m_treeNodeList)
          {
-            if (l_node.treeItemType == TTreeItemTypes.tiDirectory && ((CTV4Directory)l_node.treeItemDirectory).sif.checkModified())
+            if (l_node.treeItemType == TTreeItemTypes.Directory && ((CTV4Directory)l_node.treeItemDirectory).sif.checkModified())
                return true;
          }
          return false;

@@ -16,7 +16,7 @@ namespace IXRIRIO.TrovisView4Logic
     /// the views. Unlike the string parameter it has a settable default range, which is NaN until
     /// assigned.
     /// </summary>
-    public class CTV4ValueParameter : CValueParameter, ITV4Parameter
+    public partial class CTV4ValueParameter : CValueParameter, ITV4Parameter
     {
         public delegate IEditActionResult doEditDelegate(CValueParameter a_Parameter, IBaseTreeNode a_treeNode, IList<IDelayedOperation> a_delayedOperations);
 
@@ -235,10 +235,10 @@ namespace IXRIRIO.TrovisView4Logic
             public override TParameterDataSource parameterSource
             {
                 get {
-                    return ((IBaseParameter)m_originalParameter).getParameterDataSource(m_nArrayIndex);
+                    return ((CBaseParameter)m_originalParameter).getParameterDataSource(m_nArrayIndex);
                 }
                 set {
-                    ((IBaseParameter)m_originalParameter).setParameterDataSource(value, m_nArrayIndex);
+                    ((CBaseParameter)m_originalParameter).setParameterDataSource(value, m_nArrayIndex);
                 }
             }
 

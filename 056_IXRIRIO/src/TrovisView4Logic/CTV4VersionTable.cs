@@ -20,7 +20,7 @@ namespace IXRIRIO.TrovisView4Logic
       /// </summary>
       public override bool convertVersion(int a_nToVersionIndex, out bool a_bVersionChanged)
       {
-         ((CTV4BaseDatabase)m_database).pushTV4Action(TTV4Action.DeserializeConvert);
+         ((CTV4BaseDatabase)m_database).pushTV4Action(TTV4Action.STATUS_CONVERT_VERSION);
          bool l_bResult = base.convertVersion(a_nToVersionIndex, out a_bVersionChanged);
          ((CTV4BaseDatabase)m_database).popTV4Action();
          return l_bResult;

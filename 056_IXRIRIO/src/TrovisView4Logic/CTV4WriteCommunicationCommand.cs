@@ -141,7 +141,7 @@ namespace IXRIRIO.TrovisView4Logic
                CommunicationResultType result = checkVersionAndStatusParams(true);
                if(result == CommunicationResultType.VERSION_CONVERTED)
                   a_bVersionConverted = true;
-               if(result != CommunicationResultType.OK)
+               if(result != CommunicationResultType.NO_ERROR)
                   return true; // nothing is done further on
             }
 
@@ -177,7 +177,7 @@ namespace IXRIRIO.TrovisView4Logic
                   return true;
                }
 
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), new object[] { m_NodeList, CTV4DatabaseFunctions.TPrePostFunction.preWriteAction, a_Action });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), new object[] { m_NodeList, CTV4DatabaseFunctions.TPrePostFunction.preWriteAction, a_Action });
 
                ICollection<CTV4Directory> allDirs = null;
                // In non-recursive mode only directly selected directory nodes count.
@@ -188,7 +188,7 @@ namespace IXRIRIO.TrovisView4Logic
                {
                   List<CTV4Directory> folderList = new List<CTV4Directory>();
                   foreach (var node in m_NodeList)
-                     if (node.treeItemType == TTreeItemTypes.treeItemDirectory)
+                     if (node.treeItemType == TTreeItemTypes.Directory)
                         folderList.Add((CTV4Directory)node.treeItemDirectory);
 
                   allDirs = folderList;
@@ -214,7 +214,7 @@ namespace IXRIRIO.TrovisView4Logic
                var commParameters = CTV4DatabaseFunctions.generateCommParametersDict(m_NodeList, CTV4DatabaseFunctions.TCommunicationType.write, m_bRekursivOnSubdirectories, databaseFunctions.getCommunicationDataSource(), !m_bCheckInvalidValues);
                CTV4DatabaseFunctions.addAllAPsToCommParametersDict(commParameters, CTV4DatabaseFunctions.TCommunicationType.write, databaseFunctions.getCommunicationDataSource());
 
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeParameterPrePostFunctionsDelegate(databaseFunctions.executeParameterPrePostFunctions), new object[] { m_NodeList, commParameters, CTV4DatabaseFunctions.TPrePostFunction.preWriteAction, false, m_bRekursivOnSubdirectories, a_Action });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeParameterPrePostFunctionsDelegate(databaseFunctions.executeParameterPrePostFunctions), new object[] { m_NodeList, commParameters, CTV4DatabaseFunctions.TPrePostFunction.preWriteAction, false, m_bRekursivOnSubdirectories, a_Action });
 
                communicationThread.communicationManager.invokeWriteParametersEvent(commParameters);
 
@@ -234,7 +234,7 @@ namespace IXRIRIO.TrovisView4Logic
                // The global pre-write hook returns true to continue. When it returns false,
                // nothing is sent. Because the return sits inside the inner try, the global
                // validate hook still runs.
-               bool abortPreWrite = (bool)communicationThread.communicationManager.applicationControlManager.invokeObject(new executeGlobalPreWriteDelegate(databaseFunctions.executeGlobalPreWrite), new object[] { commParameters.Values, a_Action });
+               bool abortPreWrite = (bool)communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeGlobalPreWriteDelegate(databaseFunctions.executeGlobalPreWrite), new object[] { commParameters.Values, a_Action });
 
                if (!abortPreWrite)
                   return true;
@@ -243,7 +243,7 @@ namespace IXRIRIO.TrovisView4Logic
                   m_bAbortOnFirstError, this.tag);
                
                if (m_bTerminatedByUser)
-                  a_Action |= TTV4Action.Stopped;
+                  a_Action |= TTV4Action.STATUS_ABORTED_ACTION;
 
                bool bNonInvisibleParameterError = false;          // error when at least one non invisible param was modified
                string lastMessage = "";                           // the last textmessage of an error
@@ -310,9 +310,9 @@ namespace IXRIRIO.TrovisView4Logic
                CTV4DatabaseFunctions.setPmAErrorMessagesOnAPErrors(commParameters, DateTime.Now);
                #endregion
 
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeGlobalPostWriteDelegate(databaseFunctions.executeGlobalPostWrite), new object[] { commParameters.Values, databaseFunctions.getCommunicationWriteTV4Action() | databaseFunctions.getCommunicationTV4Action() });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeGlobalPostWriteDelegate(databaseFunctions.executeGlobalPostWrite), new object[] { commParameters.Values, databaseFunctions.getCommunicationWriteTV4Action() | databaseFunctions.getCommunicationTV4Action() });
 
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeParameterPrePostFunctionsDelegate(databaseFunctions.executeParameterPrePostFunctions), new object[] { m_NodeList, commParameters, CTV4DatabaseFunctions.TPrePostFunction.postWriteAction, false, m_bRekursivOnSubdirectories, a_Action });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeParameterPrePostFunctionsDelegate(databaseFunctions.executeParameterPrePostFunctions), new object[] { m_NodeList, commParameters, CTV4DatabaseFunctions.TPrePostFunction.postWriteAction, false, m_bRekursivOnSubdirectories, a_Action });
 
                // Sifs are read and written only when the user did not stop the parameter write. A
                // stop during that phase is also folded into a_Action.
@@ -322,10 +322,10 @@ namespace IXRIRIO.TrovisView4Logic
                   communicationThread.threadReadWriteSifs(allDirs, true, out m_bTerminatedByUser, this.tag);
 
                   if (m_bTerminatedByUser)
-                     a_Action |= TTV4Action.Stopped;
+                     a_Action |= TTV4Action.STATUS_ABORTED_ACTION;
                }
 
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), new object[] { m_NodeList, CTV4DatabaseFunctions.TPrePostFunction.postWriteAction, a_Action });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeDirectoryPrePostDelegate(databaseFunctions.executeDirectoryPrePostFunctions), new object[] { m_NodeList, CTV4DatabaseFunctions.TPrePostFunction.postWriteAction, a_Action });
 
                if (!m_bIgnoreCommExceptions)
                {
@@ -344,7 +344,7 @@ namespace IXRIRIO.TrovisView4Logic
             finally
             {
                //inform the corresponding components that writing is done
-               communicationThread.communicationManager.applicationControlManager.invokeObject(new executeGlobalValidateDelegate(databaseFunctions.executeGlobalValidate), new object[] { a_Action });
+               communicationThread.communicationManager.applicationControlManager.invokeObject.invoke(new executeGlobalValidateDelegate(databaseFunctions.executeGlobalValidate), new object[] { a_Action });
             }
          }
          finally
@@ -361,9 +361,9 @@ namespace IXRIRIO.TrovisView4Logic
       private CommunicationResultType readAutoDependencies()
       {
          bool showProgressInModalDialog = applicationControlManager.isInGUIMode;
-         if (m_GUIModeHandling == GUIModeHandling.showModalInGUIMode)
+         if (m_GUIModeHandling == GUIModeHandling.TreatAsInGUIMode)
             showProgressInModalDialog = true;
-         if (m_GUIModeHandling == GUIModeHandling.showNonModal)
+         if (m_GUIModeHandling == GUIModeHandling.TreatAsNotInGUIMode)
             showProgressInModalDialog = false;
 
          // get all auto dependent parameters of selected nodes
@@ -373,7 +373,7 @@ namespace IXRIRIO.TrovisView4Logic
             addAutoDepParametersForTreeNode(node, addCandidatTreeNodes, true, m_bRekursivOnSubdirectories, showProgressInModalDialog);
 
          var writeParameters = getAllWriteParameters();
-         return readParametersInternal(addCandidatTreeNodes, CTV4LanguageManager.languageManager.getString("text_AutoDep"), false, writeParameters, TTV4Action.None);
+         return readParametersInternal(addCandidatTreeNodes, CTV4LanguageManager.languageManager.getString("text_AutoDep"), false, writeParameters, TTV4Action.STATUS_NO);
       }
 
       private IEnumerable<IBaseParameter> getAllWriteParameters()
@@ -394,7 +394,7 @@ namespace IXRIRIO.TrovisView4Logic
       private static void addAllWriteParametersInternal(IBaseTreeNode a_node, HashSet<IBaseParameter> a_writeParameters)
       {
          //only write parameters
-         if (a_node.treeItemType == TTreeItemTypes.treeItemParameter && a_node.isItemWriteable)
+         if (a_node.treeItemType == TTreeItemTypes.Parameter && a_node.isItemWriteable)
          {
             // get the parameter
             IBaseParameter candidatPar = a_node.treeItemParameter;

@@ -17,12 +17,10 @@ namespace IXRIRIO.TrovisView4Logic
         /// These are all flags which are visible in the GUI (except COMMAND_FINISHED)
         /// </summary>
         const TParameterFlags VISIBLE_IMPORTANT_FLAGS =
-            TParameterFlags.BLINKING |
-            TParameterFlags.HIGHLIGHT |
-            TParameterFlags.REQUESTED |
-            TParameterFlags.VISIBLE |
-            TParameterFlags.HIDDEN |
-            TParameterFlags.WRITE_PROHIBITED;
+            TParameterFlags.Invalid |
+            TParameterFlags.Communication |
+            TParameterFlags.Visible |
+            TParameterFlags.Locked;
         #endregion // Constants
 
         #region public events
@@ -123,15 +121,15 @@ namespace IXRIRIO.TrovisView4Logic
         {
             switch (a_TreeNode.treeItemType)
             {
-                case TTreeItemTypes.DIRECTORY:
+                case TTreeItemTypes.Directory:
                     signalRebuildAll();
                     break;
 
-                case TTreeItemTypes.PARAMETER:
+                case TTreeItemTypes.Parameter:
                     signalParameterUpdate();
                     break;
 
-                case TTreeItemTypes.SEPARATOR:
+                case TTreeItemTypes.Separator:
                     signalParameterUpdate();
                     break;
             }

@@ -39,7 +39,7 @@ namespace IXRIRIO.TrovisView4Logic
             this.m_ComboOptions = new CVirtualComboOptions(a_parameterTable.database, a_ComboOptions);
             // Default flags have to be set before loadDefaultFlags, which applies them;
             // loadDefault runs first so the value is set from the fields assigned above.
-            this.m_defaultFlags = TParameterFlags.Checked | TParameterFlags.Communication | TParameterFlags.IsEditable | TParameterFlags.IsVisible | TParameterFlags.AutoFloat;
+            this.m_defaultFlags = TParameterFlags.Read | TParameterFlags.Communication | TParameterFlags.Write | TParameterFlags.Visible;
             this.loadDefault(true, true);
             this.loadDefaultFlags();
         }

@@ -23,7 +23,7 @@ namespace IXRIRIO.TrovisView4Logic
             {
                 this.m_nameDict.Add(this.database.language, a_strName);
             }
-            this.m_defaultFlags = TDirectoryFlags.Checked | TDirectoryFlags.InTable | TDirectoryFlags.IsEditable | TDirectoryFlags.IsOpen | TDirectoryFlags.IsVisible;
+            this.m_defaultFlags = TDirectoryFlags.Visible | TDirectoryFlags.Read | TDirectoryFlags.Write;
             this.m_flags = this.m_defaultFlags;
         }
 

@@ -21,7 +21,7 @@ namespace IXRIRIO.TrovisView4Logic
         public CVirtualDirectoryTreeNode(int a_nID, int a_nParentID, int a_nDirectoryID, CBaseDatabase a_database, CVirtualDirectory a_virtualDirectory, IDirectoryType a_directoryType) : base(a_nID, a_nParentID, a_nDirectoryID, "0-", "0-", a_database.isVersion42OrNewer ? "0-" : "", "0-", new CStringLinkResolver("", a_database, false), 0, a_database, null, null, null, null)
         {
             this.m_newDirectory = a_virtualDirectory;
-            this.m_flags = TTreeItemFlags.Checked | TTreeItemFlags.IsEditable | TTreeItemFlags.IsOpen | TTreeItemFlags.IsVisible;
+            this.m_flags = TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write;
             this.m_directoryType = a_directoryType;
         }
 

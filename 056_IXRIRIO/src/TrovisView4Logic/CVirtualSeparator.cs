@@ -30,7 +30,7 @@ namespace IXRIRIO.TrovisView4Logic
             }
             // Set after the base constructor, so it replaces the base class defaults; current
             // flags start equal to the defaults.
-            m_defaultFlags = TSeparatorFlags.Colored;
+            m_defaultFlags = TSeparatorFlags.Visible;
             m_flags = m_defaultFlags;
         }
 
@@ -119,7 +119,7 @@ namespace IXRIRIO.TrovisView4Logic
         {
             m_newSeparator = a_virtualSeparator;
             // Set after the base constructor, so it replaces the base class flags for this node.
-            m_flags = TTreeItemFlags.Colored;
+            m_flags = TTreeItemFlags.Visible;
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             // Must be set before loadDefaultFlags, which applies these defaults as the current
             // flags.
-            m_defaultFlags = TParameterFlags.Writable | TParameterFlags.Reset | TParameterFlags.Online;
+            m_defaultFlags = TParameterFlags.Write | TParameterFlags.Read | TParameterFlags.Communication | TParameterFlags.Visible;
             // Called in the constructor because this parameter has no database row, so its value
             // has no other source to load from.
             loadDefault(true, true);
@@ -175,7 +175,7 @@ namespace IXRIRIO.TrovisView4Logic
         {
             get
             {
-                return StringType.ReturnString;
+                return StringType.ASCII;
             }
         }
 

@@ -611,13 +611,13 @@ namespace IXRIRIO.TrovisView4Logic
             //delete this tree
             switch (a_treeNode.treeItemType)
             {
-                case TTreeItemTypes.directory:
+                case TTreeItemTypes.Directory:
                     deleteOrRemoveVirtualDirectoryInternal((ITV4DirectoryTreeNode)a_treeNode);
                     break;
-                case TTreeItemTypes.parameter:
+                case TTreeItemTypes.Parameter:
                     deleteOrRemoveVirtualParameterInternal(a_treeNode);
                     break;
-                case TTreeItemTypes.separator:
+                case TTreeItemTypes.Separator:
                     deleteOrRemoveVirtualSeparatorInternal(a_treeNode);
                     break;
                 default:
@@ -789,7 +789,7 @@ namespace IXRIRIO.TrovisView4Logic
             // top level are never saved.
             foreach (IBaseTreeNode treenode in ((IBaseTreeNode)m_database.currentTreeTable.rootNode).childNodes)
             {
-                if (treenode.treeItemType == TTreeItemTypes.directory)
+                if (treenode.treeItemType == TTreeItemTypes.Directory)
                 {
                     saveTreeNodeIncludingChildren(a_dataset, a_dirType, treenode, treeTable, directoryLanguageTable, separatorLanguageTable, parameterTable, ref nSortID);
                 }
@@ -816,7 +816,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// </summary>
         private void saveTreeNodeIncludingChildren(CTurboDataSet a_dataset, IDirectoryType a_dirType, IBaseTreeNode a_baseTreeNode, CTurboDataTable a_treeTable, CTurboDataTable a_directoryLanguageTable, CTurboDataTable a_separatorLanguageTable, CTurboDataTable a_parameterTable, ref int a_nSortID)
         {
-            if (a_baseTreeNode.treeItemType == TTreeItemTypes.directory)
+            if (a_baseTreeNode.treeItemType == TTreeItemTypes.Directory)
             {
                 if (((ITV4DirectoryTreeNode)a_baseTreeNode).directoryType != a_dirType)
                 {
@@ -1293,7 +1293,7 @@ namespace IXRIRIO.TrovisView4Logic
             }
 
             IBaseTreeNode orgSeparatorTreeNode = m_database.currentTreeTable.nodeDictionary[a_nLinkedID];
-            if (orgSeparatorTreeNode.treeItemType != TTreeItemTypes.separator)
+            if (orgSeparatorTreeNode.treeItemType != TTreeItemTypes.Separator)
             {
                 //node to link to is not a separator node
                 return null;

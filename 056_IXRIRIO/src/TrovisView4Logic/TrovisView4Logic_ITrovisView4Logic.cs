@@ -72,7 +72,7 @@ namespace IXRIRIO.TrovisView4Logic
         /// </summary>
         string lastUsedModule { get; set; }
 
-        void newFile(string a_strModuleKey, int a_nVersionNr, string[] a_strAddCommandLineArgs);
+        void newFile(string a_strModuleKey, int a_nVersionNr, params string[] a_strAddCommandLineArgs);
 
         string localFilesPath { get;}
 

@@ -9,7 +9,7 @@ namespace IXRIRIO.Common
 {
 	/// <summary>An abstract base class for turbo data set files. This class provides a minimal implementation for storing and loading XML files.</summary>
 	[DebuggerDisplay("{FileName}")]
-	public abstract class TurboDataSetFileBase : ITurboDataSetFileBase
+	public abstract partial class TurboDataSetFileBase : ITurboDataSetFileBase
 	{
 		#region Public Members
 

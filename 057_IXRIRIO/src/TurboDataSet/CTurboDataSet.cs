@@ -34,6 +34,8 @@ namespace IXRIRIO.TurboDataSet
                     bool bIsWindowsPlatform = System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Windows);
                     if (bIsWindowsPlatform) {
                         m_turboDataSetProvider = new CWindowsTurboDataSetProvider();
+                    } else {
+                        m_turboDataSetProvider = new CCmdLineTurboDataSetProvider();
                     }
                 }
                 return m_turboDataSetProvider;

@@ -143,6 +143,14 @@ namespace IXRIRIO.Udo.Kernel.Communication
         /// Returns the result of method <see cref="IClientConnection.getPossibleConnections"/>.
         /// </summary>
         /// <returns>Returns all possible connections for the fdt device. Returns null if no connections are available.</returns>
+        public string connectionDisplayName
+        {
+            get
+            {
+                return this.wrappedClientConnection.connectionDisplayName;
+            }
+        }
+
         public IList<CConnectionInfo> getPossibleConnections()
         {
             return this.wrappedClientConnection.getPossibleConnections();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using IXRIRIO.Common.Collections;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.LittleTools;
 using IXRIRIO.TV4Interfaces;

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
 
 namespace IXRIRIO.Udo.Kernel.DataModel
 {

@@ -20,11 +20,17 @@ namespace IXRIRIO.TroDatabase
             private set;
         }
 
-        public CAbsolutObjectParameter(CObjectParameterEntry a_objectParameterEntry, CParameter a_orgParameter)
+        public CAbsolutObjectParameter(CObjectParameterEntry a_objectParameterEntry, CParameter a_orgParameter, int a_nDimensionIndex)
         {
             objectParameterEntry = a_objectParameterEntry;
             orgParameter = a_orgParameter;
+            dimensionIndex = a_nDimensionIndex;
         }
+
+        /// <summary>
+        /// Array slot of the parameter; slot n sits n * dimensionIDInc above slot 0.
+        /// </summary>
+        public int dimensionIndex { get; private set; }
 
         /// <summary>
         /// Reaches the database through the original parameter's parent chain, while parent below
@@ -57,7 +63,7 @@ namespace IXRIRIO.TroDatabase
             {
                 // The instance ID is the bitwise OR of both IDs, e.g. 0x0100 | 0x0003 = 0x0103; it
                 // is only unique if the two IDs use disjoint bits.
-                return (orgParameter.id | objectParameterEntry.id);
+                return (orgParameter.id | objectParameterEntry.id) + dimensionIndex * orgParameter.Class.dimensionIDInc;
             }
             set
             {
@@ -125,6 +131,7 @@ namespace IXRIRIO.TroDatabase
         }
 
         public bool isInDevice { get { return orgParameter.isInDevice; } }
+        public bool isIncludedInVersion(int a_nVersion) { return orgParameter.isIncludedInVersion(a_nVersion); }
 
         public override string ToString()
         {

@@ -152,7 +152,7 @@ namespace IXRIRIO.TroDatabase
 
                 CLink link = new CLink(strCurrentPart, parent, false);
                 // A link that resolves to no target is reported as an invalid character.
-                if (link.target == CLink.TARGET.NONE)
+                if (link.target == CLink.TARGET.EMPTY)
                     throw new Exception("Unerlaubtes Zeichen beim parsen des boolschen Ausdrucks:" + a_strExpression);
                 parts.Add(link);
             }

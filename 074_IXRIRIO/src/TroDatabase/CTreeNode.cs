@@ -111,6 +111,7 @@ namespace IXRIRIO.TroDatabase
             this.parentID = a_TreeNodeToCopy.parentID;
             this.nextID = a_TreeNodeToCopy.nextID;
             this.m_nOldSortID = a_TreeNodeToCopy.m_nOldSortID;
+            this.addressValue = a_TreeNodeToCopy.addressValue;
 
             this.otherColumns = new List<String>(a_TreeNodeToCopy.otherColumns);
             this.includeColumns = new List<Boolean>(a_TreeNodeToCopy.includeColumns);
@@ -119,6 +120,9 @@ namespace IXRIRIO.TroDatabase
 
         public CTreeTable parent
         { get; set; }
+
+        public String addressValue
+        { get; set; } = "";
 
         public CTreeNodePermission visible
         { get; set; }

@@ -33,7 +33,7 @@ namespace IXRIRIO.DeviceIntegration.DataModel
         /// <summary>
         /// By default the directory is exported and visible in both the tool and the console.
         /// </summary>
-        public CManagedDirectory(int a_nId, string a_strName, CBaseDatabase a_database) : this(a_nId, a_strName, a_database, TDirectoryFlags.DIRECTORY_FLAG_EXPORT | TDirectoryFlags.DIRECTORY_FLAG_VISIBLE_IXRIRIO | TDirectoryFlags.DIRECTORY_FLAG_VISIBLE_CONSOLE)
+        public CManagedDirectory(int a_nId, string a_strName, CBaseDatabase a_database) : this(a_nId, a_strName, a_database, TDirectoryFlags.Visible | TDirectoryFlags.Read | TDirectoryFlags.Write)
         {
         }
 
@@ -69,7 +69,7 @@ namespace IXRIRIO.DeviceIntegration.DataModel
     {
         public CManagedDirectory managedDirectory { get; private set; }
 
-        public CManagedDirectoryTreeNode(int a_nID, int a_nParentID, CManagedDirectory a_managedDirectory, CBaseDatabase a_database) : this(a_nID, a_nParentID, a_managedDirectory, a_database, TTreeItemFlags.TREEITEM_FLAG_SORT_NAME | TTreeItemFlags.TREEITEM_FLAG_SORT_FOLDERS_TOP)
+        public CManagedDirectoryTreeNode(int a_nID, int a_nParentID, CManagedDirectory a_managedDirectory, CBaseDatabase a_database) : this(a_nID, a_nParentID, a_managedDirectory, a_database, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write)
         {
         }
 
@@ -134,7 +134,7 @@ namespace IXRIRIO.DeviceIntegration.DataModel
         /// <param name="a_parentTreeNode">the parent tree node, i.e. the directory to be displayed</param>
         /// <param name="a_nParameterID">the ID of the parameter represented by this managed node</param>
         /// <param name="a_database">the database in which the node is added at the end</param>
-        public CManagedParameterTreeNode(int a_nID, CManagedDirectoryTreeNode a_parentTreeNode, int a_nParameterID, CBaseDatabase a_database) : this(a_nID, a_parentTreeNode, a_nParameterID, a_database, TTreeItemFlags.TREEITEM_FLAG_SORT_NAME | TTreeItemFlags.TREEITEM_FLAG_SORT_FOLDERS_TOP)
+        public CManagedParameterTreeNode(int a_nID, CManagedDirectoryTreeNode a_parentTreeNode, int a_nParameterID, CBaseDatabase a_database) : this(a_nID, a_parentTreeNode, a_nParameterID, a_database, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write)
         {
         }
 

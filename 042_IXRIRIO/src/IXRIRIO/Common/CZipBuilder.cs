@@ -10,7 +10,7 @@ using ICSharpCode.SharpZipLib.Zip;
 namespace IXRIRIO.Common
 {
   /// <summary>Helper class to create .zip files.</summary>
-  public class CZipBuilder
+  public partial class CZipBuilder
   {
     /// <summary>
     /// Maps each zip entry name (the key) to its absolute source path. Because the key is unique,

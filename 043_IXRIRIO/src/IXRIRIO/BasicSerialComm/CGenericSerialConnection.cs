@@ -30,19 +30,19 @@ namespace IXRIRIO.BasicSerialComm
         {
             switch (a_SerialProtocol.parity)
             {
-                case ParityType.None:
+                case ParityType.NONE:
                     this.m_parity = Parity.None;
                     break;
-                case ParityType.Even:
+                case ParityType.EVEN:
                     this.m_parity = Parity.Even;
                     break;
-                case ParityType.Odd:
+                case ParityType.ODD:
                     this.m_parity = Parity.Odd;
                     break;
-                case ParityType.Mark:
+                case ParityType.MARK:
                     this.m_parity = Parity.Mark;
                     break;
-                case ParityType.Space:
+                case ParityType.SPACE:
                     this.m_parity = Parity.Space;
                     break;
                 // An unknown parity fails when the connection is built, not when it is opened.
@@ -60,7 +60,7 @@ namespace IXRIRIO.BasicSerialComm
             m_serialPort = new SerialPort(m_SerialProtocol.connection, m_SerialProtocol.baud, this.m_parity, 8, StopBits.One);
             // DTR is always raised; RTS is raised only when flow control is None.
             m_serialPort.DtrEnable = true;
-            if (m_flowControl == FlowControl.None)
+            if (m_flowControl == FlowControl.FlowNone)
             {
                 m_serialPort.RtsEnable = true;
             }

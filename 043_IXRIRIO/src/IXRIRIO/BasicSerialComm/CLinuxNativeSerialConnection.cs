@@ -1,7 +1,6 @@
 using System;
 
 using IXRIRIO.PureBaseTools;
-using IXRIRIO.BaseDeviceCommunication;
 
 using System.Windows.Forms;
 
@@ -66,22 +65,22 @@ namespace IXRIRIO.BasicSerialComm
             m_parity = CSerialLinuxPInvoke.Parity.None;
             switch (a_SerialProtocol.parity)
             {
-                case ParityType.None:
+                case ParityType.NONE:
                     m_parity = CSerialLinuxPInvoke.Parity.None;
                     break;
-                case ParityType.Even:
+                case ParityType.EVEN:
                     m_parity = CSerialLinuxPInvoke.Parity.Even;
                     m_nBitCount = 11;
                     break;
-                case ParityType.Odd:
+                case ParityType.ODD:
                     m_parity = CSerialLinuxPInvoke.Parity.Odd;
                     m_nBitCount = 11;
                     break;
-                case ParityType.Mark:
+                case ParityType.MARK:
                     m_parity = CSerialLinuxPInvoke.Parity.Mark;
                     m_nBitCount = 11;
                     break;
-                case ParityType.Space:
+                case ParityType.SPACE:
                     m_parity = CSerialLinuxPInvoke.Parity.Space;
                     m_nBitCount = 11;
                     break;

@@ -516,11 +516,11 @@ namespace IXRIRIO.BasicSerialComm
             ushort v = 8;
             switch (this.m_parity)
             {
-                case ParityType.None: v |= 0x00 << 8;break;
-                case ParityType.Odd: v |= 0x01 << 8;break;
-                case ParityType.Even: v |= 0x02 << 8;break;
-                case ParityType.Mark: v |= 0x03 << 8;break;
-                case ParityType.Space: v |= 0x04 << 8;break;
+                case ParityType.NONE: v |= 0x00 << 8;break;
+                case ParityType.ODD: v |= 0x01 << 8;break;
+                case ParityType.EVEN: v |= 0x02 << 8;break;
+                case ParityType.MARK: v |= 0x03 << 8;break;
+                case ParityType.SPACE: v |= 0x04 << 8;break;
             }
 
             m_USBDevice.ControlTransfer(CWinUSBSerialConnection.FTDI_DEVICE_OUT_REQTYPE, 

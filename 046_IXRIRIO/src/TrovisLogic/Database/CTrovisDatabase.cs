@@ -1,6 +1,5 @@
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.GUIBaseFramework;
 using IXRIRIO.TrovisLogic.Collections;
 using IXRIRIO.TrovisLogic.Database;
 using IXRIRIO.TV4Interfaces;

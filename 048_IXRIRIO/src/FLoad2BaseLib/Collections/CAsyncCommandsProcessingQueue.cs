@@ -3,7 +3,7 @@ using System.Diagnostics;
 using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.PureBaseTools;
 
-namespace IXRIRIO.FLoad2BaseLib.Collections
+namespace IXRIRIO.LittleTools.Collections
 {
   /// <summary>
   /// Runs commands on one background worker in the order they were queued. Commands with isAsync

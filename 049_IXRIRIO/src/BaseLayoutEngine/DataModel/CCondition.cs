@@ -20,7 +20,7 @@ namespace IXRIRIO.BaseLayoutEngine.DataModel {
     private void checkElse() {
       // An empty condition never carries an else branch.
       if (isEmpty) { elseType = ElseType.None; return; }
-      if (m_conditionType == ConditionType.Ignored) elseType = ElseType.None;
+      if (m_conditionType == ConditionType.None) elseType = ElseType.None;
       if (m_conditionType == ConditionType.Normal) elseType = ElseType.None;
       // A visibility condition always needs an else, so it defaults to Collapse while keeping an
       // existing Hide.

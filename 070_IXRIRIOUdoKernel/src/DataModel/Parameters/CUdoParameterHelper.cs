@@ -6,8 +6,6 @@ using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreSCS;
-using IXRIRIO.DeviceIntegrationBase;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel.Communication;
 using IXRIRIO.TV4Interfaces;

@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
 using IXRIRIO.Udo.Kernel.Communication;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using System;
@@ -11,7 +12,7 @@ using System.Collections.Generic;
 namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 {
   [DebuggerDisplay("Param = {name}, ID = {id}, Value = {Value}")]
-  public class CUdoStringParameter
+  public abstract class CUdoStringParameter
     : CStringParameter, 
       IUdoParameter
   {

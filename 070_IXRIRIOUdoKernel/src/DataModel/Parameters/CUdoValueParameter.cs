@@ -5,12 +5,9 @@ using System.Globalization;
 using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.DeviceIntegration.DataModel.SettingsControl.Databases;
+using IXRIRIO.TV4Interfaces;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel.Communication;
-using IXRIRIO.Udo.Kernel.DataModel.Actions;
-using IXRIRIO.Udo.Kernel.DataModel.Devices;
-using IXRIRIO.Udo.Kernel.DataModel.Processing;
 
 namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 {

@@ -51,7 +51,7 @@ namespace IXRIRIO.Common.Collections
         /// </summary>
         /// <param name="a_collection">Collection to check.</param>
         /// <returns>True if collection is NULL or empty.</returns>
-        public static bool isNullOrEmpty(ICollection a_collection)
+        public static bool isNullOrEmpty(this ICollection a_collection)
         {
             // This works on the non-generic ICollection. A null collection counts as empty.
             return (a_collection == null || !(a_collection.Count > 0));

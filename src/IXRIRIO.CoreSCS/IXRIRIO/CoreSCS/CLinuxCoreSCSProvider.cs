@@ -1,0 +1,53 @@
+using System;
+using IXRIRIO.GenericSCM2;
+using IXRIRIO.BasicSerialComm;
+
+namespace IXRIRIO.CoreSCS
+{
+    /// <summary>
+    /// Creates the communication modules (SCMs) on Linux/Mono, as CWindowsCoreSCSProvider does on
+    /// Windows: "SSP" gets a CSSPSCM2 on the Linux serial provider (emulator, COM, tty, BLE when a
+    /// scanner is set); its monitor starts when HKCU\Software\IXRIRIO AG\SSPSCM2\Monitor is an
+    /// integer above zero and records to the file named by "ssp-monitor-filename". Any other name
+    /// must be a loadable type name implementing ISCM.
+    /// </summary>
+    public class CLinuxCoreSCSProvider : ICoreSCSPlatformProvider
+    {
+        public ISCM createNewSCMInstance(String a_strTypeName)
+        {
+            if (a_strTypeName.ToUpperInvariant() == "SSP") return createSSPSCM();
+
+            Type scmType = Type.GetType(a_strTypeName, false);
+            if (scmType == null)
+            {
+                throw new System.ArgumentException("Could not find/load the communication module type (scmTypeName) :\"" + a_strTypeName + "\"");
+            }
+            return (ISCM)Activator.CreateInstance(scmType);
+        }
+
+        private static ISCM createSSPSCM()
+        {
+            SSP.CSSP.provider = new CLinuxBasicSerialCommProvider(new string[] { "EMULATOR", "COM", "/dev/tty", "BLE_SUS:" });
+            SSPSCM2.CSSPSCM2 scm = new SSPSCM2.CSSPSCM2();
+            try
+            {
+                var openKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\IXRIRIO AG\\SSPSCM2");
+                if (openKey != null)
+                {
+                    Object monitorReg = openKey.GetValue("Monitor");
+                    if (monitorReg != null && monitorReg is int && ((int)monitorReg) > 0)
+                    {
+                        SSP.CSSP.sspMonitorProvider = new SSP.CGenericSSPMonitorProvider();
+                        scm.startSSPMonitor();
+                    }
+                    openKey.Close();
+                }
+            }
+            catch (Exception)
+            {
+                // a registry that cannot be read leaves the monitor off
+            }
+            return scm;
+        }
+    }
+}

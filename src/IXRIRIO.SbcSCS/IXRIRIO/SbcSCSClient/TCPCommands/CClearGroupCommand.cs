@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+using IXRIRIO.BaseInterfacesAndTypes;
+
+namespace IXRIRIO.SbcSCSClient.TCPCommands
+{
+	/// <summary>client half of the server command 20 (SbcSCS.TCPCommands)</summary>
+	internal class CClearGroupCommand : CTCPCommand
+	{
+		internal string groupName { private get; set; }
+
+		protected override byte commandCode
+		{
+			get { return 20; }
+		}
+
+		protected override void send()
+		{
+			base.send();
+			m_tcpClientConnection.sbc.writeStringToSendBuffer(groupName, "groupName");
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Linq;
+using IXRIRIO.BaseInterfacesAndTypes;
+
+namespace IXRIRIO.SbcSCSClient.TCPCommands
+{
+	/// <summary>client half of the server command 26 (SbcSCS.TCPCommands)</summary>
+	internal class CWriteGroupAsyncCommand : CTCPCommand
+	{
+		internal string groupName { private get; set; }
+
+		protected override byte commandCode
+		{
+			get { return 26; }
+		}
+
+		protected override void send()
+		{
+			base.send();
+			m_tcpClientConnection.sbc.writeStringToSendBuffer(groupName, "groupName");
+		}
+	}
+}

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The program's start sets the language of the logic's host texts (internal CTV4LanguageManager).
+[assembly: InternalsVisibleTo("View4")]

@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Linq;
+using IXRIRIO.CoreObjects;
+using IXRIRIO.TroDatabaseCompiler;
+using IXRIRIO.TrovisView4Logic;
+using Xunit;
+
+namespace IXRIRIO.Database.Tests
+{
+    public class CompilerTests
+    {
+        [Fact]
+        public void compiledModuleHasParametersDirectoriesAndTreeWithDefaults()
+        {
+            CTV4BaseDatabase db = CSampleModule.createDatabase();
+
+            Assert.Equal("SampleDevice", db.moduleName);
+            Assert.Equal("50", db.currentParameterTable.parameters[1].Value);
+            Assert.Equal("2.5", db.currentParameterTable.parameters[2].Value);
+            Assert.Equal("1", db.currentParameterTable.parameters[3].Value);
+            Assert.Equal("TAG-01", db.currentParameterTable.parameters[5].Value);
+            Assert.Equal(new[] { 0, 1, 2 }, db.directoryTable.directories.Keys.OrderBy(k => k).ToArray());
+            Assert.Equal("Settings", db.directoryTable.directories[1].name);
+
+            IBaseTreeNode root = db.currentTreeTable.rootNode;
+            Assert.Equal(2, root.childNodes.Count());
+            IBaseTreeNode settings = root.childNodes.First();
+            Assert.Equal(new[] { 1, 2, 3, 4 }, settings.childNodes.Select(n => n.treeItemParameter.id).ToArray());
+        }
+
+        [Fact]
+        public void unchangedXmlKeepsGeneratedSource()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "DatabaseTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            string strCs = Path.Combine(strDir, "SampleDevice.cs");
+            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
+            compiler.loadXml(CSampleModule.moduleXml);
+            compiler.generateSourceCode(strCs, new string[] { "IXRIRIO.TrovisView4Logic" }, "1.0.0.0");
+            DateTime dtFirst = new DateTime(2000, 1, 1);
+            File.SetLastWriteTimeUtc(strCs, dtFirst);
+
+            compiler.loadXml(CSampleModule.moduleXml);
+            compiler.generateSourceCode(strCs, new string[] { "IXRIRIO.TrovisView4Logic" }, "1.0.0.0");
+
+            Assert.Equal(dtFirst, File.GetLastWriteTimeUtc(strCs));
+        }
+
+        [Fact]
+        public void brokenTableIsReportedWithItsName()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "DatabaseTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            string strXml = Path.Combine(strDir, "Broken.xml");
+            File.Copy(Path.ChangeExtension(CSampleModule.moduleXml, null) + "_eng.xml", Path.Combine(strDir, "Broken_eng.xml"));
+            // The _PARAMETER table lacks its mandatory Class column.
+            File.WriteAllText(strXml, File.ReadAllText(CSampleModule.moduleXml).Replace("<Class>VALUE</Class>", "").Replace("<Class>COMBOBOX</Class>", "").Replace("<Class>TOGGLE</Class>", "").Replace("<Class>STRING[16]</Class>", ""));
+            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
+
+            Exception ex = Assert.ThrowsAny<Exception>(() => compiler.loadXml(strXml));
+
+            Assert.Contains("_PARAMETER", ex.Message);
+            Assert.Contains("Class", ex.Message);
+        }
+    }
+}
