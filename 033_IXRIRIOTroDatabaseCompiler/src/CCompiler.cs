@@ -1484,6 +1484,20 @@ namespace IXRIRIO.TroDatabaseCompiler
             if (retAssembly == null)
                 throw new FileNotFoundException(a_strAssemblyName);
             m_strAssemblies.Add(retAssembly.Location);
+            // Generated classes derive from this assembly's classes, so the assemblies those classes
+            // build on (their bases and interfaces) are referenced as well.
+            foreach (AssemblyName referencedName in retAssembly.GetReferencedAssemblies())
+            {
+                try
+                {
+                    string strLocation = Assembly.Load(referencedName).Location;
+                    if (!m_strAssemblies.Contains(strLocation))
+                        m_strAssemblies.Add(strLocation);
+                }
+                catch (FileNotFoundException)
+                {
+                }
+            }
             m_loadedAssemblies.Add(a_strAssemblyName,retAssembly);
             return retAssembly;
         }

@@ -15,5 +15,13 @@ namespace IXRIRIO.Udo.BaseInterfacesAndTypes
         ProfibusDpv0 = 4,
         ProfibusDpv1 = 8,
         FoundationFieldbusH1 = 16,
+        /// <summary>
+        /// The SCM2 libraries a device database's protocol table names; each holds the bit of its bus.
+        /// </summary>
+        fdtHartScm2A = 0x100 | Hart,
+        fdtHartScm2Serial = 0x200 | Hart,
+        fdtProfibusPaScm2 = 0x400 | ProfibusDpv0 | ProfibusDpv1,
+        fdtFoundationFieldBusScm2 = 0x800 | FoundationFieldbusH1,
+        sspSerialScm2 = 0x1000 | SdcSSP5GUI,
     }
 }

@@ -277,7 +277,7 @@ namespace IXRIRIO.Udo.Kernel
                     IUdoParameter parameter = (IUdoParameter)device.dataModel.database.currentParameterTable.parameters[a_nParameterId];
                     parameter.setManagedValue(a_strParameterValue);
                     // Every communication type other than READ is recorded as a write time.
-                    if (a_communicationType == EUdoCommunicationTypes.READ)
+                    if (a_communicationType == EUdoCommunicationTypes.Reading)
                         parameter.lastReadDateTime = a_dateTime;
                     else
                         parameter.lastWrittenDateTime = a_dateTime;
@@ -302,7 +302,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             lock (m_lockObject)
             {
-                if (!(m_stateMachine.isStateSet((int)EStates.CONNECTED)))
+                if (!(m_stateMachine.isStateSet((int)EUdoClientStates.Connected)))
                 {
                     return;
                 }
@@ -336,7 +336,7 @@ namespace IXRIRIO.Udo.Kernel
                                 device.dataModel.applyCurrentDataAsOriginalData();
                         }
                         // state storage
-                        m_stateMachine.setState((int)EStates.DATAMODEL_INITIALIZED);
+                        m_stateMachine.setState((int)EUdoClientStates.DataModelSynchronized);
                         // invoke event
                         if (DataModelSynchronized != null)
                         {
@@ -404,7 +404,7 @@ namespace IXRIRIO.Udo.Kernel
             {
                 // The model is pushed only after the PARAMETER_VALUES_INITIALIZED state is set.
                 // Before that the call does nothing.
-                if (!(m_stateMachine.isStateSet((int)EStates.PARAMETER_VALUES_INITIALIZED)))
+                if (!(m_stateMachine.isStateSet((int)EUdoClientStates.Initialized)))
                 {
                     return;
                 }
@@ -426,7 +426,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             lock (m_lockObject)
             {
-                if (!(m_stateMachine.isStateSet((int)EStates.CONNECTED)))
+                if (!(m_stateMachine.isStateSet((int)EUdoClientStates.Connected)))
                 {
                     return;
                 }
@@ -477,11 +477,11 @@ namespace IXRIRIO.Udo.Kernel
                     ((IUdoKernelControlManager)m_applicationControlManager).communication = udoCommunicationProxy;
                     communication = udoCommunicationProxy;
                     // initialize device
-                    device.init(m_server.currentSdcProtocolIndex, EClientServerContexts.CLIENT);
+                    device.init(m_server.currentSdcProtocolIndex, EClientServerContexts.Client);
                     // register client at the server
                     m_server.registerUdoClient(this);
                     // storage of current state (needed to determine whether asynchronat methods will handle UDO specific data)
-                    m_stateMachine.setState((int)EStates.CONNECTED);
+                    m_stateMachine.setState((int)EUdoClientStates.Connected);
                     // store open value
                     isConnected = true;
                     // database signals
@@ -515,7 +515,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             lock (m_lockObject)
             {
-                if (!(m_stateMachine.isStateSet((int)EStates.PARAMETER_VALUES_INITIALIZED)))
+                if (!(m_stateMachine.isStateSet((int)EUdoClientStates.Initialized)))
                 {
                     return;
                 }
@@ -525,7 +525,7 @@ namespace IXRIRIO.Udo.Kernel
                 IList<int> managedParameterIds = new List<int>(a_managedDirectoryTreeNode.childNodes.Count);
                 foreach (IBaseTreeNode childNode in a_managedDirectoryTreeNode.childNodes)
                 {
-                    if (childNode.treeItemType == TTreeItemTypes.PARAMETER)
+                    if (childNode.treeItemType == TTreeItemTypes.Parameter)
                     {
                         parameterIds.Add(childNode.treeItemParameter.id);
                         // Each parameter child must also implement IManagedDatabaseObject, or this

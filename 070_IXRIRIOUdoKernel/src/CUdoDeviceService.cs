@@ -47,15 +47,15 @@ namespace IXRIRIO.Udo.Kernel
                 {
                     case "w":
                         var treeNode = ((CBaseDatabase)a_kernelControlManager.database).currentTreeTable.nodeDictionary[int.Parse(serviceCommunicationItem.treeNodeID)];
-                        a_kernelControlManager.beginWriteTreeNodes(new List<IBaseTreeNode> { treeNode }, false, false, false, true, null, false, null);
+                        a_kernelControlManager.beginWriteTreeNodes(new List<IBaseTreeNode> { treeNode }, false, false, false, true, GUIModeHandling.internally, null, false, false, false, null);
                         break;
                     case "r":
                         var treeNodeToRead = ((CBaseDatabase)a_kernelControlManager.database).currentTreeTable.nodeDictionary[int.Parse(serviceCommunicationItem.treeNodeID)];
-                        a_kernelControlManager.beginReadTreeNodes(new List<IBaseTreeNode> { treeNodeToRead }, false, false, false, true, null, null);
+                        a_kernelControlManager.beginReadTreeNodes(new List<IBaseTreeNode> { treeNodeToRead }, false, false, false, true, GUIModeHandling.internally, null, null);
                         break;
                     case "rc":
                         var treeNodeToReadConnected = ((CBaseDatabase)a_kernelControlManager.database).currentTreeTable.nodeDictionary[int.Parse(serviceCommunicationItem.treeNodeID)];
-                        a_kernelControlManager.beginReadTreeNodes(new List<IBaseTreeNode> { treeNodeToReadConnected }, false, false, false, true, null, null);
+                        a_kernelControlManager.beginReadTreeNodes(new List<IBaseTreeNode> { treeNodeToReadConnected }, false, false, false, true, GUIModeHandling.internally, null, null);
                         break;
                 }
             }

@@ -120,7 +120,7 @@ namespace IXRIRIO.Udo.Kernel
                 // exit, so it can block for as long as the pending actions take.
                 if (this.asyncActionQueue != null)
                 {
-                    this.asyncActionQueue.Dispose(EAsyncActionQueueDisposeModes.WaitForExit | EAsyncActionQueueDisposeModes.CompleteQueuedActions);
+                    this.asyncActionQueue.Dispose(EAsyncActionQueueDisposeModes.DisposeWhenQueueIsEmpty);
                 }
             }
             finally
@@ -404,7 +404,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             get
             {
-                return EClientServerContexts.TurboPC3;
+                return EClientServerContexts.Unknown;
             }
         }
 

@@ -114,13 +114,14 @@ namespace IXRIRIO.Udo.Kernel
     /// Pushes every device tag change to all clients, including the one that caused it, under the
     /// clients lock so registration cannot change the list mid-loop.
     /// </summary>
-    private void deviceTagParam_parameterValueChangedEvent(IBaseParameter a_sender, EventArgs a_args)
+    private void deviceTagParam_parameterValueChangedEvent(object a_senderObject, EventArgs a_args)
     {
+      IBaseParameter a_sender = (IBaseParameter)a_senderObject;
       lock (m_clients)
       {
         foreach (CUdoRemoteClient udoClient in m_clients)
         {
-          udoClient.setParameterValue(a_sender.id, a_sender.Value, EUdoCommunicationTypes.undefined, DateTime.MinValue, false);
+          udoClient.setParameterValue(a_sender.id, a_sender.Value, EUdoCommunicationTypes.Unknown, DateTime.MinValue, false);
         }
       }
     }

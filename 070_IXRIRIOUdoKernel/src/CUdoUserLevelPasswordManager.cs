@@ -26,13 +26,13 @@ namespace IXRIRIO.Udo.Kernel
         public static string getEncryptedUserLevelPassword(int a_userLevelId, string a_moduleFullRegistryKeyPath)
         {
             CWeakRegistryKey registryKey;
-            if (CWeakRegistryKey.exists(EMainRegistryKeyNames.LocalMachine, a_moduleFullRegistryKeyPath))
+            if (CWeakRegistryKey.exists(EMainRegistryKeyNames.HKEY_LOCAL_MACHINE, a_moduleFullRegistryKeyPath))
             {
-                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.LocalMachine, a_moduleFullRegistryKeyPath);
+                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.HKEY_LOCAL_MACHINE, a_moduleFullRegistryKeyPath);
             }
-            else if (CWeakRegistryKey.exists(EMainRegistryKeyNames.CurrentUser, a_moduleFullRegistryKeyPath))
+            else if (CWeakRegistryKey.exists(EMainRegistryKeyNames.HKEY_CURRENT_USER, a_moduleFullRegistryKeyPath))
             {
-                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.CurrentUser, a_moduleFullRegistryKeyPath);
+                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.HKEY_CURRENT_USER, a_moduleFullRegistryKeyPath);
             }
             else
             {
@@ -67,13 +67,13 @@ namespace IXRIRIO.Udo.Kernel
         public static void setEncryptedUserLevelPassword(int a_userLevelId, string a_encryptedNewPassword, string a_moduleFullRegistryKeyPath)
         {
             CWeakRegistryKey registryKey = null;
-            if (CWeakRegistryKey.exists(EMainRegistryKeyNames.LocalMachine, a_moduleFullRegistryKeyPath))
+            if (CWeakRegistryKey.exists(EMainRegistryKeyNames.HKEY_LOCAL_MACHINE, a_moduleFullRegistryKeyPath))
             {
-                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.LocalMachine, a_moduleFullRegistryKeyPath);
+                registryKey = CWeakRegistryKey.loadFromRegistry(EMainRegistryKeyNames.HKEY_LOCAL_MACHINE, a_moduleFullRegistryKeyPath);
             }
             else
             {
-                registryKey = new CWeakRegistryKey(EMainRegistryKeyNames.LocalMachine, a_moduleFullRegistryKeyPath);
+                registryKey = new CWeakRegistryKey(EMainRegistryKeyNames.HKEY_LOCAL_MACHINE, a_moduleFullRegistryKeyPath);
             }
 
             registryKey.setValue(string.Format("Level{0}", a_userLevelId), a_encryptedNewPassword, false);

@@ -33,7 +33,7 @@ namespace IXRIRIO.View4
             // Reads the XML from the module directory, with the directory lookup's flag set to the
             // opposite of a_bCreateInMainPath.
             string strXMLPath = Path.GetFullPath(Path.Combine(CSettingsManager.getModuleDirectory(a_strFullModulePath, !a_bCreateInMainPath), CSettingsManager.getModuleDatabaseName(a_strFullModulePath) + ".xml"));
-            string strProgrammPath = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            string strProgrammPath = Path.GetDirectoryName(typeof(CTV4DatabaseCompiler).Assembly.Location);
 
             strProgrammPath = Path.Combine(strProgrammPath, CSettingsManager.getModuleDatabaseName(a_strFullModulePath));
 
@@ -42,7 +42,7 @@ namespace IXRIRIO.View4
             if (checkInfoFile(strXMLPath, strProgrammPath) && !a_bCreateInMainPath)
             {
                 //try to load from the main folder
-                asmCompiledCode = Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), CSettingsManager.getModuleDatabaseName(a_strFullModulePath)) + ".dll");
+                asmCompiledCode = Assembly.LoadFile(Path.Combine(Path.GetDirectoryName(typeof(CTV4DatabaseCompiler).Assembly.Location), CSettingsManager.getModuleDatabaseName(a_strFullModulePath)) + ".dll");
                 bLoadedFromMainPath = true;
             }
             else
@@ -55,7 +55,7 @@ namespace IXRIRIO.View4
 
                 if (a_bCreateInMainPath)
                 {
-                    strLocalApplicationDataFolder = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+                    strLocalApplicationDataFolder = Path.GetDirectoryName(typeof(CTV4DatabaseCompiler).Assembly.Location);
                 }
 
                 if (!Directory.Exists(strLocalApplicationDataFolder))
@@ -71,7 +71,7 @@ namespace IXRIRIO.View4
                 if (!checkInfoFile(strXMLPath, strLocalApplicationDataFolder) | a_bCreateInMainPath)
                 {
                     //New version creation
-                    CCompiler cCompiler = new CCompiler(CCompiler.TargetPlatform.AnyCPU, "");
+                    CCompiler cCompiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
 
                     cCompiler.loadXml(strXMLPath);
                     try

@@ -80,12 +80,12 @@ namespace IXRIRIO.View4
             // Any source not listed here keeps strImageName null and yields no image.
             switch (((ITV4Parameter)(a_parameterTreeNode.treeItemParameter)).parameterSource)
             {
-                case TParameterDataSource.NoSource:
+                case TParameterDataSource.None:
                     {
                         strImageName = null;
                         break;
                     }
-                case TParameterDataSource.FromDevice:
+                case TParameterDataSource.Device:
                     {
                         // Busy is shown only for the first 750 ms after the last device read;
                         // a_bDeviceBusyIcon tells the caller so it can refresh later.
@@ -100,23 +100,22 @@ namespace IXRIRIO.View4
                         }
                         break;
                     }
-                case TParameterDataSource.FromHand:
+                case TParameterDataSource.Edit:
                     {
                         strImageName = "Hand";
                         break;
                     }
-                case TParameterDataSource.FromFile:
-                case TParameterDataSource.FromFileV11:
+                case TParameterDataSource.File:
                     {
                         strImageName = "File";
                         break;
                     }
-                case TParameterDataSource.FromMempen:
+                case TParameterDataSource.Memopen:
                     {
                         strImageName = "Mempen";
                         break;
                     }
-                case TParameterDataSource.FromIO:
+                case TParameterDataSource.IO:
                     {
                         if (!a_bUseDeviceBusyIcon || (DateTime.Now - ((ITV4Parameter)a_parameterTreeNode.treeItemParameter).lastDeviceTime).TotalMilliseconds > DEVICE_BUSY_ICON_DELAY)
                         {
@@ -129,22 +128,22 @@ namespace IXRIRIO.View4
                         }
                         break;
                     }
-                case TParameterDataSource.FromFileAndDevice:
+                case TParameterDataSource.File | TParameterDataSource.Device:
                 {
                     strImageName = "FromFileAndDevice";
                     break;
                 }
-                case TParameterDataSource.FromFileAndMempen:
+                case TParameterDataSource.File | TParameterDataSource.Memopen:
                 {
                     strImageName = "FromFileAndMempen";
                     break;
                 }
-                case TParameterDataSource.FromFileAndIO:
+                case TParameterDataSource.File | TParameterDataSource.IO:
                 {
                     strImageName = "FromFileAndIO";
                     break;
                 }
-                case TParameterDataSource.FromFileAndHand:
+                case TParameterDataSource.File | TParameterDataSource.Edit:
                 {
                     strImageName = "FromFileAndHand";
                     break;

@@ -502,14 +502,14 @@ namespace IXRIRIO.View4
 
                         if (CProgramm.applicationControlManager.currentDirectory.directoryType.isDragAndDropMoveAllowed)
                         {
-                            CProgramm.applicationControlManager.doDragNDrop(this.m_ctrlListView, prepared, TDragOperation.All);
+                            CProgramm.applicationControlManager.doDragNDrop(this.m_ctrlListView, prepared, TDragOperation.COPY | TDragOperation.MOVE);
                             // doDragNDrop returns only when the drag ends, so the hover highlight
                             // is cleared afterwards.
                             removeHoverItem();
                         }
                         else
                         {
-                            CProgramm.applicationControlManager.doDragNDrop(this.m_ctrlListView, prepared, TDragOperation.Copy);
+                            CProgramm.applicationControlManager.doDragNDrop(this.m_ctrlListView, prepared, TDragOperation.COPY);
                         }
 
                     }
@@ -672,7 +672,7 @@ namespace IXRIRIO.View4
                             {
                                 foreach (CListViewEntry lve in m_listData)
                                 {
-                                    if (lve.group == dropTarget.groupDesc && lve.treeNode.treeItemType == TTreeItemTypes.separator)
+                                    if (lve.group == dropTarget.groupDesc && lve.treeNode.treeItemType == TTreeItemTypes.Separator)
                                     {
                                         ListViewItem container = this.m_ctrlListView.ItemContainerGenerator.ContainerFromItem(lve) as ListViewItem;
                                         m_dragHoverItemBottom = container;
@@ -693,7 +693,7 @@ namespace IXRIRIO.View4
                             {
                                 foreach (CListViewEntry lve in m_listData)
                                 {
-                                    if (lve.group == dropTarget.groupDesc && lve.treeNode.treeItemType == TTreeItemTypes.separator)
+                                    if (lve.group == dropTarget.groupDesc && lve.treeNode.treeItemType == TTreeItemTypes.Separator)
                                     {
                                         ListViewItem container = this.m_ctrlListView.ItemContainerGenerator.ContainerFromItem(lve) as ListViewItem;
                                         m_dragHoverItemBottom = container;
@@ -821,7 +821,7 @@ namespace IXRIRIO.View4
                 CListViewEntry entry = m_ctrlListView.ItemContainerGenerator.ItemFromContainer(lastListViewItem) as CListViewEntry;
                 if (hitTopOfItem == false)
                 {
-                    if (hitBottomOfItem && entry.treeNode.treeItemType != TTreeItemTypes.separator) //hit in the lower half of an parameter
+                    if (hitBottomOfItem && entry.treeNode.treeItemType != TTreeItemTypes.Separator) //hit in the lower half of an parameter
                     {
                         //drop before
                         dropTarget.dropTargetArea = DropTargetArea.Item;
@@ -833,7 +833,7 @@ namespace IXRIRIO.View4
                         dropTarget.dropTargetArea = DropTargetArea.AfterGroup;
                     }
                 }
-                else if (entry.treeNode.treeItemType != TTreeItemTypes.separator)
+                else if (entry.treeNode.treeItemType != TTreeItemTypes.Separator)
                 {
                     dropTarget.dropTargetArea = DropTargetArea.Item;
                     dropTarget.entry = entry;
@@ -841,7 +841,7 @@ namespace IXRIRIO.View4
                     int idx = m_listData.IndexOf(entry);
                     // An item at index 0, or directly after a separator row, starts its group and
                     // is highlighted like a header drop.
-                    if (idx == 0 || m_listData[idx - 1].treeNode.treeItemType == TTreeItemTypes.separator)
+                    if (idx == 0 || m_listData[idx - 1].treeNode.treeItemType == TTreeItemTypes.Separator)
                     {
                         dropTarget.isFirstOfGroup = true;
                     }
@@ -855,7 +855,7 @@ namespace IXRIRIO.View4
                 //install entry if we not hit an item
                 for (int i = 0; i < m_listData.Count; i++)
                 {
-                    if (m_listData[i].treeNode.treeItemType != TTreeItemTypes.separator && m_listData[i].group == dropTarget.groupDesc)
+                    if (m_listData[i].treeNode.treeItemType != TTreeItemTypes.Separator && m_listData[i].group == dropTarget.groupDesc)
                     {
                         dropTarget.entry = m_listData[i];
                         break;
@@ -867,7 +867,7 @@ namespace IXRIRIO.View4
             {
                 for (int i = m_listData.Count - 1; i >= 0; i--)
                 {
-                    if (m_listData[i].treeNode.treeItemType != TTreeItemTypes.separator && m_listData[i].group == dropTarget.groupDesc)
+                    if (m_listData[i].treeNode.treeItemType != TTreeItemTypes.Separator && m_listData[i].group == dropTarget.groupDesc)
                     {
                         dropTarget.entry = m_listData[i];
                         break;
@@ -1024,17 +1024,17 @@ namespace IXRIRIO.View4
 
                     switch (node.treeItemType)
                     {
-                        case TTreeItemTypes.directory:
+                        case TTreeItemTypes.Directory:
                             // setGroupItemRef is called only after an item is really added to the
                             // group, and each visible separator clears it again.
                             addDirectoryTreeNodeToListView(node, group, selectedNodes);
                             group.setGroupItemRef();
                             break;
-                        case TTreeItemTypes.separator:
+                        case TTreeItemTypes.Separator:
                             //seperator begin
                             addSeperatorTreeNodeToListView(node, ref group);
                             break;
-                        case TTreeItemTypes.parameter:
+                        case TTreeItemTypes.Parameter:
                             addParameterTreeNodeToListView(node, group, new List<bool>(), false, selectedNodes);
                             group.setGroupItemRef();
                             break;
@@ -1237,7 +1237,7 @@ namespace IXRIRIO.View4
                     bool bShow = tn.isItemVisible;
 
                     //show all for setup editor
-                    if (CApplicationConfig.debug && tn.treeItemType != TTreeItemTypes.separator)
+                    if (CApplicationConfig.debug && tn.treeItemType != TTreeItemTypes.Separator)
                     {
                         bShow = true;
                     }
@@ -1517,14 +1517,16 @@ namespace IXRIRIO.View4
 
                     switch (menuItem.contextMenuType)
                     {
-                        case CTV4ContextMenuItem.TContextMenuEntryType.separator:
-                        case CTV4ContextMenuItem.TContextMenuEntryType.parameterSeperator:
-                        case CTV4ContextMenuItem.TContextMenuEntryType.numericSeperator:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Line1:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Line2:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Line3:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Line4:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Line5:
                             //add a simple seperator
                             el = new Separator();
 
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.print:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Print:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 newMenuItem.Header = CGUIResourceManager.resourceManager.getString("strPrintContextMenuItem");
@@ -1532,7 +1534,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.read:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Read:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 if (CProgramm.applicationControlManager.currentSelectedTreeNodes.Count > 1)
@@ -1547,7 +1549,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.write:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Write:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 if (CProgramm.applicationControlManager.currentSelectedTreeNodes.Count > 1)
@@ -1562,7 +1564,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.edit:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Edit:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 newMenuItem.Header = CGUIResourceManager.resourceManager.getString("strEditContextMenuItem");
@@ -1570,7 +1572,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.defaultValue:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Default:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 if (CProgramm.applicationControlManager.currentSelectedTreeNodes.Count > 1)
@@ -1580,7 +1582,7 @@ namespace IXRIRIO.View4
                                 else
                                 {
                                     IBaseTreeNode node = CProgramm.applicationControlManager.currentSelectedTreeNodes[0];
-                                    if (node.treeItemType == TTreeItemTypes.directory)
+                                    if (node.treeItemType == TTreeItemTypes.Directory)
                                     {
                                         newMenuItem.Header = CGUIResourceManager.resourceManager.getString("strDefaultContextMenuItem");
                                     }
@@ -1595,7 +1597,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.min:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Min:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 IBaseTreeNode node = CProgramm.applicationControlManager.currentSelectedTreeNodes[0];
@@ -1609,7 +1611,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.max:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Max:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 IBaseTreeNode node = CProgramm.applicationControlManager.currentSelectedTreeNodes[0];
@@ -1620,7 +1622,7 @@ namespace IXRIRIO.View4
                                 el = newMenuItem;
                             }
                             break;
-                        case CTV4ContextMenuItem.TContextMenuEntryType.execute:
+                        case CTV4ContextMenuItem.TContextMenuEntryType.Execute:
                             {
                                 MenuItem newMenuItem = new MenuItem();
                                 newMenuItem.Header = CGUIResourceManager.resourceManager.getString("strExecuteContextMenuItem");
@@ -1663,7 +1665,7 @@ namespace IXRIRIO.View4
 
                 if (CProgramm.applicationControlManager.currentSelectedTreeNodes.Count == 1)
                 {
-                    if (CProgramm.applicationControlManager.currentSelectedTreeNodes[0].treeItemType == TTreeItemTypes.directory)
+                    if (CProgramm.applicationControlManager.currentSelectedTreeNodes[0].treeItemType == TTreeItemTypes.Directory)
                     {
                         MenuItem renameSelectionMenuItem = new MenuItem();
                         renameSelectionMenuItem.Command = CEditableTextBlock.renameCommand;
@@ -1674,7 +1676,7 @@ namespace IXRIRIO.View4
 
             }
 
-            CContextMenuPopupEventArgs args = new CContextMenuPopupEventArgs(a_menu, TContextMenuPopupSource.listViewContextMenu);
+            CContextMenuPopupEventArgs args = new CContextMenuPopupEventArgs(a_menu, TContextMenuPopupSource.MainAppListView);
             // An empty menu is cancelled by default, but subscribers to onContextMenuPopup may add
             // items or change that decision.
             args.cancelPopup = (a_menu.Items.Count == 0);
@@ -1723,7 +1725,7 @@ namespace IXRIRIO.View4
                 return;
             }
 
-            if (CProgramm.applicationControlManager.currentSelectedTreeNodes[0].treeItemType != TTreeItemTypes.parameter)
+            if (CProgramm.applicationControlManager.currentSelectedTreeNodes[0].treeItemType != TTreeItemTypes.Parameter)
             {
                 return;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.TroDatabaseCompiler;
 using IXRIRIO.TrovisView4Logic;
 
@@ -31,7 +32,7 @@ namespace IXRIRIO.Database.Tests
         {
             CTV4BaseDatabase db = (CTV4BaseDatabase)s_compiled.Value.CreateInstance("IXRIRIO.CompiledDatabase.SampleDevice.CDatabase");
             db.init();
-            db.currentTreeTable.loadDefaults(true);
+            ((CBaseVersionTable)db.versionTable).setCurrentVersionIndex(0);
             return db;
         }
     }

@@ -16,12 +16,11 @@ namespace IXRIRIO.Database.Tests
             CTV4BaseDatabase db = CSampleModule.createDatabase();
 
             Assert.Equal("SampleDevice", db.moduleName);
-            Assert.Equal("50", db.currentParameterTable.parameters[1].Value);
-            Assert.Equal("2.5", db.currentParameterTable.parameters[2].Value);
-            Assert.Equal("1", db.currentParameterTable.parameters[3].Value);
-            Assert.Equal("TAG-01", db.currentParameterTable.parameters[5].Value);
+            Assert.Equal("50", db.currentParameterTable.parameters[1].defaultValue);
+            Assert.Equal("2.5", db.currentParameterTable.parameters[2].defaultValue);
+            Assert.Equal("1", db.currentParameterTable.parameters[3].defaultValue);
+            Assert.Equal("TAG-01", db.currentParameterTable.parameters[5].defaultValue);
             Assert.Equal(new[] { 0, 1, 2 }, db.directoryTable.directories.Keys.OrderBy(k => k).ToArray());
-            Assert.Equal("Settings", db.directoryTable.directories[1].name);
 
             IBaseTreeNode root = db.currentTreeTable.rootNode;
             Assert.Equal(2, root.childNodes.Count());

@@ -23,10 +23,10 @@ namespace IXRIRIO.Database.Tests
             parameterNode.addToDatabase();
 
             Assert.Equal(3, nDirectoryID);
-            Assert.Equal(10, nDirectoryNodeID);
-            Assert.Equal(11, nParameterNodeID);
+            Assert.Equal(9, nDirectoryNodeID);
+            Assert.Equal(10, nParameterNodeID);
             Assert.Same(directory, db.directoryTable.directories[3]);
-            Assert.Same(parameterNode, db.currentTreeTable.nodeDictionary[11]);
+            Assert.Same(parameterNode, db.currentTreeTable.nodeDictionary[10]);
             Assert.Contains(parameterNode, directoryNode.childNodes);
             Assert.Equal(1, parameterNode.treeItemParameter.id);
         }

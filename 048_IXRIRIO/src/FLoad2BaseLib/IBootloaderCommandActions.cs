@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using IXRIRIO.BaseInterfacesAndTypes;
+using IXRIRIO.LittleTools;
 
 namespace IXRIRIO.FLoad2BaseLib
 {

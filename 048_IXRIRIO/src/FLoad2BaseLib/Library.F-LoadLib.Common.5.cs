@@ -2,8 +2,8 @@ using System;
 
 using IXRIRIO.Common.Diagnostics;
 
-// CBaseEvent and CSelfTerminatingEvent, taken out of Library.F-LoadLib.Common.cs unchanged: they are the half of
-// IXRIRIO.LittleTools that part 027 lacks, and are built in that assembly.
+// CBaseEvent, CSelfTerminatingEvent and CProgressChangedEventArgs, taken out of Library.F-LoadLib.Common.cs unchanged:
+// they are the half of IXRIRIO.LittleTools that part 027 lacks, and are built in that assembly.
 namespace IXRIRIO.LittleTools
 {
     #region class CBaseEvent
@@ -79,6 +79,34 @@ namespace IXRIRIO.LittleTools
 		#region protected methods
 
 		protected override void raise() => CTracer.traceInfo(id, isAsync.ToString(), asyncDelay.ToString());
+		#endregion
+	}
+
+	#endregion
+
+	#region CProgressChangedEventArgs
+
+	public class CProgressChangedEventArgs : EventArgs
+	{
+		#region properties
+
+		public string actionText { get; private set; }
+
+		public bool isError { get; private set; }
+
+		public int progress { get; private set; }
+
+		#endregion
+
+		#region construction
+
+		public CProgressChangedEventArgs(int a_nProgress, string a_strActionText)
+		{
+			progress = a_nProgress;
+			actionText = a_strActionText;
+		}
+		public CProgressChangedEventArgs(int a_nProgress, string a_strActionText, bool a_bIsError)
+			: this(a_nProgress, a_strActionText) => isError = a_bIsError;
 		#endregion
 	}
 

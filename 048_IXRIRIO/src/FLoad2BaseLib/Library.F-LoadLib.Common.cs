@@ -210,34 +210,6 @@ namespace IXRIRIO.FLoad2BaseLib
 
     #endregion
 
-	#region CProgressChangedEventArgs
-
-	public class CProgressChangedEventArgs : EventArgs
-	{
-		#region properties
-
-		public string actionText { get; private set; }
-
-		public bool isError { get; private set; }
-
-		public int progress { get; private set; }
-
-		#endregion
-
-		#region construction
-
-		public CProgressChangedEventArgs(int a_nProgress, string a_strActionText)
-		{
-			progress = a_nProgress;
-			actionText = a_strActionText;
-		}
-		public CProgressChangedEventArgs(int a_nProgress, string a_strActionText, bool a_bIsError)
-			: this(a_nProgress, a_strActionText) => isError = a_bIsError;
-		#endregion
-	}
-
-	#endregion
-
 	#region CClientConnectionConnectedEventArgs
 
 	public class CClientConnectionConnectedEventArgs : EventArgs

@@ -9,7 +9,8 @@ using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.FLoad2BaseLib;
 using IXRIRIO.FLoad2BaseLib.HexDataComponents;
 using IXRIRIO.FLoad2BaseLib.HexDataComponents.MetaData;
-using IXRIRIO.FLoad2BaseLib.Collections;
+using IXRIRIO.LittleTools;
+using IXRIRIO.LittleTools.Collections;
 using CCommunicationErrorEventArgs = IXRIRIO.FLoad2BaseLib.CCommunicationErrorEventArgs;
 using IBaseDeviceManager = IXRIRIO.FLoad2BaseLib.IBaseDeviceManager;
 

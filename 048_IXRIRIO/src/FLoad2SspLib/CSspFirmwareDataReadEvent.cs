@@ -1,5 +1,6 @@
 using System;
 using IXRIRIO.FLoad2BaseLib;
+using IXRIRIO.LittleTools;
 
 namespace IXRIRIO.FLoad2SspLib
 {

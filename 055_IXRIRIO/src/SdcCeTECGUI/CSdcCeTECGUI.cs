@@ -69,15 +69,15 @@ namespace IXRIRIO.SdcCeTECGUI
         {
             switch (a_error)
             {
-                case RWParameterErrorEnum.RWPE_NoError:
+                case RWParameterErrorEnum.NO_ERROR:
                     return "";
-                case RWParameterErrorEnum.RWPE_Busy:
+                case RWParameterErrorEnum.BUSY:
                     return m_rm.getString("strBusy");
-                case RWParameterErrorEnum.RWPE_NotConnected:
+                case RWParameterErrorEnum.NOT_CONNECTED:
                     return m_rm.getString("strNotConnected");
-                case RWParameterErrorEnum.RWPE_OtherError:
+                case RWParameterErrorEnum.GENERIC_ERROR:
                     return "An other error occured!";
-                case RWParameterErrorEnum.RWPE_Timeout:
+                case RWParameterErrorEnum.TIMEOUT:
                     {
                         // The "usb" match is case-insensitive. Every other connection gets the COM
                         // timeout text.
@@ -87,7 +87,7 @@ namespace IXRIRIO.SdcCeTECGUI
                         }
                         return m_rm.getString("strCOMTimeout");
                     }
-                case RWParameterErrorEnum.RWPE_WriteProtected:
+                case RWParameterErrorEnum.WRITE_PROTECTED:
                     return m_rm.getString("strWriteProtected");
                 default:
                     return "";

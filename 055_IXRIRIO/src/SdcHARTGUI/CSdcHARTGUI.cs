@@ -92,15 +92,15 @@ namespace IXRIRIO.SdcHARTGUI
         {
             switch (a_error)
             {
-                case RWParameterErrorEnum.RWPE_NoError:
+                case RWParameterErrorEnum.NO_ERROR:
                     return "";
-                case RWParameterErrorEnum.RWPE_Busy:
+                case RWParameterErrorEnum.BUSY:
                     return m_rm.getString("strBusy");
-                case RWParameterErrorEnum.RWPE_NotConnected:
+                case RWParameterErrorEnum.NOT_CONNECTED:
                     return m_rm.getString("strNotConnected");
-                case RWParameterErrorEnum.RWPE_OtherError:
+                case RWParameterErrorEnum.GENERIC_ERROR:
                     return "An other error occured!";
-                case RWParameterErrorEnum.RWPE_Timeout:
+                case RWParameterErrorEnum.TIMEOUT:
                     {
                         // The check is case-insensitive. "USB0" gets the USB text; any other
                         // connection, including COM and HART-IP, gets the COM text.
@@ -110,7 +110,7 @@ namespace IXRIRIO.SdcHARTGUI
                         }
                         return m_rm.getString("strCOMTimeout");
                     }
-                case RWParameterErrorEnum.RWPE_WriteProtected:
+                case RWParameterErrorEnum.WRITE_PROTECTED:
                     return m_rm.getString("strWriteProtected");
                 default:
                     return "";

@@ -136,7 +136,7 @@ namespace IXRIRIO.SdcSSP5GUI
         void m_timer_Tick(object sender, EventArgs e)
         {
             byte bCommunicationState = 0;
-            RWParameterErrorEnum error = RWParameterErrorEnum.RWGE_OK;
+            RWParameterErrorEnum error = RWParameterErrorEnum.NO_ERROR;
             m_addressingWizardDlg.clientConnection.getAsyncGroupState(GROUP_NAME, out error, out bCommunicationState);
             if (bCommunicationState >= 100)
             {

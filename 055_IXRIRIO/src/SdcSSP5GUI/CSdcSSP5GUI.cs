@@ -91,24 +91,24 @@ namespace IXRIRIO.SdcSSP5GUI
         {
             switch (a_error)
             {
-                case RWParameterErrorEnum.ERR_NA:
+                case RWParameterErrorEnum.NO_ERROR:
                 {
                     // ERR_NA yields no text, the same as an unlisted value.
                     return "";
                 }
-                case RWParameterErrorEnum.ERR_BUSY:
+                case RWParameterErrorEnum.BUSY:
                 {
                     return (rm.getString("strBusy"));
                 }
-                case RWParameterErrorEnum.ERR_NOT_CONNECTED:
+                case RWParameterErrorEnum.NOT_CONNECTED:
                 {
                     return (rm.getString("strNotConnected"));
                 }
-                case RWParameterErrorEnum.ERR_OTHER:
+                case RWParameterErrorEnum.GENERIC_ERROR:
                 {
                     return ("An other error occured!");
                 }
-                case RWParameterErrorEnum.ERR_TIMEOUT:
+                case RWParameterErrorEnum.TIMEOUT:
                 {
                     // Picks the timeout text by whether the connection string contains "usb" in
                     // any case. Anything else gets the COM text. This needs a connection to exist.
@@ -121,7 +121,7 @@ namespace IXRIRIO.SdcSSP5GUI
                         return (rm.getString("strCOMTimeout"));
                     }
                 }
-                case RWParameterErrorEnum.ERR_WRITE_PROTECTED:
+                case RWParameterErrorEnum.WRITE_PROTECTED:
                 {
                     return (rm.getString("strWriteProtected"));
                 }

@@ -136,6 +136,8 @@ namespace IXRIRIO.TrovisView4Logic
          this.m_viewChangeManager.isDatabaseVersion41OrNewer = this.m_Database.isVersion42OrNewer; // we default to currently used database version, but this may change if a version change occurs to an older version
 
          this.m_Database.currentMainTable.sdcCurrentProtocolIndexChanged += new EventHandler(this.currentMainTable_currentProtocolIndexChanged);
+         // The communication plug-in of the module's current protocol; later protocol changes re-create it.
+         this.communicationManager.communicationThread.initCommunication(this.m_Database);
          // The defaults load and the SIF creation run under the changingCommunicationProtocol
          // action, which is popped again after the loop.
          this.m_Database.pushTV4Action(TTV4Action.STATUS_COMMUNICATION_CHANGED);
@@ -3525,6 +3527,11 @@ namespace IXRIRIO.TrovisView4Logic
 
          foreach (var addOnDesc in CSettingsManager.getInstalledAddOns(a_strFullModulePath))
          {
+            if (addOnDesc.isDisabled == true)
+            {
+               continue;
+            }
+
             // The add-on type is created by reflection. A type that does not implement ITV4AddOn
             // is skipped without a message, while load or create failures propagate.
             Assembly addOnAssembly = Assembly.Load(addOnDesc.assembly);

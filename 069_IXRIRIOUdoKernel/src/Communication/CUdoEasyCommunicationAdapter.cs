@@ -103,7 +103,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 			// A fresh GUID per call gives each read its own group name, so overlapping calls on
 			// the same connection do not poll or clear each other's group.
 			string udoAsyncRWGroup = Guid.NewGuid().ToString();
-			CUdoReadWriteParameter udoReadWriteParam = new CUdoReadWriteParameter(EUdoCommunicationTypes.ucIecData);
+			CUdoReadWriteParameter udoReadWriteParam = new CUdoReadWriteParameter(EUdoCommunicationTypes.Reading);
 			udoReadWriteParam.id = a_strItem;
 
 			IClientDeviceCommunication deviceCommunication = m_clientConnection;
@@ -130,7 +130,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
 			// Only the group error decides the outcome; the error text and data are taken from the
 			// parameter object that was passed to readGroupAsync.
-			if (RWParameterErrorEnum.noError != groupError)
+			if (RWParameterErrorEnum.NO_ERROR != groupError)
 			{
 				// With no subscriber, an error or a value is silently dropped.
 				if (null != errorResultEvent)

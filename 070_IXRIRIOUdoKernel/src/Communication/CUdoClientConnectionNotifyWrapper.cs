@@ -81,7 +81,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
         {
             // Establishing is reported before the call so listeners see the attempt even when it
             // fails at once.
-            this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Establishing);
+            this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Connecting);
             try
             {
                 // Exceptions are rethrown after the Inactive report, so callers still get the
@@ -91,13 +91,13 @@ namespace IXRIRIO.Udo.Kernel.Communication
             catch
             {
                 // The stored connected flag is left as it was when connecting throws.
-                this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Inactive);
+                this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Disconnected);
                 throw;
             }
             // The state is cached from the wrapped connection right after connecting, and
             // isDeviceConnected returns this copy.
             this.m_bIsDeviceConnected = this.wrappedClientConnection.isDeviceConnected;
-            this.m_fdtConnectionStatusDelegate(this.m_bIsDeviceConnected ? EUdoFdtConnectionStates.Active : EUdoFdtConnectionStates.Inactive);
+            this.m_fdtConnectionStatusDelegate(this.m_bIsDeviceConnected ? EUdoFdtConnectionStates.Connected : EUdoFdtConnectionStates.Disconnected);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
             // The flag is cleared even when the wrapped disconnect failed, so the wrapper always
             // counts as disconnected afterwards.
             this.m_bIsDeviceConnected = false;
-            this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Inactive);
+            this.m_fdtConnectionStatusDelegate(EUdoFdtConnectionStates.Disconnected);
         }
 
         /// <summary>
@@ -227,61 +227,6 @@ namespace IXRIRIO.Udo.Kernel.Communication
         public int requestAdditionalService(string a_strName, string[] a_strLocalParams, string[] a_strRemoteParams)
         {
             return this.wrappedClientConnection.requestAdditionalService(a_strName, a_strLocalParams, a_strRemoteParams);
-        }
-
-        /// <summary>
-        /// Returns the result of method <see cref="IClientConnection.getNotificationMethod"/>.
-        /// </summary>
-        /// <returns>Returns the notification method.</returns>
-        public string[] getNotificationMethod()
-        {
-            return this.wrappedClientConnection.getNotificationMethod();
-        }
-
-        /// <summary>
-        /// Calls method <see cref="IClientConnection.setNotificationMethod(string[])"/>.
-        /// </summary>
-        /// <param name="a_strParams">Parameters of the notification method.</param>
-        public void setNotificationMethod(string[] a_strParams)
-        {
-            this.wrappedClientConnection.setNotificationMethod(a_strParams);
-        }
-
-        /// <summary>
-        /// Calls method <see cref="IClientConnection.testNotification"/>.
-        /// </summary>
-        public void testNotification()
-        {
-            this.wrappedClientConnection.testNotification();
-        }
-
-        /// <summary>
-        /// Returns the result of method <see cref="IClientConnection.getMonitorFunctions"/>.
-        /// </summary>
-        /// <returns>All available monitoring functions. Returns NULL if there are no monitoring functions.</returns>
-        public IList<TOnlineMonitoringFunctionDesc> getMonitorFunctions()
-        {
-            return this.wrappedClientConnection.getMonitorFunctions();
-        }
-
-        /// <summary>
-        /// Calls method <see cref="IClientConnection.unregisterMonitorFunction(Guid)"/>.
-        /// </summary>
-        /// <param name="a_functionDescGuid">Monitoring function guid.</param>
-        public void unregisterMonitorFunction(Guid a_functionDescGuid)
-        {
-            this.wrappedClientConnection.unregisterMonitorFunction(a_functionDescGuid);
-        }
-
-        /// <summary>
-        /// Calls method <see cref="IClientConnection.registerMonitorFunction(ref TOnlineMonitoringFunctionDesc)"/>.
-        /// </summary>
-        /// <param name="a_monitorFunctionDesc">Description of the monitoring function.</param>
-        public void registerMonitorFunction(ref TOnlineMonitoringFunctionDesc a_monitorFunctionDesc)
-        {
-            // The description is passed by reference so changes made by the wrapped connection
-            // reach the caller.
-            this.wrappedClientConnection.registerMonitorFunction(ref a_monitorFunctionDesc);
         }
 
         #endregion

@@ -22,7 +22,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		/// that parameter.
 		/// </summary>
 		private CUdoCommunicationParameter m_correspondingCommParamWithDependencies;
-		private EUdoCommunicationTypes m_communicationType = EUdoCommunicationTypes.ECommunicationRead;
+		private EUdoCommunicationTypes m_communicationType = EUdoCommunicationTypes.Reading;
 		private EUdoPrePostCheckStates m_prePostCheckState;
 
 		internal EUdoPrePostCheckStates prePostCheckState
@@ -56,7 +56,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		/// Only ever moves the state to ValidCommunicated; marking a failure is left to
 		/// applyReadWriteParameter and the dependency flag handler.
 		/// </summary>
-		private void parameter_communicated(IBaseParameter a_sender, EventArgs a_args)
+		private void parameter_communicated(object a_sender, EventArgs a_args)
 		{
 			// no need to execute this lines while database is in global validation mode
 			if (((CUdoDatabase)parameter.database).dataModel.isStateSet(EUdoDataModelStates.GlobalValidate))
@@ -67,7 +67,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 			m_communicationParamState = EUdoCommunicationParameterStates.ValidCommunicated;
 		}
 
-		private void parameter_parameterFlagsChangedEvent(IBaseParameter a_sender, EventArgs a_args)
+		private void parameter_parameterFlagsChangedEvent(object a_sender, EventArgs a_args)
 		{
 			//we have to check here if the event arrived of the communication parameter with dependencies or the dependency parameter
 			if (parameter.invalidFlag)
@@ -132,7 +132,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
 			// The error is checked after every parameter has received the result, so all of them
 			// see the same answer even on failure.
-			if (a_readWriteParam.error.errorEnum != RWParameterErrorEnum.Success)
+			if (a_readWriteParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
 			{
 				m_communicationParamState = EUdoCommunicationParameterStates.InvalidCommunicated;
 			}
@@ -182,7 +182,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 				}
 
 				//the state of the communication parameter (see above) can be not valid, or the parameter only has to be written and the communication item of the parameter is not empty
-				if (m_communicationType == EUdoCommunicationTypes.ECommunicationRead
+				if (m_communicationType == EUdoCommunicationTypes.Reading
 					    ? parameter.onPostRead()
 					    : parameter.onPostWrite())
 				{
@@ -203,7 +203,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		/// </summary>
 		internal bool executePreCheck()
 		{
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationRead
+			if (m_communicationType == EUdoCommunicationTypes.Reading
 				    ? ((CBaseDatabase)parameter.database).delayMethodInvoker.invokeActionMethod(parameter.preRead)
 				    : ((CBaseDatabase)parameter.database).delayMethodInvoker.invokeActionMethod(parameter.preWrite))
 			{

@@ -14,7 +14,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
     /// CUdoCyclicPrePostChecksHandler is a helper class for the communication between <see cref="IUdoParameter"/> and a device. 
     /// It provides functionality for the cyclic communication.
     /// </summary>
-    internal class CUdoCyclicPrePostChecksHandler
+    internal partial class CUdoCyclicPrePostChecksHandler
     {
         #region Constructor
 
@@ -161,7 +161,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
             // The parent parameter is passed along so a dependent gets linked to the parameter
             // that led to it.
-            CUdoCommunicationParameter commParam = new CUdoCommunicationParameter((IUdoParameter)a_treeItemParameter, EUdoCommunicationTypes.Read, a_correspondingCommParamWithDependencies);
+            CUdoCommunicationParameter commParam = new CUdoCommunicationParameter((IUdoParameter)a_treeItemParameter, EUdoCommunicationTypes.Reading, a_correspondingCommParamWithDependencies);
             // Added before its dependents are visited, so a loop of dependencies ends at the
             // ContainsKey check above.
             this.m_communicationParameters.Add(a_treeItemParameter.id, commParam);

@@ -16,7 +16,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 	/// Drives the stages of a transfer in a fixed order: directory pre checks, parameter pre
 	/// checks, post checks. Out-of-order calls throw.
 	/// </summary>
-	internal class CUdoPrePostChecksHandler : IDisposable
+	internal partial class CUdoPrePostChecksHandler : IDisposable
 	{
 		private enum ECommunicationActionStates
 		{
@@ -72,7 +72,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		}
 
 		private Boolean m_bAreSubDirectoriesIncluded = true;
-		private EUdoCommunicationTypes m_communicationType = EUdoCommunicationTypes.ECommunicationRead;
+		private EUdoCommunicationTypes m_communicationType = EUdoCommunicationTypes.Reading;
 
 		internal CUdoPrePostChecksHandler(IList<IBaseTreeNode> a_treeNodeList,
 		                                  EUdoCommunicationTypes a_communicationType,
@@ -104,12 +104,12 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		/// </summary>
 		private void addSucceededPreActionDirectoryToInternalList(CUdoDirectoryTreeNode a_treeNode)
 		{
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationRead && !a_treeNode.isItemReadable)
+			if (m_communicationType == EUdoCommunicationTypes.Reading && !a_treeNode.isItemReadable)
 			{
 				return;
 			}
 
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationWrite && !a_treeNode.isItemWriteable)
+			if (m_communicationType == EUdoCommunicationTypes.Writing && !a_treeNode.isItemWriteable)
 			{
 				return;
 			}
@@ -123,7 +123,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 			{
 				foreach (IBaseTreeNode childTreeNode in a_treeNode.childNodes)
 				{
-					if (childTreeNode.treeItemType == TTreeItemTypes.DirectoryTreeItem && childTreeNode.isItemVisible)
+					if (childTreeNode.treeItemType == TTreeItemTypes.Directory && childTreeNode.isItemVisible)
 					{
 						addSucceededPreActionDirectoryToInternalList((CUdoDirectoryTreeNode)childTreeNode);
 					}
@@ -134,23 +134,23 @@ namespace IXRIRIO.Udo.Kernel.Communication
 		private void applyCommunicationParametersOfTreeNode(IBaseTreeNode a_treeNode)
 		{
 			//no communication of an element if the element can not be communicated in the given direction
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationRead && !a_treeNode.isItemReadable)
+			if (m_communicationType == EUdoCommunicationTypes.Reading && !a_treeNode.isItemReadable)
 			{
 				return;
 			}
 
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationWrite && !a_treeNode.isItemWriteable)
+			if (m_communicationType == EUdoCommunicationTypes.Writing && !a_treeNode.isItemWriteable)
 			{
 				return;
 			}
 
 			switch (a_treeNode.treeItemType)
 			{
-				case TTreeItemTypes.ParameterTreeItem:
+				case TTreeItemTypes.Parameter:
 					applyCommunicationParametersOfTreeItemParameter(a_treeNode.treeItemParameter, null);
 					break;
 
-				case TTreeItemTypes.DirectoryTreeItem:
+				case TTreeItemTypes.Directory:
 
 					//no communication of directory children if the given directory is not visible
 					if (!a_treeNode.isItemVisible)
@@ -163,7 +163,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 					foreach (IBaseTreeNode childNode in ((CDirectoryTreeNode)a_treeNode).getAllTreeNodesInDirectory(false))
 					{
 						//if sub directories are not included don't call communication for child directory nodes
-						if (childNode.treeItemType == TTreeItemTypes.DirectoryTreeItem && !m_bAreSubDirectoriesIncluded)
+						if (childNode.treeItemType == TTreeItemTypes.Directory && !m_bAreSubDirectoriesIncluded)
 						{
 							continue;
 						}
@@ -205,20 +205,20 @@ namespace IXRIRIO.Udo.Kernel.Communication
 					return;
 				}
 
-				if (m_treeNodesList[0].treeItemType == TTreeItemTypes.DirectoryTreeItem)
+				if (m_treeNodesList[0].treeItemType == TTreeItemTypes.Directory)
 				{
 					return;
 				}
 			}
 
 			//if the communication type is READ and the full parameter is IO invisible; do not communicate it
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationRead && !a_treeItemParameter.readFlag)
+			if (m_communicationType == EUdoCommunicationTypes.Reading && !a_treeItemParameter.readFlag)
 			{
 				return;
 			}
 
 			//if the communication type is WRITE and the IO writable flag is not set or the invalid flag is set; do not communicate it
-			if (m_communicationType == EUdoCommunicationTypes.ECommunicationWrite &&
+			if (m_communicationType == EUdoCommunicationTypes.Writing &&
 			    (!a_treeItemParameter.writeFlag || a_treeItemParameter.invalidFlag))
 			{
 				return;
@@ -283,7 +283,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
 			// Safe enumeration mode is used because the post checks may change the dictionary
 			// while it is being iterated.
-			m_commParamsDic.enumeratorMode = EEnumeratorModes.SAFE_MODE;
+			m_commParamsDic.enumeratorMode = EEnumeratorModes.BottomUp;
 
 			try
 			{
@@ -305,7 +305,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 			}
 			finally
 			{
-				m_commParamsDic.enumeratorMode = EEnumeratorModes.DEFAULT_MODE;
+				m_commParamsDic.enumeratorMode = EEnumeratorModes.TopDown;
 				m_communicationActionState = ECommunicationActionStates.PostParameterChecksExecuted;
 			}
 		}

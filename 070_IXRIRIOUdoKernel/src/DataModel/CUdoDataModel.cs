@@ -270,7 +270,7 @@ public class CUdoDataModel : IDisposable
         {
             foreach(IBaseTreeNode node in database.currentTreeTable.nodeList)
             {
-                if((node.treeItemType == TTreeItemTypes.PARAMETER) && node.treeItemParameter.modifiedFlag)
+                if((node.treeItemType == TTreeItemTypes.Parameter) && node.treeItemParameter.modifiedFlag)
                 {
                     yield return node;
                 }
@@ -293,7 +293,7 @@ public class CUdoDataModel : IDisposable
     public CUdoDataModel(CUdoDatabase a_database, string a_strModuleKey)
     {
         // Init data model
-        m_stateMachine.setState((int)EUdoDataModelStates.INITIALIZING);
+        m_stateMachine.setState((int)EUdoDataModelStates.Initializing);
         database = a_database;
         // The database gets a back-reference to this model before the repository is created. The
         // repository's callbacks raise this model's events.
@@ -332,7 +332,7 @@ public class CUdoDataModel : IDisposable
             // Apply the current parameter values as original values
             foreach(IBaseTreeNode node in database.currentTreeTable.nodeList)
             {
-                if(node.treeItemType == TTreeItemTypes.PARAMETER)
+                if(node.treeItemType == TTreeItemTypes.Parameter)
                 {
                     ((IUdoParameter)node.treeItemParameter).applyCurrentValueAsOriginalValue();
                 }
@@ -383,7 +383,7 @@ public class CUdoDataModel : IDisposable
         {
             // The state flag is set before subscribers are notified, so GlobalValidating handlers
             // already see GLOBALLY_VALIDATING.
-            m_stateMachine.setState((int)EUdoDataModelStates.GLOBALLY_VALIDATING);
+            m_stateMachine.setState((int)EUdoDataModelStates.GlobalValidate);
             EventHandler ea = GlobalValidating;
             if(ea != null)
             {
@@ -397,7 +397,7 @@ public class CUdoDataModel : IDisposable
             {
                 // The flag is cleared even if validation throws. In that case GlobalValidated is
                 // not raised.
-                m_stateMachine.removeState((int)EUdoDataModelStates.GLOBALLY_VALIDATING);
+                m_stateMachine.removeState((int)EUdoDataModelStates.GlobalValidate);
             }
 
             ea = GlobalValidated;
@@ -412,7 +412,7 @@ public class CUdoDataModel : IDisposable
     {
         if(a_messageBoxProvider != null)
         {
-            a_messageBoxProvider.Show(a_strErrorMessage, CUdoKernelResources.LANGUAGE_MANAGER.getString("ErrorCaption"), ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Error);
+            a_messageBoxProvider.Show(a_strErrorMessage, CUdoKernelResources.LANGUAGE_MANAGER.getString("ErrorCaption"), ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error);
         }
         else
         {
@@ -430,7 +430,7 @@ public class CUdoDataModel : IDisposable
         foreach(CBaseTreeNode node in database.currentTreeTable.nodeList)
         {
             // Only FILE nodes with a SIF that lie under the given directory are considered.
-            if(node.treeItemType == TTreeItemTypes.FILE && node.treeItemDirectory.hasSIF && node.isChildOf(a_directoryTreeNode))
+            if(node.treeItemType == TTreeItemTypes.Directory && node.treeItemDirectory.hasSIF && node.isChildOf(a_directoryTreeNode))
             {
                 IUdoInteractiveGraphic interactiveGraphic = interactiveGraphicsRepository[node.id];
                 if(!alreadyReadInteractiveGraphics.Contains(interactiveGraphic))
@@ -465,8 +465,8 @@ public class CUdoDataModel : IDisposable
 
         // INITIALIZED is set before INITIALIZING is removed, so the model is never seen with
         // neither flag set.
-        m_stateMachine.setState((int)EUdoDataModelStates.INITIALIZED);
-        m_stateMachine.removeState((int)EUdoDataModelStates.INITIALIZING);
+        m_stateMachine.setState((int)EUdoDataModelStates.Initialized);
+        m_stateMachine.removeState((int)EUdoDataModelStates.Initializing);
     }
 
     /// <summary>
@@ -487,7 +487,7 @@ public class CUdoDataModel : IDisposable
     {
         lock(dataModelLock)
         {
-            database.setTV4Action(TTV4Action.DEFAULT_SETTINGS_LOADING);
+            database.setTV4Action(TTV4Action.STATUS_DEFAULT);
             try
             {
                 database.currentTreeTable.loadDefaults(true);
@@ -498,7 +498,7 @@ public class CUdoDataModel : IDisposable
             }
             finally
             {
-                database.removeTV4Action(TTV4Action.DEFAULT_SETTINGS_LOADING);
+                database.removeTV4Action(TTV4Action.STATUS_DEFAULT);
             }
 
             EventHandler ea = DefaultSettingsLoaded;
@@ -520,7 +520,7 @@ public class CUdoDataModel : IDisposable
     {
         lock(dataModelLock)
         {
-            m_stateMachine.setState((int)EUdoDataModelStates.LOADING);
+            m_stateMachine.setState((int)EUdoDataModelStates.Synchronizing);
             try
             {
                 IMessageBoxProvider messageBoxProvider = (IMessageBoxProvider)database.getAdditionalValue("MessageBoxProvider");
@@ -550,7 +550,7 @@ public class CUdoDataModel : IDisposable
                         IUdoParameter udoParameter = (IUdoParameter)parameter;
                         udoParameter.Value = paramValueEntry.Value;
                         // Values are marked BY_COMMUNICATION. saveToTroFile strips this bit again.
-                        udoParameter.parameterSource = TParameterDataSource.BY_COMMUNICATION;
+                        udoParameter.parameterSource = TParameterDataSource.Device;
                     }
                 }
 
@@ -570,7 +570,7 @@ public class CUdoDataModel : IDisposable
             }
             finally
             {
-                m_stateMachine.removeState((int)EUdoDataModelStates.LOADING);
+                m_stateMachine.removeState((int)EUdoDataModelStates.Synchronizing);
             }
         } // lock
     }
@@ -592,8 +592,8 @@ public class CUdoDataModel : IDisposable
     {
         lock(dataModelLock)
         {
-            database.setTV4Action(TTV4Action.FILE_LOADING);
-            m_stateMachine.setState((int)EUdoDataModelStates.LOADING);
+            database.setTV4Action(TTV4Action.STATUS_FILE);
+            m_stateMachine.setState((int)EUdoDataModelStates.Synchronizing);
             try
             {
                 IMessageBoxProvider messageBoxProvider = (IMessageBoxProvider)database.getAdditionalValue("MessageBoxProvider");
@@ -659,7 +659,7 @@ public class CUdoDataModel : IDisposable
                 List<IUdoInteractiveGraphic> alreadyReadInteractiveGraphics = new List<IUdoInteractiveGraphic>();
                 foreach(CBaseTreeNode node in database.currentTreeTable.nodeList)
                 {
-                    if(node.treeItemType == TTreeItemTypes.FILE && node.treeItemDirectory.hasSIF)
+                    if(node.treeItemType == TTreeItemTypes.Directory && node.treeItemDirectory.hasSIF)
                     {
                         IUdoInteractiveGraphic interactiveGraphic = interactiveGraphicsRepository[node.id];
                         if(!alreadyReadInteractiveGraphics.Contains(interactiveGraphic))
@@ -683,8 +683,8 @@ public class CUdoDataModel : IDisposable
             }
             finally
             {
-                database.removeTV4Action(TTV4Action.FILE_LOADING);
-                m_stateMachine.removeState((int)EUdoDataModelStates.LOADING);
+                database.removeTV4Action(TTV4Action.STATUS_FILE);
+                m_stateMachine.removeState((int)EUdoDataModelStates.Synchronizing);
             }
         } // lock
     }
@@ -731,7 +731,7 @@ public class CUdoDataModel : IDisposable
             // Save all parameters
             foreach(IBaseTreeNode node in database.currentTreeTable.nodeList)
             {
-                if(node.treeItemType == TTreeItemTypes.PARAMETER)
+                if(node.treeItemType == TTreeItemTypes.Parameter)
                 {
                     foreach(IBaseParameter parameter in node.treeItemParameters)
                     {
@@ -806,7 +806,7 @@ public class CUdoDataModel : IDisposable
     {
         lock(dataModelLock)
         {
-            database.setTV4Action(TTV4Action.FILE_LOADING);
+            database.setTV4Action(TTV4Action.STATUS_FILE);
             try
             {
                 // Init TRO project data object
@@ -847,7 +847,7 @@ public class CUdoDataModel : IDisposable
                 // Save all parameters
                 foreach(IBaseTreeNode node in database.currentTreeTable.nodeList)
                 {
-                    if(node.treeItemType == TTreeItemTypes.PARAMETER)
+                    if(node.treeItemType == TTreeItemTypes.Parameter)
                     {
                         if(node.treeItemParameter.executeFlag && node.isItemLocked)
                         {
@@ -861,7 +861,7 @@ public class CUdoDataModel : IDisposable
                                 int nParameterSource = (int)parameter.parameterSource;
                                 // The BY_COMMUNICATION bit is cleared, so only the other source
                                 // flags are stored in the file.
-                                nParameterSource &= ~((int)TParameterDataSource.BY_COMMUNICATION);
+                                nParameterSource &= ~((int)TParameterDataSource.Device);
 
                                 CTroParameter troParameter = new CTroParameter();
                                 troParameter.state = nParameterSource;
@@ -878,7 +878,7 @@ public class CUdoDataModel : IDisposable
             }
             finally
             {
-                database.removeTV4Action(TTV4Action.FILE_LOADING);
+                database.removeTV4Action(TTV4Action.STATUS_FILE);
             }
         } // lock
     }

@@ -594,19 +594,19 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                     switch (iNode.treeItemType)
                     {
                         #region Parameter
-                        case TTreeItemTypes.CParameterTreeNode:
+                        case TTreeItemTypes.Parameter:
                             ((CUdoParameterTreeNode)(iNode)).setSpecialValue(a_specialParamValue);
                             break;
                         #endregion
 
                         #region Directory
-                        case TTreeItemTypes.CDirectoryTreeNode:
+                        case TTreeItemTypes.Directory:
                             // Collects nodes recursively, and only parameter nodes among them are
                             // changed; nested directories do not raise their own event.
-                            List<IBaseTreeNode> iNodes = ((CDirectoryTreeNode)iNode).getAllTreeNodesInDirectory(true);
+                            IList<IBaseTreeNode> iNodes = ((CDirectoryTreeNode)iNode).getAllTreeNodesInDirectory(true);
                             foreach (IBaseTreeNode iNodeItem in iNodes)
                             {
-                                if (iNodeItem.treeItemType == TTreeItemTypes.CParameterTreeNode)
+                                if (iNodeItem.treeItemType == TTreeItemTypes.Parameter)
                                 {
                                     ((CUdoParameterTreeNode)(iNodeItem)).setSpecialValue(a_specialParamValue);
                                 }
@@ -631,7 +631,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                         #endregion
 
                         #region return
-                        case TTreeItemTypes.CSeparatorTreeNode:
+                        case TTreeItemTypes.Separator:
                             break;
                             #endregion
                     }

@@ -53,7 +53,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
             {
                 // Only directory entries count. Visible parameters do not.
                 foreach ( IBaseTreeNode treeNode in getAllTreeNodesInDirectory( false ) )
-                    if ( ( treeNode.treeItemType == TTreeItemTypes.tiDirectory ) && (treeNode.isItemVisible) )
+                    if ( ( treeNode.treeItemType == TTreeItemTypes.Directory ) && (treeNode.isItemVisible) )
                         return true;
                 return false;
             }
@@ -98,7 +98,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                 if ( isItemInvalidAndWriteable )
                     // Continue only if there are invalid parameters defined in the ParameterList
                     foreach ( IBaseTreeNode treeNode in getAllTreeNodesInDirectory( true ) )
-                        if ( ( treeNode.treeItemType == TTreeItemTypes.tiParameter ) && ( treeNode.isInvalid ) )
+                        if ( ( treeNode.treeItemType == TTreeItemTypes.Parameter ) && ( treeNode.isInvalid ) )
                         {
                             // An invalid parameter whose own directory is hidden keeps this
                             // directory visible, so the invalid entry stays reachable. When that
@@ -142,14 +142,14 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             foreach ( var item in getAllTreeNodesInDirectory( false ) )
             {
-                if ( item.treeItemType == TTreeItemTypes.tiDirectory )
+                if ( item.treeItemType == TTreeItemTypes.Directory )
                 {
                     IUdoDirectoryTreeNode directoryTreeNode = (IUdoDirectoryTreeNode) item;
                     // Subdirectories are searched only when requested and only while visible.
                     if ( a_bIncludeSubdirectories && directoryTreeNode.isItemVisible && directoryTreeNode.checkFlagsOfParameters( a_setParameterFlags, a_unsetParameterFlags, a_bIncludeSubdirectories ) )
                         return true;
                 }
-                if ( item.treeItemType == TTreeItemTypes.tiParameter )
+                if ( item.treeItemType == TTreeItemTypes.Parameter )
                 {
                     IUdoParameter parameter = (IUdoParameter) item.treeItemParameter;
                     if ( ( ( parameter.parameterFlags & a_setParameterFlags ) == a_setParameterFlags ) &&
@@ -339,7 +339,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                 return true;
 
             foreach ( IBaseTreeNode childTreeNode in a_directoryTreeNode.childNodes )
-                if ( ( childTreeNode.treeItemType == TTreeItemTypes.tiDirectory ) && isDirectoryTreeNodeOrAreChildrenSelected( (CUdoDirectoryTreeNode) childTreeNode, a_currentSelectedDirectoryTreeNode ) )
+                if ( ( childTreeNode.treeItemType == TTreeItemTypes.Directory ) && isDirectoryTreeNodeOrAreChildrenSelected( (CUdoDirectoryTreeNode) childTreeNode, a_currentSelectedDirectoryTreeNode ) )
                     return true;
 
             return false;

@@ -126,7 +126,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                 // These run after the kernel exists; the setters raise their change actions only
                 // if the value differs from the current one, and no actions can be attached yet
                 // while the constructor runs.
-                this.dataSource = TParameterDataSource.eEmpty;
+                this.dataSource = TParameterDataSource.None;
                 this.lastReadDateTime = DateTime.MinValue;
                 this.lastWrittenDateTime = DateTime.MinValue;
             }

@@ -114,10 +114,10 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         internal void applyCurrentDataAsOriginalData() {
             Action action = () => {
                 // the kernel instance generates only the current data values via the generic read operations...
-                if (this.dataModelContext == Common.EClientServerContexts.CLIENT_SERVER_CONTEXTS_CENTER) {
+                if (this.dataModelContext == Common.EClientServerContexts.Server) {
                     // ... therefore we have to copy it as original values
                     foreach (CUdoInteractiveGraphic interactiveGraphic in m_interactiveGraphics.Values) {
-                        interactiveGraphic.dataSource = TParameterDataSource.TPDS_ORIGINAL;
+                        interactiveGraphic.dataSource = TParameterDataSource.Device;
                     }
                 }
             };
@@ -159,7 +159,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
             foreach (IBaseTreeNode baseTreeNode in a_database.currentTreeTable.nodeList) {
                 // Only directory nodes with a SIF get a graphic, and such nodes are assumed to be
                 // CUdoDirectoryTreeNode, so the cast throws otherwise.
-                if (baseTreeNode.treeItemType == TTreeItemTypes.DIRECTORY && baseTreeNode.treeItemDirectory.hasSIF) {
+                if (baseTreeNode.treeItemType == TTreeItemTypes.Directory && baseTreeNode.treeItemDirectory.hasSIF) {
                     CUdoDirectoryTreeNode udoDirectoryTreeNode = (CUdoDirectoryTreeNode)baseTreeNode;
                     CUdoInteractiveGraphic interactiveGraphic = new CUdoInteractiveGraphic(udoDirectoryTreeNode, a_database);
 
@@ -234,7 +234,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                 // update device state information
                 interactiveGraphic.lastReadDateTime = DateTime.Now;
                 // Reading makes the device values the current data source.
-                interactiveGraphic.dataSource = TParameterDataSource.TPDS_CURRENT;
+                interactiveGraphic.dataSource = TParameterDataSource.IO;
                 // Runs only when the read itself didn't throw.
                 m_onInteractiveGraphicReadAction(interactiveGraphic);
 
@@ -312,7 +312,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         /// </summary>
         internal void setCommunication(IClientConnection a_clientConnection) {
             // the interactive graphics don't have to be configured in the center context since no read/write operations are possible
-            if (this.dataModelContext == Common.EClientServerContexts.CLIENT_SERVER_CONTEXTS_CENTER) {
+            if (this.dataModelContext == Common.EClientServerContexts.Server) {
                 return;
             }
 
@@ -379,7 +379,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
 
                 // update device state information
                 interactiveGraphic.lastWrittenDateTime = DateTime.Now;
-                interactiveGraphic.dataSource = TParameterDataSource.TPDS_CURRENT;
+                interactiveGraphic.dataSource = TParameterDataSource.IO;
                 m_onInteractiveGraphicWrittenAction(interactiveGraphic);
 
                 return rwParameterErrorEnum;

@@ -3,6 +3,7 @@ using System;
 using IXRIRIO.Common.Languages;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using System.Diagnostics;

@@ -104,7 +104,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         /// </summary>
         public static bool isComboBoxClass( IBaseTreeNode a_treeNode )
         {
-            return (a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && (a_treeNode.treeItemParameter is CComboParameter);
+            return (a_treeNode.treeItemType == TTreeItemTypes.Parameter) && (a_treeNode.treeItemParameter is CComboParameter);
         }
 
         /// <summary>
@@ -114,16 +114,16 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             switch ( a_treeNode.treeItemType )
             {
-                case TTreeItemTypes.tiParameter:
+                case TTreeItemTypes.Parameter:
                     // A parameter can be reset when it is not locked and is not an action
                     // parameter.
                     return isEditableParameter( a_treeNode );
-                case TTreeItemTypes.tiDirectory:
+                case TTreeItemTypes.Directory:
                     // The cast assumes every directory node derives from CDirectoryTreeNode. One
                     // editable parameter anywhere in the listing is enough.
                     CDirectoryTreeNode directoryTreeNode = (CDirectoryTreeNode)a_treeNode;
                     foreach ( IBaseTreeNode childTreeNode in directoryTreeNode.getAllTreeNodesInDirectory( true ) )
-                        if ( (childTreeNode.treeItemType == TTreeItemTypes.tiParameter) && (isEditableParameter( childTreeNode )) )
+                        if ( (childTreeNode.treeItemType == TTreeItemTypes.Parameter) && (isEditableParameter( childTreeNode )) )
                             return true;
                     break;
                 default:
@@ -139,7 +139,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             // The cast to IUdoParameter runs only after the type check passes, because &&
             // short-circuits.
-            return (a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && CUdoParameterHelper.isDeviceValue( (IUdoParameter)(a_treeNode.treeItemParameter) );
+            return (a_treeNode.treeItemType == TTreeItemTypes.Parameter) && CUdoParameterHelper.isDeviceValue( (IUdoParameter)(a_treeNode.treeItemParameter) );
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             // Non-parameter nodes are checked only for the lock. The action flag is read only for
             // parameters, and it makes action parameters non-editable.
-            return !a_treeNode.isItemLocked && !((a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && a_treeNode.treeItemParameter.actionFlag);
+            return !a_treeNode.isItemLocked && !((a_treeNode.treeItemType == TTreeItemTypes.Parameter) && a_treeNode.treeItemParameter.actionFlag);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         /// </summary>
         public static bool isExecutableParameter( IBaseTreeNode a_treeNode )
         {
-            return (a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && (a_treeNode.treeItemParameter.executeFlag);
+            return (a_treeNode.treeItemType == TTreeItemTypes.Parameter) && (a_treeNode.treeItemParameter.executeFlag);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             // All conditions must hold: a locked parameter that cannot be executed, read or
             // written and that carries the info flag.
-            return (a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && a_treeNode.isItemLocked && 
+            return (a_treeNode.treeItemType == TTreeItemTypes.Parameter) && a_treeNode.isItemLocked && 
                    !a_treeNode.treeItemParameter.executeFlag && !a_treeNode.isItemReadable && !a_treeNode.isItemWriteable &&
                     a_treeNode.treeItemParameter.infoFlag;
         }
@@ -180,9 +180,9 @@ namespace IXRIRIO.Udo.Kernel.DataModel
             // A directory reports its tracked modified children, which assumes every directory
             // node is a CUdoDirectoryTreeNode. Node types other than directory and parameter are
             // never modified.
-            if (a_treeNode.treeItemType == TTreeItemTypes.tiDirectory)
+            if (a_treeNode.treeItemType == TTreeItemTypes.Directory)
                 return ((CUdoDirectoryTreeNode)a_treeNode).isModified;
-            return a_treeNode.treeItemType == TTreeItemTypes.tiParameter && a_treeNode.treeItemParameter.modifiedFlag;
+            return a_treeNode.treeItemType == TTreeItemTypes.Parameter && a_treeNode.treeItemParameter.modifiedFlag;
         }
 
         /// <summary>
@@ -192,10 +192,10 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             switch ( a_treeNode.treeItemType )
             {
-                case TTreeItemTypes.tiParameter:
+                case TTreeItemTypes.Parameter:
                     // Action parameters are never readable, even with the read flag set.
                     return a_treeNode.isItemReadable && !a_treeNode.treeItemParameter.actionFlag;
-                case TTreeItemTypes.tiDirectory:
+                case TTreeItemTypes.Directory:
                     CDirectoryTreeNode directoryTreeNode = (CDirectoryTreeNode)a_treeNode;
                     
                     // A directory with a SIF graphic is readable when its interactive graphic
@@ -210,15 +210,15 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                         // or information throws ArgumentException.
                         switch ( childTreeNode.treeItemType )
                         {
-                            case TTreeItemTypes.tiParameter:
+                            case TTreeItemTypes.Parameter:
                                 if ( childTreeNode.isItemReadable && !childTreeNode.treeItemParameter.actionFlag )
                                     return true;
                                 break;
-                            case TTreeItemTypes.tiDirectory:
+                            case TTreeItemTypes.Directory:
                                 if (childTreeNode.treeItemDirectory.hasSIF && ((CUdoDirectoryTreeNode)childTreeNode).interactiveGraphic.getReadItemCount() > 0)
                                     return true;
                                 break;
-                            case TTreeItemTypes.tiInformation:
+                            case TTreeItemTypes.Separator:
                                 break;
                             default:
                                 throw new System.ArgumentException();
@@ -245,7 +245,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         /// </summary>
         public static bool isStringClass( IBaseTreeNode a_treeNode )
         {
-            return (a_treeNode.treeItemType == TTreeItemTypes.tiParameter) && (a_treeNode.treeItemParameter is CStringParameter);
+            return (a_treeNode.treeItemType == TTreeItemTypes.Parameter) && (a_treeNode.treeItemParameter is CStringParameter);
         }
 
         /// <summary>
@@ -255,8 +255,8 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
              // A sub parameter is a parameter whose parent node is also a parameter. The null
              // check covers the root.
-             return a_treeNode.parentTreeNode != null && a_treeNode.treeItemType == TTreeItemTypes.tiParameter &&
-                    a_treeNode.parentTreeNode.treeItemType == TTreeItemTypes.tiParameter;
+             return a_treeNode.parentTreeNode != null && a_treeNode.treeItemType == TTreeItemTypes.Parameter &&
+                    a_treeNode.parentTreeNode.treeItemType == TTreeItemTypes.Parameter;
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         /// </summary>
         public static bool isValueClass( IBaseTreeNode a_treeNode )
         {
-            return ( a_treeNode.treeItemType == TTreeItemTypes.tiParameter ) && ( a_treeNode.treeItemParameter is CValueParameter );
+            return ( a_treeNode.treeItemType == TTreeItemTypes.Parameter ) && ( a_treeNode.treeItemParameter is CValueParameter );
         }
 
         /// <summary>
@@ -274,10 +274,10 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         {
             switch ( a_treeNode.treeItemType )
             {
-                case TTreeItemTypes.tiParameter:
+                case TTreeItemTypes.Parameter:
                     // A parameter checked directly needs only the write flag and no action flag.
                     return a_treeNode.isItemWriteable && !a_treeNode.treeItemParameter.actionFlag;
-                case TTreeItemTypes.tiDirectory:
+                case TTreeItemTypes.Directory:
                     CDirectoryTreeNode directoryTreeNode = (CDirectoryTreeNode)a_treeNode;
                     if(a_treeNode.treeItemDirectory.hasSIF && ((CUdoDirectoryTreeNode)a_treeNode).interactiveGraphic.getWriteItemCount() > 0)
                         return true;
@@ -285,18 +285,18 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                     {
                         switch ( childTreeNode.treeItemType )
                         {
-                            case TTreeItemTypes.tiParameter:
+                            case TTreeItemTypes.Parameter:
                                 // Listed parameters must also be neither execute nor invalid
                                 // parameters, which is stricter than the direct check above.
                                 if ( childTreeNode.isItemWriteable && !childTreeNode.treeItemParameter.actionFlag &&
                                     !childTreeNode.treeItemParameter.executeFlag && !childTreeNode.treeItemParameter.invalidFlag )
                                     return true;
                                 break;
-                            case TTreeItemTypes.tiDirectory:
+                            case TTreeItemTypes.Directory:
                                 if (childTreeNode.treeItemDirectory.hasSIF && ((CUdoDirectoryTreeNode)childTreeNode).interactiveGraphic.getWriteItemCount() > 0)
                                     return true;
                                 break;
-                            case TTreeItemTypes.tiInformation:
+                            case TTreeItemTypes.Separator:
                                 break;
                             default:
                                 throw new System.ArgumentException();

@@ -96,7 +96,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
             string valueString = getCurrentUserValue( -1, a_columnName );
             int valueInt = -1;
             if ( !string.IsNullOrEmpty( valueString ) )
-                CHexEncoding.tryParseToInt32(valueString,ref valueInt);
+                CHexEncoding.tryParseToInt32(valueString,out valueInt);
             return valueInt;
         }
     }

@@ -162,7 +162,8 @@ namespace IXRIRIO.BaseResourceManager
             Dictionary<string, string> keys = m_translatedKeys.GetOrCreateValue(a_object);
             foreach (PropertyInfo property in a_object.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (property.GetIndexParameters().Length > 0 || !property.CanRead)
+                // Name identifies a control; it is no text.
+                if (property.GetIndexParameters().Length > 0 || !property.CanRead || property.Name == "Name")
                     continue;
 
                 bool bIsChild = CHILD_PROPERTY_NAMES.Contains(property.Name);

@@ -166,17 +166,13 @@ namespace IXRIRIO.TurboDataSet
             addRow(new string[0]);
         }
 
-        /// <summary>Adds a row; missing cells become empty, null cells become empty strings.</summary>
+        /// <summary>Adds a copy of the values as row; missing cells become empty, null cells become empty strings.</summary>
         public void addRow(params string[] a_arrValues)
         {
             ensureLoaded();
-            string[] arrRow = a_arrValues ?? new string[0];
-            if (arrRow.Length < m_columns.Count)
-            {
-                string[] arrFull = new string[m_columns.Count];
-                Array.Copy(arrRow, arrFull, arrRow.Length);
-                arrRow = arrFull;
-            }
+            string[] arrValues = a_arrValues ?? new string[0];
+            string[] arrRow = new string[Math.Max(arrValues.Length, m_columns.Count)];
+            Array.Copy(arrValues, arrRow, arrValues.Length);
             for (int i = 0; i < arrRow.Length; i++)
             {
                 if (arrRow[i] == null)

@@ -21,11 +21,6 @@ using System.Data;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls;
 
-public interface IPageControls
-{
-    object DataContext { get; }
-}
-
 public class CPageBase : UserControl, IPageControls
 {
     public event Action<object, UpdateArgs> OnUpdate;

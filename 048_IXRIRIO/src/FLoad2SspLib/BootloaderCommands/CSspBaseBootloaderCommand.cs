@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.FLoad2BaseLib;
+using IXRIRIO.LittleTools;
 
 namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 {

@@ -50,7 +50,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         /// </summary>
         protected override void execute()
         {
-            if (m_communicationType == EUdoCommunicationTypes.None)
+            if (m_communicationType == EUdoCommunicationTypes.Unknown)
             {
                 return;
             }
@@ -64,7 +64,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 List<IBaseTreeNode> l_currentTreeNodeAndParentsList = null;
                 switch (l_communicationTreeNode.treeItemType)
                 {
-                    case TTreeItemTypes.btParameter:
+                    case TTreeItemTypes.Parameter:
                         {
                             l_currentTreeNodeAndParentsList = new List<IBaseTreeNode>();
                             do
@@ -77,7 +77,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                         }
                     // A directory contributes itself, its ancestors and its contained nodes, with
                     // deeper levels only when subdirectories are included.
-                    case TTreeItemTypes.btDirectory:
+                    case TTreeItemTypes.Directory:
                         {
                             l_currentTreeNodeAndParentsList = new List<IBaseTreeNode>();
                             do
@@ -105,7 +105,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                     IEnumerable<IBaseParameter> l_dependentParameters;
                     // A write only looks at WRITE dependencies, while any other type also pulls
                     // VISIBLE and LOCKED ones, so those states stay current after a read.
-                    if (m_communicationType == EUdoCommunicationTypes.Write)
+                    if (m_communicationType == EUdoCommunicationTypes.Writing)
                     {
                         l_dependentParameters = dataModel.database.currentTreeTable.getDependentParameters("WRITE", l_currentTreeNodeFromList.id);
                     }
@@ -135,7 +135,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             IList<IBaseParameter> l_writeParameters = null;
             // Write parameters stay null for a read, so the dependency read below gets no write
             // list in that case.
-            if (m_communicationType == EUdoCommunicationTypes.Write)
+            if (m_communicationType == EUdoCommunicationTypes.Writing)
             {
                 l_writeParameters = new List<IBaseParameter>();
                 foreach (IBaseTreeNode l_treeNode in m_treeNodesList)
@@ -146,7 +146,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 
             // The dependent nodes are always read, even when the trigger was a write, so the
             // device's answers to the write are fetched.
-            communicateTreeNodes(l_additionalTreeNodesList, EUdoCommunicationTypes.Read, m_bAreSubDirectoriesIncluded, false, false, 0, true, l_writeParameters);
+            communicateTreeNodes(l_additionalTreeNodesList, EUdoCommunicationTypes.Reading, m_bAreSubDirectoriesIncluded, false, false, 0, true, l_writeParameters);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         /// </summary>
         private void addAllWriteParameters(IBaseTreeNode a_node, IList<IBaseParameter> a_writeParameters)
         {
-            if (a_node.treeItemType == TTreeItemTypes.btParameter && a_node.isItemWriteable)
+            if (a_node.treeItemType == TTreeItemTypes.Parameter && a_node.isItemWriteable)
             {
                 this.addWriteParameterWithAPs(a_node.treeItemParameter, a_writeParameters);
             }

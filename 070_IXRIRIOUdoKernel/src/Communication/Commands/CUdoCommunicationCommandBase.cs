@@ -158,7 +158,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         IBaseMainTable currentDatabase = (this.dataModel.database as CBaseDatabase).currentMainTable;
         
         // notify database to prepare write action
-        if (a_communicationType == EUdoCommunicationTypes.Write)
+        if (a_communicationType == EUdoCommunicationTypes.Writing)
         {
           // Only writes notify the database beforehand. Reads go straight to the transfer.
           currentDatabase.globalPreWrite(prePostChecksHandler.getBaseParametersFromCurrentCommunicationParameters(), null);
@@ -206,7 +206,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         }
         
         // notify database about finished modification
-        if (a_communicationType == EUdoCommunicationTypes.Write)
+        if (a_communicationType == EUdoCommunicationTypes.Writing)
         {
           (this.dataModel.database as CBaseDatabase).delayMethodInvoker.invokeActionMethod(new Func<IList<IBaseParameter>, IList<IDelayedOperation>, IActionResult>(currentDatabase.globalPostWrite), prePostChecksHandler.getBaseParametersFromCurrentCommunicationParameters());
         }

@@ -86,7 +86,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             IList<IBaseTreeNode> tempTreeNodes = dataModel.database.currentTreeTable.getParameterTreeNodes(tempMainTable.versionParameter);
 			// Reads only the tree nodes bound to the version parameter, by value, so intValue and
 			// errorMessage are filled before they are inspected below.
-			communicateTreeNodes(tempTreeNodes, EUdoCommunicationTypes.ReadByValue, false, false);
+			communicateTreeNodes(tempTreeNodes, EUdoCommunicationTypes.Reading, false, false);
 			// A non-empty errorText after the read means the communication itself failed; that
 			// error is already recorded, so it is only traced here and not overwritten by a
 			// version error.

@@ -29,11 +29,11 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             {
                 // Progress steps are the sum of the item counts, for example two graphics with 3
                 // and 5 read items give 8 steps.
-                if (a_communicationType == EUdoCommunicationTypes.Read)
+                if (a_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     progressStepsCount += l_dirTreeNode.interactiveGraphic.getReadItemCount();
                 }
-                else if (a_communicationType == EUdoCommunicationTypes.Write)
+                else if (a_communicationType == EUdoCommunicationTypes.Writing)
                 {
                     progressStepsCount += l_dirTreeNode.interactiveGraphic.getWriteItemCount();
                 }
@@ -60,7 +60,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("InteractiveGraphicsReadingAction");
                 }
@@ -75,7 +75,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("InteractiveGraphicsReadingExecuted");
                 }
@@ -90,7 +90,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("InteractiveGraphicsReadingExecuting");
                 }
@@ -122,14 +122,14 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                     return;
                 }
 
-                RWParameterErrorEnum l_graphicProcessingError = RWParameterErrorEnum.NoError;
+                RWParameterErrorEnum l_graphicProcessingError = RWParameterErrorEnum.NO_ERROR;
 
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     l_graphicProcessingError = dataModel.interactiveGraphicsRepository.readGraphic(l_id, handleInteractiveGraphicProgress);
                     // Any error on a single graphic is reported, but the loop goes on with the
                     // next graphic.
-                    if (l_graphicProcessingError != RWParameterErrorEnum.NoError)
+                    if (l_graphicProcessingError != RWParameterErrorEnum.NO_ERROR)
                     {
                         if (communicationErrorAction != null)
                         {
@@ -137,10 +137,10 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                         }
                     }
                 }
-                else if (m_communicationType == EUdoCommunicationTypes.Write)
+                else if (m_communicationType == EUdoCommunicationTypes.Writing)
                 {
                     l_graphicProcessingError = dataModel.interactiveGraphicsRepository.writeGraphic(l_id, handleInteractiveGraphicProgress);
-                    if (l_graphicProcessingError != RWParameterErrorEnum.NoError)
+                    if (l_graphicProcessingError != RWParameterErrorEnum.NO_ERROR)
                     {
                         if (communicationErrorAction != null)
                         {
@@ -151,30 +151,30 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 
                 // Only NotConnected and Timeout stop the remaining graphics, since further device
                 // traffic could not succeed.
-                if (l_graphicProcessingError == RWParameterErrorEnum.NotConnected || l_graphicProcessingError == RWParameterErrorEnum.Timeout)
+                if (l_graphicProcessingError == RWParameterErrorEnum.NOT_CONNECTED || l_graphicProcessingError == RWParameterErrorEnum.TIMEOUT)
                 {
                     string l_errorText;
                     switch (l_graphicProcessingError)
                     {
-                        case RWParameterErrorEnum.Busy:
+                        case RWParameterErrorEnum.BUSY:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("BusyErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.NotConnected:
+                        case RWParameterErrorEnum.NOT_CONNECTED:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("NotConnectedErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.Timeout:
+                        case RWParameterErrorEnum.TIMEOUT:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("TimeoutErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.ProtectionWriteError:
+                        case RWParameterErrorEnum.WRITE_PROTECTED:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("WriteProtectionErrorText");
 

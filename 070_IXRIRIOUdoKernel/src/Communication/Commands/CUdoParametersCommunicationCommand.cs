@@ -36,7 +36,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("CommunicationParametersReadingAction");
                 }
@@ -51,7 +51,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("CommunicationParametersReadingExecuted");
                 }
@@ -66,7 +66,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     return CUdoKernelResources.LANGUAGE_MANAGER.getString("CommunicationParametersReadingExecuting");
                 }
@@ -91,7 +91,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 
             try
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     // The command id doubles as the group key, so the start, polling and clearing
                     // calls all refer to the same group.
@@ -102,7 +102,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                     clientConnection.writeGroupAsync(id, m_communicationParametersList);
                 }
 
-                m_errorEnum = RWParameterErrorEnum.NoError;
+                m_errorEnum = RWParameterErrorEnum.NO_ERROR;
                 m_progress = 0;
 
                 int l_nReportedProgress = 0;
@@ -121,8 +121,8 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                             out m_errorEnum,
                             out m_progress);
 
-                        if (m_errorEnum == RWParameterErrorEnum.NotConnected ||
-                            m_errorEnum == RWParameterErrorEnum.Timeout)
+                        if (m_errorEnum == RWParameterErrorEnum.NOT_CONNECTED ||
+                            m_errorEnum == RWParameterErrorEnum.TIMEOUT)
                         {
                             break;
                         }
@@ -142,30 +142,30 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 }
 
 
-                if (m_errorEnum != RWParameterErrorEnum.NoError)
+                if (m_errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     string l_errorText;
                     switch (m_errorEnum)
                     {
-                        case RWParameterErrorEnum.Busy:
+                        case RWParameterErrorEnum.BUSY:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("BusyErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.NotConnected:
+                        case RWParameterErrorEnum.NOT_CONNECTED:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("NotConnectedErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.Timeout:
+                        case RWParameterErrorEnum.TIMEOUT:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("TimeoutErrorText");
 
                                 break;
                             }
-                        case RWParameterErrorEnum.ProtectionWriteError:
+                        case RWParameterErrorEnum.WRITE_PROTECTED:
                             {
                                 l_errorText = CUdoKernelResources.LANGUAGE_MANAGER.getString("WriteProtectionErrorText");
 

@@ -40,7 +40,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         protected override void execute()
         {
             // Status nodes are read without including subdirectories.
-            communicateTreeNodes(getStatusTreeNodes(), EUdoCommunicationTypes.Read, false, false, true);
+            communicateTreeNodes(getStatusTreeNodes(), EUdoCommunicationTypes.Reading, false, false, true);
 
             // A failed parameter post check becomes a cancel, not a failure, and only when the
             // read itself did not already fail.

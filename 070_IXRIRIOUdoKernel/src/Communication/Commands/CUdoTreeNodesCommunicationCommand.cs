@@ -48,7 +48,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Read ? "TreeNodesReadingAction" : "TreeNodesWritingAction");
+                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Reading ? "TreeNodesReadingAction" : "TreeNodesWritingAction");
             }
         }
 
@@ -56,7 +56,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Read ? "TreeNodesReadingExecuted" : "TreeNodesWritingExecuted");
+                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Reading ? "TreeNodesReadingExecuted" : "TreeNodesWritingExecuted");
             }
         }
 
@@ -64,7 +64,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             get
             {
-                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Read ? "TreeNodesReadingExecuting" : "TreeNodesWritingExecuting");
+                return CUdoKernelResources.LANGUAGE_MANAGER.getString(m_communicationType == EUdoCommunicationTypes.Reading ? "TreeNodesReadingExecuting" : "TreeNodesWritingExecuting");
             }
         }
 
@@ -81,13 +81,13 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {
             // The TV4 action flag is set for the whole run and removed in finally, so it cannot be
             // left set after an exception.
-            if (m_communicationType == EUdoCommunicationTypes.Read)
+            if (m_communicationType == EUdoCommunicationTypes.Reading)
             {
-                dataModel.database.setTV4Action(TTV4Action.Read);
+                dataModel.database.setTV4Action(TTV4Action.STATUS_DEVICE);
             }
-            else if (m_communicationType == EUdoCommunicationTypes.Write)
+            else if (m_communicationType == EUdoCommunicationTypes.Writing)
             {
-                dataModel.database.setTV4Action(TTV4Action.Write);
+                dataModel.database.setTV4Action(TTV4Action.STATUS_DEVICE_WRITE);
             }
 
             bool l_bConnecttingFinished = false;
@@ -138,27 +138,27 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 // after the main transfer.
                 communicateTreeNodes(m_treeNodesList, m_communicationType, m_areSubDirectoriesIncluded, m_areInteractiveGraphicsActionsIncluded, false, 1);
 
-                AsyncCommResult l_asyncCommResult = AsyncCommResult.Successful;
+                AsyncCommResult l_asyncCommResult = AsyncCommResult.complete;
 
                 if (this.isFailed)
                 {
-                    l_asyncCommResult = AsyncCommResult.Failed;
+                    l_asyncCommResult = AsyncCommResult.error;
                 }
                 else if (this.isCancelled)
                 {
-                    l_asyncCommResult = AsyncCommResult.Cancelled;
+                    l_asyncCommResult = AsyncCommResult.terminatedByUser;
                 }
                 callback?.Invoke(l_asyncCommResult, false, tag);
             }
             finally
             {
-                if (m_communicationType == EUdoCommunicationTypes.Read)
+                if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
-                    dataModel.database.removeTV4Action(TTV4Action.Read);
+                    dataModel.database.removeTV4Action(TTV4Action.STATUS_DEVICE);
                 }
-                else if (m_communicationType == EUdoCommunicationTypes.Write)
+                else if (m_communicationType == EUdoCommunicationTypes.Writing)
                 {
-                    dataModel.database.removeTV4Action(TTV4Action.Write);
+                    dataModel.database.removeTV4Action(TTV4Action.STATUS_DEVICE_WRITE);
                 }
 
                 CUdoDeviceDisconnectingCommand l_disconnectingCommand = new CUdoDeviceDisconnectingCommand(clientConnection);

@@ -47,7 +47,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
       
       
       updateFrequence                             = 100;
-      oneHundredPerCentApplyingMoment             = EOneHundredPerCentApplyingOptions.OnEveryExecution;
+      oneHundredPerCentApplyingMoment             = EOneHundredPerCentApplyingOptions.ApplyImmediately;
       m_onlineDirectoryTreeNodes.AddRange(a_directoryTreeNodes);
     }
     /// <summary>
@@ -55,7 +55,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
     /// forces a full rebuild of the online lists.
     /// </summary>
     void
-    autoTreeDepParam_parameterValueChangedEvent(IBaseParameter a_sender, EventArgs a_eventArgs)
+    autoTreeDepParam_parameterValueChangedEvent(object a_sender, EventArgs a_eventArgs)
     {
       invokeOnlineModeRestart();
     }
@@ -126,7 +126,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
     {
       // The GUI stays frozen during the whole online session and is released in finally on every
       // exit.
-      dataModel.database.setTV4Action(TTV4Action.taFreezeGUI);      
+      dataModel.database.setTV4Action(TTV4Action.STATUS_ONLINE);      
       try
       {
         CUdoDeviceConnectingCommand communicationConnectingCommand = new CUdoDeviceConnectingCommand(clientConnection);
@@ -239,7 +239,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
               {
                 if (!communicationTreeNodeParameterDictionary.ContainsKey(communicationParameter.parameter.communicationItem))
                 {
-                  communicationTreeNodeParameter              = new CUdoReadWriteParameter(EUdoCommunicationTypes.ItemRead);
+                  communicationTreeNodeParameter              = new CUdoReadWriteParameter(EUdoCommunicationTypes.Reading);
                   communicationTreeNodeParameter.data         = communicationParameter.parameter.Value;
                   communicationTreeNodeParameter.id           = communicationParameter.parameter.communicationItem;            
                   // Each device update raises TimeStampChanged, which queues the value for the
@@ -260,7 +260,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             }//foreach
             // The group key is kept so stopOnlineMode can clear exactly this group; Guid.Empty
             // means no group is registered.
-            m_cyclicReadGroup = guid;
+            m_cyclicReadGroup = Guid.NewGuid();
             clientConnection.readGroupCyclicRegister(m_cyclicReadGroup.ToString(), communicationTreeNodeParameters);
             setOnlineModeOfInteractiveGraphics(udoCyclicPrePostChecksHandler, true);
           }//isReadWriteParameter
@@ -352,7 +352,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
           // all fail the loop ends with an error.
           foreach (CUdoReadWriteParameter readWriteParameter in m_readWriteParamsToCommParamsAssignment.Keys)
           {
-            if (RWParameterErrorEnum.Success == readWriteParameter.error.errorEnum)
+            if (RWParameterErrorEnum.NO_ERROR == readWriteParameter.error.errorEnum)
             {
               isBackgroundReadingNecessary = true;
               break; //--------------------
@@ -381,7 +381,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
               m_writeTreeNodes.Clear();
             }//lock
             
-            communicateTreeNodes(writeTreeNodes, EUdoCommunicationTypes.ItemWrite, false, false, false, 0, false);
+            communicateTreeNodes(writeTreeNodes, EUdoCommunicationTypes.Writing, false, false, false, 0, false);
             m_isWritingFinished = true;
             m_isWritingActive = false;
             // Values queued during the write may reflect the state before it, so they are dropped
@@ -400,7 +400,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
       }//try
       finally
       {
-        dataModel.database.removeTV4Action(TTV4Action.taFreezeGUI);
+        dataModel.database.removeTV4Action(TTV4Action.STATUS_ONLINE);
         executeSubCommand(new CUdoDeviceDisconnectingCommand(clientConnection));
       }//finally
     }//execute
@@ -458,14 +458,14 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
       {
         if (baseTreeNode.isItemVisible && !baseTreeNode.isInvalid)
         {
-          if (baseTreeNode.treeItemType == TTreeItemTypes.typeParameter)
+          if (baseTreeNode.treeItemType == TTreeItemTypes.Parameter)
           {
             if (baseTreeNode.treeItemParameter.modifiedFlag)
             {
               a_bParameterTreeNodesForWriting.Add(baseTreeNode);
             }
           }
-          else if (baseTreeNode.treeItemType == TTreeItemTypes.typeDirectory)
+          else if (baseTreeNode.treeItemType == TTreeItemTypes.Directory)
           {
             if (a_bAreSubDirectoriesIncluded)
             {
@@ -524,7 +524,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 
       // The VISIBLE dependencies of every folder in the tree are added as well, since visibility
       // of any folder can change the shown tree.
-      foreach (IBaseTreeNode tn in tt.nodeList.Where((tn) => (tn.treeItemType == TTreeItemTypes.typeDirectory)))      
+      foreach (IBaseTreeNode tn in tt.nodeList.Where((tn) => (tn.treeItemType == TTreeItemTypes.Directory)))      
       {
         foreach (var dependenParam in tt.getDependentParameters("VISIBLE", tn.id))
         {
@@ -726,7 +726,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         {              
           switch (baseTreeNode.treeItemType)
           {
-            case(TTreeItemTypes.typeParameter):
+            case(TTreeItemTypes.Parameter):
               {
                 if (baseTreeNode.isItemVisible)
                 {
@@ -738,7 +738,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
               }
               break;
               
-            case(TTreeItemTypes.typeDirectory):
+            case(TTreeItemTypes.Directory):
               {
                 applyModifiedParametersForWriting(baseTreeNodes, (IBaseDirectoryTreeNode) baseTreeNode, a_bAreSubDirectoriesIncluded);
               }

@@ -49,8 +49,8 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             // The unit is stored with the value because restoreOldValue only restores when the
             // current unit still equals this one.
             m_originalValue.unit = unit;
-            m_originalValue.dataSource = TParameterDataSource.default_;
-            parameterSource = TParameterDataSource.default_;
+            m_originalValue.dataSource = TParameterDataSource.Default;
+            parameterSource = TParameterDataSource.Default;
             errorMessage = null;
             return bResult;
         }
@@ -380,17 +380,17 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             TParameterFlags flags = parameterFlags;
             if (a_bModifiedFlag)
             {
-                parameterFlags |= TParameterFlags.modified;
+                parameterFlags |= TParameterFlags.Modified;
             }
             else
             {
-                parameterFlags &= ~(TParameterFlags.modified);
+                parameterFlags &= ~(TParameterFlags.Modified);
             }
             if (flags != parameterFlags)
             {
                 // This goes through this class's override, so the notification is dropped while
                 // the data model is initializing.
-                onParameterFlagChanged(TParameterFlags.modified);
+                onParameterFlagChanged(TParameterFlags.Modified);
             }
         }
 
@@ -606,7 +606,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
                 {
                     // Reads this element's value, whereas the owner's managedValue always reads
                     // element 0.
-                    return getRawValue(m_nArrayIndex);
+                    return m_originalParameter.getRawValue(m_nArrayIndex);
                 }
             }
 

@@ -55,7 +55,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             a_udoParam.lastWrittenDateTime = DateTime.MinValue;
 
             //Set as default
-            a_udoParam.parameterSource = TParameterDataSource.Database;
+            a_udoParam.parameterSource = TParameterDataSource.Default;
 
             //Set as original-value
             a_originalValue.value = a_udoParam.Value.Trim();
@@ -64,7 +64,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             a_originalValue.unit = a_udoParam.unit;
             // The original source is fixed to Database here, so a later undo through
             // handleModifiedFlag resets the parameter to a database-sourced value.
-            a_originalValue.dataSource = TParameterDataSource.Database;
+            a_originalValue.dataSource = TParameterDataSource.Default;
         }
 
         /// <summary>
@@ -80,15 +80,15 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             {
                 // In online mode a read result must not overwrite a value the user or the data
                 // model has changed and not yet written, so the pending edit wins.
-                if (a_readWriteParam.communicationType == EUdoCommunicationTypes.Read && a_udoParam.isOnlineStateSet(EUdoParameterOnlineStates.Modified))
+                if (a_readWriteParam.communicationType == EUdoCommunicationTypes.Reading && a_udoParam.isOnlineStateSet(EUdoParameterOnlineStates.Modified))
                     return;
-                else if (a_readWriteParam.communicationType == EUdoCommunicationTypes.Write && a_readWriteParam.error.errorEnum == RWParameterErrorEnum.SUCCESS)
+                else if (a_readWriteParam.communicationType == EUdoCommunicationTypes.Writing && a_readWriteParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     a_udoParam.removeOnlineState(EUdoParameterOnlineStates.ModifiedByUser | EUdoParameterOnlineStates.ModifiedByDataModelAction);
             }
 
             // This check runs for every mode; the online block above only returns early for a read
             // over a modified value or clears the modified states after a successful write.
-            if (a_readWriteParam.error.errorEnum == RWParameterErrorEnum.SUCCESS)
+            if (a_readWriteParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 a_udoParam.communicationErrorMessage = null;
                 a_udoParam.errorMessage = null;
@@ -212,7 +212,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 
             // The null-conditional covers parameters with no open request; close only notifies
             // dependents that were marked modified.
-            a_udoParam.initiatedModificationRequest?.close(EUdoCommunicationTypes.Read);
+            a_udoParam.initiatedModificationRequest?.close(EUdoCommunicationTypes.Reading);
             validateParameter(a_udoParam, ref a_originalValue);
 
             a_udoParam.lastReadDateTime = DateTime.Now;
@@ -236,7 +236,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             if ((bool)a_udoParam.database.getAdditionalValue("isOnlineMode"))
                 a_udoParam.removeOnlineState(EUdoParameterOnlineStates.All);
 
-            a_udoParam.initiatedModificationRequest?.close(EUdoCommunicationTypes.Write);
+            a_udoParam.initiatedModificationRequest?.close(EUdoCommunicationTypes.Writing);
             validateParameter(a_udoParam, ref a_originalValue);
 
             a_udoParam.lastWrittenDateTime = DateTime.Now;
@@ -285,7 +285,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
                         // Only the Read and Valid flags are handled; any other change is ignored.
                         break;
                     }
-                case TParameterFlags.Valid:
+                case TParameterFlags.Invalid:
                     {
                         // Readability must not be changed when a global validation is executed, because then marked nodes 
                         // which are not affected will be lost, because markedChildNodesCount and amountOfMarkedChildNodes are reseted.
@@ -347,7 +347,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
             }
 
             // If user sets old value manually, set paramsource and modified state to default.
-            a_udoParam.parameterSource = a_udoParam.Value.Trim() == a_udoParam.originalValue.value ? a_udoParam.originalValue.dataSource : TParameterDataSource.Database;
+            a_udoParam.parameterSource = a_udoParam.Value.Trim() == a_udoParam.originalValue.value ? a_udoParam.originalValue.dataSource : TParameterDataSource.Default;
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 
             // Only after a postEdit, postWrite or postRead action does the current value become
             // the device-sourced original value, which leaves it unmodified.
-            if (database.isTV4ActionSet(TTV4Action.postEdit, TTV4Action.postWrite, TTV4Action.postRead))
+            if (database.isTV4ActionSet(TTV4Action.STATUS_USER, TTV4Action.STATUS_DEVICE_WRITE, TTV4Action.STATUS_DEVICE))
             {
                 a_udoParam.parameterSource = TParameterDataSource.Device;
                 // Trimmed so it compares equal to the trimmed value in setManagedProcessedValue.
@@ -418,9 +418,9 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 
             // postWrite takes priority; when it is set together with postRead only the write time
             // is updated.
-            if (database.isTV4ActionSet(TTV4Action.postWrite))
+            if (database.isTV4ActionSet(TTV4Action.STATUS_DEVICE_WRITE))
                 a_udoParam.lastWrittenDateTime = DateTime.Now;
-            else if (database.isTV4ActionSet(TTV4Action.postEdit, TTV4Action.postRead))
+            else if (database.isTV4ActionSet(TTV4Action.STATUS_USER, TTV4Action.STATUS_DEVICE))
                 a_udoParam.lastReadDateTime = DateTime.Now;
         }
 

@@ -42,10 +42,10 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
       // entry is dropped.
       m_originalValue.value = base.getRawValue(0);
       m_originalValue.unit = this.unit;
-      m_originalValue.dataSource = TParameterDataSource.Preset;
+      m_originalValue.dataSource = TParameterDataSource.Default;
 
       m_invalidValue = null;
-      base.parameterSource = TParameterDataSource.Preset;
+      base.parameterSource = TParameterDataSource.Default;
       return bRet;
     }
 
@@ -165,12 +165,8 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
           encoding = Encoding.ASCII;
           break;
 
-        case StringType.UTF8:
+        case StringType.UTF:
           encoding = Encoding.UTF8;
-          break;
-
-        case StringType.Unicode:
-          encoding = Encoding.Unicode;
           break;
 
         default: return CUdoKernelResources.LANGUAGE_MANAGER.getString("UnknownStringType");
@@ -422,7 +418,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
       // The ErrorState flag change is raised only when the stored invalid text actually changes,
       // and it is raised before m_invalidValue is overwritten.
       if (strOldInvalidValue != m_invalidValue)
-        base.onParameterFlagChanged(TParameterFlags.ErrorState);
+        base.onParameterFlagChanged(TParameterFlags.Invalid);
       
       m_invalidValue = strOldInvalidValue;
 
@@ -813,7 +809,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
         // "A..Z" is shown only when the casing setting is not None, but the run is stripped from
         // the list either way. For example, with casing None and "ABC...Z" allowed, no upper-case
         // hint is shown at all.
-        if (casings != EUdoCharacterCasings.None)
+        if (casings != EUdoCharacterCasings.Normal)
           strAllowedAsciiString = "A..Z" + strAllowedAsciiString;
         
         strAllowedAsciiString = strAllowedAsciiString.Replace("ABCDEFGHIJKLMNOPQRSTUVWXYZ", "");

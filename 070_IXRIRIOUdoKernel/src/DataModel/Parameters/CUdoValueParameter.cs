@@ -648,7 +648,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 			Boolean bResult = base.loadDefault( a_bForceDefault, a_bCheckValid );
 			if( !bResult )
 			{
-				m_originalValue.value = getRawValue();
+				m_originalValue.value = getRawValue(0);
 				m_originalValue.unit = unit;
 				m_originalValue.dataSource = TParameterDataSource.Default;
 			}
@@ -1002,7 +1002,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 				// While an invalid input is kept, it takes the place of the stored raw value.
 				if( m_invalidValue == null )
 				{
-					return getRawValue();
+					return getRawValue(0);
 				}
 
 				return m_invalidValue;
@@ -1061,7 +1061,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 						// After a write the marker is always cleared. After other communication
 						// types it is cleared only if the current value equals the original
 						// string.
-						if( a_communicationType == EUdoCommunicationTypes.Write || m_originalValue.value == Value )
+						if( a_communicationType == EUdoCommunicationTypes.Writing || m_originalValue.value == Value )
 						{
 							removeOnlineState( EUdoParameterOnlineStates.ModifiedByDataModelAction );
 						}

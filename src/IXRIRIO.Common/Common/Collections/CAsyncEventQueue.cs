@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 
 using IXRIRIO.Common.Diagnostics;
 
@@ -96,7 +97,9 @@ namespace IXRIRIO.Common.Collections
                 m_bIsDisposed = true;
             }
             m_queueThread.enqueueThreadTerminationAction();
-            m_queueThread.waitForTerminate();
+            // From an event handler (the queue's own thread) the thread cannot wait for itself.
+            if (Thread.CurrentThread.ManagedThreadId != m_queueThread.managedThreadId)
+                m_queueThread.waitForTerminate();
         }
 
         static void raise(IAsyncEvent a_event)

@@ -32,16 +32,22 @@ namespace IXRIRIO.Common.Diagnostics
 
         public static void traceMethodBegin(string a_strMethod, params object[] a_arguments)
         {
+            if ((m_traceableTypes & ETracerMessageTypes.MethodBegin) == 0)
+                return;
             trace(ETracerMessageTypes.MethodBegin, a_strMethod, join(a_arguments));
         }
 
         public static void traceMethodEnd(string a_strMethod, params object[] a_results)
         {
+            if ((m_traceableTypes & ETracerMessageTypes.MethodEnd) == 0)
+                return;
             trace(ETracerMessageTypes.MethodEnd, a_strMethod, join(a_results));
         }
 
         public static void traceInfo(string a_strMethod, params object[] a_infos)
         {
+            if ((m_traceableTypes & ETracerMessageTypes.Info) == 0)
+                return;
             trace(ETracerMessageTypes.Info, a_strMethod, join(a_infos));
         }
 
@@ -65,6 +71,8 @@ namespace IXRIRIO.Common.Diagnostics
 
         public static void traceTag(string a_strMethod, string a_strTag, params object[] a_values)
         {
+            if ((m_traceableTypes & ETracerMessageTypes.Tagged) == 0)
+                return;
             lock (m_activatedTags)
             {
                 if (!m_activatedTags.Contains(a_strTag))

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 
+using IXRIRIO.PureBaseTools;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TrovisView4Logic;
 using IXRIRIO.TrovisView4SettingsManager;
@@ -86,7 +87,7 @@ namespace IXRIRIO.View4
         /// <summary>
         /// The start sequence up to a running application control manager with its communication thread.
         /// </summary>
-        public static CTV4ApplicationControlManager start(Func<CTV4SettingsProvider, CTV4LogicProvider> a_createLogicProvider, IMessageBoxProvider a_messageBoxProvider)
+        public static CTV4ApplicationControlManager start(Func<CTV4SettingsProvider, CTV4LogicProvider> a_createLogicProvider, IMessageBoxProvider a_messageBoxProvider, IInvokeObject a_invokeObject = null)
         {
             // 1. settings provider, 2. logic provider
             settingsProvider = new CTV4SettingsProvider(CApplicationConfig.settingsFile);
@@ -121,6 +122,10 @@ namespace IXRIRIO.View4
             // 5. the application control manager and init(db)
             CTV4ApplicationControlManager acm = new CTV4ApplicationControlManager();
             acm.showHandledExceptionCallback = showHandledException;
+            if (a_invokeObject != null)
+            {
+                acm.invokeObject = a_invokeObject;
+            }
             if (!logicProvider.isInGUIMode)
             {
                 // nobody to ask without the window: go on

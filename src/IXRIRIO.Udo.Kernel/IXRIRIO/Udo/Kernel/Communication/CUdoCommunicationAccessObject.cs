@@ -287,7 +287,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
         public bool beginInteractiveGraphicReading(CUdoDirectoryTreeNode a_directoryTreeNode, bool a_bIsVersionCheckEnabled, bool a_bIsStatusCheckEnabled)
         {
-            return beginTreeNodes(new IBaseTreeNode[] { a_directoryTreeNode }, EUdoCommunicationTypes.Read, false, true, true, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, null, null);
+            return beginTreeNodes(new IBaseTreeNode[] { a_directoryTreeNode }, EUdoCommunicationTypes.Reading, false, true, true, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, null, null);
         }
 
         public bool beginTreeNodesReading(IList<IBaseTreeNode> a_treeNodes)
@@ -312,7 +312,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
         public bool beginTreeNodesReading(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bIsProgressDisplayEnabled, bool a_bAreInteractiveGraphicsActionsEnabled, bool a_bIsVersionCheckEnabled, bool a_bIsStatusCheckEnabled, asyncCommunicationDelegate a_callback, object a_tag)
         {
-            return beginTreeNodes(a_treeNodes, EUdoCommunicationTypes.Read, a_bIncludeChildren, a_bIsProgressDisplayEnabled, a_bAreInteractiveGraphicsActionsEnabled, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, a_callback, a_tag);
+            return beginTreeNodes(a_treeNodes, EUdoCommunicationTypes.Reading, a_bIncludeChildren, a_bIsProgressDisplayEnabled, a_bAreInteractiveGraphicsActionsEnabled, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, a_callback, a_tag);
         }
 
         public bool beginTreeNodesWriting(IList<IBaseTreeNode> a_treeNodes)
@@ -332,7 +332,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
 
         public bool beginTreeNodesWriting(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bIsProgressDisplayEnabled, bool a_bAreInteractiveGraphicsActionsEnabled, bool a_bIsVersionCheckEnabled, bool a_bIsStatusCheckEnabled, asyncCommunicationDelegate a_callback, object a_tag)
         {
-            return beginTreeNodes(a_treeNodes, EUdoCommunicationTypes.Write, a_bIncludeChildren, a_bIsProgressDisplayEnabled, a_bAreInteractiveGraphicsActionsEnabled, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, a_callback, a_tag);
+            return beginTreeNodes(a_treeNodes, EUdoCommunicationTypes.Writing, a_bIncludeChildren, a_bIsProgressDisplayEnabled, a_bAreInteractiveGraphicsActionsEnabled, a_bIsVersionCheckEnabled, a_bIsStatusCheckEnabled, a_callback, a_tag);
         }
 
         private bool beginTreeNodes(IList<IBaseTreeNode> a_treeNodes, EUdoCommunicationTypes a_communicationType, bool a_bIncludeChildren, bool a_bIsProgressDisplayEnabled, bool a_bAreInteractiveGraphicsActionsEnabled, bool a_bIsVersionCheckEnabled, bool a_bIsStatusCheckEnabled, asyncCommunicationDelegate a_callback, object a_tag)

@@ -25,7 +25,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
         {
             string strGroup = Guid.NewGuid().ToString();
             bool bIsWriting = a_strValue != null;
-            CUdoReadWriteParameter udoReadWriteParam = new CUdoReadWriteParameter(bIsWriting ? EUdoCommunicationTypes.Write : EUdoCommunicationTypes.Read);
+            CUdoReadWriteParameter udoReadWriteParam = new CUdoReadWriteParameter(bIsWriting ? EUdoCommunicationTypes.Writing : EUdoCommunicationTypes.Reading);
             udoReadWriteParam.id = a_strItem;
             if (bIsWriting)
             {
@@ -100,7 +100,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
         {
             RWParameterErrorEnum groupError;
             CUdoReadWriteParameter udoReadWriteParam = transferItem(a_strItem, null, out groupError);
-            if (groupError != RWParameterErrorEnum.NoError)
+            if (groupError != RWParameterErrorEnum.NO_ERROR)
             {
                 throw new InvalidOperationException(udoReadWriteParam.errorText);
             }
@@ -111,7 +111,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
         {
             RWParameterErrorEnum groupError;
             CUdoReadWriteParameter udoReadWriteParam = transferItem(a_strItem, a_strValue, out groupError);
-            if (groupError != RWParameterErrorEnum.NoError)
+            if (groupError != RWParameterErrorEnum.NO_ERROR)
             {
                 errorResultEvent?.Invoke(this, new CUdoErrorEventArgs(a_strItem, udoReadWriteParam.errorText));
             }
@@ -135,7 +135,7 @@ namespace IXRIRIO.Udo.Kernel.Communication
         {
             RWParameterErrorEnum groupError;
             transferItem(a_strItem, a_strValue, out groupError);
-            return groupError == RWParameterErrorEnum.NoError;
+            return groupError == RWParameterErrorEnum.NO_ERROR;
         }
 
         public bool writeSyncWithMessageQueue(string a_strItem, int a_nValue)

@@ -186,6 +186,18 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             }
         }
 
+        /// <summary>
+        /// Starts the progress count again (a running command that takes on new work, e.g. a write in online mode).
+        /// </summary>
+        protected void reset()
+        {
+            lock (m_lock)
+            {
+                m_nFinishedProgressStepsCount = 0;
+                m_nFinishedSubCommandsProgressStepsCount = 0;
+            }
+        }
+
         protected void setError()
         {
             setError(null);
