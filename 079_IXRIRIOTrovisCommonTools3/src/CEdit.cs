@@ -10,7 +10,7 @@ using IXRIRIO.TrovisCommonTools3.EditLineDialog;
 using System.IO;
 using System.Threading;
 using System.Windows;
-using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.TrovisCommonTools3
 {
@@ -357,11 +357,11 @@ namespace IXRIRIO.TrovisCommonTools3
         {
             if (Math.Abs(a_data[0].doubleValue - a_data[1].doubleValue) < 1E-10)
             {
-                a_data[0].parameterFlags |= TParameterFlags.readOnly;
+                a_data[0].parameterFlags |= TParameterFlags.Locked;
             }
             else
             {
-                a_data[0].parameterFlags &= ~TParameterFlags.readOnly;
+                a_data[0].parameterFlags &= ~TParameterFlags.Locked;
             }
 
             return true;

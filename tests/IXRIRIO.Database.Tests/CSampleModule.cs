@@ -2,36 +2,48 @@ using System;
 using System.IO;
 using System.Reflection;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.TroDatabaseCompiler;
 using IXRIRIO.TrovisView4Logic;
+using IXRIRIO.TrovisView4SettingsManager;
+using IXRIRIO.View4;
 
 namespace IXRIRIO.Database.Tests
 {
     /// <summary>
-    /// The shipped sample module compiled once per test run, the way the program's module loader
-    /// calls the compiler (own logic from IXRIRIO.TrovisView4Logic, target TROVIS_VIEW).
+    /// The shipped sample module, loaded the way the program loads a module: the program's settings
+    /// (View4Settings.xml beside the program) name its directory, and the program's database
+    /// compiler (CTV4DatabaseCompiler, which calls CCompiler and keeps the build with its .info file)
+    /// turns it into a database object.
     /// </summary>
     public static class CSampleModule
     {
+        public const string MODULE_FULL_KEY = "Sample\\SampleDevice";
+
         public static readonly string binDirectory = Path.GetDirectoryName(typeof(CSampleModule).Assembly.Location);
 
         public static readonly string moduleXml = Path.Combine(binDirectory, "Modules", "SampleDevice", "SampleDevice.xml");
 
-        private static readonly Lazy<Assembly> s_compiled = new Lazy<Assembly>(() =>
-        {
-            string strDir = Path.Combine(Path.GetTempPath(), "DatabaseTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strDir);
-            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
-            compiler.loadXml(moduleXml);
-            compiler.generateSourceCode(Path.Combine(strDir, "SampleDevice.cs"), new string[] { "IXRIRIO.TrovisView4Logic" }, typeof(CCompiler).Assembly.GetName().Version.ToString());
-            compiler.compileToFile(false);
-            return Assembly.LoadFile(Path.Combine(strDir, "SampleDevice.dll"));
-        });
+        private static readonly object s_lock = new object();
 
+        private static readonly MethodInfo s_compile = typeof(CTV4SettingsProvider).Assembly
+            .GetType("IXRIRIO.View4.CTV4DatabaseCompiler")
+            .GetMethod("compile", BindingFlags.NonPublic | BindingFlags.Static);
+
+        static CSampleModule()
+        {
+            CSettingsManager.provider = new CTV4SettingsProvider("View4Settings.xml");
+        }
+
+        /// <summary>
+        /// A fresh database object of the module with its first version selected.
+        /// </summary>
         public static CTV4BaseDatabase createDatabase()
         {
-            CTV4BaseDatabase db = (CTV4BaseDatabase)s_compiled.Value.CreateInstance("IXRIRIO.CompiledDatabase.SampleDevice.CDatabase");
-            db.init();
+            CTV4BaseDatabase db;
+            // One compile at a time: parallel tests share the compiled build.
+            lock (s_lock)
+            {
+                db = (CTV4BaseDatabase)s_compile.Invoke(null, new object[] { MODULE_FULL_KEY, false });
+            }
             ((CBaseVersionTable)db.versionTable).setCurrentVersionIndex(0);
             return db;
         }

@@ -29,21 +29,16 @@ namespace IXRIRIO.Database.Tests
         }
 
         [Fact]
-        public void unchangedXmlKeepsGeneratedSource()
+        public void secondLoadOfUnchangedXmlReusesTheCachedBuild()
         {
-            string strDir = Path.Combine(Path.GetTempPath(), "DatabaseTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strDir);
-            string strCs = Path.Combine(strDir, "SampleDevice.cs");
-            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
-            compiler.loadXml(CSampleModule.moduleXml);
-            compiler.generateSourceCode(strCs, new string[] { "IXRIRIO.TrovisView4Logic" }, "1.0.0.0");
-            DateTime dtFirst = new DateTime(2000, 1, 1);
-            File.SetLastWriteTimeUtc(strCs, dtFirst);
+            string strDll = CSampleModule.createDatabase().GetType().Assembly.Location;
+            DateTime dtBuilt = File.GetLastWriteTimeUtc(strDll);
 
-            compiler.loadXml(CSampleModule.moduleXml);
-            compiler.generateSourceCode(strCs, new string[] { "IXRIRIO.TrovisView4Logic" }, "1.0.0.0");
+            CTV4BaseDatabase db = CSampleModule.createDatabase();
 
-            Assert.Equal(dtFirst, File.GetLastWriteTimeUtc(strCs));
+            Assert.True(File.Exists(Path.ChangeExtension(strDll, ".info")));
+            Assert.Equal(dtBuilt, File.GetLastWriteTimeUtc(strDll));
+            Assert.Equal(strDll, db.GetType().Assembly.Location);
         }
 
         [Fact]

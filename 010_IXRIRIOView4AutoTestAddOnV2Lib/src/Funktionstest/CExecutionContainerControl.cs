@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Text.Json;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging;

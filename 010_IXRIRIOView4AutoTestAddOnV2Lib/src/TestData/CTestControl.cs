@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using System.Text;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
@@ -1296,6 +1295,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             /// m_manager - manager object for interaction with the list of sub tests
             /// </summary>
             protected ManagerListTests m_manager;
+
+            public CWrapperTestControl(CTestLoader.RefDataContainer a_refData, CWrapperTestControl a_init = null, int? a_initHashValue = null) : base(a_refData, a_initHashValue)
+            {
+                m_manager = new ManagerListTests(this, a_init);
+            }
 
             /// <summary>
             /// SaveDataInstance - save under a given a_strIdenTestExt depending test file name with the dictionary for the file name reference and so on correctly

@@ -1,14 +1,9 @@
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Trovis.Editors.Common;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Dialogs;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Dialogs.Units;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
-using IXRIRIO.View4OnlineAddOnLib.Library;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,5 @@
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
 {

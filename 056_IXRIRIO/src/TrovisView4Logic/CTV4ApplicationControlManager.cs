@@ -136,8 +136,6 @@ namespace IXRIRIO.TrovisView4Logic
          this.m_viewChangeManager.isDatabaseVersion41OrNewer = this.m_Database.isVersion42OrNewer; // we default to currently used database version, but this may change if a version change occurs to an older version
 
          this.m_Database.currentMainTable.sdcCurrentProtocolIndexChanged += new EventHandler(this.currentMainTable_currentProtocolIndexChanged);
-         // The communication plug-in of the module's current protocol; later protocol changes re-create it.
-         this.communicationManager.communicationThread.initCommunication(this.m_Database);
          // The defaults load and the SIF creation run under the changingCommunicationProtocol
          // action, which is popped again after the loop.
          this.m_Database.pushTV4Action(TTV4Action.STATUS_COMMUNICATION_CHANGED);
@@ -148,6 +146,13 @@ namespace IXRIRIO.TrovisView4Logic
          foreach (CTV4Directory directory in this.m_Database.directoryTable.directories.Values)
          {
             directory.sif.create();
+         }
+
+         // Selecting the module's first protocol creates its communication plug-in (through the
+         // protocol index handler), as a version change does. A module without protocols has none.
+         if (this.m_Database.currentMainTable.sdcProtcolTables?.Length > 0)
+         {
+            this.m_Database.currentMainTable.sdcCurrentProtocolIndex = 0;
          }
 
          this.m_Database.popTV4Action();

@@ -904,7 +904,7 @@ namespace IXRIRIO.TrovisView4Logic
 				threadDisconnectFromDevice(null);
 			}
 
-			if (m_ISdcBaseGUI.remoteClientConnection != null && m_ISdcBaseGUI.remoteClientConnection.isServerConnected)
+			if (m_ISdcBaseGUI?.remoteClientConnection != null && m_ISdcBaseGUI.remoteClientConnection.isServerConnected)
 			{
 				threadDisconnectFromServer(null);
 			}

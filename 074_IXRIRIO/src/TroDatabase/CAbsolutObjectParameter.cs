@@ -62,7 +62,7 @@ namespace IXRIRIO.TroDatabase
             get
             {
                 // The instance ID is the bitwise OR of both IDs, e.g. 0x0100 | 0x0003 = 0x0103; it
-                // is only unique if the two IDs use disjoint bits.
+                // is only unique if the two IDs use disjoint bits. Array slots above 0 add their offset.
                 return (orgParameter.id | objectParameterEntry.id) + dimensionIndex * orgParameter.Class.dimensionIDInc;
             }
             set

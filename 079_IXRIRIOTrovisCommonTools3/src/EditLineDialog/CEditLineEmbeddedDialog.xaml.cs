@@ -116,7 +116,7 @@ namespace IXRIRIO.TrovisCommonTools3.EditLineDialog
                     {
                         // Any single provider-set point in the range reports the data as modified,
                         // so the scan stops at the first one.
-                        if ((m_arguments[i].parameterFlags & EParameterFlags.setByProvider) == EParameterFlags.setByProvider)
+                        if ((m_arguments[i].parameterFlags & TParameterFlags.Modified) == TParameterFlags.Modified)
                         {
                             return true;
                         }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TurboDataSet;
+using IXRIRIO.TV4Interfaces;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
 

@@ -1,5 +1,4 @@
 using System.Data.Common;
-using System.Text.Json.Serialization;
 
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 

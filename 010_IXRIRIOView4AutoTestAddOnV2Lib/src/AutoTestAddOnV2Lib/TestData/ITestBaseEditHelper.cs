@@ -1,4 +1,3 @@
-using System.Text.Json.Serialization;
 
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
 

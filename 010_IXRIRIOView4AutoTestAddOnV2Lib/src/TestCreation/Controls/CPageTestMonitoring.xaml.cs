@@ -12,7 +12,7 @@ using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls;
 

@@ -1,5 +1,4 @@
 using IXRIRIO.CommonWPFControls;
-using IXRIRIO.CoreDatabaseLogic.NETFramework;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Controls;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DialogHelpers;

@@ -1,4 +1,4 @@
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.DataModel;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 using IXRIRIO.TurboDataSet;
 using System;

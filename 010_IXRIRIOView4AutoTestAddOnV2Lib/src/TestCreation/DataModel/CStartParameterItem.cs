@@ -1,6 +1,6 @@
 using IXRIRIO.TurboDataSet;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.DataModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.CTurboDataSetHelper2;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
+using static IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.CTurboDataSetHelper2;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 using System;
 using System.Collections.Generic;

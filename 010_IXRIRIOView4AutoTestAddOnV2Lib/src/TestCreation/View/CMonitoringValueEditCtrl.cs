@@ -11,7 +11,6 @@ using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewModel;
 using System.Xml;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.InspectionElements;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View
 {

@@ -9,11 +9,6 @@ using System.ComponentModel.Design;
 namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 {
     /// <summary>
-    /// Signature of the event raised once a device function has finished, carrying a status
-    /// snapshot rather than the live status.
-    /// </summary>
-    public delegate void DeviceFunctionFinishedEventHandler(CBaseDeviceFunction a_checker, CDeviceFunctionFinishedEventArgs a_eventArgs);
-    /// <summary>
     /// Event payload holding the status copy taken when the function finished.
     /// </summary>
     public class CDeviceFunctionFinishedEventArgs : EventArgs

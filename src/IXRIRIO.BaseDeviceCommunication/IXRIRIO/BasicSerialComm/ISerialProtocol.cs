@@ -38,6 +38,15 @@ namespace IXRIRIO.BasicSerialComm
 
         void addLogLine(string a_strMessage, int a_nPriority);
 
+        /// <summary>
+        /// Priorities of addLogLine (0 = most important).
+        /// </summary>
+        public static class LOG_CATEGORY
+        {
+            /// <summary>a failed transfer</summary>
+            public const int ERROR = 1;
+        }
+
         /// <summary>connection string (e.g. "COM1", "EMULATOR0")</summary>
         string connection { get; }
 

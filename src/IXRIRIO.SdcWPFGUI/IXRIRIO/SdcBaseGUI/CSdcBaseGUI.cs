@@ -150,55 +150,63 @@ namespace IXRIRIO.SdcBaseGUI
       if (!a_bShowAlways && m_remoteClientConnection != null && m_remoteClientConnection.isServerConnected)
         return;
 
-      CServerDlg.TConnectionMethod method;
       string strAddress = loadStringParam(SERVER_SECTION, "ServerAddress", DEFAULT_SERVER_ADDRESS);
       int nPort;
       if (!int.TryParse(loadStringParam(SERVER_SECTION, "ServerPort", DEFAULT_SERVER_PORT.ToString()), out nPort))
         nPort = DEFAULT_SERVER_PORT;
+      // The choice is kept as the name of the dialog's connection method ("local" or "tcpip").
       string strMethod = loadStringParam(SERVER_SECTION, "ServerConnectionMethod", null);
-      bool bHasChoice = Enum.TryParse(strMethod, out method);
-      if (!bHasChoice)
-        method = CServerDlg.TConnectionMethod.local;
+      bool bHasChoice = strMethod == "local" || strMethod == "tcpip";
+      bool bLocal = strMethod != "tcpip";
 
       if (a_bShowAlways || (!bHasChoice && !useInProcessLocalServer))
       {
-        CServerDlg dialog = new CServerDlg(m_rm);
-        dialog.connectionMethod = method;
-        dialog.serverAddress = strAddress;
-        dialog.serverPort = nPort;
-        if (Application.Current != null && Application.Current.MainWindow != null && Application.Current.MainWindow.IsLoaded)
-          dialog.Owner = Application.Current.MainWindow;
-        if (dialog.ShowDialog() != true)
+        if (askForServer(ref bLocal, ref strAddress, ref nPort))
         {
-          if (m_remoteClientConnection != null)
-            return;
-        }
-        else
-        {
-          method = dialog.connectionMethod;
-          strAddress = dialog.serverAddress;
-          nPort = dialog.serverPort;
-          saveStringParam(SERVER_SECTION, "ServerConnectionMethod", method.ToString());
+          saveStringParam(SERVER_SECTION, "ServerConnectionMethod", bLocal ? "local" : "tcpip");
           saveStringParam(SERVER_SECTION, "ServerAddress", strAddress);
           saveStringParam(SERVER_SECTION, "ServerPort", nPort.ToString());
         }
+        else if (m_remoteClientConnection != null)
+        {
+          // Cancelled: the connection there is stays.
+          return;
+        }
       }
 
-      connectToServer(method, strAddress, nPort);
+      connectToServer(bLocal, strAddress, nPort);
     }
 
-    /// <summary>Makes the connection for the chosen server and sets it up.</summary>
-    protected void connectToServer(CServerDlg.TConnectionMethod a_method, string a_strAddress, int a_nPort)
+    /// <summary>The server dialog with the given choice; true when the user confirmed (the choice is then updated).</summary>
+    private bool askForServer(ref bool a_bLocal, ref string a_strAddress, ref int a_nPort)
+    {
+      CServerDlg dialog = new CServerDlg(m_rm);
+      dialog.connectionMethod = a_bLocal ? CServerDlg.TConnectionMethod.local : CServerDlg.TConnectionMethod.tcpip;
+      dialog.serverAddress = a_strAddress;
+      dialog.serverPort = a_nPort;
+      if (Application.Current != null && Application.Current.MainWindow != null && Application.Current.MainWindow.IsLoaded)
+        dialog.Owner = Application.Current.MainWindow;
+      if (dialog.ShowDialog() != true)
+        return false;
+
+      a_bLocal = dialog.connectionMethod == CServerDlg.TConnectionMethod.local;
+      a_strAddress = dialog.serverAddress;
+      a_nPort = dialog.serverPort;
+      return true;
+    }
+
+    /// <summary>Makes the connection for the chosen server ("local" or an address and port) and sets it up.</summary>
+    protected void connectToServer(bool a_bLocal, string a_strAddress, int a_nPort)
     {
       IRemoteClientConnection connection;
-      if (a_method == CServerDlg.TConnectionMethod.local && useInProcessLocalServer)
+      if (a_bLocal && useInProcessLocalServer)
       {
         connection = new CDirectConnectionWrapper();
         connection.connectToServer(null);
       }
       else
       {
-        string strAddress = a_method == CServerDlg.TConnectionMethod.local ? DEFAULT_SERVER_ADDRESS : a_strAddress;
+        string strAddress = a_bLocal ? DEFAULT_SERVER_ADDRESS : a_strAddress;
         CTCPClientConnection tcpConnection = new CTCPClientConnection();
         // The client takes the address, the plain port and the port for secured connections (not used).
         tcpConnection.connectToServer(new object[] { strAddress, a_nPort, a_nPort });

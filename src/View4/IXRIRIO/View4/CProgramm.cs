@@ -109,6 +109,13 @@ namespace IXRIRIO.View4
                 strModuleFullKey = CTV4ApplicationControlManager.getFullModuleKey(strModuleFullKey);
             }
             CTV4BaseDatabase db = CTV4DatabaseCompiler.compile(strModuleFullKey, false);
+            // the device version: the one asked for on the command line, else the newest
+            int nVersionIndex = db.versionTable.getVersionCount() - 1;
+            if (CApplicationConfig.version >= 0)
+            {
+                nVersionIndex = db.versionTable.getVersionIndexForVersionNr(CApplicationConfig.version);
+            }
+            db.versionTable.setCurrentVersionIndex(nVersionIndex);
             db.moduleFullKey = strModuleFullKey;
             db.moduleKey = CSettingsManager.getModuleDatabaseName(strModuleFullKey);
             db.moduleDirectory = CSettingsManager.getModuleDirectory(strModuleFullKey, true);
@@ -136,16 +143,6 @@ namespace IXRIRIO.View4
             acm.fileOperationManager.loadFileSelectVersionEvent += loadFileSelectVersion;
             applicationControlManager = acm;
             acm.init(db);
-            if (CApplicationConfig.version >= 0)
-            {
-                for (int i = 0; i < db.versionTable.getVersionCount(); i++)
-                {
-                    if (db.versionTable.getVersionNr(i) == CApplicationConfig.version)
-                    {
-                        acm.setVersion(i);
-                    }
-                }
-            }
 
             // 6. communication start-up
             acm.communicationManager.startupCommunication();
@@ -171,6 +168,7 @@ namespace IXRIRIO.View4
             m_eventsTimer?.Dispose();
             m_eventsTimer = null;
             applicationControlManager?.Dispose();
+            applicationControlManager = null;
         }
 
         /// <summary>

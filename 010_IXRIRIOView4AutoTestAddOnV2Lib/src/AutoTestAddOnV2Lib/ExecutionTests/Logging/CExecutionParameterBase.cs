@@ -2,7 +2,6 @@ using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.TurboDataSet;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using AutoTestAddOnV2Lib.ExecutionTests.Logging;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;

@@ -1,11 +1,9 @@
 using AvalonDock.Layout;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.TurboDataSetBase;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.ExecutionTests.Logging;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Trovis5.CTrovis5Data;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models;
 using System;

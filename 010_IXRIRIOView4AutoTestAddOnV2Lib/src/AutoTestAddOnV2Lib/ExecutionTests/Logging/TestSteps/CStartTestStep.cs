@@ -6,7 +6,6 @@ using IXRIRIO.CoreObjects;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Extensions;
 

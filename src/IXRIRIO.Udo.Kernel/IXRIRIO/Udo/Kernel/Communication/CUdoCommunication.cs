@@ -59,8 +59,17 @@ namespace IXRIRIO.Udo.Kernel.Communication
                 m_communicationServer = new CCoreSCS();
                 m_scsClientConnection = m_communicationServer.createNewClientConnection();
                 m_scsClientConnection.language = LanguageManager.CurrentThreeLetterIsoLanguageName;
+                // the connection (e.g. "COM1", "UDP:host") is no communication parameter of the SCM but of the
+                // client connection; a protocol table or the caller may name it as "connection"
+                SortedList<string, string> communicationParameters = new SortedList<string, string>(a_communicationParameters);
+                string strConnection;
+                if (communicationParameters.TryGetValue("connection", out strConnection))
+                {
+                    communicationParameters.Remove("connection");
+                    m_scsClientConnection.connection = strConnection;
+                }
                 m_scsClientConnection.setScmTypeName(a_strScmTypeName);
-                m_scsClientConnection.setCommunicationParameters(a_communicationParameters);
+                m_scsClientConnection.setCommunicationParameters(communicationParameters);
                 m_clientConnection = new CUdoClientConnectionNotifyWrapper(m_scsClientConnection, onConnectionStateChanged);
 
                 m_accessObject.initializeCommunicationData(m_clientConnection, a_dataModel);

@@ -1,0 +1,61 @@
+using System.Collections.ObjectModel;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
+
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel
+{
+    /// <summary>
+    /// Base of the parameters a test writes to the device (configuration and start parameters): the
+    /// message box the host may show on the write (messageBoxData) and the answers per language
+    /// (MessageBoxLanguageData, rows of the instruction's CMessageBoxModelData table).
+    /// </summary>
+    public class CWritingParameter : CAutoTestBasisParameter
+    {
+        private string m_strMessageBoxData = "";
+
+        public CWritingParameter(CTestInstruction a_TestInstruction, int a_nId, int a_nItemId, int a_nTreeId, string a_strName)
+            : base(a_TestInstruction, a_nId, a_nItemId, a_nTreeId, a_strName)
+        {
+        }
+
+        public CWritingParameter(CTestInstruction a_TestInstruction, CInstructionParaBase a_ParamBase)
+            : base(a_TestInstruction, a_ParamBase)
+        {
+            string strLanguageIds = null;
+            if (a_ParamBase is CInstructionStartParam startParam)
+            {
+                m_strMessageBoxData = startParam.MessageBoxData ?? "";
+                strLanguageIds = startParam.MessageBoxLanguageData;
+            }
+            else if (a_ParamBase is CInstructionConfigureParam configParam)
+            {
+                m_strMessageBoxData = configParam.MessageBoxData ?? "";
+                strLanguageIds = configParam.MessageBoxLanguageData;
+            }
+            // The stored ids ("3 7") name rows of the instruction's message box data.
+            foreach (string strId in (strLanguageIds ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (int.TryParse(strId, out int id))
+                {
+                    CMessageBoxModelData data = a_TestInstruction?.GetMessageBoxData(id);
+                    if (data != null) MessageBoxLanguageData.Add(data);
+                }
+            }
+        }
+
+        public string messageBoxData
+        {
+            get => m_strMessageBoxData;
+            set
+            {
+                if (value != m_strMessageBoxData)
+                {
+                    m_strMessageBoxData = value;
+                    OnPropertyChanged("messageBoxData");
+                }
+            }
+        }
+
+        public ObservableCollection<CMessageBoxModelData> MessageBoxLanguageData { get; } = new ObservableCollection<CMessageBoxModelData>();
+    }
+}

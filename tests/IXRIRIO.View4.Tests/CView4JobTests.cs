@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using System.Linq;
+
+using Xunit;
+
+using IXRIRIO.CoreObjects;
+using IXRIRIO.TroFileManager;
+using IXRIRIO.TV4Interfaces;
+using IXRIRIO.TrovisView4Logic;
+using IXRIRIO.TrovisView4SettingsManager;
+
+// The program's start keeps its objects in static holders (CProgramm), so the tests run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IXRIRIO.View4.Tests
+{
+    /// <summary>
+    /// The View4 jobs, each through the objects the program's start creates (run without the window).
+    /// </summary>
+    public class CView4JobTests : IDisposable
+    {
+        private readonly string m_strTempDir = Path.Combine(Path.GetTempPath(), "View4Tests_" + Guid.NewGuid().ToString("N"));
+
+        public CView4JobTests()
+        {
+            Directory.CreateDirectory(m_strTempDir);
+            CApplicationConfig.settingsFile = "View4Settings.xml";
+            CApplicationConfig.language = null;
+            CApplicationConfig.moduleFullKey = null;
+            CApplicationConfig.fileToOpen = null;
+            CApplicationConfig.version = -1;
+        }
+
+        public void Dispose()
+        {
+            CProgramm.shutdown();
+            Directory.Delete(m_strTempDir, true);
+        }
+
+        private static CTV4ApplicationControlManager start()
+        {
+            CTV4ApplicationControlManager acm = CProgramm.start(settings => new CTV4LogicProvider(settings, false), new CNonGUIMessageBoxProvider());
+            CProgramm.startAddOnsAndEvents();
+            return acm;
+        }
+
+        private static IBaseTreeNode parameterNode(int a_nParameterID)
+        {
+            return CProgramm.database.currentTreeTable.nodeList.First(node => node.treeItemType == TTreeItemTypes.Parameter && node.treeItemParameter.id == a_nParameterID);
+        }
+
+        private static IBaseDirectoryTreeNode rootNode
+        {
+            get { return CProgramm.database.currentTreeTable.rootNode; }
+        }
+
+        [Fact]
+        public void startRunsTheApplicationControlManagerOnTheShippedModule()
+        {
+            CTV4ApplicationControlManager acm = start();
+
+            Assert.Same(acm, CProgramm.applicationControlManager);
+            Assert.Same(acm, CProgramm.database.applicationControlManager);
+            Assert.Equal("Sample\\SampleDevice", CProgramm.database.moduleFullKey);
+            Assert.Equal(100, CProgramm.database.versionTable.currentVersionNr);
+            Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
+            Assert.True(acm.communicationManager.communicationThread.isRunning);
+            Assert.Empty(acm.addOns); // the shipped add-on settings list the auto-test add-on as disabled
+        }
+
+        [Fact]
+        public void troFileIsSavedLoadedAndExported()
+        {
+            CTV4ApplicationControlManager acm = start();
+            IBaseParameter setpoint = parameterNode(1).treeItemParameter;
+            setpoint.Value = "75";
+            string strSaved = setpoint.Value;
+            string strTro = Path.Combine(m_strTempDir, "saved.tro");
+
+            acm.saveFileAs(strTro, rootNode);
+            setpoint.Value = "10";
+
+            Assert.True(acm.loadFile(strTro));
+            Assert.Equal(strSaved, parameterNode(1).treeItemParameter.Value);
+            Assert.Equal(strTro, acm.fileName);
+
+            string strExport = Path.Combine(m_strTempDir, "export.xml");
+            acm.exportFile(strExport, rootNode);
+            string strExported = File.ReadAllText(strExport);
+            Assert.Contains("Setpoint", strExported);
+            Assert.Contains(strSaved, strExported);
+        }
+
+        [Fact]
+        public void languageSwitchChangesTheNamesInTheTree()
+        {
+            start();
+            IBaseTreeNode settingsDirectory = rootNode.childNodes.First(node => node.treeItemType == TTreeItemTypes.Directory);
+            Assert.Equal("Settings", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+
+            CProgramm.database.language = "deu";
+
+            Assert.Equal("Einstellungen", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+        }
+
+        [Fact]
+        public void virtualDirectoryAndParameterAppearInTheTree()
+        {
+            CTV4ApplicationControlManager acm = start();
+
+            ITV4DirectoryTreeNode directory = acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
+            ITV4TreeNode parameter = acm.createVirtualValueParameter("Stroke", directory, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write,
+                                                                     "STR", "virtual", "", "mm", 0, 30, 15, "");
+
+            Assert.Contains(directory, rootNode.childNodes);
+            Assert.Contains(parameter, directory.childNodes);
+            Assert.Same(parameter, CProgramm.database.currentTreeTable.nodeDictionary[parameter.id]);
+            Assert.Equal("Stroke", parameter.treeItemParameter.name);
+            Assert.Equal(15, parameter.treeItemParameter.doubleValue);
+        }
+
+        [Fact]
+        public void runWithoutWindowStartsTheEnabledAddOnAndReturnsItsResult()
+        {
+            CRecordingAddOn.created.Clear();
+            CApplicationConfig.settingsFile = "TestView4Settings.xml";
+
+            int nExitCode = CProgramm.runWithoutWindow();
+
+            Assert.Equal(7, nExitCode);
+            CRecordingAddOn addOn = Assert.Single(CRecordingAddOn.created); // "Switched" is disabled
+            Assert.True(addOn.started && addOn.completed);
+            Assert.NotNull(addOn.database);
+        }
+
+        private string saveFileOfOtherVersion(CTV4ApplicationControlManager a_acm)
+        {
+            string strTro = Path.Combine(m_strTempDir, "other.tro");
+            a_acm.saveFileAs(strTro, rootNode);
+            CTroFile troFile = new CTroFile();
+            troFile.readFromFile(strTro);
+            troFile.headerData.version = "999";
+            troFile.writeToFile(strTro);
+            return strTro;
+        }
+
+        [Fact]
+        public void versionFileIsParsedAndAllowsAFileOfAnotherVersion()
+        {
+            CTV4ApplicationControlManager acm = start();
+            CVersionXMLParser versionFile = new CVersionXMLParser("Sample\\SampleDevice", "eng");
+            Assert.Equal("Sample device", versionFile.translatedModuleName);
+            CVersionInfo version = Assert.Single(versionFile.versionInfos);
+            Assert.Equal(100, version.version);
+            Assert.Equal(199, version.maxRange);
+            Assert.True(versionFile.loadFileWithMissmatchVersion);
+
+            Assert.True(acm.loadFile(saveFileOfOtherVersion(acm)));
+        }
+
+        [Fact]
+        public void versionFileCanRefuseAFileOfAnotherVersion()
+        {
+            // a copy of the shipped module whose version file refuses files of other versions
+            string strModuleDir = Path.Combine(m_strTempDir, "SampleDevice");
+            Directory.CreateDirectory(strModuleDir);
+            foreach (string strFile in Directory.GetFiles(Path.Combine(CProgramm.programDirectory, "Modules", "SampleDevice")))
+            {
+                string strCopy = Path.Combine(strModuleDir, Path.GetFileName(strFile));
+                File.Copy(strFile, strCopy);
+                File.SetLastWriteTime(strCopy, File.GetLastWriteTime(strFile)); // the compiled database stays valid
+            }
+            File.WriteAllText(Path.Combine(strModuleDir, "SampleDevice_version.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Version>\n" +
+                "  <_STATIC><Type>NAME</Type><Name>Sample device</Name></_STATIC>\n" +
+                "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION</Type><Name>false</Name></_STATIC>\n" +
+                "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION_MESSAGE</Type><Name>Other versions are not loaded.</Name></_STATIC>\n" +
+                "  <_VERSION><VER>100</VER><Name>1.00</Name><Range>100..199</Range></_VERSION>\n</Version>\n");
+            CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
+            File.WriteAllText(CApplicationConfig.settingsFile,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
+                "  <_MODULES><Key>Sample\\SampleDevice</Key><Directory>" + strModuleDir + "</Directory><Database>SampleDevice</Database></_MODULES>\n" +
+                "</View4Settings>\n");
+            CTV4ApplicationControlManager acm = start();
+            IBaseParameter setpoint = parameterNode(1).treeItemParameter;
+            string strTro = saveFileOfOtherVersion(acm);
+            setpoint.Value = "20";
+            string strBefore = setpoint.Value;
+
+            Assert.False(acm.loadFile(strTro));
+
+            Assert.Equal(strBefore, setpoint.Value);
+            Assert.Contains(((CNonGUIMessageBoxProvider)CProgramm.messageBoxProvider).shownMessages, message => message.Contains("Other versions are not loaded."));
+        }
+    }
+}
