@@ -12,7 +12,7 @@ namespace IXRIRIO.Clr2WpfControls {
 internal static class CClr2WpfControlsResources {
   
   /** The pack identifier of this component. */
-  internal const String CCLR2WPFCONTROLS_COMPONENT_IDENTIFIER = "Clr2WpfControls.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component";
+  internal const String CCLR2WPFCONTROLS_COMPONENT_IDENTIFIER = "Clr2WpfControls.v1.3.0;v1.3.0.6855;component";
 
   /** The URI of the resource dictionary file of this component. */
   internal const String CCLR2WPFCONTROLS_RESOURCE_DICTIONARY_FILE_URI = "pack://application:,,,/" + CCLR2WPFCONTROLS_COMPONENT_IDENTIFIER + "/Clr2WpfControlsResources.xaml";

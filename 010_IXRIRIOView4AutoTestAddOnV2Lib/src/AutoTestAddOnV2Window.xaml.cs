@@ -981,13 +981,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
 
             if (treeViewMainModel != null && treeViewMainModel.AnyTestHasChanges(null))
             {
-                MessageBoxResultEx result = CMessageBox.Show(m_rm.getString("strMessageBoxTestControlChanged"), windowTitle, MessageBoxButtons.YESNOCANCEL, MessageBoxIcon.Question);
-                if (result == MessageBoxResultEx.YES) //save
+                MessageBoxResultEx result = CMessageBox.Show(m_rm.getString("strMessageBoxTestControlChanged"), windowTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (result == MessageBoxResultEx.Yes) //save
                 {
                     await treeViewMainModel.SaveTestProject(null);
                     return 1;
                 }
-                else if (result == MessageBoxResultEx.CANCEL)
+                else if (result == MessageBoxResultEx.Cancel)
                 {
                     return -1;
                 }
@@ -1634,10 +1634,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                     List<IBaseTreeNode> nodes = new List<IBaseTreeNode>(m_appRemoteControl.currentSelectedTreeNodes);
                     if (nodes.Count > 1)
                     {
-                        nodes = nodes.FindAll(treeNode => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.ttiTable);
+                        nodes = nodes.FindAll(treeNode => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.Directory);
                     }
                     if (nodes.Count != 1 || m_appRemoteControl.currentSelectedTreeNodes[0].treeItemType !=
-                            TTreeItemTypes.ttiParameter || m_appRemoteControl.currentSelectedTreeNodes[0].isItemWriteable == false)
+                            TTreeItemTypes.Parameter || m_appRemoteControl.currentSelectedTreeNodes[0].isItemWriteable == false)
                     {
                         parameterStart.IsEnabled = false;
                     }
@@ -1652,7 +1652,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                     // other node disables it.
                     foreach (IBaseTreeNode node in m_appRemoteControl.currentSelectedTreeNodes)
                     {
-                        if (node.treeItemType != TTreeItemTypes.ttiParameter || node.isItemWriteable == false)
+                        if (node.treeItemType != TTreeItemTypes.Parameter || node.isItemWriteable == false)
                         {
                             parameterConfig.IsEnabled = false;
                             break;
@@ -1668,7 +1668,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                     // not set.
                     foreach (IBaseTreeNode node in m_appRemoteControl.currentSelectedTreeNodes)
                     {
-                        if (node.treeItemType != TTreeItemTypes.ttiParameter || node.treeItemParameter.executeFlag == true)
+                        if (node.treeItemType != TTreeItemTypes.Parameter || node.treeItemParameter.executeFlag == true)
                         {
                             parameterObservations.IsEnabled = false;
                             break;
@@ -1704,7 +1704,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                     case CPageBase.EAutoTestAddonParameterType.MonitoringParameter: //add to observation parameter
                         foreach (IBaseTreeNode node in m_appRemoteControl.currentSelectedTreeNodes)
                         {
-                            if (node.treeItemType == TTreeItemTypes.ttiParameter)
+                            if (node.treeItemType == TTreeItemTypes.Parameter)
                             {
                                 listExecute.Add(node);
                             }
@@ -1714,7 +1714,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                     case CPageBase.EAutoTestAddonParameterType.ConfigurationParameter:
                         foreach (IBaseTreeNode node in (m_appRemoteControl.currentSelectedTreeNodes))
                         {
-                            if (node.treeItemType == TTreeItemTypes.ttiParameter && node.isItemWriteable)
+                            if (node.treeItemType == TTreeItemTypes.Parameter && node.isItemWriteable)
                             {
                                 listExecute.Add(node);
                             }
@@ -1731,12 +1731,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
                         // first. Exactly one writable parameter must remain.
                         if (listExecute.Count > 1)
                         {
-                            listExecute.RemoveAll(treeNode => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.ttiParameter);
+                            listExecute.RemoveAll(treeNode => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.Parameter);
                             listExecute.RemoveAll(treeNode => !treeNode.isItemVisible);
                         }
                         if (listExecute.Count == 1)
                         {
-                            if (listExecute[0].treeItemType == TTreeItemTypes.ttiParameter && listExecute[0].isItemWriteable)
+                            if (listExecute[0].treeItemType == TTreeItemTypes.Parameter && listExecute[0].isItemWriteable)
                             {
                                 OnAddTreeNodes?.Invoke(((CPageBase.EAutoTestAddonParameterType)((a_sender as MenuItem).Tag)), listExecute);
                             }

@@ -5,7 +5,6 @@ using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.TrovisCommonPositioner;
 using IXRIRIO.TrovisCommonTools3;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2

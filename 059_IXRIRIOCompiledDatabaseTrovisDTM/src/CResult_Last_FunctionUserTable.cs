@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 
-using IXRIRIO.WorkspaceClasses;
-using IXRIRIO.KernelObjects;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

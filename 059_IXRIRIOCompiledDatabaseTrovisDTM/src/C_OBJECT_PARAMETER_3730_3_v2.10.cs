@@ -32,7 +32,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202600438,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER1_6_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -48,7 +48,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -66,7 +66,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -83,7 +83,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -99,7 +99,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -115,7 +115,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START4_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -131,7 +131,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START5_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -148,7 +148,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START6_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -165,7 +165,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604528,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_0_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -179,7 +179,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604529,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_1_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -191,7 +191,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604530,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_2_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -203,7 +203,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604531,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_3_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -215,7 +215,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604532,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_4_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE4_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -227,7 +227,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604533,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_5_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE5_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -240,7 +240,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202604534,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER2_6_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE6_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -255,7 +255,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START7_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -271,7 +271,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START8_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -287,7 +287,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START9_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -303,7 +303,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START10_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START11_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -335,7 +335,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START12_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -351,7 +351,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstDefaultValue = "32767",
                 dimension = 100,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_VALUE_START13_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 directDependencies = new CBaseLinkResolver[] { 
@@ -367,7 +367,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608624,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_0_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE7_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -379,7 +379,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608625,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_1_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE8_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -391,7 +391,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608626,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_2_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE9_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608627,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_3_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE10_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -415,7 +415,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608628,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_4_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE11_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -427,7 +427,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608629,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_5_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE12_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -439,7 +439,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "DynamicTest_ParameterReference",
                 defaultConstID = 202608630,
                 defaultConstName = "DYNAMIC_TEST_FST_DIAGRAM_PARAMETER3_6_REFERENCE",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_PARAMETER_REFERENCE13_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -454,7 +454,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstUnit = "ms",
                 dimension = 7,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Cds_Main_DYNAMIC_TEST_FST_DIAGRAM_SAMPLING_RATE_START_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]
             });
@@ -472,7 +472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstNameLangID = 673,
                 defaultConstDefaultValue = "500",
                 defaultConstUnit = "%",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_THRESHOLD_ENDPOSITION_SHIFT_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -488,7 +488,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 203423745,
                 defaultConstName = "Letzte Namurmeldung unteres Dichtschließen gesetzt bei ",
                 defaultConstUnit = "%",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_LAST_NAMUR_MESSAGE_LOWER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -505,7 +505,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "Letzte Namurmeldung oberes Dichtschließen gesetzt bei ",
                 defaultConstDefaultValue = "10000",
                 defaultConstUnit = "%",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_LAST_NAMUR_MESSAGE_UPPER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -518,7 +518,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 30.0,
                 defaultConstID = 203423747,
                 defaultConstName = "Anzahl gültige Einträge unteres Dichtschließen",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_VALID_ENTRIES_DATASET_LOWER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -530,7 +530,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 30.0,
                 defaultConstID = 203423748,
                 defaultConstName = "Anzahl gültige Einträge oberes Dichtschließen",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_VALID_ENTRIES_DATASET_UPPER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -543,7 +543,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 29.0,
                 defaultConstID = 203423749,
                 defaultConstName = "Index in den beim nächsten speichern geschrieben wird. (Unteres Dichtschließen)",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_NEXT_FREE_INDEX_MEASUREMENT_DATASET_LOWER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -555,7 +555,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 29.0,
                 defaultConstID = 203423750,
                 defaultConstName = "Index in den beim nächsten speichern geschrieben wird. (Oberes  Dichtschließen)",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_NEXT_FREE_INDEX_MEASUREMENT_DATASET_UPPER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -568,7 +568,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 203423751,
                 defaultConstName = "Endlagenverlauf aktiv",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ENDPOSITION_SHIFT_ACTIVE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -581,7 +581,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 203423752,
                 defaultConstName = "Schwellwert unterschritten, Meldung Upper wird nächster mal gesetzt",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_THRESHOLD_BELOW_UPPER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -594,7 +594,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 203423753,
                 defaultConstName = "Schwellwert unterschritten, Meldung Lower wird nächster mal gesetzt",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_THRESHOLD_BELOW_LOWER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -607,7 +607,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 4294967295.0,
                 defaultConstID = 203423754,
                 defaultConstName = "Gesamtzahl Datensätze unteres Dichtschließen",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_DATASET_TOTAL_COUNTER_LOWER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -619,7 +619,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 4294967295.0,
                 defaultConstID = 203423755,
                 defaultConstName = "Gesamtzahl Datensätze oberes Dichtschließen",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_DATASET_TOTAL_COUNTER_UPPER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -633,7 +633,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_UPPER_VALVE_POSITION_CONVERTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_UPPER_VALVE_POSITION_CONVERTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -647,7 +647,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_UPPER_TEMPERATURE_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_UPPER_TEMPERATURE_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -660,7 +660,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_UPPER_OPERATING_HOUR_COUNTER_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_UPPER_OPERATING_HOUR_COUNTER_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -673,7 +673,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_UPPER_REFERENCE_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_UPPER_REFERENCE_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -687,7 +687,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_LOWER_VALVE_POSITION_CONVERTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_LOWER_VALVE_POSITION_CONVERTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -700,7 +700,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_LOWER_TEMPERATURE_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_LOWER_TEMPERATURE_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -713,7 +713,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_LOWER_OPERATING_HOUR_COUNTER_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_LOWER_OPERATING_HOUR_COUNTER_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -726,7 +726,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstName = "ZERO_POINT_SHIFT_LOWER_REFERENCE_SORTED",
                 dimension = 30,
                 dimensionIDInc = 1,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"EndPositionShift_Main_ZERO_POINT_SHIFT_LOWER_REFERENCE_SORTED_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[18]
             });
@@ -740,7 +740,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684416,
                 defaultConstName = "Taste 1  ",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -751,7 +751,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684417,
                 defaultConstName = "Taste 2",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -762,7 +762,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684418,
                 defaultConstName = "Taste 3",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -775,7 +775,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684432,
                 defaultConstName = "Tastendruck 1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleForReset | TParameterFlags.dbParameterResetValue | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_PRESS_KEY_1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -787,7 +787,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684433,
                 defaultConstName = "Tastendruck 2",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleForReset | TParameterFlags.dbParameterResetValue | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_PRESS_KEY_2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -799,7 +799,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684434,
                 defaultConstName = "Tastendruck 3",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleForReset | TParameterFlags.dbParameterResetValue | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_PRESS_KEY_3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -812,7 +812,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 2147483647.0,
                 defaultConstID = 234684448,
                 defaultConstName = "Taste 1 - Anzahl",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_1_COUNT_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -823,7 +823,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 2147483647.0,
                 defaultConstID = 234684449,
                 defaultConstName = "Taste 2 - Anzahl",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_2_COUNT_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -834,7 +834,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 2147483647.0,
                 defaultConstID = 234684450,
                 defaultConstName = "Taste 3 - Anzahl",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_KEY_3_COUNT_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -846,7 +846,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Auto_Repeat",
                 defaultConstID = 234684464,
                 defaultConstName = "Auto-Wiederholung Taste 1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_REPEAT_KEY_1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -858,7 +858,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234684465,
                 defaultConstName = "Auto-Wiederholung Taste 2",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_REPEAT_KEY_2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -870,7 +870,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234684466,
                 defaultConstName = "Auto-Wiederholung Taste 3",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_TOUCH_REPEAT_KEY_3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -883,7 +883,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684672,
                 defaultConstName = "Taste Initialisierung",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_INITIALIZATION_BUTTON_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -894,7 +894,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "TouchSensor_Key_Press",
                 defaultConstID = 234684673,
                 defaultConstName = "Taste Drehdruckknopf",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_ROTARY_BUTTON_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -904,7 +904,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 defaultConstID = 234684688,
                 defaultConstName = "Absolutstellung Drehdruckknopf",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"TouchSensor_Main_ROTARY_ABS_POSITION_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[19]
             });
@@ -916,7 +916,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "Lcd_TestPictureSelect",
                 defaultConstID = 234815488,
                 defaultConstName = "Picture Select",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_TEST_PICTURE_CHOSE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -929,7 +929,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815489,
                 defaultConstName = "ChessBoardPattern",
                 defaultConstDefaultValue = "4",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_TEST_CHESS_BOARD_PATTERN_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -940,7 +940,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "Lcd_TestToggleMode",
                 defaultConstID = 234815490,
                 defaultConstName = "Toggle Mode",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_TEST_TOGGLE_MODE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -953,7 +953,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815491,
                 defaultConstName = "Toggle Rate",
                 defaultConstDefaultValue = "500",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_TEST_TOGGLE_RATE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -968,7 +968,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815521,
                 defaultConstName = "ADC Mode",
                 defaultConstDefaultValue = "160",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_ADC_MODE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -981,7 +981,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815522,
                 defaultConstName = "Output Status Register",
                 defaultConstDefaultValue = "192",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_OUTPUT_STATUS_REGISTER_MODE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -994,7 +994,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815523,
                 defaultConstName = "Column Address",
                 defaultConstDefaultValue = "4",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_COLUMN_ADDRESS_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1009,7 +1009,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstNameLangID = 2274,
                 defaultConstComment = "Code 5",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleForReset | TParameterFlags.dbParameterResetValue | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_CHANGE_ORIENTATION_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1022,7 +1022,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815569,
                 defaultConstName = "LCD Bias Set",
                 defaultConstDefaultValue = "163",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_BIAS_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1036,7 +1036,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815570,
                 defaultConstName = "Electronic Volume",
                 defaultConstDefaultValue = "32",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_BRIGHTNESS_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1050,7 +1050,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815571,
                 defaultConstName = "Testmode",
                 defaultConstDefaultValue = "164",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_ENTIRE_DISPLAY_ON_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1063,7 +1063,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815572,
                 defaultConstName = "Voltage Regulator Ratio",
                 defaultConstDefaultValue = "38",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_VOLTAGE_REGULATOR_RESISTOR_RATIO_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1076,7 +1076,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815573,
                 defaultConstName = "Normal Reverse",
                 defaultConstDefaultValue = "166",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_NORMAL_REVERSE_MODE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1089,7 +1089,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815574,
                 defaultConstName = "Startline",
                 defaultConstDefaultValue = "64",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_STARTLINE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1102,7 +1102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815575,
                 defaultConstName = "DisplayOnOff",
                 defaultConstDefaultValue = "175",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_DISPLAY_ON_OFF_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1115,7 +1115,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815576,
                 defaultConstName = "Oscillation Frequency",
                 defaultConstDefaultValue = "228",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_OSCILLATION_FREQUENCY_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1128,7 +1128,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815577,
                 defaultConstName = "Partial Mode",
                 defaultConstDefaultValue = "130",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_PARTIAL_MODE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1141,7 +1141,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815578,
                 defaultConstName = "Partial Duty",
                 defaultConstDefaultValue = "48",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_PARTIAL_DUTY_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1154,7 +1154,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815579,
                 defaultConstName = "Partial Bias",
                 defaultConstDefaultValue = "56",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_PARTIAL_BIAS_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1166,7 +1166,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstMaxValue = 63.0,
                 defaultConstID = 234815580,
                 defaultConstName = "Partial Startline",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_PARTIAL_STARTLINE_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1179,7 +1179,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815581,
                 defaultConstName = "N-Line Inversion",
                 defaultConstDefaultValue = "12",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_N_LINE_INVERSION_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1192,7 +1192,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815582,
                 defaultConstName = "N-Line Inversion Off",
                 defaultConstDefaultValue = "132",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_N_LINE_INVERSION_OFF_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1205,7 +1205,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234815583,
                 defaultConstName = "DC/DC Clock Frequency",
                 defaultConstDefaultValue = "3",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_DC_DC_CLOCK_FREQUENCY_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1220,7 +1220,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstNameLangID = 2337,
                 defaultConstComment = "Code 12.1",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleOnlyForDevelopers | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_LCD_ORIENTATION_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1232,7 +1232,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819584,
                 defaultConstName = "Bildschirmpuffer0",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_0_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1242,7 +1242,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819585,
                 defaultConstName = "Bildschirmpuffer1",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_1_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1252,7 +1252,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819586,
                 defaultConstName = "Bildschirmpuffer2",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_2_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1262,7 +1262,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819587,
                 defaultConstName = "Bildschirmpuffer3",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_3_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1272,7 +1272,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819588,
                 defaultConstName = "Bildschirmpuffer4",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_4_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1282,7 +1282,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819589,
                 defaultConstName = "Bildschirmpuffer5",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_5_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1292,7 +1292,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819590,
                 defaultConstName = "Bildschirmpuffer6",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_6_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1302,7 +1302,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234819591,
                 defaultConstName = "Bildschirmpuffer7",
                 defaultConstDefaultValue = "",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"Lcd_Main_SCREEN_BUFFER_7_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[20]
             });
@@ -1316,7 +1316,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstID = 234881024,
                 defaultConstName = "Alle Werte schreiben!",
                 defaultConstDefaultValue = "1",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsVisibleForReset | TParameterFlags.dbParameterResetValue | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"OptionEEPROM_OptA_WRITE_ALL_DATA_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[21]
             });
@@ -1329,7 +1329,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 defaultConstLinkedTableName = "Option_EEPROM_Identification",
                 defaultConstID = 234881040,
                 defaultConstNameLangID = 181,
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"OptionEEPROM_OptA_IDENTIFICATION_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[21]
             });
@@ -1339,7 +1339,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 defaultConstID = 234881041,
                 defaultConstName = "Seriennummer",
-                defaultFlags = TParameterFlags.dbParameterIsVisibleForCopy | TParameterFlags.dbParameterIsExportable | TParameterFlags.dbParameterSaveInCampaign,
+                defaultFlags =(TParameterFlags)104,
                 communicationColumns = new string[] { @"OptionEEPROM_OptA_SERIAL_NUMBER_ID" },
                 objectParameterLink = m_database.currentObjectParameterTable.links[21]
             });

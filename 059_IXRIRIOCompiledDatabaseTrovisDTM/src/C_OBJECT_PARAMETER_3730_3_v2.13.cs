@@ -2,16 +2,12 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CompiledDatabase;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
-using IXRIRIO.UserInterfaceLogic;
-using IXRIRIO.Logging;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {
 #if PRODUCT_IXRIRIO_320
   using CBaseCommonModuleDatabase = IXRIRIO.CompiledDatabase.GeneratedClasses320.CCommonDatabase;
   using CBaseCommonDatabaseObject = IXRIRIO.CompiledDatabase.GeneratedClasses320.CDatabaseObject;
 #else
-  using CBaseCommonModuleDatabase = IXRIRIO.CompiledDatabase.GeneratedClasses.CCommonDatabase;
-  using CBaseCommonDatabaseObject = IXRIRIO.CompiledDatabase.GeneratedClasses.CDatabaseObject;
 #endif
 
   public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable

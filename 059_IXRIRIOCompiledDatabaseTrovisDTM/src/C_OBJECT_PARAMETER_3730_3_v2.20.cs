@@ -6,7 +6,6 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.DataModel.Functions;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
   public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {

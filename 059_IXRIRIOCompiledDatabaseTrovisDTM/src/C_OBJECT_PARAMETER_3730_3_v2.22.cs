@@ -1,20 +1,11 @@
-using IXRIRIO.Annotations;
-using IXRIRIO.Annotations.ParameterGroups;
 using IXRIRIO.CompiledDatabase;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TrovisCommonTools3;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
-using IXRIRIO.Udo.Kernel.DataModel.Parameters.BitmapTabularView;
-using IXRIRIO.Udo.Kernel.DataModel.Parameters.TabularView;
 using System.Security.Cryptography;
-using IXRIRIO.CoreObjects.Expressions;
-using IXRIRIO.CoreObjects.Utility.BinaryStability;
-using IXRIRIO.TrovisCommonPositioner;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Udo.Kernel.DataModel.Parameters.TrendView;
-using IXRIRIO.Udo.Kernel.DataModel.Parameters.TwoAxisView;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

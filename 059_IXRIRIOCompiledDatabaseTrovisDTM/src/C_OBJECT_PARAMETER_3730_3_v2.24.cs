@@ -1,19 +1,10 @@
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.AppInterface;
-using IXRIRIO.CoreDatabaseLogic.EditSqlValueInterpreter;
-using IXRIRIO.CoreDatabaseLogic.Exceptions;
-using IXRIRIO.CoreDatabaseLogic.ExpressionParser;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreDatabaseLogic.PMDE;
-using IXRIRIO.CoreDatabaseLogic.Units;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TrovisCommonTools3;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Udo.Kernel.DataModel.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
-using IXRIRIO.Udo.Kernel.DataModel.TreeItems;
 using System.Collections.Generic;
-using IXRIRIO.Udo.Kernel.DataModel.Trees;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

@@ -3,20 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using IXRIRIO;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.Geometry2D;
-using IXRIRIO.CoreObjects.Geometry3D;
-using IXRIRIO.CoreObjects.AbstractNeutralInterface;
-using IXRIRIO.Math;
-using IXRIRIO.DesignAutomation.Dal;
-using IXRIRIO.DesignAutomation.AbstractInterface;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Udo.Kernel.Backend;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.TrovisCommonTools3;
-using IXRIRIO.TrovisCommonPositioner;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 	partial class CParameter0x0c137600 :  CUdoValueParameter

@@ -34,7 +34,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414342,
 					defaultConstName="Error_Event#6",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -52,7 +52,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414343,
 					defaultConstName="Error_Event#7",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -72,7 +72,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414592,
 					defaultConstName="Error_SubType#0",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -88,7 +88,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414593,
 					defaultConstName="Error_SubType#1",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -104,7 +104,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414594,
 					defaultConstName="Error_SubType#2",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -120,7 +120,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414595,
 					defaultConstName="Error_SubType#3",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -136,7 +136,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414596,
 					defaultConstName="Error_SubType#4",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -152,7 +152,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414597,
 					defaultConstName="Error_SubType#5",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -168,7 +168,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414598,
 					defaultConstName="Error_SubType#6",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -184,7 +184,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134414599,
 					defaultConstName="Error_SubType#7",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -202,7 +202,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414848,
 					defaultConstName="Error_Count#0",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -217,7 +217,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414849,
 					defaultConstName="Error_Count#1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -232,7 +232,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414850,
 					defaultConstName="Error_Count#2",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -247,7 +247,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414851,
 					defaultConstName="Error_Count#3",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -262,7 +262,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414852,
 					defaultConstName="Error_Count#4",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -277,7 +277,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414853,
 					defaultConstName="Error_Count#5",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -292,7 +292,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414854,
 					defaultConstName="Error_Count#6",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -307,7 +307,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134414855,
 					defaultConstName="Error_Count#7",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -328,7 +328,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415104,
 					defaultConstName="Error_Time#0",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -355,7 +355,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415105,
 					defaultConstName="Error_Time#1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -382,7 +382,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415106,
 					defaultConstName="Error_Time#2",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -409,7 +409,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415107,
 					defaultConstName="Error_Time#3",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -436,7 +436,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415108,
 					defaultConstName="Error_Time#4",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -463,7 +463,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415109,
 					defaultConstName="Error_Time#5",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -490,7 +490,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415110,
 					defaultConstName="Error_Time#6",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -517,7 +517,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134415111,
 					defaultConstName="Error_Time#7",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -549,7 +549,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418432,
 					defaultConstName="Warning_Event#0",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -565,7 +565,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418433,
 					defaultConstName="Warning_Event#1",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -581,7 +581,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418434,
 					defaultConstName="Warning_Event#2",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -597,7 +597,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418435,
 					defaultConstName="Warning_Event#3",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -613,7 +613,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418436,
 					defaultConstName="Warning_Event#4",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -629,7 +629,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418437,
 					defaultConstName="Warning_Event#5",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -645,7 +645,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418438,
 					defaultConstName="Warning_Event#6",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -661,7 +661,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418439,
 					defaultConstName="Warning_Event#7",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -679,7 +679,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418688,
 					defaultConstName="Warning_SubType#0",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -695,7 +695,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418689,
 					defaultConstName="Warning_SubType#1",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -711,7 +711,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418690,
 					defaultConstName="Warning_SubType#2",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -727,7 +727,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418691,
 					defaultConstName="Warning_SubType#3",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -743,7 +743,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418692,
 					defaultConstName="Warning_SubType#4",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -759,7 +759,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418693,
 					defaultConstName="Warning_SubType#5",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -775,7 +775,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418694,
 					defaultConstName="Warning_SubType#6",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -791,7 +791,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134418695,
 					defaultConstName="Warning_SubType#7",
 					defaultConstDefaultValue = "-1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -808,7 +808,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418944,
 					defaultConstName="Warning_Count#0",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -823,7 +823,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418945,
 					defaultConstName="Warning_Count#1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -838,7 +838,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418946,
 					defaultConstName="Warning_Count#2",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -853,7 +853,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418947,
 					defaultConstName="Warning_Count#3",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -868,7 +868,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418948,
 					defaultConstName="Warning_Count#4",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -883,7 +883,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418949,
 					defaultConstName="Warning_Count#5",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -898,7 +898,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418950,
 					defaultConstName="Warning_Count#6",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -913,7 +913,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134418951,
 					defaultConstName="Warning_Count#7",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -931,7 +931,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419200,
 					defaultConstName="Warning_Time#0",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -958,7 +958,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419201,
 					defaultConstName="Warning_Time#1",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -985,7 +985,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419202,
 					defaultConstName="Warning_Time#2",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1012,7 +1012,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419203,
 					defaultConstName="Warning_Time#3",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1039,7 +1039,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419204,
 					defaultConstName="Warning_Time#4",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1066,7 +1066,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419205,
 					defaultConstName="Warning_Time#5",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1093,7 +1093,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419206,
 					defaultConstName="Warning_Time#6",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1120,7 +1120,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl and IValueParameter_Impl Attributes
 			        defaultConstID=134419207,
 					defaultConstName="Warning_Time#7",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1147,7 +1147,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430720,
 					defaultConstName="Error_EventTextt#0",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1159,7 +1159,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430721,
 					defaultConstName="Error_EventTextt#1",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1171,7 +1171,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430722,
 					defaultConstName="Error_EventTextt#2",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1183,7 +1183,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430723,
 					defaultConstName="Error_EventTextt#3",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1195,7 +1195,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430724,
 					defaultConstName="Error_EventTextt#4",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1207,7 +1207,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430725,
 					defaultConstName="Error_EventTextt#5",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1219,7 +1219,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430726,
 					defaultConstName="Error_EventTextt#6",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1231,7 +1231,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134430727,
 					defaultConstName="Error_EventTextt#7",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1245,7 +1245,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434816,
 					defaultConstName="Warning_EventTextt#0",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_0_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1257,7 +1257,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434817,
 					defaultConstName="Warning_EventTextt#1",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_1_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1269,7 +1269,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434818,
 					defaultConstName="Warning_EventTextt#2",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_2_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1281,7 +1281,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434819,
 					defaultConstName="Warning_EventTextt#3",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_3_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1293,7 +1293,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434820,
 					defaultConstName="Warning_EventTextt#4",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_4_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1305,7 +1305,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434821,
 					defaultConstName="Warning_EventTextt#5",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_5_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1317,7 +1317,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434822,
 					defaultConstName="Warning_EventTextt#6",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_6_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1329,7 +1329,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134434823,
 					defaultConstName="Warning_EventTextt#7",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_7_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1344,7 +1344,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134438912,
 					defaultConstName="Rücksetzen aller Error EventLog Einträge",
 					defaultConstDefaultValue = "1",
-					defaultFlags = (TParameterFlags.PF_PROCESSING|TParameterFlags.PF_READ_WRITE_VIS|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_RESET_EVENT_LOG_ERRORS_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1358,7 +1358,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134438913,
 					defaultConstName="Rücksetzen aller Warning EventLog Einträge",
 					defaultConstDefaultValue = "1",
-					defaultFlags = (TParameterFlags.PF_PROCESSING|TParameterFlags.PF_READ_WRITE_VIS|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_RESET_EVENT_LOG_WARNINGS_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1376,7 +1376,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443008,
 					defaultConstName="IDLE Thread Name",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_1_NAME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1396,7 +1396,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443009,
 					defaultConstName="IDLE Thread Average Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_1_AVERAGE_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1415,7 +1415,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443010,
 					defaultConstName="IDLE Thread Min Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_1_THREAD_MIN_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1434,7 +1434,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443011,
 					defaultConstName="IDLE Thread Max Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_1_THREAD_MAX_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1454,7 +1454,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443012,
 					defaultConstName="IDLE Thread CPU Time",
 				    defaultConstUnit="%",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_1_THREAD_CPU_PERCENT_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1468,7 +1468,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443024,
 					defaultConstName="LowPrioLongRun Thread Name",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_2_NAME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1485,7 +1485,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443025,
 					defaultConstName="LowPrioLongRun Thread Average Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_2_AVERAGE_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1502,7 +1502,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443026,
 					defaultConstName="LowPrioLongRun Thread Min Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_2_THREAD_MIN_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1519,7 +1519,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443027,
 					defaultConstName="LowPrioLongRun Thread Max Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_2_THREAD_MAX_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1536,7 +1536,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443028,
 					defaultConstName="LowPrioLongRun Thread CPU Time",
 				    defaultConstUnit="%",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_2_THREAD_CPU_PERCENT_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1550,7 +1550,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443040,
 					defaultConstName="Main Thread Name",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_3_NAME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1567,7 +1567,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443041,
 					defaultConstName="Main Thread Average Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_3_AVERAGE_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1584,7 +1584,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443042,
 					defaultConstName="Main Thread Min Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_3_THREAD_MIN_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1601,7 +1601,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443043,
 					defaultConstName="Main Thread Max Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_3_THREAD_MAX_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1618,7 +1618,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443044,
 					defaultConstName="Main Thread CPU Time",
 				    defaultConstUnit="%",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_3_THREAD_CPU_PERCENT_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1632,7 +1632,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443056,
 					defaultConstName="SSP Thread Name",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_NAME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1649,7 +1649,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443057,
 					defaultConstName="SSP Thread Average Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_AVERAGE_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1666,7 +1666,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443058,
 					defaultConstName="SSP Thread Min Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_THREAD_MIN_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1683,7 +1683,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443059,
 					defaultConstName="SSP Thread Max Cycle Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_THREAD_MAX_CYCLE_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1700,7 +1700,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443060,
 					defaultConstName="SSP Thread CPU Time",
 				    defaultConstUnit="%",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_THREAD_CPU_PERCENT_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1720,7 +1720,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443061,
 					defaultConstName="SSP Thread Average Duration Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_AVERAGE_DURATION_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1740,7 +1740,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443062,
 					defaultConstName="SSP Thread Min Duration Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_AVERAGE_MIN_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1760,7 +1760,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443063,
 					defaultConstName="SSP Thread Max Duration Time",
 				    defaultConstUnit="ms",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_4_AVERAGE_MAX_TIME_ID"},
 
 			        //IBaseParameter_Impl Attributes
@@ -1774,7 +1774,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        defaultConstID=134443072,
 					defaultConstName="Communication Thread Name",
 					defaultConstDefaultValue = "",
-					defaultFlags = (TParameterFlags.PF_READ_VIS|TParameterFlags.PF_PROCESSING|TParameterFlags.PF_ARCHIVABLE),
+					defaultFlags = (TParameterFlags)104,
 			        communicationColumns=new string[] {"EventLog_Main_THREAD_5_NAME_ID"},
 
 			        //IBaseParameter_Impl Attributes

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.XmlItem;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CompiledDatabase.Exceptions;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {
@@ -32,7 +30,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443073,
             defaultConstName = "Communication Thread Average Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_AVERAGE_CYCLE_TIME_ID"
@@ -47,7 +45,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443074,
             defaultConstName = "Communication Thread Min Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_THREAD_MIN_CYCLE_TIME_ID"
@@ -62,7 +60,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443075,
             defaultConstName = "Communication Thread Max Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_THREAD_MAX_CYCLE_TIME_ID"
@@ -79,7 +77,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443076,
             defaultConstName = "Communication Thread CPU Time",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_THREAD_CPU_PERCENT_TIME_ID"
@@ -94,7 +92,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443077,
             defaultConstName = "Communication Thread Average Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_AVERAGE_DURATION_TIME_ID"
@@ -109,7 +107,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443078,
             defaultConstName = "Communication Thread Min Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_AVERAGE_MIN_TIME_ID"
@@ -124,7 +122,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443079,
             defaultConstName = "Communication Thread Max Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_5_AVERAGE_MAX_TIME_ID"
@@ -138,7 +136,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443088,
             defaultConstName = "Timer Thread Name",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_NAME_ID"
@@ -153,7 +151,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443089,
             defaultConstName = "Timer Thread Average Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_AVERAGE_CYCLE_TIME_ID"
@@ -168,7 +166,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443090,
             defaultConstName = "Timer Thread Min Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_THREAD_MIN_CYCLE_TIME_ID"
@@ -183,7 +181,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443091,
             defaultConstName = "Timer Thread Max Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_THREAD_MAX_CYCLE_TIME_ID"
@@ -198,7 +196,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443092,
             defaultConstName = "Timer Thread CPU Time",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_THREAD_CPU_PERCENT_TIME_ID"
@@ -213,7 +211,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443093,
             defaultConstName = "Timer Thread Average Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_AVERAGE_DURATION_TIME_ID"
@@ -228,7 +226,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443094,
             defaultConstName = "Timer Thread Min Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_AVERAGE_MIN_TIME_ID"
@@ -243,7 +241,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443095,
             defaultConstName = "Timer Thread Max Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_6_AVERAGE_MAX_TIME_ID"
@@ -255,7 +253,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443104,
             defaultConstName = "Realtime Thread Name",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_NAME_ID"
@@ -270,7 +268,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443105,
             defaultConstName = "Realtime Thread Average Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_AVERAGE_CYCLE_TIME_ID"
@@ -285,7 +283,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443106,
             defaultConstName = "Realtime Thread Min Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_THREAD_MIN_CYCLE_TIME_ID"
@@ -300,7 +298,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443107,
             defaultConstName = "Realtime Thread Max Cycle Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_THREAD_MAX_CYCLE_TIME_ID"
@@ -315,7 +313,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443108,
             defaultConstName = "Realtime Thread CPU Time",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_THREAD_CPU_PERCENT_TIME_ID"
@@ -330,7 +328,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443109,
             defaultConstName = "Realtime Thread Average Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_AVERAGE_DURATION_TIME_ID"
@@ -345,7 +343,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443110,
             defaultConstName = "Realtime Thread Min Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_AVERAGE_MIN_TIME_ID"
@@ -360,7 +358,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134443111,
             defaultConstName = "Realtime Thread Max Duration Time",
             defaultConstUnit = "ms",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_THREAD_7_AVERAGE_MAX_TIME_ID"
@@ -377,7 +375,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134445056,
             defaultConstName = "RTOS- CPU Time",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_RTOS_CPU_PERCENT_TIME_ID"
@@ -392,7 +390,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "EventLog_Reset_Cause",
             defaultConstID = 134445057,
             defaultConstName = "RESET CAUSE",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_RESET_CAUSE_ID"
@@ -406,7 +404,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447104,
             defaultConstName = "Port A Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_A_CONFIG_ID"
@@ -418,7 +416,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447105,
             defaultConstName = "Port B Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_B_CONFIG_ID"
@@ -430,7 +428,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447106,
             defaultConstName = "Port C Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_C_CONFIG_ID"
@@ -442,7 +440,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447107,
             defaultConstName = "Port D Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_D_CONFIG_ID"
@@ -454,7 +452,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447108,
             defaultConstName = "Port E Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_E_CONFIG_ID"
@@ -466,7 +464,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134447109,
             defaultConstName = "Port F Konfiguration",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PORT_F_CONFIG_ID"
@@ -479,7 +477,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstMaxValue = 1000,
             defaultConstID = 134451200,
             defaultConstName = "Persistent-Manager-Wartezähler",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_PERSISTENT_WAIT_COUNTER_ID"
@@ -492,7 +490,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstMaxValue = 100,
             defaultConstID = 134451201,
             defaultConstName = "UserEventLog-Wartezähler",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_USER_EVENT_LOG_WAIT_COUNTER_ID"
@@ -508,7 +506,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134451456,
             defaultConstName = "SystemHeap-Free",
             defaultConstUnit = "Bytes",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_SYSTEM_HEAP_FREE_ID"
@@ -522,7 +520,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134451457,
             defaultConstName = "MainThreadHeap-Free",
             defaultConstUnit = "Bytes",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_MAIN_THREAD_HEAP_FREE_ID"
@@ -535,7 +533,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134451488,
             defaultConstName = "Schreibkonto Persistent-Manager Factory",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_WRITE_TOTAL_BALANCE_PERSISTENT_FACTORY_ID"
@@ -546,7 +544,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134451489,
             defaultConstName = "Schreibkonto Persistent-Manager Primary",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_WRITE_TOTAL_BALANCE_PERSISTENT_PRIMARY_ID"
@@ -557,7 +555,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134451490,
             defaultConstName = "Schreibkonto Persistent-Manager Secondary",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "EventLog_Main_WRITE_TOTAL_BALANCE_PERSISTENT_SECONDARY_ID"
@@ -572,7 +570,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134479872,
             defaultConstName = "Versions-ID",
             defaultConstDefaultValue = "256",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_VERSION_ID_ID"
@@ -588,7 +586,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 134479873,
             defaultConstName = "Buffer Size",
             defaultConstDefaultValue = "100",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_LOG_BUFFER_SIZE_ID"
@@ -599,7 +597,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134479888,
             defaultConstName = "Anzahl aller Einträge",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_TOTAL_NUMBER_OF_ENTRIES_ID"
@@ -610,7 +608,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134479889,
             defaultConstName = "Anzahl der Einträge vor der letzten Markierung",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_MARKED_NUMBER_OF_ENTRIES_ID"
@@ -621,7 +619,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
             defaultConstID = 134479890,
             defaultConstName = "Schreibkonto UserEventLog",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_WRITE_CREDIT_PERSISTENT_ID"
@@ -639,7 +637,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "USER_EVENT_LOG_TYPE_RAW_DATA_START",
             dimension = 400,
             dimensionIDInc = 1,
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_USER_EVENT_LOG_TYPE_RAW_DATA_START_ID"
@@ -657,7 +655,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "USER_EVENT_LOG_EVENT_RAW_DATA_START",
             dimension = 400,
             dimensionIDInc = 1,
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_USER_EVENT_LOG_EVENT_RAW_DATA_START_ID"
@@ -675,7 +673,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "USER_EVENT_LOG_TIME_RAW_DATA_START",
             dimension = 400,
             dimensionIDInc = 1,
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "UserEventLog_Main_USER_EVENT_LOG_TIME_RAW_DATA_START_ID"
@@ -699,7 +697,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "JaNein",
             defaultConstID = 136052791,
             defaultConstNameLangID = 753,
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_LOCAL_OPERATION_WRITE_PROTECTION_ID"
@@ -716,7 +714,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136052792,
             defaultConstNameLangID = 879,
             defaultConstDefaultValue = "255",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_LOCAL_CULTURE_ID"
@@ -742,7 +740,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136052864,
             defaultConstNameLangID = 2399,
             defaultConstDefaultValue = "1",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_LOG_ALL_CLASSIFICATIONS_ID"
@@ -757,7 +755,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "JaNein",
             defaultConstID = 136053503,
             defaultConstName = "Simulationsmodus",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable | TParameterFlags.Expert,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_SIMULATION_MODE_ID"
@@ -773,7 +771,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053506,
             defaultConstNameLangID = 2070,
             defaultConstDefaultValue = "5",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURES_COUNT_ID"
@@ -790,7 +788,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 185,
             defaultConstComment = "Code 10.1.8",
             defaultConstUnit = "d.hh:mm:ss",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_TIME_DEVICE_OPERATING_ID"
@@ -815,7 +813,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053585,
             defaultConstName = "Betriebsstundenzähler (zuletzt gespeichert)",
             defaultConstUnit = "d.hh:mm:ss",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_TIME_DEVICE_OPERATING_STORED_ID"
@@ -838,7 +836,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053586,
             defaultConstName = "Benutzerebene Vorort",
             defaultConstComment = "Code 13.1.1.9",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_LOCAL_USER_LEVEL_ID"
@@ -853,7 +851,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053760,
             defaultConstNameLangID = 2071,
             defaultConstDefaultValue = "Sprache 1",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURE_0_NAME_ID"
@@ -874,7 +872,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053761,
             defaultConstNameLangID = 2072,
             defaultConstDefaultValue = "Sprache 2",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURE_1_NAME_ID"
@@ -895,7 +893,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053762,
             defaultConstNameLangID = 2073,
             defaultConstDefaultValue = "Sprache 3",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURE_2_NAME_ID"
@@ -916,7 +914,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053763,
             defaultConstNameLangID = 2074,
             defaultConstDefaultValue = "Sprache 4",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURE_3_NAME_ID"
@@ -937,7 +935,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136053764,
             defaultConstNameLangID = 2075,
             defaultConstDefaultValue = "Sprache 5",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SystemSettings_Main_CULTURE_4_NAME_ID"
@@ -961,7 +959,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 2444,
             defaultConstComment = "Code 13.1.2.8",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable | TParameterFlags.Offline,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[1],
             objectParameterLink = m_database.currentObjectParameterTable.links[4]
             } );
@@ -973,7 +971,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 2338,
             defaultConstComment = "Code 12.3",
             defaultConstDefaultValue = "",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable | TParameterFlags.Offline,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[1],
             objectParameterLink = m_database.currentObjectParameterTable.links[4]
             } );
@@ -985,7 +983,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136118275,
             defaultConstName = "Schalter Stellsignal",
             defaultConstComment = "Quelle MV",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_MV_SOURCE_ID"
@@ -1001,7 +999,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 146,
             defaultConstComment = "Code 9.1 / 13.1.1.1",
             defaultConstDefaultValue = "6",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_OPERATING_MODE_ID"
@@ -1015,7 +1013,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstMaxValue = 1,
             defaultConstID = 136118277,
             defaultConstName = "Sicherheitsflag",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_SAFETY_FLAG_ID"
@@ -1032,7 +1030,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 382,
             defaultConstComment = "Code 1",
             defaultConstDefaultValue = "2",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_DESIRED_OPERATING_MODE_ID"
@@ -1047,7 +1045,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136118307,
             defaultConstNameLangID = 7,
             defaultConstComment = "Code 9.2 / 4",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_CAUSE_OF_FAIL_SAFE_POSITION_ID"
@@ -1061,7 +1059,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 136118352,
             defaultConstNameLangID = 957,
             defaultConstShortName = "ZWE",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_SWITCH_FORCED_VENTING_ID"
@@ -1074,7 +1072,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "Emergency_Running_Properties",
             defaultConstID = 136118384,
             defaultConstNameLangID = 1558,
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "SignalFlowSwitches_Main_DESIRED_OPERATING_MODE_NO_POSITION_INPUT_ID"
@@ -1094,7 +1092,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 26,
             defaultConstComment = "Code 8.4.6",
             defaultConstDefaultValue = "100",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_AERATE_KP_ID"
@@ -1112,7 +1110,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 28,
             defaultConstComment = "Code 8.4.7",
             defaultConstDefaultValue = "300",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_AERATE_KI_ID"
@@ -1131,7 +1129,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 29,
             defaultConstComment = "Code 8.4.8",
             defaultConstDefaultValue = "200",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_AERATE_KD_ID"
@@ -1148,7 +1146,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 30,
             defaultConstComment = "Code 8.4.10",
             defaultConstDefaultValue = "100",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_DEAERATE_KP_ID"
@@ -1165,7 +1163,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 31,
             defaultConstComment = "Code 8.4.11",
             defaultConstDefaultValue = "300",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_DEAERATE_KI_ID"
@@ -1182,7 +1180,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 27,
             defaultConstComment = "Code 8.4.12",
             defaultConstDefaultValue = "200",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_DEAERATE_KD_ID"
@@ -1202,7 +1200,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstComment = "Code 8.4.1",
             defaultConstDefaultValue = "10",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_PERSISTENT_DEAD_ZONE_INTEGRAL_PART_ID"
@@ -1221,7 +1219,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 765,
             defaultConstDefaultValue = "100",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_LOWER_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID"
@@ -1239,7 +1237,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstComment = "Code 8.4.2",
             defaultConstDefaultValue = "100",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_UPPER_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID"
@@ -1256,7 +1254,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150994992,
             defaultConstName = "maximaler IP-Wandlerstrom",
             defaultConstDefaultValue = "3800",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_MAXIMUM_IP_CONVERTER_CURRENT_ID"
@@ -1270,7 +1268,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150994993,
             defaultConstName = "IP-Wandlerstrom bei 0,4bar",
             defaultConstDefaultValue = "1420",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_IP_CONVERTER_CURRENT_400_MBAR_ID"
@@ -1284,7 +1282,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150994994,
             defaultConstName = "IP-Wandlerstrom bei 1,4bar",
             defaultConstDefaultValue = "1715",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_IP_CONVERTER_CURRENT_1400_MBAR_ID"
@@ -1298,7 +1296,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150994995,
             defaultConstName = "IP-Wandlerstrom bei 2,3bar",
             defaultConstDefaultValue = "1928",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_IP_CONVERTER_CURRENT_2300_MBAR_ID"
@@ -1318,7 +1316,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstShortName = "SPw",
             defaultConstComment = "Code 9.5",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_SETPOINT_SP_W_ID"
@@ -1337,7 +1335,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstShortName = "CDw",
             defaultConstComment = "Code 9.8 / 13.1.2.5",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CONTROL_DEVIATION_CD_W_ID"
@@ -1353,7 +1351,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Stellsignal der Regelung",
             defaultConstShortName = "MV",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_MANIPULATED_VARIABLE_MV_ID"
@@ -1368,7 +1366,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Sollwert des IP-Wandlers",
             defaultConstShortName = "SP_IP",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_SETPOINT_IP_CONVERTER_ID"
@@ -1387,7 +1385,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Tote Zone des I-Anteils",
             defaultConstDefaultValue = "10",
             defaultConstUnit = "%",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_DEAD_ZONE_INTEGRAL_PART_ID"
@@ -1403,7 +1401,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150995013,
             defaultConstName = "aktueller IP-Strom",
             defaultConstComment = "(in Digits)",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_IP_CONVERTER_CURRENT_ID"
@@ -1423,7 +1421,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Kp belüften",
             defaultConstShortName = "Kp bel.",
             defaultConstDefaultValue = "100",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_AERATE_KP_ID"
@@ -1440,7 +1438,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Ki belüften",
             defaultConstShortName = "Ki bel.",
             defaultConstDefaultValue = "300",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_AERATE_KI_ID"
@@ -1457,7 +1455,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Kd belüften",
             defaultConstShortName = "Kd bel.",
             defaultConstDefaultValue = "200",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_AERATE_KD_ID"
@@ -1474,7 +1472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Kp entlüften",
             defaultConstShortName = "Kp entl.",
             defaultConstDefaultValue = "100",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_DEAERATE_KP_ID"
@@ -1491,7 +1489,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Ki entlüften",
             defaultConstShortName = "Ki entl.",
             defaultConstDefaultValue = "300",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_DEAERATE_KI_ID"
@@ -1508,7 +1506,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstName = "Kd entlüften",
             defaultConstShortName = "Kd entl.",
             defaultConstDefaultValue = "200",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_CURRENT_USED_DEAERATE_KD_ID"
@@ -1524,7 +1522,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 1699,
             defaultConstComment = "Code 8.4.3",
             defaultConstDefaultValue = "1",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_ENABLE_INTEGRAL_PART_ID"
@@ -1537,7 +1535,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
             defaultConstID = 150995089,
             defaultConstName = "I-Anteil in der untere Endlage",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_ENABLE_LOWER_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID"
@@ -1551,7 +1549,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstID = 150995091,
             defaultConstNameLangID = 2458,
             defaultConstComment = "Code 8.4.4",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_USER_DEFINED_REGULATOR_PARAMETER_ID"
@@ -1564,7 +1562,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
             defaultConstID = 150995092,
             defaultConstName = "Einfrieren des I-Anteils",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_FREEZE_INTEGRAL_PART_ID"
@@ -1577,7 +1575,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
             defaultConstID = 150995093,
             defaultConstName = "I-Anteil in der obere Endlage",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_ENABLE_UPPER_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID"
@@ -1594,7 +1592,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstNameLangID = 752,
             defaultConstComment = "Code 8.4.13",
             defaultConstDefaultValue = "1",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_ENABLE_SPEED_BASED_VALVE_LIMIT_ID"
@@ -1608,7 +1606,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             defaultConstLinkedTableName = "Moving_Direction",
             defaultConstID = 150995104,
             defaultConstName = "Sollwertänderungsrichtung",
-            defaultFlags = TParameterFlags.Visible | TParameterFlags.Readable | TParameterFlags.Writable,
+            defaultFlags =(TParameterFlags)104,
             communicationColumns = new string[]
                         {
                         "Regulator_Main_MOVING_DIRECTION_ID"

@@ -41,7 +41,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1349.dimensionIDInc = 1;
       // Every entry in this method, including the scalars that set no dimension, carries the same
       // TPF_USE_INDEX | TPF_DIMENSION_FIXED pair.
-      newParameter1349.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1349.defaultFlags = (TParameterFlags)104;
       // Each parameter maps to a single communication column. Data slot names follow
       // <Histogram>_Main_HISTOGRAM_DATA_START_<PERIOD>_ID with the period in capitals. Day, week
       // and year carry one digit (DAY5), while months carry two (MONTH01).
@@ -65,7 +65,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1350.defaultConstName = @"Day6 Data";
       newParameter1350.dimension = 12;
       newParameter1350.dimensionIDInc = 1;
-      newParameter1350.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1350.defaultFlags = (TParameterFlags)104;
       newParameter1350.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_DAY6_ID"}));
       newParameter1350.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters1.Add(currentID1, newParameter1350);
@@ -79,7 +79,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1351.defaultConstName = @"Day7 Data";
       newParameter1351.dimension = 12;
       newParameter1351.dimensionIDInc = 1;
-      newParameter1351.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1351.defaultFlags = (TParameterFlags)104;
       newParameter1351.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_DAY7_ID"}));
       newParameter1351.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters2.Add(currentID2, newParameter1351);
@@ -94,7 +94,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1352.defaultConstName = @"Week1 Data";
       newParameter1352.dimension = 12;
       newParameter1352.dimensionIDInc = 1;
-      newParameter1352.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1352.defaultFlags = (TParameterFlags)104;
       newParameter1352.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_WEEK1_ID"}));
       newParameter1352.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters3.Add(currentID3, newParameter1352);
@@ -106,7 +106,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1353.defaultConstName = @"Week2 Data";
       newParameter1353.dimension = 12;
       newParameter1353.dimensionIDInc = 1;
-      newParameter1353.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1353.defaultFlags = (TParameterFlags)104;
       newParameter1353.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_WEEK2_ID"}));
       newParameter1353.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters4.Add(currentID4, newParameter1353);
@@ -118,7 +118,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1354.defaultConstName = @"Week3 Data";
       newParameter1354.dimension = 12;
       newParameter1354.dimensionIDInc = 1;
-      newParameter1354.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1354.defaultFlags = (TParameterFlags)104;
       newParameter1354.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_WEEK3_ID"}));
       newParameter1354.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters5.Add(currentID5, newParameter1354);
@@ -130,7 +130,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1355.defaultConstName = @"Week4 Data";
       newParameter1355.dimension = 12;
       newParameter1355.dimensionIDInc = 1;
-      newParameter1355.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1355.defaultFlags = (TParameterFlags)104;
       newParameter1355.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_WEEK4_ID"}));
       newParameter1355.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters6.Add(currentID6, newParameter1355);
@@ -144,7 +144,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1356.defaultConstName = @"Month1 Data";
       newParameter1356.dimension = 12;
       newParameter1356.dimensionIDInc = 1;
-      newParameter1356.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1356.defaultFlags = (TParameterFlags)104;
       // The display name reads Month1 while the column reads MONTH01. The two strings are written
       // separately, so renaming one does not change the other.
       newParameter1356.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH01_ID"}));
@@ -158,7 +158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1357.defaultConstName = @"Month2 Data";
       newParameter1357.dimension = 12;
       newParameter1357.dimensionIDInc = 1;
-      newParameter1357.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1357.defaultFlags = (TParameterFlags)104;
       newParameter1357.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH02_ID"}));
       newParameter1357.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters8.Add(currentID8, newParameter1357);
@@ -170,7 +170,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1358.defaultConstName = @"Month3 Data";
       newParameter1358.dimension = 12;
       newParameter1358.dimensionIDInc = 1;
-      newParameter1358.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1358.defaultFlags = (TParameterFlags)104;
       newParameter1358.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH03_ID"}));
       newParameter1358.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters9.Add(currentID9, newParameter1358);
@@ -182,7 +182,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1359.defaultConstName = @"Month4 Data";
       newParameter1359.dimension = 12;
       newParameter1359.dimensionIDInc = 1;
-      newParameter1359.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1359.defaultFlags = (TParameterFlags)104;
       newParameter1359.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH04_ID"}));
       newParameter1359.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters10.Add(currentID10, newParameter1359);
@@ -194,7 +194,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1360.defaultConstName = @"Month5 Data";
       newParameter1360.dimension = 12;
       newParameter1360.dimensionIDInc = 1;
-      newParameter1360.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1360.defaultFlags = (TParameterFlags)104;
       newParameter1360.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH05_ID"}));
       newParameter1360.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters11.Add(currentID11, newParameter1360);
@@ -206,7 +206,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1361.defaultConstName = @"Month6 Data";
       newParameter1361.dimension = 12;
       newParameter1361.dimensionIDInc = 1;
-      newParameter1361.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1361.defaultFlags = (TParameterFlags)104;
       newParameter1361.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH06_ID"}));
       newParameter1361.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters12.Add(currentID12, newParameter1361);
@@ -218,7 +218,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1362.defaultConstName = @"Month7 Data";
       newParameter1362.dimension = 12;
       newParameter1362.dimensionIDInc = 1;
-      newParameter1362.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1362.defaultFlags = (TParameterFlags)104;
       newParameter1362.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH07_ID"}));
       newParameter1362.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters13.Add(currentID13, newParameter1362);
@@ -230,7 +230,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1363.defaultConstName = @"Month8 Data";
       newParameter1363.dimension = 12;
       newParameter1363.dimensionIDInc = 1;
-      newParameter1363.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1363.defaultFlags = (TParameterFlags)104;
       newParameter1363.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH08_ID"}));
       newParameter1363.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters14.Add(currentID14, newParameter1363);
@@ -242,7 +242,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1364.defaultConstName = @"Month9 Data";
       newParameter1364.dimension = 12;
       newParameter1364.dimensionIDInc = 1;
-      newParameter1364.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1364.defaultFlags = (TParameterFlags)104;
       newParameter1364.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH09_ID"}));
       newParameter1364.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters15.Add(currentID15, newParameter1364);
@@ -254,7 +254,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1365.defaultConstName = @"Month10 Data";
       newParameter1365.dimension = 12;
       newParameter1365.dimensionIDInc = 1;
-      newParameter1365.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1365.defaultFlags = (TParameterFlags)104;
       newParameter1365.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH10_ID"}));
       newParameter1365.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters16.Add(currentID16, newParameter1365);
@@ -266,7 +266,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1366.defaultConstName = @"Month11 Data";
       newParameter1366.dimension = 12;
       newParameter1366.dimensionIDInc = 1;
-      newParameter1366.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1366.defaultFlags = (TParameterFlags)104;
       newParameter1366.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH11_ID"}));
       newParameter1366.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters17.Add(currentID17, newParameter1366);
@@ -278,7 +278,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1367.defaultConstName = @"Month12 Data";
       newParameter1367.dimension = 12;
       newParameter1367.dimensionIDInc = 1;
-      newParameter1367.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1367.defaultFlags = (TParameterFlags)104;
       newParameter1367.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_MONTH12_ID"}));
       newParameter1367.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters18.Add(currentID18, newParameter1367);
@@ -292,7 +292,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1368.defaultConstName = @"Year1 Data";
       newParameter1368.dimension = 12;
       newParameter1368.dimensionIDInc = 1;
-      newParameter1368.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1368.defaultFlags = (TParameterFlags)104;
       newParameter1368.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR1_ID"}));
       newParameter1368.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters19.Add(currentID19, newParameter1368);
@@ -304,7 +304,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1369.defaultConstName = @"Year2 Data";
       newParameter1369.dimension = 12;
       newParameter1369.dimensionIDInc = 1;
-      newParameter1369.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1369.defaultFlags = (TParameterFlags)104;
       newParameter1369.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR2_ID"}));
       newParameter1369.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters20.Add(currentID20, newParameter1369);
@@ -316,7 +316,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1370.defaultConstName = @"Year3 Data";
       newParameter1370.dimension = 12;
       newParameter1370.dimensionIDInc = 1;
-      newParameter1370.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1370.defaultFlags = (TParameterFlags)104;
       newParameter1370.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR3_ID"}));
       newParameter1370.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters21.Add(currentID21, newParameter1370);
@@ -328,7 +328,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1371.defaultConstName = @"Year4 Data";
       newParameter1371.dimension = 12;
       newParameter1371.dimensionIDInc = 1;
-      newParameter1371.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1371.defaultFlags = (TParameterFlags)104;
       newParameter1371.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR4_ID"}));
       newParameter1371.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters22.Add(currentID22, newParameter1371);
@@ -340,7 +340,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1372.defaultConstName = @"Year5 Data";
       newParameter1372.dimension = 12;
       newParameter1372.dimensionIDInc = 1;
-      newParameter1372.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1372.defaultFlags = (TParameterFlags)104;
       newParameter1372.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR5_ID"}));
       newParameter1372.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters23.Add(currentID23, newParameter1372);
@@ -352,7 +352,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1373.defaultConstName = @"Year6 Data";
       newParameter1373.dimension = 12;
       newParameter1373.dimensionIDInc = 1;
-      newParameter1373.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1373.defaultFlags = (TParameterFlags)104;
       newParameter1373.communicationColumns = ((string[]) (new string[] {@"CycleCounterHistogram_Main_HISTOGRAM_DATA_START_YEAR6_ID"}));
       newParameter1373.objectParameterLink = m_database.currentObjectParameterTable.links[12];
       lcParameters24.Add(currentID24, newParameter1373);
@@ -374,7 +374,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       // valve position entries, so both histograms share one set of name IDs for their index and
       // counter fields.
       newParameter1374.defaultConstNameLangID = ((int) (360));
-      newParameter1374.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1374.defaultFlags = (TParameterFlags)104;
       // Index and counter columns drop DATA_START and name the period once. They are
       // HISTOGRAM_INDEX_DAY_ID, _WEEK_ID, _MONTH_ID and _YEAR_ID, plus HISTOGRAM_COUNTER_ID for
       // the counter; the same suffixes appear again in the valve position block.
@@ -389,7 +389,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1375.defaultConstMinValue = 0;
       newParameter1375.defaultConstID = 201392145;
       newParameter1375.defaultConstNameLangID = ((int) (361));
-      newParameter1375.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1375.defaultFlags = (TParameterFlags)104;
       newParameter1375.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_INDEX_WEEK_ID"}));
       newParameter1375.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters26.Add(currentID26, newParameter1375);
@@ -401,7 +401,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1376.defaultConstMinValue = 0;
       newParameter1376.defaultConstID = 201392146;
       newParameter1376.defaultConstNameLangID = ((int) (362));
-      newParameter1376.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1376.defaultFlags = (TParameterFlags)104;
       newParameter1376.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_INDEX_MONTH_ID"}));
       newParameter1376.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters27.Add(currentID27, newParameter1376);
@@ -413,7 +413,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1377.defaultConstMinValue = 0;
       newParameter1377.defaultConstID = 201392147;
       newParameter1377.defaultConstNameLangID = ((int) (363));
-      newParameter1377.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1377.defaultFlags = (TParameterFlags)104;
       newParameter1377.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_INDEX_YEAR_ID"}));
       newParameter1377.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters28.Add(currentID28, newParameter1377);
@@ -428,7 +428,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1378.defaultConstMinValue = System.UInt32.MinValue;
       newParameter1378.defaultConstID = 201392160;
       newParameter1378.defaultConstNameLangID = ((int) (364));
-      newParameter1378.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1378.defaultFlags = (TParameterFlags)104;
       newParameter1378.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_COUNTER_ID"}));
       newParameter1378.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters29.Add(currentID29, newParameter1378);
@@ -446,7 +446,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       // this histogram matches that unless the whole set changes together.
       newParameter1379.dimension = 11;
       newParameter1379.dimensionIDInc = 1;
-      newParameter1379.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1379.defaultFlags = (TParameterFlags)104;
       newParameter1379.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_LIFETIME_ID"}));
       newParameter1379.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters30.Add(currentID30, newParameter1379);
@@ -460,7 +460,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1380.defaultConstName = @"Day1 Data";
       newParameter1380.dimension = 11;
       newParameter1380.dimensionIDInc = 1;
-      newParameter1380.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1380.defaultFlags = (TParameterFlags)104;
       newParameter1380.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY1_ID"}));
       newParameter1380.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters31.Add(currentID31, newParameter1380);
@@ -472,7 +472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1381.defaultConstName = @"Day2 Data";
       newParameter1381.dimension = 11;
       newParameter1381.dimensionIDInc = 1;
-      newParameter1381.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1381.defaultFlags = (TParameterFlags)104;
       newParameter1381.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY2_ID"}));
       newParameter1381.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters32.Add(currentID32, newParameter1381);
@@ -484,7 +484,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1382.defaultConstName = @"Day3 Data";
       newParameter1382.dimension = 11;
       newParameter1382.dimensionIDInc = 1;
-      newParameter1382.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1382.defaultFlags = (TParameterFlags)104;
       newParameter1382.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY3_ID"}));
       newParameter1382.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters33.Add(currentID33, newParameter1382);
@@ -496,7 +496,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1383.defaultConstName = @"Day4 Data";
       newParameter1383.dimension = 11;
       newParameter1383.dimensionIDInc = 1;
-      newParameter1383.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1383.defaultFlags = (TParameterFlags)104;
       newParameter1383.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY4_ID"}));
       newParameter1383.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters34.Add(currentID34, newParameter1383);
@@ -508,7 +508,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1384.defaultConstName = @"Day5 Data";
       newParameter1384.dimension = 11;
       newParameter1384.dimensionIDInc = 1;
-      newParameter1384.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1384.defaultFlags = (TParameterFlags)104;
       newParameter1384.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY5_ID"}));
       newParameter1384.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters35.Add(currentID35, newParameter1384);
@@ -520,7 +520,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1385.defaultConstName = @"Day6 Data";
       newParameter1385.dimension = 11;
       newParameter1385.dimensionIDInc = 1;
-      newParameter1385.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1385.defaultFlags = (TParameterFlags)104;
       newParameter1385.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY6_ID"}));
       newParameter1385.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters36.Add(currentID36, newParameter1385);
@@ -532,7 +532,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1386.defaultConstName = @"Day7 Data";
       newParameter1386.dimension = 11;
       newParameter1386.dimensionIDInc = 1;
-      newParameter1386.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1386.defaultFlags = (TParameterFlags)104;
       newParameter1386.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_DAY7_ID"}));
       newParameter1386.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters37.Add(currentID37, newParameter1386);
@@ -546,7 +546,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1387.defaultConstName = @"Week1 Data";
       newParameter1387.dimension = 11;
       newParameter1387.dimensionIDInc = 1;
-      newParameter1387.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1387.defaultFlags = (TParameterFlags)104;
       newParameter1387.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_WEEK1_ID"}));
       newParameter1387.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters38.Add(currentID38, newParameter1387);
@@ -558,7 +558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1388.defaultConstName = @"Week2 Data";
       newParameter1388.dimension = 11;
       newParameter1388.dimensionIDInc = 1;
-      newParameter1388.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1388.defaultFlags = (TParameterFlags)104;
       newParameter1388.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_WEEK2_ID"}));
       newParameter1388.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters39.Add(currentID39, newParameter1388);
@@ -570,7 +570,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1389.defaultConstName = @"Week3 Data";
       newParameter1389.dimension = 11;
       newParameter1389.dimensionIDInc = 1;
-      newParameter1389.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1389.defaultFlags = (TParameterFlags)104;
       newParameter1389.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_WEEK3_ID"}));
       newParameter1389.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters40.Add(currentID40, newParameter1389);
@@ -582,7 +582,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1390.defaultConstName = @"Week4 Data";
       newParameter1390.dimension = 11;
       newParameter1390.dimensionIDInc = 1;
-      newParameter1390.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1390.defaultFlags = (TParameterFlags)104;
       newParameter1390.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_WEEK4_ID"}));
       newParameter1390.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters41.Add(currentID41, newParameter1390);
@@ -596,7 +596,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1391.defaultConstName = @"Month1 Data";
       newParameter1391.dimension = 11;
       newParameter1391.dimensionIDInc = 1;
-      newParameter1391.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1391.defaultFlags = (TParameterFlags)104;
       newParameter1391.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH01_ID"}));
       newParameter1391.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters42.Add(currentID42, newParameter1391);
@@ -608,7 +608,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1392.defaultConstName = @"Month2 Data";
       newParameter1392.dimension = 11;
       newParameter1392.dimensionIDInc = 1;
-      newParameter1392.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1392.defaultFlags = (TParameterFlags)104;
       newParameter1392.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH02_ID"}));
       newParameter1392.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters43.Add(currentID43, newParameter1392);
@@ -620,7 +620,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1393.defaultConstName = @"Month3 Data";
       newParameter1393.dimension = 11;
       newParameter1393.dimensionIDInc = 1;
-      newParameter1393.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1393.defaultFlags = (TParameterFlags)104;
       newParameter1393.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH03_ID"}));
       newParameter1393.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters44.Add(currentID44, newParameter1393);
@@ -632,7 +632,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1394.defaultConstName = @"Month4 Data";
       newParameter1394.dimension = 11;
       newParameter1394.dimensionIDInc = 1;
-      newParameter1394.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1394.defaultFlags = (TParameterFlags)104;
       newParameter1394.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH04_ID"}));
       newParameter1394.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters45.Add(currentID45, newParameter1394);
@@ -644,7 +644,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1395.defaultConstName = @"Month5 Data";
       newParameter1395.dimension = 11;
       newParameter1395.dimensionIDInc = 1;
-      newParameter1395.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1395.defaultFlags = (TParameterFlags)104;
       newParameter1395.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH05_ID"}));
       newParameter1395.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters46.Add(currentID46, newParameter1395);
@@ -656,7 +656,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1396.defaultConstName = @"Month6 Data";
       newParameter1396.dimension = 11;
       newParameter1396.dimensionIDInc = 1;
-      newParameter1396.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1396.defaultFlags = (TParameterFlags)104;
       newParameter1396.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH06_ID"}));
       newParameter1396.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters47.Add(currentID47, newParameter1396);
@@ -668,7 +668,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1397.defaultConstName = @"Month7 Data";
       newParameter1397.dimension = 11;
       newParameter1397.dimensionIDInc = 1;
-      newParameter1397.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1397.defaultFlags = (TParameterFlags)104;
       newParameter1397.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH07_ID"}));
       newParameter1397.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters48.Add(currentID48, newParameter1397);
@@ -680,7 +680,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1398.defaultConstName = @"Month8 Data";
       newParameter1398.dimension = 11;
       newParameter1398.dimensionIDInc = 1;
-      newParameter1398.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1398.defaultFlags = (TParameterFlags)104;
       newParameter1398.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH08_ID"}));
       newParameter1398.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters49.Add(currentID49, newParameter1398);
@@ -692,7 +692,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1399.defaultConstName = @"Month9 Data";
       newParameter1399.dimension = 11;
       newParameter1399.dimensionIDInc = 1;
-      newParameter1399.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1399.defaultFlags = (TParameterFlags)104;
       newParameter1399.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH09_ID"}));
       newParameter1399.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters50.Add(currentID50, newParameter1399);
@@ -704,7 +704,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1400.defaultConstName = @"Month10 Data";
       newParameter1400.dimension = 11;
       newParameter1400.dimensionIDInc = 1;
-      newParameter1400.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1400.defaultFlags = (TParameterFlags)104;
       newParameter1400.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH10_ID"}));
       newParameter1400.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters51.Add(currentID51, newParameter1400);
@@ -716,7 +716,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1401.defaultConstName = @"Month11 Data";
       newParameter1401.dimension = 11;
       newParameter1401.dimensionIDInc = 1;
-      newParameter1401.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1401.defaultFlags = (TParameterFlags)104;
       newParameter1401.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH11_ID"}));
       newParameter1401.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters52.Add(currentID52, newParameter1401);
@@ -728,7 +728,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1402.defaultConstName = @"Month12 Data";
       newParameter1402.dimension = 11;
       newParameter1402.dimensionIDInc = 1;
-      newParameter1402.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1402.defaultFlags = (TParameterFlags)104;
       newParameter1402.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_MONTH12_ID"}));
       newParameter1402.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters53.Add(currentID53, newParameter1402);
@@ -742,7 +742,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1403.defaultConstName = @"Year1 Data";
       newParameter1403.dimension = 11;
       newParameter1403.dimensionIDInc = 1;
-      newParameter1403.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1403.defaultFlags = (TParameterFlags)104;
       newParameter1403.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR1_ID"}));
       newParameter1403.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters54.Add(currentID54, newParameter1403);
@@ -754,7 +754,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1404.defaultConstName = @"Year2 Data";
       newParameter1404.dimension = 11;
       newParameter1404.dimensionIDInc = 1;
-      newParameter1404.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1404.defaultFlags = (TParameterFlags)104;
       newParameter1404.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR2_ID"}));
       newParameter1404.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters55.Add(currentID55, newParameter1404);
@@ -766,7 +766,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1405.defaultConstName = @"Year3 Data";
       newParameter1405.dimension = 11;
       newParameter1405.dimensionIDInc = 1;
-      newParameter1405.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1405.defaultFlags = (TParameterFlags)104;
       newParameter1405.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR3_ID"}));
       newParameter1405.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters56.Add(currentID56, newParameter1405);
@@ -778,7 +778,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1406.defaultConstName = @"Year4 Data";
       newParameter1406.dimension = 11;
       newParameter1406.dimensionIDInc = 1;
-      newParameter1406.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1406.defaultFlags = (TParameterFlags)104;
       newParameter1406.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR4_ID"}));
       newParameter1406.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters57.Add(currentID57, newParameter1406);
@@ -790,7 +790,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1407.defaultConstName = @"Year5 Data";
       newParameter1407.dimension = 11;
       newParameter1407.dimensionIDInc = 1;
-      newParameter1407.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1407.defaultFlags = (TParameterFlags)104;
       newParameter1407.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR5_ID"}));
       newParameter1407.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters58.Add(currentID58, newParameter1407);
@@ -802,7 +802,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1408.defaultConstName = @"Year6 Data";
       newParameter1408.dimension = 11;
       newParameter1408.dimensionIDInc = 1;
-      newParameter1408.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1408.defaultFlags = (TParameterFlags)104;
       newParameter1408.communicationColumns = ((string[]) (new string[] {@"ControlDeviationHistogram_Main_HISTOGRAM_DATA_START_YEAR6_ID"}));
       newParameter1408.objectParameterLink = m_database.currentObjectParameterTable.links[13];
       lcParameters59.Add(currentID59, newParameter1408);
@@ -817,7 +817,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1409.defaultConstMinValue = 0;
       newParameter1409.defaultConstID = 201457680;
       newParameter1409.defaultConstNameLangID = ((int) (360));
-      newParameter1409.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1409.defaultFlags = (TParameterFlags)104;
       newParameter1409.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_INDEX_DAY_ID"}));
       newParameter1409.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters60.Add(currentID60, newParameter1409);
@@ -829,7 +829,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1410.defaultConstMinValue = 0;
       newParameter1410.defaultConstID = 201457681;
       newParameter1410.defaultConstNameLangID = ((int) (361));
-      newParameter1410.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1410.defaultFlags = (TParameterFlags)104;
       newParameter1410.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_INDEX_WEEK_ID"}));
       newParameter1410.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters61.Add(currentID61, newParameter1410);
@@ -841,7 +841,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1411.defaultConstMinValue = 0;
       newParameter1411.defaultConstID = 201457682;
       newParameter1411.defaultConstNameLangID = ((int) (362));
-      newParameter1411.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1411.defaultFlags = (TParameterFlags)104;
       newParameter1411.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_INDEX_MONTH_ID"}));
       newParameter1411.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters62.Add(currentID62, newParameter1411);
@@ -853,7 +853,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1412.defaultConstMinValue = 0;
       newParameter1412.defaultConstID = 201457683;
       newParameter1412.defaultConstNameLangID = ((int) (363));
-      newParameter1412.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1412.defaultFlags = (TParameterFlags)104;
       newParameter1412.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_INDEX_YEAR_ID"}));
       newParameter1412.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters63.Add(currentID63, newParameter1412);
@@ -865,7 +865,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1413.defaultConstMinValue = System.UInt32.MinValue;
       newParameter1413.defaultConstID = 201457696;
       newParameter1413.defaultConstNameLangID = ((int) (364));
-      newParameter1413.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1413.defaultFlags = (TParameterFlags)104;
       newParameter1413.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_COUNTER_ID"}));
       newParameter1413.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters64.Add(currentID64, newParameter1413);
@@ -881,7 +881,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       // control deviation. Every valve position slot below, Lifetime included, uses 12.
       newParameter1414.dimension = 12;
       newParameter1414.dimensionIDInc = 1;
-      newParameter1414.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1414.defaultFlags = (TParameterFlags)104;
       newParameter1414.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_LIFETIME_ID"}));
       newParameter1414.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters65.Add(currentID65, newParameter1414);
@@ -893,7 +893,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1415.defaultConstName = @"Day1 Data";
       newParameter1415.dimension = 12;
       newParameter1415.dimensionIDInc = 1;
-      newParameter1415.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1415.defaultFlags = (TParameterFlags)104;
       newParameter1415.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY1_ID"}));
       newParameter1415.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters66.Add(currentID66, newParameter1415);
@@ -905,7 +905,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1416.defaultConstName = @"Day2 Data";
       newParameter1416.dimension = 12;
       newParameter1416.dimensionIDInc = 1;
-      newParameter1416.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1416.defaultFlags = (TParameterFlags)104;
       newParameter1416.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY2_ID"}));
       newParameter1416.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters67.Add(currentID67, newParameter1416);
@@ -917,7 +917,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1417.defaultConstName = @"Day3 Data";
       newParameter1417.dimension = 12;
       newParameter1417.dimensionIDInc = 1;
-      newParameter1417.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1417.defaultFlags = (TParameterFlags)104;
       newParameter1417.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY3_ID"}));
       newParameter1417.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters68.Add(currentID68, newParameter1417);
@@ -929,7 +929,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1418.defaultConstName = @"Day4 Data";
       newParameter1418.dimension = 12;
       newParameter1418.dimensionIDInc = 1;
-      newParameter1418.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1418.defaultFlags = (TParameterFlags)104;
       newParameter1418.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY4_ID"}));
       newParameter1418.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters69.Add(currentID69, newParameter1418);
@@ -941,7 +941,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1419.defaultConstName = @"Day5 Data";
       newParameter1419.dimension = 12;
       newParameter1419.dimensionIDInc = 1;
-      newParameter1419.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1419.defaultFlags = (TParameterFlags)104;
       newParameter1419.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY5_ID"}));
       newParameter1419.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters70.Add(currentID70, newParameter1419);
@@ -953,7 +953,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1420.defaultConstName = @"Day6 Data";
       newParameter1420.dimension = 12;
       newParameter1420.dimensionIDInc = 1;
-      newParameter1420.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1420.defaultFlags = (TParameterFlags)104;
       newParameter1420.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY6_ID"}));
       newParameter1420.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters71.Add(currentID71, newParameter1420);
@@ -965,7 +965,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1421.defaultConstName = @"Day7 Data";
       newParameter1421.dimension = 12;
       newParameter1421.dimensionIDInc = 1;
-      newParameter1421.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1421.defaultFlags = (TParameterFlags)104;
       newParameter1421.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_DAY7_ID"}));
       newParameter1421.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters72.Add(currentID72, newParameter1421);
@@ -977,7 +977,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1422.defaultConstName = @"Week1 Data";
       newParameter1422.dimension = 12;
       newParameter1422.dimensionIDInc = 1;
-      newParameter1422.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1422.defaultFlags = (TParameterFlags)104;
       newParameter1422.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_WEEK1_ID"}));
       newParameter1422.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters73.Add(currentID73, newParameter1422);
@@ -989,7 +989,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1423.defaultConstName = @"Week2 Data";
       newParameter1423.dimension = 12;
       newParameter1423.dimensionIDInc = 1;
-      newParameter1423.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1423.defaultFlags = (TParameterFlags)104;
       newParameter1423.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_WEEK2_ID"}));
       newParameter1423.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters74.Add(currentID74, newParameter1423);
@@ -1001,7 +1001,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1424.defaultConstName = @"Week3 Data";
       newParameter1424.dimension = 12;
       newParameter1424.dimensionIDInc = 1;
-      newParameter1424.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1424.defaultFlags = (TParameterFlags)104;
       newParameter1424.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_WEEK3_ID"}));
       newParameter1424.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters75.Add(currentID75, newParameter1424);
@@ -1013,7 +1013,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1425.defaultConstName = @"Week4 Data";
       newParameter1425.dimension = 12;
       newParameter1425.dimensionIDInc = 1;
-      newParameter1425.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1425.defaultFlags = (TParameterFlags)104;
       newParameter1425.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_WEEK4_ID"}));
       newParameter1425.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters76.Add(currentID76, newParameter1425);
@@ -1025,7 +1025,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1426.defaultConstName = @"Month1 Data";
       newParameter1426.dimension = 12;
       newParameter1426.dimensionIDInc = 1;
-      newParameter1426.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1426.defaultFlags = (TParameterFlags)104;
       newParameter1426.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH01_ID"}));
       newParameter1426.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters77.Add(currentID77, newParameter1426);
@@ -1037,7 +1037,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1427.defaultConstName = @"Month2 Data";
       newParameter1427.dimension = 12;
       newParameter1427.dimensionIDInc = 1;
-      newParameter1427.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1427.defaultFlags = (TParameterFlags)104;
       newParameter1427.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH02_ID"}));
       newParameter1427.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters78.Add(currentID78, newParameter1427);
@@ -1049,7 +1049,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1428.defaultConstName = @"Month3 Data";
       newParameter1428.dimension = 12;
       newParameter1428.dimensionIDInc = 1;
-      newParameter1428.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1428.defaultFlags = (TParameterFlags)104;
       newParameter1428.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH03_ID"}));
       newParameter1428.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters79.Add(currentID79, newParameter1428);
@@ -1061,7 +1061,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1429.defaultConstName = @"Month4 Data";
       newParameter1429.dimension = 12;
       newParameter1429.dimensionIDInc = 1;
-      newParameter1429.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1429.defaultFlags = (TParameterFlags)104;
       newParameter1429.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH04_ID"}));
       newParameter1429.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters80.Add(currentID80, newParameter1429);
@@ -1073,7 +1073,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1430.defaultConstName = @"Month5 Data";
       newParameter1430.dimension = 12;
       newParameter1430.dimensionIDInc = 1;
-      newParameter1430.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1430.defaultFlags = (TParameterFlags)104;
       newParameter1430.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH05_ID"}));
       newParameter1430.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters81.Add(currentID81, newParameter1430);
@@ -1085,7 +1085,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1431.defaultConstName = @"Month6 Data";
       newParameter1431.dimension = 12;
       newParameter1431.dimensionIDInc = 1;
-      newParameter1431.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1431.defaultFlags = (TParameterFlags)104;
       newParameter1431.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH06_ID"}));
       newParameter1431.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters82.Add(currentID82, newParameter1431);
@@ -1097,7 +1097,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1432.defaultConstName = @"Month7 Data";
       newParameter1432.dimension = 12;
       newParameter1432.dimensionIDInc = 1;
-      newParameter1432.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1432.defaultFlags = (TParameterFlags)104;
       newParameter1432.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH07_ID"}));
       newParameter1432.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters83.Add(currentID83, newParameter1432);
@@ -1109,7 +1109,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1433.defaultConstName = @"Month8 Data";
       newParameter1433.dimension = 12;
       newParameter1433.dimensionIDInc = 1;
-      newParameter1433.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1433.defaultFlags = (TParameterFlags)104;
       newParameter1433.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH08_ID"}));
       newParameter1433.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters84.Add(currentID84, newParameter1433);
@@ -1121,7 +1121,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1434.defaultConstName = @"Month9 Data";
       newParameter1434.dimension = 12;
       newParameter1434.dimensionIDInc = 1;
-      newParameter1434.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1434.defaultFlags = (TParameterFlags)104;
       newParameter1434.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH09_ID"}));
       newParameter1434.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters85.Add(currentID85, newParameter1434);
@@ -1133,7 +1133,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1435.defaultConstName = @"Month10 Data";
       newParameter1435.dimension = 12;
       newParameter1435.dimensionIDInc = 1;
-      newParameter1435.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1435.defaultFlags = (TParameterFlags)104;
       newParameter1435.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH10_ID"}));
       newParameter1435.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters86.Add(currentID86, newParameter1435);
@@ -1145,7 +1145,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1436.defaultConstName = @"Month11 Data";
       newParameter1436.dimension = 12;
       newParameter1436.dimensionIDInc = 1;
-      newParameter1436.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1436.defaultFlags = (TParameterFlags)104;
       newParameter1436.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH11_ID"}));
       newParameter1436.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters87.Add(currentID87, newParameter1436);
@@ -1157,7 +1157,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1437.defaultConstName = @"Month12 Data";
       newParameter1437.dimension = 12;
       newParameter1437.dimensionIDInc = 1;
-      newParameter1437.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1437.defaultFlags = (TParameterFlags)104;
       newParameter1437.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_MONTH12_ID"}));
       newParameter1437.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters88.Add(currentID88, newParameter1437);
@@ -1169,7 +1169,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1438.defaultConstName = @"Year1 Data";
       newParameter1438.dimension = 12;
       newParameter1438.dimensionIDInc = 1;
-      newParameter1438.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1438.defaultFlags = (TParameterFlags)104;
       newParameter1438.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR1_ID"}));
       newParameter1438.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters89.Add(currentID89, newParameter1438);
@@ -1181,7 +1181,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1439.defaultConstName = @"Year2 Data";
       newParameter1439.dimension = 12;
       newParameter1439.dimensionIDInc = 1;
-      newParameter1439.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1439.defaultFlags = (TParameterFlags)104;
       newParameter1439.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR2_ID"}));
       newParameter1439.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters90.Add(currentID90, newParameter1439);
@@ -1193,7 +1193,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1440.defaultConstName = @"Year3 Data";
       newParameter1440.dimension = 12;
       newParameter1440.dimensionIDInc = 1;
-      newParameter1440.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1440.defaultFlags = (TParameterFlags)104;
       newParameter1440.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR3_ID"}));
       newParameter1440.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters91.Add(currentID91, newParameter1440);
@@ -1205,7 +1205,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1441.defaultConstName = @"Year4 Data";
       newParameter1441.dimension = 12;
       newParameter1441.dimensionIDInc = 1;
-      newParameter1441.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1441.defaultFlags = (TParameterFlags)104;
       newParameter1441.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR4_ID"}));
       newParameter1441.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters92.Add(currentID92, newParameter1441);
@@ -1217,7 +1217,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1442.defaultConstName = @"Year5 Data";
       newParameter1442.dimension = 12;
       newParameter1442.dimensionIDInc = 1;
-      newParameter1442.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1442.defaultFlags = (TParameterFlags)104;
       newParameter1442.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR5_ID"}));
       newParameter1442.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters93.Add(currentID93, newParameter1442);
@@ -1229,7 +1229,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1443.defaultConstName = @"Year6 Data";
       newParameter1443.dimension = 12;
       newParameter1443.dimensionIDInc = 1;
-      newParameter1443.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1443.defaultFlags = (TParameterFlags)104;
       newParameter1443.communicationColumns = ((string[]) (new string[] {@"ValvePosHistogram_Main_HISTOGRAM_DATA_START_YEAR6_ID"}));
       newParameter1443.objectParameterLink = m_database.currentObjectParameterTable.links[14];
       lcParameters94.Add(currentID94, newParameter1443);
@@ -1245,7 +1245,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1444.defaultConstMinValue = 0;
       newParameter1444.defaultConstID = 201654272;
       newParameter1444.defaultConstName = @"DiagramIndex";
-      newParameter1444.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1444.defaultFlags = (TParameterFlags)104;
       newParameter1444.communicationColumns = ((string[]) (new string[] {@"DynamicTestsDiagram_Main_DIAGRAM_INDEX_ID"}));
       newParameter1444.objectParameterLink = m_database.currentObjectParameterTable.links[15];
       lcParameters95.Add(currentID95, newParameter1444);
@@ -1268,7 +1268,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       // The linked table is referred to only by this name string, and the compiler does not check
       // it.
       newParameter1445.defaultConstLinkedTableName = @"Result_Last_Function";
-      newParameter1445.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1445.defaultFlags = (TParameterFlags)104;
       // defaultConstComment is set only on this entry in this method.
       newParameter1445.defaultConstComment = @"Code 10.2.1.2";
       newParameter1445.communicationColumns = ((string[]) (new string[] {@"DynamicTestPST_Main_PST_RESULT_LAST_TEST_ID"}));
@@ -1285,7 +1285,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1446.defaultConstMinValue = System.UInt16.MinValue;
       newParameter1446.defaultConstID = 202506241;
       newParameter1446.defaultConstNameLangID = ((int) (643));
-      newParameter1446.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1446.defaultFlags = (TParameterFlags)104;
       newParameter1446.communicationColumns = ((string[]) (new string[] {
                   @"DynamicTestPST_Main_PST_NUMBER_SUCCESSFUL_TEST_ID"}));
       newParameter1446.objectParameterLink = m_database.currentObjectParameterTable.links[16];
@@ -1298,7 +1298,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1447.defaultConstMinValue = System.UInt16.MinValue;
       newParameter1447.defaultConstID = 202506242;
       newParameter1447.defaultConstNameLangID = ((int) (642));
-      newParameter1447.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1447.defaultFlags = (TParameterFlags)104;
       newParameter1447.communicationColumns = ((string[]) (new string[] {@"DynamicTestPST_Main_PST_NUMBER_ABORTED_TEST_ID"}));
       newParameter1447.objectParameterLink = m_database.currentObjectParameterTable.links[16];
       lcParameters98.Add(currentID98, newParameter1447);
@@ -1310,7 +1310,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1448.defaultConstMinValue = System.UInt16.MinValue;
       newParameter1448.defaultConstID = 202506243;
       newParameter1448.defaultConstNameLangID = ((int) (650));
-      newParameter1448.defaultFlags = (TParameterFlags) (TParameterFlags.TPF_USE_INDEX | TParameterFlags.TPF_DIMENSION_FIXED);
+      newParameter1448.defaultFlags = (TParameterFlags)104;
       newParameter1448.communicationColumns = ((string[]) (new string[] {
                   @"DynamicTestPST_Main_PST_NUMBER_FAILED_START_CONDITION_ID"}));
       newParameter1448.objectParameterLink = m_database.currentObjectParameterTable.links[16];

@@ -19,7 +19,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 631,
         defaultConstDefaultValue = "100",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_STARTPOSITION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -33,7 +33,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 630,
         defaultConstDefaultValue = "10",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TEST_RANGE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -45,7 +45,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestDirection",
         defaultConstID = 202506246,
         defaultConstNameLangID = 629,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TEST_DIRECTION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -59,7 +59,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 990,
         defaultConstDefaultValue = "60",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_RAMP_DECREASING_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -73,7 +73,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 991,
         defaultConstDefaultValue = "6",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_RAMP_INCREASING_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -85,7 +85,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestEnableFunction",
         defaultConstID = 202506249,
         defaultConstNameLangID = 626,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_ENABLE_TESTINTERVAL_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -99,7 +99,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 625,
         defaultConstDefaultValue = "7",
         defaultConstUnit = "d",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -113,7 +113,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 624,
         defaultConstDefaultValue = "2",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_WAITING_TIME_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -127,7 +127,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 623,
         defaultConstDefaultValue = "1220",
         defaultConstUnit = "ms",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_SAMPLING_RATE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -140,7 +140,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 622,
         defaultConstDefaultValue = "3",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_POSITION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -154,7 +154,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 1824,
         defaultConstDefaultValue = "3",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_STEP_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -168,7 +168,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 620,
         defaultConstDefaultValue = "5",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_RAMP_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -181,7 +181,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstComment = "Code 10.2.1.4",
         defaultConstDefaultValue = "85",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_X_MONITORING_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -196,7 +196,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 619,
         defaultConstDefaultValue = "136",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_MAX_TESTDURATION_SET_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -209,7 +209,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 618,
         defaultConstDefaultValue = "68",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_MAX_DEAD_TIME_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -226,7 +226,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 2014,
         defaultConstDefaultValue = "1",
         defaultConstUnit = "bar",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_DELTA_P_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -241,7 +241,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506261,
         defaultConstNameLangID = 616,
         defaultConstDefaultValue = "1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_RESET_CONFIGURATION_TO_BACKUP_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -254,7 +254,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_PST_Report_WP",
         defaultConstID = 202506262,
         defaultConstNameLangID = 615,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_SET_WRITE_PROTECTION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -266,7 +266,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_PST_Report_WP",
         defaultConstID = 202506263,
         defaultConstNameLangID = 614,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_RESET_WRITE_PROTECTION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -279,7 +279,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506264,
         defaultConstNameLangID = 112530,
         defaultConstDefaultValue = "1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CLEAR_REPORTS_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -295,7 +295,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506267,
         defaultConstNameLangID = 646,
         defaultConstDefaultValue = "-1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_INDEX_LAST_TEST_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2][]
@@ -327,7 +327,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstMaxValue = 51.0,
         defaultConstID = 202506268,
         defaultConstName = "Meldungsindex 1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -339,7 +339,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstMaxValue = 51.0,
         defaultConstID = 202506269,
         defaultConstName = "Meldungsindex 2",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -352,7 +352,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506270,
         defaultConstNameLangID = 684,
         defaultConstUnit = "h",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_DELAY_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -368,7 +368,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506271,
         defaultConstNameLangID = 685,
         defaultConstUnit = "d.hh:mm:ss",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REMAINING_TIME_NEXT_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2][]
@@ -395,7 +395,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506272,
         defaultConstNameLangID = 1875,
         defaultConstDefaultValue = "604800",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_SECONDS_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[3][]
@@ -460,7 +460,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 771,
         defaultConstDefaultValue = "2",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_BREAK_AWAY_THRESHOLD_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -472,7 +472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 184,
         defaultConstComment = "Code 10.2.1.1",
         defaultConstDefaultValue = "1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[1][]
@@ -496,7 +496,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506290,
         defaultConstNameLangID = 981,
         defaultConstDefaultValue = "1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfGetValueByCommunication | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_STOP_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -508,7 +508,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506291,
         defaultConstNameLangID = 188,
         defaultConstComment = "Code 10.2.1.3",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_STATE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -521,7 +521,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 1453,
         defaultConstDefaultValue = "1220",
         defaultConstUnit = "ms",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_SAMPLING_RATE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -534,7 +534,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 1454,
         defaultConstDefaultValue = "136",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_MAX_TESTDURATION_SET_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -547,7 +547,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstNameLangID = 1455,
         defaultConstDefaultValue = "60",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_MAX_DEAD_TIME_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -559,7 +559,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506295,
         defaultConstNameLangID = 612,
         defaultConstDefaultValue = "1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_ENABLE_TIME_ADAPTATION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -571,7 +571,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "Activity_Parameter",
         defaultConstID = 202506296,
         defaultConstName = "Zustand PST intern (Activity Parameter)",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_ACTIVITY_ACTIVE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -582,7 +582,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "Activity_Parameter",
         defaultConstID = 202506297,
         defaultConstNameLangID = 878,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_ACTIVITY_FLAG_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -594,7 +594,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506298,
         defaultConstNameLangID = 1685,
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_PROGRESS_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -606,7 +606,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestEnableFunction",
         defaultConstID = 202506299,
         defaultConstNameLangID = 2013,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_CONFIG_ENABLE_P_MONITORING_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -620,7 +620,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506300,
         defaultConstName = "Berichtsindex Referenz Test",
         defaultConstDefaultValue = "-1",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_INDEX_REFERENCE_TEST_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2][]
@@ -655,7 +655,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_RAMP_1",
         defaultConstDefaultValue = "60",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_RAMP_1_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -668,7 +668,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_RAMP_2",
         defaultConstDefaultValue = "6",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_RAMP_2_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -681,7 +681,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_WAITING_TIME_AFTER_STEP",
         defaultConstDefaultValue = "2",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_WAITING_TIME_AFTER_STEP_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -694,7 +694,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_START_VALUE",
         defaultConstDefaultValue = "100",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_START_VALUE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -707,7 +707,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_TEST_RANGE",
         defaultConstDefaultValue = "10",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_TEST_RANGE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -718,7 +718,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestDirection",
         defaultConstID = 202506576,
         defaultConstName = "PST_BACKUP_CONFIG_TEST_DIRECTION",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_TEST_DIRECTION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -731,7 +731,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_TOLERANCEBAND_START_VALUE",
         defaultConstDefaultValue = "3",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_TOLERANCEBAND_START_VALUE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -744,7 +744,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_CONFIG_TOLERANCEBAND_ENDPOSITION",
         defaultConstDefaultValue = "3",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_TOLERANCEBAND_ENDPOSITION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -757,7 +757,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_ABORT_MAX_TESTDURATION_SET",
         defaultConstDefaultValue = "136",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_MAX_TESTDURATION_SET_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -770,7 +770,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_ABORT_MAX_DEAD_TIME",
         defaultConstDefaultValue = "60",
         defaultConstUnit = "s",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_MAX_DEAD_TIME_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -783,7 +783,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_ABORT_X_MONITORING",
         defaultConstDefaultValue = "85",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_X_MONITORING_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -796,7 +796,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_ABORT_TOLERANCEBAND",
         defaultConstDefaultValue = "5",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_TOLERANCEBAND_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -807,7 +807,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestEnableFunction",
         defaultConstID = 202506688,
         defaultConstName = "PST_BACKUP_ENABLE_ABORT_DELTA_P",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ENABLE_ABORT_DELTA_P_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -821,7 +821,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstID = 202506704,
         defaultConstName = "PST_BACKUP_ABORT_DELTA_P",
         defaultConstUnit = "bar",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_DELTA_P_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -832,7 +832,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_SAMPLING_RATE",
         defaultConstDefaultValue = "1220",
         defaultConstUnit = "ms",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_SAMPLING_RATE_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -845,7 +845,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_BACKUP_ABORT_BREAK_AWAY_THRESHOLD",
         defaultConstDefaultValue = "2",
         defaultConstUnit = "%",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_ABORT_BREAK_AWAY_THRESHOLD_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -856,7 +856,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTestEnableFunction",
         defaultConstID = 202506752,
         defaultConstName = "PST_BACKUP_CONFIG_ENABLE_TIME_ADAPTION",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_BACKUP_CONFIG_ENABLE_TIME_ADAPTION_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -870,7 +870,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_REPORT_TIME_STAMP_START",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_TIME_STAMP_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         functionCallParameters = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2][]
@@ -895,7 +895,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "255",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_TEST_STATUS_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -910,7 +910,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstUnit = "bar",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_DELTA_P_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -924,7 +924,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstUnit = "s",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_DEAD_TIME_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -938,7 +938,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstUnit = "s",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_T86_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -951,7 +951,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstUnit = "%",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[] { "DynamicTestPST_Main_PST_REPORT_MAX_OVERSHOOT_START_ID" },
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -966,7 +966,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_REPORT_VALIDITY_FLAGS_DECODED_START",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -980,7 +980,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_REPORT_WP_FLAGS_DECODED_START",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -994,7 +994,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstName = "PST_REPORT_REFERENCE_FLAGS_DECODED_START",
         dimension = 52,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1011,7 +1011,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "-1",
         dimension = 7,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1029,7 +1029,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1066,7 +1066,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1102,7 +1102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1138,7 +1138,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1174,7 +1174,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1210,7 +1210,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1246,7 +1246,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
         directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1285,7 +1285,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530800,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_0_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1296,7 +1296,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530801,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_1_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1307,7 +1307,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530802,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_2_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1318,7 +1318,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530803,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_3_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1329,7 +1329,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530804,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_4_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1340,7 +1340,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530805,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_5_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1351,7 +1351,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202530806,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER0_6_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1364,7 +1364,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1400,7 +1400,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1436,7 +1436,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1472,7 +1472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1508,7 +1508,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1544,7 +1544,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1580,7 +1580,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1617,7 +1617,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534896,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_0_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1627,7 +1627,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534897,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_1_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1637,7 +1637,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534898,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_2_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1647,7 +1647,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534899,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_3_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1657,7 +1657,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534900,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_4_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1667,7 +1667,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534901,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_5_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1677,7 +1677,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstLinkedTableName = "DynamicTest_ParameterReference",
         defaultConstID = 202534902,
         defaultConstName = "DYNAMIC_TEST_PST_DIAGRAM_PARAMETER1_6_REFERENCE",
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16]
       };
@@ -1690,7 +1690,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1726,7 +1726,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1762,7 +1762,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1798,7 +1798,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1834,7 +1834,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]
@@ -1870,7 +1870,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         defaultConstDefaultValue = "32767",
         dimension = 100,
         dimensionIDInc = 1,
-        defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.lpfPermitGetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfPermitSetValue | IXRIRIO.CoreObjects.TParameterFlags.lpfInitializerMandatedArea,
+        defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104,
         communicationColumns = new string[1],
         objectParameterLink = m_database.currentObjectParameterTable.links[16],
       directDependencies = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[2]

@@ -2,16 +2,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {
         using System;
         using System.Collections.Generic;
-        using IXRIRIO.CompiledDatabase.TrovisDTMCommon_v1;
         using IXRIRIO.CoreObjects;
         using IXRIRIO.Udo.Kernel.DataModel.Parameters;
-        using IXRIRIO.Udo.Kernel.DataModel.Functions;
-        using IXRIRIO.CoreImplementationLogic;
         using IXRIRIO.CoreDatabaseLogic;
-        using IXRIRIO.BaseDatabaseLogic;
         using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-        using IXRIRIO.CommonToolsCompiledDB.CommonToolsGUIDataLogger_v2;
-        using IXRIRIO.CompiledDatabase.CommonTrovis3ToolsCompiledDB_v3;
         
         /// <summary>
         /// Type: IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2::C_OBJECT_PARAMETER_3730_3_v2

@@ -1,9 +1,5 @@
     #pragma warning disable 1591
     using System;
-    using IXRIRIO.Core;
-    using IXRIRIO.Math;
-    using IXRIRIO.Updates;
-    using IXRIRIO.Updates.Actions;
 
 
 
@@ -12,7 +8,6 @@
         using IXRIRIO.CoreDatabaseLogic.LinkResolver;
         using IXRIRIO.CoreObjects;
         using IXRIRIO.TrovisCommonTools3;
-        using IXRIRIO.CoreObjectsBaseLogic;
         public partial class C_TREE_3020000 : CUdoTreeTable {
             /// <summary>
             /// Each method below reads its links in the order listed and only then evaluates the

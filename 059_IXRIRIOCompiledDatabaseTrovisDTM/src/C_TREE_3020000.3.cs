@@ -5,7 +5,6 @@ using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.TrovisCommonTools3;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.Compression;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {
@@ -24,7 +23,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// another method uses a different slot (0x1c000002 uses 194, 195 and 258). The slot
 			// index, not the PID in the method name, decides which value is read, so index and
 			// name must be kept matching by hand.
-			if (!CMathHelper.tryParseDouble(directDependencies[194].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[194].getCurrentValue(-1), out num))
 			{
 				// A value that does not parse throws instead of returning false. This makes a
 				// broken link surface to the caller rather than silently hiding the entry. The
@@ -45,7 +44,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000002_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[195].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[195].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000002 not valid");
 			}
@@ -57,7 +56,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000001_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[196].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[196].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000001 not valid");
 			}
@@ -67,7 +66,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000001_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[197].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[197].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000001 not valid");
 			}
@@ -77,7 +76,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000003_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[198].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[198].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000003 not valid");
 			}
@@ -87,7 +86,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000003_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[199].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[199].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000003 not valid");
 			}
@@ -97,7 +96,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000015_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[200].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[200].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000015 not valid");
 			}
@@ -107,7 +106,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000015_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[201].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[201].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000015 not valid");
 			}
@@ -120,7 +119,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a51_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[202].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[202].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a51 not valid");
 			}
@@ -130,7 +129,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a51_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[203].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[203].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a51 not valid");
 			}
@@ -140,7 +139,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a54_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[204].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[204].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a54 not valid");
 			}
@@ -150,7 +149,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a54_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[205].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[205].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a54 not valid");
 			}
@@ -163,7 +162,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00001b_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[206].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[206].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00001b not valid");
 			}
@@ -173,7 +172,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000020_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[207].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[207].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000020 not valid");
 			}
@@ -183,7 +182,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000020_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[208].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[208].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000020 not valid");
 			}
@@ -193,7 +192,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a53_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[209].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[209].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a53 not valid");
 			}
@@ -203,7 +202,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a53_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[210].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[210].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a53 not valid");
 			}
@@ -213,7 +212,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a55_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[211].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[211].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a55 not valid");
 			}
@@ -223,7 +222,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a55_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[212].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[212].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a55 not valid");
 			}
@@ -236,7 +235,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c003a5e_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[213].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[213].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c003a5e not valid");
 			}
@@ -246,7 +245,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00001a_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[214].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[214].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00001a not valid");
 			}
@@ -256,7 +255,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00001a_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[215].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[215].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00001a not valid");
 			}
@@ -266,7 +265,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000024_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[216].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[216].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000024 not valid");
 			}
@@ -292,7 +291,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000a2_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[217].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[217].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000a2 not valid");
 			}
@@ -302,7 +301,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c9_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[218].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[218].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c9 not valid");
 			}
@@ -312,7 +311,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000a0_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[219].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[219].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000a0 not valid");
 			}
@@ -322,7 +321,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000a1_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[220].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[220].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000a1 not valid");
 			}
@@ -332,7 +331,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000dd_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[221].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[221].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000dd not valid");
 			}
@@ -354,7 +353,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000096_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[222].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[222].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000096 not valid");
 			}
@@ -364,7 +363,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00009d_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[223].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[223].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00009d not valid");
 			}
@@ -374,7 +373,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000092_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[224].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[224].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000092 not valid");
 			}
@@ -384,7 +383,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000d3_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[225].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[225].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000d3 not valid");
 			}
@@ -402,7 +401,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a5b_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[226].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[226].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a5b not valid");
 			}
@@ -412,7 +411,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000033_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[227].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[227].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000033 not valid");
 			}
@@ -422,7 +421,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000032_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[228].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[228].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000032 not valid");
 			}
@@ -432,7 +431,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a5c_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[229].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[229].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a5c not valid");
 			}
@@ -442,7 +441,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000039_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[230].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[230].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000039 not valid");
 			}
@@ -452,7 +451,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000038_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[231].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[231].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000038 not valid");
 			}
@@ -462,7 +461,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c6_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[232].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[232].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c6 not valid");
 			}
@@ -475,7 +474,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c6_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[233].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[233].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c6 not valid");
 			}
@@ -485,7 +484,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c003a5d_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[234].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[234].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c003a5d not valid");
 			}
@@ -495,7 +494,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00009c_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[235].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[235].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00009c not valid");
 			}
@@ -510,7 +509,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c3_Equals_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[236].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[236].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c3 not valid");
 			}
@@ -526,7 +525,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c3_Equals_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[237].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[237].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c3 not valid");
 			}
@@ -539,7 +538,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c4_Equals_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[238].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[238].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c4 not valid");
 			}
@@ -552,7 +551,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c4_Equals_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[239].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[239].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c4 not valid");
 			}
@@ -562,7 +561,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00009b_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[240].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[240].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00009b not valid");
 			}
@@ -572,7 +571,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000c2_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[241].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[241].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000c2 not valid");
 			}
@@ -582,7 +581,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000095_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[242].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[242].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000095 not valid");
 			}
@@ -596,7 +595,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000095_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[243].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[243].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000095 not valid");
 			}
@@ -606,7 +605,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000099_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[244].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[244].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000099 not valid");
 			}
@@ -616,7 +615,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000094_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[245].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[245].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000094 not valid");
 			}
@@ -626,7 +625,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00009a_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[246].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[246].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00009a not valid");
 			}
@@ -636,7 +635,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a52_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[247].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[247].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a52 not valid");
 			}
@@ -649,7 +648,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a52_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[248].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[248].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a52 not valid");
 			}
@@ -659,7 +658,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000d7_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[249].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[249].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000d7 not valid");
 			}
@@ -672,7 +671,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000d7_GreaterOrEqual_1_AND_UserLevel_Equals_0_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[250].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[250].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000d7 not valid");
 			}
@@ -682,7 +681,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000de_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[251].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[251].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000de not valid");
 			}
@@ -692,7 +691,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000df_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[252].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[252].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000df not valid");
 			}
@@ -702,7 +701,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000e0_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[253].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[253].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000e0 not valid");
 			}
@@ -712,7 +711,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000e1_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[254].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[254].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000e1 not valid");
 			}
@@ -722,7 +721,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000e2_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[255].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[255].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000e2 not valid");
 			}
@@ -732,7 +731,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c0000e3_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[256].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[256].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c0000e3 not valid");
 			}
@@ -746,7 +745,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00001d_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[257].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[257].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00001d not valid");
 			}
@@ -760,7 +759,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000002_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[258].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[258].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000002 not valid");
 			}
@@ -770,7 +769,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000001_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[259].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[259].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000001 not valid");
 			}
@@ -780,7 +779,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000003_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[260].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[260].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000003 not valid");
 			}
@@ -790,7 +789,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000015_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[261].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[261].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000015 not valid");
 			}
@@ -800,7 +799,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c000a51_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[262].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[262].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c000a51 not valid");
 			}
@@ -810,7 +809,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00000d_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[263].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[263].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00000d not valid");
 			}
@@ -824,7 +823,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		internal bool getPermissionPID_0x1c00000a_GreaterOrEqual_1()
 		{
 			double num;
-			if (!CMathHelper.tryParseDouble(directDependencies[264].getCurrentValue(), out num))
+			if (!CMathHelper.tryParseDouble(directDependencies[264].getCurrentValue(-1), out num))
 			{
 				throw new Exception("Link:&0x1c00000a not valid");
 			}

@@ -23,7 +23,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // Each rule reads its own fixed slot of directDependencies, and the slots are numbered
             // in method order from 0 to 100. Adding, removing or reordering a link shifts the
             // indices of every later rule.
-            if (!CMathHelper.tryParseDouble(this.directDependencies[0].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[0].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x081d0004 not valid");
             // The comparison is exact on a double. A value of 3.0 matches, but 2.9 or 3.5 does
             // not, and nothing is rounded.
@@ -36,7 +36,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x081d0004_Equals_2()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[1].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[1].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x081d0004 not valid");
             return (d == 2);
         }
@@ -47,7 +47,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x1c0000dd_GreaterOrEqual_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[2].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[2].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x1c0000dd not valid");
             // This is inclusive, so a value of 1 passes and 0.99 fails.
             return (d >= 1);
@@ -59,7 +59,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x1c0000d3_GreaterOrEqual_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[3].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[3].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x1c0000d3 not valid");
             return (d >= 1);
         }
@@ -70,7 +70,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x1c00001b_GreaterOrEqual_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[4].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[4].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x1c00001b not valid");
             return (d >= 1);
         }
@@ -81,7 +81,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x1c00001b_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[5].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[5].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x1c00001b not valid");
             // Only an exact 0 passes. This is the complement of the GreaterOrEqual_1 rule on the
             // same parameter only for integer values; a value of 0.5 fails both.
@@ -94,7 +94,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x081d0004_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[6].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[6].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x081d0004 not valid");
             return (d == 1);
         }
@@ -107,10 +107,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // All links of a rule are parsed before anything is evaluated. A later unreadable link
             // throws even when the first comparison alone would already decide the result.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[7].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[7].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x081d0004 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[8].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[8].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x081d0021 not valid");
             // "Not 0" is a plain inequality, so any non-zero value passes, including negative or
             // fractional ones such as -1 or 0.5.
@@ -123,7 +123,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[9].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[9].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013202 not valid");
             return (d == 0);
         }
@@ -134,7 +134,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[10].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[10].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013202 not valid");
             return (d == 1);
         }
@@ -145,7 +145,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_2()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[11].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[11].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013202 not valid");
             return (d == 2);
         }
@@ -158,16 +158,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // The slot order here must follow the order of links in the summary. Slots 14 and 15
             // read the same parameter, and each is tested against a different constant.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[12].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[12].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[13].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[13].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09010030 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[14].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[14].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013200 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[15].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[15].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09013200 not valid");
             // Two slots both read 0x09013200, one tested for 1 and one for 0. The inner OR
             // therefore holds whenever 0x09013200 is 0 or 1, or 0x09010030 is 0.
@@ -180,16 +180,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_0_AND_PID_0x09013203_Greater_0_AND_PID_0x09010030_Equals_0_Or_PID_0x09013200_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[16].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[16].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[17].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[17].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09013203 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[18].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[18].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09010030 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[19].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[19].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09013200 not valid");
             // 0x09013203 must be strictly above 0, so a value of 0 blocks the entry and 0.1 lets
             // it through.
@@ -202,13 +202,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_1_AND_PID_0x09010030_Equals_0_Or_PID_0x09013200_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[20].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[20].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[21].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[21].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09010030 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[22].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[22].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013200 not valid");
             return num1 == 1 && (num2 == 0 || num3 == 1);
         }
@@ -219,13 +219,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013202_Equals_2_AND_PID_0x09010030_Equals_0_Or_PID_0x09013200_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[23].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[23].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[24].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[24].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09010030 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[25].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[25].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013200 not valid");
             return num1 == 2 && (num2 == 0 || num3 == 1);
         }
@@ -238,25 +238,25 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // Seven slots are read. Slots 28 and 30 both hold 0x09013202, and slots 31 and 32 both
             // hold 0x09012202.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[26].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[26].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09010030 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[27].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[27].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09013200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[28].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[28].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013202 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[29].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[29].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09013203 not valid");
             double num5;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[30].getCurrentValue(), out num5))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[30].getCurrentValue(-1), out num5))
                 throw new Exception("Link:&0x09013202 not valid");
             double num6;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[31].getCurrentValue(), out num6))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[31].getCurrentValue(-1), out num6))
                 throw new Exception("Link:&0x09012202 not valid");
             double num7;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[32].getCurrentValue(), out num7))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[32].getCurrentValue(-1), out num7))
                 throw new Exception("Link:&0x09012202 not valid");
             // The code groups this as (0x09010030 is 1 AND 0x09013200 is not 1 AND (0x09013202 is
             // 0 with 0x09013203 above 0, OR 0x09013202 is 2)) AND (0x09012202 is 0 or 2); keep
@@ -272,16 +272,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09010030_Equals_1_AND_PID_0x09013200_Equals_0_AND_PID_0x09013202_Equals_1_AND_PID_0x09012202_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[33].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[33].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09010030 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[34].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[34].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09013200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[35].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[35].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013202 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[36].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[36].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09012202 not valid");
             // Every one of the four conditions must hold exactly. For example, 0x09010030 of 1,
             // 0x09013200 of 0, 0x09013202 of 1 and 0x09012202 of 1 gives true.
@@ -294,13 +294,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x081d0004_Equals_3_AND_PID_0x081d0023_LessOrEqual_1_AND_PID_0x09013200_Equals_2()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[37].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[37].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x081d0004 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[38].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[38].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x081d0023 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[39].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[39].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09013200 not valid");
             // 0x081d0023 only needs to be at most 1, so 0, 1 and negative values all pass, while
             // 1.5 fails.
@@ -313,10 +313,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013200_Equals_2_AND_PID_0x081d0004_Equals_3()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[40].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[40].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[41].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[41].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x081d0004 not valid");
             return num1 == 2 && num2 == 3;
         }
@@ -327,7 +327,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013200_Equals_3()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[42].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[42].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013200 not valid");
             return (d == 3);
         }
@@ -338,7 +338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x081d0004_Not__3()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[43].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[43].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x081d0004 not valid");
             // This is the exact negation of the Equals_3 rule on the same parameter. Any value
             // other than 3, including 3.01, returns true.
@@ -351,7 +351,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09010000_Greater_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[44].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[44].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09010000 not valid");
             // This is strictly greater than 0, so 0 hides the entry and any positive value,
             // however small, shows it.
@@ -364,7 +364,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011202_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[45].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[45].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09011202 not valid");
             return (d == 0);
         }
@@ -375,7 +375,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011202_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[46].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[46].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09011202 not valid");
             return (d == 1);
         }
@@ -386,7 +386,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011202_Equals_2()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[47].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[47].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09011202 not valid");
             return (d == 2);
         }
@@ -399,13 +399,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // Slots 48 and 49 read the same parameter 0x09011200, and each is tested against one
             // constant of the OR.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[48].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[48].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09011200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[49].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[49].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09011200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[50].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[50].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09011202 not valid");
             // The OR is evaluated first: (0x09011200 is 1 or 3) AND 0x09011202 is 0. With
             // 0x09011200 at 1 and 0x09011202 at 1 the result is false.
@@ -418,13 +418,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011200_Equals_1_Or_PID_0x09011200_Equals_3_AND_PID_0x09011202_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[51].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[51].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09011200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[52].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[52].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09011200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[53].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[53].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09011202 not valid");
             return (num1 == 1 || num2 == 3) && num3 == 1;
         }
@@ -435,7 +435,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011200_Equals_3()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[54].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[54].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09011200 not valid");
             return (d == 3);
         }
@@ -446,10 +446,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x081d0004_Equals_3_Or_PID_0x09011200_Equals_3()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[55].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[55].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x081d0004 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[56].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[56].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09011200 not valid");
             return num1 == 3 || num2 == 3;
         }
@@ -462,16 +462,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // Slots 58 and 60 both read 0x09011202. One is tested together with 0x09011203 and the
             // other is tested alone for 2.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[57].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[57].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09011200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[58].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[58].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09011202 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[59].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[59].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09011203 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[60].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[60].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09011202 not valid");
             // The user level is consulted only when the link condition fails. All four links were
             // already parsed above, so an unreadable value still throws, even for a user at level
@@ -488,13 +488,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09011202_Equals_0_AND_PID_0x09011203_Greater_0_Or_PID_0x09011202_Equals_2_Or_UserLevel_GreaterOrEqual_90()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[61].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[61].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09011202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[62].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[62].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09011203 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[63].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[63].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09011202 not valid");
             // This is the summary's rule in negated form. The entry is granted when 0x09011202 is
             // 0 and 0x09011203 is above 0, or when the second reading of 0x09011202 is 2.
@@ -513,7 +513,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012202_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[64].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[64].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09012202 not valid");
             return (d == 0);
         }
@@ -524,7 +524,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012202_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[65].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[65].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09012202 not valid");
             return (d == 1);
         }
@@ -535,7 +535,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012202_Equals_2()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[66].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[66].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09012202 not valid");
             return (d == 2);
         }
@@ -548,16 +548,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // Slots 67/68 and 69/70 each pair up two readings of the same parameter, one for each
             // alternative of its OR.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[67].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[67].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09012200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[68].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[68].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09012200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[69].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[69].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09012202 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[70].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[70].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09012202 not valid");
             // Both ORs are grouped: (0x09012200 is 1 or 3) AND (0x09012202 is 0 or 2). With values
             // 3 and 2 the result is true; with 1 and 1 it is false.
@@ -570,13 +570,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012200_Equals_1_Or_PID_0x09012200_Equals_3_AND_PID_0x09012202_Equals_1()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[71].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[71].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09012200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[72].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[72].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09012200 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[73].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[73].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09012202 not valid");
             return (num1 == 1 || num2 == 3) && num3 == 1;
         }
@@ -587,16 +587,16 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012200_Equals_0_AND_PID_0x09012202_Equals_0_AND_PID_0x09012203_Greater_0_Or_PID_0x09012202_Equals_2_Or_UserLevel_Greater___()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[74].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[74].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09012200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[75].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[75].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09012202 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[76].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[76].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09012203 not valid");
             double num4;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[77].getCurrentValue(), out num4))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[77].getCurrentValue(-1), out num4))
                 throw new Exception("Link:&0x09012202 not valid");
             if (num1 == 0 && (num2 == 0 && num3 > 0 || num4 == 2))
                 return true;
@@ -609,13 +609,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09012202_Equals_0_AND_PID_0x09012203_Greater_0_Or_PID_0x09012202_Equals_2_Or_UserLevel_GreaterOrEqual_90()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[78].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[78].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09012202 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[79].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[79].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09012203 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[80].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[80].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x09012202 not valid");
             // This is the negated form of the summary, as in the 0x09011202 rule. It grants when
             // 0x09012202 is 0 and 0x09012203 is above 0, or when the second reading of 0x09012202
@@ -634,7 +634,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013200_Not__3()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[81].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[81].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013200 not valid");
             // Any value other than exactly 3 returns true. This mirrors the Equals_3 rule that
             // reads slot 42.
@@ -647,7 +647,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013200_Equals_2()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[82].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[82].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09013200 not valid");
             return (d == 2);
         }
@@ -658,10 +658,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09013200_Equals_1_Or_PID_0x09013200_Equals_0()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[83].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[83].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x09013200 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[84].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[84].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x09013200 not valid");
             // Slots 83 and 84 both read 0x09013200, so this is true when its value is 1 or 0, for
             // example false for 2 or 3.
@@ -674,13 +674,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x1c0000d3_Equals_0_AND_PID_0x1c0000dd_Equals_0_AND_PID_0x1c0000c5_Equals_0()
         {
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[85].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[85].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x1c0000d3 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[86].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[86].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x1c0000dd not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[87].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[87].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x1c0000c5 not valid");
             // All three parameters must be exactly 0. A single non-zero value, for example 1 in
             // 0x1c0000c5, hides the entry.
@@ -693,7 +693,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0905005b_Equals_9_AND_UserLevel_GreaterOrEqual_10()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[88].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[88].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0905005b not valid");
             // The parameter test comes first, so the user level is read only when 0x0905005b is
             // exactly 9. The level must be 10 or higher.
@@ -706,7 +706,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0905005b_Equals_9()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[89].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[89].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0905005b not valid");
             return (d == 9);
         }
@@ -717,7 +717,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0902004e_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[90].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[90].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0902004e not valid");
             return (d == 0);
         }
@@ -728,7 +728,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0902004e_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[91].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[91].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0902004e not valid");
             return (d == 1);
         }
@@ -739,7 +739,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x08021209_Not__4()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[92].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[92].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x08021209 not valid");
             // Only a value of exactly 4 hides the entry. All other values, including non-integers,
             // leave it available.
@@ -752,7 +752,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0802120a_Not__10()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[93].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[93].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0802120a not valid");
             // Only a value of exactly 10 hides the entry. All other values leave it available.
             return !(d == 10);
@@ -764,7 +764,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09000093_Equals_0()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[94].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[94].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09000093 not valid");
             return (d == 0);
         }
@@ -775,7 +775,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x09000093_Equals_1()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[95].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[95].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x09000093 not valid");
             return (d == 1);
         }
@@ -786,7 +786,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0e200000_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_90()
         {
             double s;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[96].getCurrentValue(), out s))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[96].getCurrentValue(-1), out s))
                 throw new Exception("Link:&0x0e200000 not valid");
             // The entry is shown when 0x0e200000 is 1 or more, or when the user level is at least
             // 90. For example, a value of 0 at user level 90 still gives true.
@@ -801,13 +801,13 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             // The three link conditions must all hold together. The user level alone can override
             // them only once every link has parsed.
             double num1;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[97].getCurrentValue(), out num1))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[97].getCurrentValue(-1), out num1))
                 throw new Exception("Link:&0x0e200001 not valid");
             double num2;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[98].getCurrentValue(), out num2))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[98].getCurrentValue(-1), out num2))
                 throw new Exception("Link:&0x0e200000 not valid");
             double num3;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[99].getCurrentValue(), out num3))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[99].getCurrentValue(-1), out num3))
                 throw new Exception("Link:&0x0e2a0000 not valid");
             // A user level of 90 or higher grants the entry, but only after all three links have
             // parsed. A link that cannot be read throws before the level is looked at.
@@ -822,7 +822,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         internal bool getPermissionPID_0x0e200000_Equals_4_AND_UserLevel_GreaterOrEqual_20()
         {
             double d;
-            if (!CMathHelper.tryParseDouble(this.directDependencies[100].getCurrentValue(), out d))
+            if (!CMathHelper.tryParseDouble(this.directDependencies[100].getCurrentValue(-1), out d))
                 throw new Exception("Link:&0x0e200000 not valid");
             // Both parts are required: 0x0e200000 must be exactly 4 and the user level must be at
             // least 20. For example, level 19 with a value of 4 gives false.

@@ -1,15 +1,8 @@
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.Tables;
-using IXRIRIO.CoreDatabaseLogic.ColumnTypes;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreDatabaseLogic.DependencyResolver;
-using IXRIRIO.CoreDatabaseLogic.VirtualOwnedResolver;
-using IXRIRIO.CoreDatabaseLogic.VirtualOwnerResolver;
 
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.ResourceWriter;
-using IXRIRIO.Udo.Kernel.ResourceWriter.GenericDatabase;
 
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2

@@ -7,7 +7,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
     /// Static holder for the tree-building methods of this section. Every node names its parent by
     /// id, so the tree's shape comes only from those ids and from the order of the Add calls.
     /// </summary>
-    public class C_TREE_3020000_Static
+    public partial class C_TREE_3020000_Static
     {
         /// <summary>
         /// Appends nodes to a_list and never removes or reorders any. Parents 5251, 3300 and 775

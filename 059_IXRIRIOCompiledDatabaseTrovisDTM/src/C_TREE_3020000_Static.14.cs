@@ -1,25 +1,8 @@
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreObjects.PartLogic;
-using IXRIRIO.CoreObjects.FacadeLogic;
-using IXRIRIO.CoreObjects.SystemParameters;
-using System.Windows.Forms;
-using IXRIRIO.CoreObjects.SystemParameters.PageParameters.Definitions;
-using IXRIRIO.CoreObjects.View3D;
-using IXRIRIO.CoreObjects.View3D.AnnotationRoles;
-using IXRIRIO.CoreObjects.DataChannel.EditorRoles;
-using IXRIRIO.CoreObjects.DataChannel;
-using IXRIRIO.CoreObjects.Hierarchy;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.Utilities.Wizard;
 using IXRIRIO.Udo.Kernel.DataModel;
-using Plot3D;
-using Plot3D.ViewWindow;
-using TrovisCommonTools3;
-using TrovisCommonPositioner;
-using IXRIRIO.Language;
 using System.Windows.Media.Media3D;
-using IXRIRIO.CoreObjects.Informatics;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

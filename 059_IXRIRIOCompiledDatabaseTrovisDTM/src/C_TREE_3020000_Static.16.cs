@@ -1,8 +1,6 @@
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.Projects;
-using IXRIRIO.CoreObjects.Reference;
 using IXRIRIO.Udo.Kernel.DataModel;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2

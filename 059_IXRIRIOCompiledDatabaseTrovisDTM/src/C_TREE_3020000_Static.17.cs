@@ -1,15 +1,13 @@
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.Types;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
 
-using CommonValues = IXRIRIO.CoreObjects.CommonValues;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {
 	// Class containing the static part of C_TREE_3020000
-	public class C_TREE_3020000_Static
+	public partial class C_TREE_3020000_Static
 	{
 		/// <summary>
 		/// Adds one fixed batch of nodes to a_list in display order. Each node's first argument is

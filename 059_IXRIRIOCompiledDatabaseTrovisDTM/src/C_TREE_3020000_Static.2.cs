@@ -1,15 +1,10 @@
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.Exceptions;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using GuidDefinitionsUdnm3020.Split.Database;
-using IXRIRIO.Udo.Kernel.Licensing;
 #if !IXRIRIO_VERSION_330
-using TrovisModule.DE.Trovis.CommonPositioner.DataModel;
 #else
 using TrovisModule.DE.Trovis.Binding.DataModel;
 #endif
-using GuidDefinitions.v3020000;
 using IXRIRIO.CoreDatabaseLogic;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {

@@ -3,15 +3,11 @@ using System;
 using IXRIRIO.CompiledDatabase;
 using IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2;
 using System.Resources;
-using System.Windows.Forms;
 using IXRIRIO.CoreDatabaseLogic;
 using System.Diagnostics.CodeAnalysis;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.Services.Measards;
-using IXRIRIO.Udo.Kernel.Services.Definitions;
-using IXRIRIO.Udo.Kernel.Services.Literals;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

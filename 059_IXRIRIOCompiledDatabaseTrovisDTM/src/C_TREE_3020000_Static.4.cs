@@ -4,7 +4,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
     /// Static holder for one section of the tree table. It only builds node objects and appends
     /// them to a caller-supplied list; it keeps no state of its own.
     /// </summary>
-    public class C_TREE_3020000_Static
+    public partial class C_TREE_3020000_Static
     {
         /// <summary>
         /// Appends this section's folder, parameter and separator nodes to a_list in a fixed order.

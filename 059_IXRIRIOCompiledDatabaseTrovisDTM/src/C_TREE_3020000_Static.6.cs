@@ -2,9 +2,6 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.CompiledDatabase.TrovisCommonTools3;
-using IXRIRIO.CompiledDatabase.TrovisCommonTools3.TrovisPositioner_v4;
-using IXRIRIO.CompiledDatabase.TrovisCommonTools3.TrovisCreatePositionerTree_v4;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

@@ -4,19 +4,7 @@ using System.Resources;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.Basic;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.Enums;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.Encodings;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.MiscelleaneousTypes;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.UiHints;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.DataModel.DataObjects.Wrappers.Attributes;
-using IXRIRIO.Udo.Kernel.DataModel.DataObjects.Wrappers.Attributes.Specific;
-using IXRIRIO.Udo.Kernel.DataModel.DataObjects.Wrappers.NetTypes;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.MatrixCalculation.QuadroMatrix;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.MatrixCalculation.CircularFilter;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.ComplexNumberCalculation;
-using IXRIRIO.CoreDatabaseLogic.DotNetTypeWrappers.HalfComplexNumberCalculation;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2  {
     public partial class C_TREE_3020000_Static {
         /// <summary>

@@ -1,20 +1,10 @@
 using IXRIRIO;
 using IXRIRIO.CoreDatabaseLogic;
-using TrovisCommon.Tools.ErrorHandling;
 using System.Resources;
-using IXRIRIO.CoreDatabaseLogic.CustomDataModel.DataModelSupport;
-using IXRIRIO.CoreDatabaseLogic.Library;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using TrovisCommon.Tools.Helper;
-using TrovisCommon;
-using TrovisCommon.Kernel.Interface;
-using IXRIRIO.CoreDatabaseLogic.CustomDataModel;
-using IXRIRIO.CoreDatabaseLogic.Library.CustomDataModel;
-using TrovisCommon.Fdt.DataModel;
-using TrovisCommon.Fdt.DataModel.UiHelper;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

@@ -1,7 +1,4 @@
-using IXRIRIO.Core.Dialogs;
-using IXRIRIO.Core.Serialize;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Database;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 

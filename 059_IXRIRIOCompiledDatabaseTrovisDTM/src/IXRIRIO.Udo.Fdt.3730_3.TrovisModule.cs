@@ -2,12 +2,7 @@ using System.Collections.Generic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.TrovisCommonTools3;
-using IXRIRIO.Udo.Kernel.DataModel.PreOperations;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
-using IXRIRIO.TrovisCommonPositioner;
-using IXRIRIO.TrovisCommonPositioner.Factories;
-using IXRIRIO.Udo.Kernel.Device;
-using IXRIRIO.Udo.Kernel.DataModel.Logger;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 {

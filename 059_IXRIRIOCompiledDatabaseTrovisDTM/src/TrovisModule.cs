@@ -4,8 +4,6 @@ using System.Collections;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.CoreEnumeration;
-using IXRIRIO.TrovisCommonPositioner;
 
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2

@@ -24,7 +24,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010054,
         defaultConstName = @"fWert5",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_5_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -36,7 +36,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010055,
         defaultConstName = @"fWert6",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_6_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -48,7 +48,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010056,
         defaultConstName = @"fWert7",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_7_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -60,7 +60,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010057,
         defaultConstName = @"fWert8",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_8_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -72,7 +72,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010058,
         defaultConstName = @"fWert9",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_9_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -84,7 +84,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E010059,
         defaultConstName = @"fWert10",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_10_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -96,7 +96,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E01005A,
         defaultConstName = @"fWert11",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_11_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -108,7 +108,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstFormatEditValue = @"%1.2lf",
         defaultConstID = 0x0E01005B,
         defaultConstName = @"fWert12",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModuleEEPROM_OptB_ALIGNMENT_VALUE_12_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[33]
       }
@@ -122,7 +122,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100000,
         defaultConstNameLangID = 0x00000611,
         defaultConstComment = @"Code 13.1.1.3",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_MODULE_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -136,7 +136,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100001,
         defaultConstNameLangID = 0x000000B5,
         defaultConstComment = @"Code 8.5.6",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_IDENTIFICATION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34],
         functionCallParameters = new CBaseLinkResolver[][] { new CBaseLinkResolver[] { new CIntLinkResolver(3, m_database), new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption1", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option1", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption2", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option2", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption3", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option3", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, } }, },
@@ -151,7 +151,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"OptionModule_Feature",
         defaultConstID = 0x0E100002,
         defaultConstName = @"Eigenschaft",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_MODULE_FEATURE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -164,7 +164,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstMaxValue = 2147483647,
         defaultConstID = 0x0E100010,
         defaultConstName = @"Seriennummer",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_SERIAL_NUMBER_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -178,7 +178,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstConversionFactor = 0.01,
         defaultConstID = 0x0E100015,
         defaultConstName = @"Hardware Version",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_HARDWARE_VERSION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -191,7 +191,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_No_Yes",
         defaultConstID = 0x0E100020,
         defaultConstName = @"Binäreingang vorhanden",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_HAS_MODULE_A_BINARY_INPUT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -204,7 +204,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_No_Yes",
         defaultConstID = 0x0E100021,
         defaultConstName = @"Binäreingang aktiv",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_IS_BINARY_INPUT_ACTIVE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -219,7 +219,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 1 (aktuell)",
         defaultConstComment = @"RDAC1",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_POTENTIOMETER_1_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -234,7 +234,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 2 (aktuell)",
         defaultConstComment = @"RDAC2",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_POTENTIOMETER_2_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -249,7 +249,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 1 (gespeichert)",
         defaultConstComment = @"EEPROM1",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_POTENTIOMETER_1_VALUE_PERSISTENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -264,7 +264,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 2 (gespeichert)",
         defaultConstComment = @"EEPROM2",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_POTENTIOMETER_2_VALUE_PERSISTENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -277,7 +277,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"OptionModule_TestState",
         defaultConstID = 0x0E100100,
         defaultConstName = @"Teststatus",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -291,7 +291,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100110,
         defaultConstName = @"Testnummer",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_NUMBER_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -305,7 +305,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100111,
         defaultConstName = @"Testfall",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_CASE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -319,7 +319,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100112,
         defaultConstName = @"Test Resultat 1",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_RESULT_1_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -333,7 +333,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100113,
         defaultConstName = @"Test Resultat 2",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_RESULT_2_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -347,7 +347,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100114,
         defaultConstName = @"Test Resultat 3",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_RESULT_3_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -361,7 +361,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100115,
         defaultConstName = @"Test Resultat 4",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_RESULT_4_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -375,7 +375,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E100116,
         defaultConstName = @"Test Resultat 5",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptA_TEST_RESULT_5_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[34]
       }
@@ -389,7 +389,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110000,
         defaultConstNameLangID = 0x00000611,
         defaultConstComment = @"Code 13.1.1.3",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_MODULE_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -403,7 +403,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110001,
         defaultConstNameLangID = 0x000000B5,
         defaultConstComment = @"Code 8.5.6",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_IDENTIFICATION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35],
         functionCallParameters = new CBaseLinkResolver[][] { new CBaseLinkResolver[] { new CIntLinkResolver(3, m_database), new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption1", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option1", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption2", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option2", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("TypeOption3", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, }, new CGroupParameterLinkLinkResolver("Option3", 1, "", m_database) { linkSource = new SortedList<int, string[]> { { -1, new[] { "PostEdit" } }, }, } }, },
@@ -418,7 +418,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"OptionModule_Feature",
         defaultConstID = 0x0E110002,
         defaultConstName = @"Eigenschaft",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_MODULE_FEATURE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -431,7 +431,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstMaxValue = 2147483647,
         defaultConstID = 0x0E110010,
         defaultConstName = @"Seriennummer",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_SERIAL_NUMBER_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -445,7 +445,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstConversionFactor = 0.01,
         defaultConstID = 0x0E110015,
         defaultConstName = @"Hardware Version",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_HARDWARE_VERSION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -458,7 +458,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_No_Yes",
         defaultConstID = 0x0E110020,
         defaultConstName = @"Binäreingang vorhanden",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_HAS_MODULE_A_BINARY_INPUT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -471,7 +471,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_No_Yes",
         defaultConstID = 0x0E110021,
         defaultConstName = @"Binäreingang aktiv",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_IS_BINARY_INPUT_ACTIVE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -486,7 +486,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 1 (aktuell)",
         defaultConstComment = @"RDAC1",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_POTENTIOMETER_1_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -501,7 +501,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 2 (aktuell)",
         defaultConstComment = @"RDAC2",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_POTENTIOMETER_2_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -516,7 +516,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 1 (gespeichert)",
         defaultConstComment = @"EEPROM1",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_POTENTIOMETER_1_VALUE_PERSISTENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -531,7 +531,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstName = @"Potentiometerwert 2 (gespeichert)",
         defaultConstComment = @"EEPROM2",
         defaultConstDefaultValue = @"128",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_POTENTIOMETER_2_VALUE_PERSISTENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -544,7 +544,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"OptionModule_TestState",
         defaultConstID = 0x0E110100,
         defaultConstName = @"Teststatus",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -558,7 +558,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110110,
         defaultConstName = @"Testnummer",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_NUMBER_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -572,7 +572,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110111,
         defaultConstName = @"Testfall",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_CASE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -586,7 +586,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110112,
         defaultConstName = @"Test Resultat 1",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_RESULT_1_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -600,7 +600,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110113,
         defaultConstName = @"Test Resultat 2",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_RESULT_2_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -614,7 +614,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110114,
         defaultConstName = @"Test Resultat 3",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_RESULT_3_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -628,7 +628,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110115,
         defaultConstName = @"Test Resultat 4",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_RESULT_4_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -642,7 +642,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E110116,
         defaultConstName = @"Test Resultat 5",
         defaultConstDefaultValue = @"-1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"OptionModule_OptB_TEST_RESULT_5_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[35]
       }
@@ -655,7 +655,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_State",
         defaultConstID = 0x0E200000,
         defaultConstName = @"Status Option",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_OPTION_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -669,7 +669,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200001,
         defaultConstName = @"Typ",
         defaultConstComment = @"Code 8.5.4.1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_OPTION_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -683,7 +683,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200002,
         defaultConstNameLangID = 0x00000071,
         defaultConstComment = @"Code 8.5.4.2.4",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -697,7 +697,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200003,
         defaultConstNameLangID = 0x000000BD,
         defaultConstComment = @"Code 8.5.4.2.3",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_CONFIGURATION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(33, "OptionDigitalInConfigurationDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -712,7 +712,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200004,
         defaultConstNameLangID = 0x00000072,
         defaultConstComment = @"Code 8.5.4.2.6",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_EDGE_CONTROL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -726,7 +726,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200005,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.7",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(34, "OptionDigitalOutFunctionDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -741,7 +741,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200006,
         defaultConstNameLangID = 0x00000072,
         defaultConstComment = @"Code 8.5.4.2.9",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_EDGE_CONTROL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -755,7 +755,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200007,
         defaultConstNameLangID = 0x000001BD,
         defaultConstComment = @"Code 8.5.4.2.8",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_LIMIT_SWITCH_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(34, "OptionDigitalOutLimitSwitchModeDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -770,7 +770,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200008,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.10",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AI_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -784,7 +784,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200009,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.11",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -798,7 +798,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000A,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.2",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -812,7 +812,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000B,
         defaultConstNameLangID = 0x000001C2,
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_FAULT_ALARM_FUNCTION_CHECK_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -826,7 +826,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000C,
         defaultConstNameLangID = 0x000001C3,
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_FAULT_ALARM_MAINTENANCE_AND_OUT_OF_SPEC_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -840,7 +840,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000D,
         defaultConstNameLangID = 0x000001C4,
         defaultConstComment = @"Code 8.5.4.2.12",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_DIRECTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -854,7 +854,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000E,
         defaultConstNameLangID = 0x000001C5,
         defaultConstComment = @"Code 8.5.4.2.13",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_FAULT_ALARM_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -868,7 +868,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20000F,
         defaultConstNameLangID = 0x000008F9,
         defaultConstComment = @"Code 8.5.4.6.23",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AI_SIGNAL_FILTER_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -882,7 +882,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200020,
         defaultConstNameLangID = 0x000001C6,
         defaultConstComment = @"Code 8.5.4.2.1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_OPTION_TERMINAL_ASSIGNMENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -895,7 +895,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_Digital_In_Default_Type",
         defaultConstID = 0x0E200021,
         defaultConstName = @"DI Default Einstellung",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_DEFAULT_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -908,7 +908,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_Digital_Out_Default_Type",
         defaultConstID = 0x0E200022,
         defaultConstName = @"DO Default Einstellung",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_DEFAULT_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -921,7 +921,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_Analog_In_Default_Type",
         defaultConstID = 0x0E200023,
         defaultConstName = @"AI Default Einstellung",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AI_DEFAULT_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -934,7 +934,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_Analog_Out_Default_Type",
         defaultConstID = 0x0E200024,
         defaultConstName = @"AO Default Einstellung",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_DEFAULT_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -951,7 +951,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000001C0,
         defaultConstComment = @"Code 8.5.4.2.14",
         defaultConstUnit = @"%",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_LIMIT_SWITCH_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(34, "OptionDigitalOutLimitSwitchValueDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -966,7 +966,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E20010F,
         defaultConstName = @"Aktueller Zustand Grenzkontakt",
         defaultConstComment = @"Code 13.1.1.4",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_LIMIT_SWITCH_SIGNAL_VALUE_LOGICAL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -979,7 +979,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstMaxValue = 1,
         defaultConstID = 0x0E200110,
         defaultConstName = @"Signal Binäreingang",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_SIGNAL_VALUE_RAW_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -992,7 +992,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstMaxValue = 1,
         defaultConstID = 0x0E200111,
         defaultConstName = @"Signal Binärausgang",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_SIGNAL_VALUE_RAW_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1006,7 +1006,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200112,
         defaultConstName = @"Signal Analogeingang (Raw)",
         defaultConstUnit = @"digits",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AI_SIGNAL_VALUE_RAW_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1022,7 +1022,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200113,
         defaultConstName = @"Signal Analogausgang (Raw)",
         defaultConstUnit = @"%",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_SIGNAL_VALUE_RAW_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1036,7 +1036,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200114,
         defaultConstNameLangID = 0x00000085,
         defaultConstComment = @"Code 8.5.4.2.17",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DI_SIGNAL_VALUE_LOGICAL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1050,7 +1050,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200115,
         defaultConstNameLangID = 0x00000085,
         defaultConstComment = @"Code 8.5.4.2.15",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_SIGNAL_VALUE_LOGICAL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1067,7 +1067,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000001C8,
         defaultConstComment = @"Code 8.5.4.2.18",
         defaultConstUnit = @"%",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AI_SIGNAL_VALUE_SCALED_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1084,7 +1084,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000001C9,
         defaultConstComment = @"Code 8.5.4.2.16",
         defaultConstUnit = @"%",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_SIGNAL_VALUE_SCALED_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1098,7 +1098,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E200118,
         defaultConstNameLangID = 0x000001CA,
         defaultConstComment = @"Code 8.5.4.2.21",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_OPTION_TEST_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1111,7 +1111,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstMaxValue = 1,
         defaultConstID = 0x0E200119,
         defaultConstName = @"Testsignal Binärausgang",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_TEST_SIGNAL_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1128,7 +1128,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000001CB,
         defaultConstComment = @"Code 8.5.4.2.22",
         defaultConstUnit = @"%",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_TEST_SIGNAL_VALUE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36]
       }
@@ -1143,7 +1143,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000008ED,
         defaultConstComment = @"Code 8.5.4.2.19",
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE | TParameterFlags.PUBLIC,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_DO_TEST_START_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         functionCallParameters = new CBaseLinkResolver[][] { new CBaseLinkResolver[] { new CIntLinkResolver(1, m_database), new CIntLinkResolver(1, m_database), new CLStringLinkResolver(1314, m_database) }, },
@@ -1160,7 +1160,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstNameLangID = 0x000008EE,
         defaultConstComment = @"Code 8.5.4.2.20",
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE | TParameterFlags.PUBLIC,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option1_OptA_AO_TEST_START_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[36],
         functionCallParameters = new CBaseLinkResolver[][] { new CBaseLinkResolver[] { new CIntLinkResolver(1, m_database), new CIntLinkResolver(1, m_database), new CLStringLinkResolver(1314, m_database) }, },
@@ -1175,7 +1175,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_State",
         defaultConstID = 0x0E210000,
         defaultConstName = @"Status Option",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_OPTION_STATE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1189,7 +1189,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210001,
         defaultConstName = @"Typ",
         defaultConstComment = @"Code 8.5.4.1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_OPTION_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1203,7 +1203,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210002,
         defaultConstNameLangID = 0x00000071,
         defaultConstComment = @"Code 8.5.4.2.4",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DI_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1217,7 +1217,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210003,
         defaultConstNameLangID = 0x000000BD,
         defaultConstComment = @"Code 8.5.4.2.3",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DI_CONFIGURATION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(33, "OptionDigitalInConfigurationDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -1232,7 +1232,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210004,
         defaultConstNameLangID = 0x00000072,
         defaultConstComment = @"Code 8.5.4.2.6",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DI_EDGE_CONTROL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1246,7 +1246,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210005,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.7",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DO_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(34, "OptionDigitalOutFunctionDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -1261,7 +1261,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210006,
         defaultConstNameLangID = 0x00000072,
         defaultConstComment = @"Code 8.5.4.2.9",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DO_EDGE_CONTROL_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1275,7 +1275,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210007,
         defaultConstNameLangID = 0x000001BD,
         defaultConstComment = @"Code 8.5.4.2.8",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DO_LIMIT_SWITCH_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37],
         directDependencies = new CBaseLinkResolver[] { new CLocalParameterLinkLinkResolver(34, "OptionDigitalOutLimitSwitchModeDefault", m_database){ linkSource = new SortedList<int, string[]> { { -1, new [] { "Default" } }, }, },}
@@ -1290,7 +1290,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210008,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.10",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_AI_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1304,7 +1304,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210009,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.11",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_AO_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1318,7 +1318,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000A,
         defaultConstNameLangID = 0x000001BC,
         defaultConstComment = @"Code 8.5.4.2.2",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DI_FUNCTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1332,7 +1332,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000B,
         defaultConstNameLangID = 0x000001C2,
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DO_FAULT_ALARM_FUNCTION_CHECK_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1346,7 +1346,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000C,
         defaultConstNameLangID = 0x000001C3,
         defaultConstDefaultValue = @"1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DO_FAULT_ALARM_MAINTENANCE_AND_OUT_OF_SPEC_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1360,7 +1360,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000D,
         defaultConstNameLangID = 0x000001C4,
         defaultConstComment = @"Code 8.5.4.2.12",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_AO_DIRECTION_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1374,7 +1374,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000E,
         defaultConstNameLangID = 0x000001C5,
         defaultConstComment = @"Code 8.5.4.2.13",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_AO_FAULT_ALARM_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1388,7 +1388,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E21000F,
         defaultConstNameLangID = 0x000008F9,
         defaultConstComment = @"Code 8.5.4.6.23",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_AI_SIGNAL_FILTER_MODE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1402,7 +1402,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstID = 0x0E210020,
         defaultConstNameLangID = 0x000001C6,
         defaultConstComment = @"Code 8.5.4.2.1",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_OPTION_TERMINAL_ASSIGNMENT_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }
@@ -1415,7 +1415,7 @@ public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {
         defaultConstLinkedTableName = @"Option_Digital_In_Default_Type",
         defaultConstID = 0x0E210021,
         defaultConstName = @"DI Default Einstellung",
-        defaultFlags = TParameterFlags.DONOTELECTROSTATIC | TParameterFlags.DONTTRANSFER | TParameterFlags.NORUNTIMECHANGE,
+        defaultFlags =(TParameterFlags)104,
         communicationColumns = new string[]{"Option2_OptA_DI_DEFAULT_TYPE_ID"},
         objectParameterLink = m_database.currentObjectParameterTable.links[37]
       }

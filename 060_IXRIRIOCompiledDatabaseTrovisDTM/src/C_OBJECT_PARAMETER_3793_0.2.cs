@@ -38,7 +38,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "AMR Sinus Offset",
 					defaultConstComment = "Sin Offset (WE)",
 					defaultConstDefaultValue = "",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AMR_SINUS_OFFSET_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -54,7 +54,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "AMR Cosinus Offset",
 					defaultConstComment = "Cos Offset (WE)",
 					defaultConstDefaultValue = "",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AMR_COSINUS_OFFSET_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -70,7 +70,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331650,
 					defaultConstName = "AMR Rauschband Werksabgleich",
 					defaultConstDefaultValue = "3",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AMR_NOISEBAND_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -88,7 +88,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331651,
 					defaultConstName = "IP-Wandler Offset (Werksabgleich)",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_IP_CONVERTER_OFFSET_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -104,7 +104,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "maximaler IP-Wandlerstrom",
 					defaultConstComment = "max IP Strom",
 					defaultConstDefaultValue = "4095",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_MAXIMUM_IP_CONVERTER_CURRENT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -121,7 +121,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331653,
 					defaultConstName = "AMR-Wert Belüften 75 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "750",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_75_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -136,7 +136,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331654,
 					defaultConstName = "AMR-Wert Belüften 50 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "500",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_50_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -150,7 +150,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331655,
 					defaultConstName = "AMR-Wert Belüften 25 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "250",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_25_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -164,7 +164,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331656,
 					defaultConstName = "AMR-Wert Belüften Nullpunkt",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_ZERO_POINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -179,7 +179,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331657,
 					defaultConstName = "AMR-Wert Entllüften 75 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "-750",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_75_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -193,7 +193,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331658,
 					defaultConstName = "AMR-Wert Entllüften 50 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "-500",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_50_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -207,7 +207,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331659,
 					defaultConstName = "AMR-Wert Entllüften 25 prozent der Softwaredrossel",
 					defaultConstDefaultValue = "-250",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_25_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -221,7 +221,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331660,
 					defaultConstName = "AMR-Wert Entllüften Nullpunkt",
 					defaultConstDefaultValue = "-100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_ZERO_POINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -240,7 +240,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331697,
 					defaultConstName = "Hysterese Kennlinienpunkt 1 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_CHARACTERISTIC_POINT1_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -257,7 +257,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331698,
 					defaultConstName = "Hysterese Kennlinienpunkt 2 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_CHARACTERISTIC_POINT2_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -273,7 +273,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331699,
 					defaultConstName = "Hysterese Kennlinienpunkt 3 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_CHARACTERISTIC_POINT3_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -290,7 +290,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331700,
 					defaultConstName = "Hysterese Kennlinienpunkt 4 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_CHARACTERISTIC_POINT4_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -307,7 +307,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331701,
 					defaultConstName = "AMR Minimaler Hub ",
 					defaultConstDefaultValue = "3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_MIN_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -322,7 +322,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331702,
 					defaultConstName = "AMR Maximaler Hub ",
 					defaultConstDefaultValue = "-3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_MAX_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -339,7 +339,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50331703,
 					defaultConstName = "Hysterese ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_HYSTERESIS_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -354,7 +354,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 10000.0,
 					defaultConstID = 50331704,
 					defaultConstName = "positive Steigung (Hysteresekennlinie) ",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_SLOPE_POSITIVE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -368,7 +368,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 10000.0,
 					defaultConstID = 50331705,
 					defaultConstName = "negative Steigung (Hysteresekennlinie) ",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_SLOPE_NEGATIVE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -386,7 +386,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332160,
 					defaultConstName = "Kp belüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_AERATE_KP_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332161,
 					defaultConstName = "Ki belüften  (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_AERATE_KI_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -419,7 +419,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332162,
 					defaultConstName = "Kd belüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_AERATE_KD_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -435,7 +435,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332163,
 					defaultConstName = "Kp entlüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_DEAERATE_KP_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -451,7 +451,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332164,
 					defaultConstName = "Ki entlüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_DEAERATE_KI_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -467,7 +467,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332165,
 					defaultConstName = "Kd entlüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_DEAERATE_KD_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -484,7 +484,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332166,
 					defaultConstName = "Kreisverstärkung belüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_CLOSED_LOOP_GAIN_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -500,7 +500,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332167,
 					defaultConstName = "Kreisverstärkung entlüften (Werksabgleich)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_CLOSED_LOOP_GAIN_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -520,7 +520,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Nullpunkt (Werksabgleich)",
 					defaultConstDefaultValue = "5000",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTING_ZERO_POINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -534,7 +534,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 2147483647.0,
 					defaultConstID = 50332672,
 					defaultConstName = "AMR Referenz Radius",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AMR_REFERENCE_RADIUS_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -550,7 +550,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332673,
 					defaultConstName = "Totzeit belüften ",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAD_TIME_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -566,7 +566,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T63 belüften ",
 					defaultConstShortName = "T63",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T63_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -581,7 +581,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T86 belüften ",
 					defaultConstShortName = "T86",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T86_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -596,7 +596,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T98 belüften ",
 					defaultConstShortName = "T98",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T98_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -610,7 +610,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50332677,
 					defaultConstName = "Totzeit entlüften ",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_DEAD_TIME_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -626,7 +626,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T63 entlüften ",
 					defaultConstShortName = "T63",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T63_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -641,7 +641,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T86 entlüften ",
 					defaultConstShortName = "T86",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T86_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -656,7 +656,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T98 entlüften ",
 					defaultConstShortName = "T98",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_TRANSIT_TIME_T98_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -668,7 +668,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				{
 					defaultConstID = 50333184,
 					defaultConstName = "Seriennummer der Leiterplatte",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_SERIAL_NUMBER_PCB_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -680,7 +680,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				{
 					defaultConstID = 50333185,
 					defaultConstName = "Seriennummer",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_SERIAL_NUMBER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -695,7 +695,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstLinkedTableName = "AMR_Sensor_Settings",
 					defaultConstID = 50333696,
 					defaultConstName = "AMR-Abgleich vorhanden",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_AMR_SENSOR_SETTINGS_ALIGNMENT_EXISTENT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -710,7 +710,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstLinkedTableName = "PneumaticRegulator_Settings_Status",
 					defaultConstID = 50333697,
 					defaultConstName = "Werksabgleich Vorhanden",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_FACTORY_SETTINGS_EXISTENT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -726,7 +726,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50333698,
 					defaultConstNameLangID = 181,
 					defaultConstComment = "Code 8.6.2",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_MODULE_IDENTIFICATION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -739,7 +739,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstConversionFactor = 0.01,
 					defaultConstID = 50333952,
 					defaultConstName = "Hardware Version",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_HARDWARE_VERSION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -753,7 +753,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstLinkedTableName = "JaNein",
 					defaultConstID = 50335744,
 					defaultConstName = "Produktionsfreigabe",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulFactoryData_PneuA_PRODUCTION_RELEASE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[0] // parameter-object link for pneumatic table
 				});
@@ -769,7 +769,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397184,
 					defaultConstName = "AMR Rauschband aktuell",
 					defaultConstDefaultValue = "3",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_AMR_NOISEBAND_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -786,7 +786,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397185,
 					defaultConstName = "IP-Wandler Offset (aktuell)",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_IP_CONVERTER_OFFSET_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -804,7 +804,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Nullpunkt (aktuelle init)",
 					defaultConstDefaultValue = "5000",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_ZERO_POINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -822,7 +822,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Tote Zone des I-Anteils ",
 					defaultConstDefaultValue = "10",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_DEAD_ZONE_INTEGRAL_PART_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -841,7 +841,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Endlage der I-Anteilabschaltung",
 					defaultConstDefaultValue = "500",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -858,7 +858,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397189,
 					defaultConstName = "Hysterese Kennlinienpunkt 1 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CHARACTERISTIC_POINT1_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -875,7 +875,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397190,
 					defaultConstName = "Hysterese Kennlinienpunkt 2 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CHARACTERISTIC_POINT2_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -891,7 +891,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397191,
 					defaultConstName = "Hysterese Kennlinienpunkt 3 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CHARACTERISTIC_POINT3_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -907,7 +907,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397192,
 					defaultConstName = "Hysterese Kennlinienpunkt 4 ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CHARACTERISTIC_POINT4_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -922,7 +922,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397193,
 					defaultConstName = "AMR Minimaler Hub ",
 					defaultConstDefaultValue = "3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_MIN_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -936,7 +936,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397194,
 					defaultConstName = "AMR Maximaler Hub ",
 					defaultConstDefaultValue = "-3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_MAX_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -952,7 +952,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397195,
 					defaultConstName = "Hysterese ",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_HYSTERESIS_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -965,7 +965,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 10000.0,
 					defaultConstID = 50397196,
 					defaultConstName = "positive Steigung (Hysteresekennlinie) ",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_SLOPE_POSITIVE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -978,7 +978,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 10000.0,
 					defaultConstID = 50397197,
 					defaultConstName = "negative Steigung (Hysteresekennlinie) ",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_SLOPE_NEGATIVE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -994,7 +994,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397696,
 					defaultConstName = "Kolbenreibung",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_PISTON_VALVE_FRICTION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1007,7 +1007,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 65535.0,
 					defaultConstID = 50397697,
 					defaultConstName = "Verstopfungszähler",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CONSTIPATION_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1020,7 +1020,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 65535.0,
 					defaultConstID = 50397698,
 					defaultConstName = "Hustenzähler",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_COUGH_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1038,7 +1038,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397699,
 					defaultConstName = "Kp belüften (aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_AERATE_KP_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1054,7 +1054,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397700,
 					defaultConstName = "Ki belüften (aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_AERATE_KI_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1070,7 +1070,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397701,
 					defaultConstName = "Kd belüften(aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_AERATE_KD_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1086,7 +1086,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397702,
 					defaultConstName = "Kp entlüften (aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_DEAERATE_KP_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1102,7 +1102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397703,
 					defaultConstName = "Ki entlüften (aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_DEAERATE_KI_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1118,7 +1118,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397704,
 					defaultConstName = "Kd entlüften (aktuelle init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_DEAERATE_KD_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1134,7 +1134,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397705,
 					defaultConstName = "Kreisverstärkung belüften (aktuelle Init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_CLOSED_LOOP_GAIN_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1150,7 +1150,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50397706,
 					defaultConstName = "Kreisverstärkung entlüften (aktuelle Init)",
 					defaultConstDefaultValue = "100",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_INIT_CLOSED_LOOP_GAIN_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1165,7 +1165,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50398208,
 					defaultConstName = "Totzeit belüften ",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_DEAD_TIME_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1181,7 +1181,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T63 belüften ",
 					defaultConstShortName = "T63",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T63_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1196,7 +1196,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T86 belüften ",
 					defaultConstShortName = "T86",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T86_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1211,7 +1211,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T98 belüften ",
 					defaultConstShortName = "T98",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T98_AERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1225,7 +1225,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50398212,
 					defaultConstName = "Totzeit entlüften ",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_DEAD_TIME_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1240,7 +1240,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T63 entlüften ",
 					defaultConstShortName = "T63",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T63_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1255,7 +1255,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T86 entlüften ",
 					defaultConstShortName = "T86",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T86_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1270,7 +1270,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "T98 entlüften ",
 					defaultConstShortName = "T98",
 					defaultConstUnit = "ms",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_TRANSIT_TIME_T98_DEAERATE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1284,7 +1284,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 4294967295.0,
 					defaultConstID = 50398720,
 					defaultConstName = "Unterer Endlagenzähler",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_LOWER_END_POSITION_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1297,7 +1297,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 4294967295.0,
 					defaultConstID = 50398721,
 					defaultConstName = "Doppelhubzähler",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_DOUBLE_STROKE_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1310,7 +1310,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 4294967295.0,
 					defaultConstID = 50398722,
 					defaultConstName = "Oberer Endlagenzähler",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_UPPER_END_POSITION_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1323,7 +1323,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
 					defaultConstID = 50399232,
 					defaultConstName = "I-Anteils in den Endlagen",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_ENABLE_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1337,7 +1337,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstLinkedTableName = "PneumaticRegulator_Settings_Status",
 					defaultConstID = 50399233,
 					defaultConstName = "Kolbeninitialisierung vorhanden",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_PISTON_VALVE_INITIALIZED_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1353,7 +1353,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "AMR Sinus Signal",
 					defaultConstShortName = "Sin",
 					defaultConstComment = "SinSignal",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_AMR_SINUS_ANGLE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1368,7 +1368,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstID = 50401281,
 					defaultConstName = "AMR Cosinus Signal",
 					defaultConstShortName = "Cos",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_AMR_COSINUS_ANGLE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1386,7 +1386,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Kolbenposition PV (Skaliert)",
 					defaultConstShortName = "PV",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_PISTON_VALVE_POSITION_PV_SCALED_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1404,7 +1404,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstShortName = "MV",
 					defaultConstComment = "MV",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_IP_MANIPULATED_VARIABLE_MV_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1424,7 +1424,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstShortName = "SP",
 					defaultConstComment = "w",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayWireless | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cCanScale | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_SETPOINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1442,7 +1442,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Regelabweichung CD",
 					defaultConstShortName = "CD",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CONTROL_DEVIATION_CD_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1458,7 +1458,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "AMR Minimaler Hub (aktuell Verwendet)",
 					defaultConstComment = "Kann je nach Softwaredrossel von den Initwerten abweichen",
 					defaultConstDefaultValue = "3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_USED_MIN_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1473,7 +1473,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "AMR Maximaler Hub (aktuell Verwendet)",
 					defaultConstComment = "Kann je nach Softwaredrossel von den Initwerten abweichen",
 					defaultConstDefaultValue = "-3000",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_USED_MAX_STROKE_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1489,7 +1489,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "Fortschritt der Kolben-Initialisierung",
 					defaultConstComment = "Init Fortschritt",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_PISTONVALVE_INITIALIZATION_PROGRESS_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1507,7 +1507,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstName = "aktuell Verwendeter Nullpunkt",
 					defaultConstDefaultValue = "5000",
 					defaultConstUnit = "%",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_CURRENT_USED_ZERO_POINT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1519,7 +1519,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				{
 					defaultConstID = 50401792,
 					defaultConstName = "Zähler EEPROM RETRIES_REQUIRED",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_EEPROM_RETRIES_REQUIRED_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1529,7 +1529,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				{
 					defaultConstID = 50401793,
 					defaultConstName = "Zähler EEPROM TRANSACTION_ROLLBACK",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_EEPROM_TRANSACTION_ROLLBACK_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1539,7 +1539,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				{
 					defaultConstID = 50401794,
 					defaultConstName = "Zähler EEPROM BLOCK_REPAIRED",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_EEPROM_BLOCK_REPAIRED_COUNTER_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1552,7 +1552,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 65535.0,
 					defaultConstID = 50401795,
 					defaultConstName = "Hardware Variant",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_HARDWARE_VARIANT_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
@@ -1567,7 +1567,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					defaultConstMaxValue = 65535.0,
 					defaultConstID = 50401796,
 					defaultConstName = "Firmware Version",
-					defaultFlags = TParameterFlags.cDisplayAfterEdit | TParameterFlags.cDisplayOnline | TParameterFlags.cDisplayParameter | TParameterFlags.cDisplayManual | TParameterFlags.cSaveable | TParameterFlags.cParameter,
+					defaultFlags =(TParameterFlags)104,
 					communicationColumns = new string[] { "PneumaticModulData_PneuA_FIRMWARE_VERSION_ID" },
 					objectParameterLink = m_database.currentObjectParameterTable.links[1], // parameter-object link for pneumatic table
 					functionCallParameters = new CBaseLinkResolver[][]

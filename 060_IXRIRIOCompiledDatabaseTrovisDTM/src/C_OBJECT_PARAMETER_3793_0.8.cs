@@ -48,7 +48,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353557,
 				defaultConstNameLangID=797,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_ACTUATOR_MANUFACTURER_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -58,7 +58,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353558,
 				defaultConstNameLangID=274,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_TEXTFIELD_ACTUATOR_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -68,7 +68,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353559,
 				defaultConstNameLangID=782,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_VALVE_MANUFACTURER_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -78,7 +78,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353560,
 				defaultConstNameLangID=274,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_TEXTFIELD_VALVE_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -88,7 +88,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353561,
 				defaultConstNameLangID=806,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_MANUFACTURER_ACCESSORIES_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -98,7 +98,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353562,
 				defaultConstNameLangID=274,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_TEXTFIELD_ACCESSORIES_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -108,7 +108,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353563,
 				defaultConstNameLangID=839,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_CONTROLLING_DEVICE_ID_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -121,7 +121,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353568,
 				defaultConstNameLangID=2196,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_VARIANT_ID_DEVICE_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -131,7 +131,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353569,
 				defaultConstNameLangID=2197,
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_VARIANT_ID_ASSEMBLY_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -143,7 +143,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoComboParameter(this) {
 				defaultConstID=134353664,
 				defaultConstNameLangID=2216,
-				defaultConstRangeString="0..1",defaultConstLinkedTableName = "Activity_Parameter",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstRangeString="0..1",defaultConstLinkedTableName = "Activity_Parameter",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_RESET_RUNNING_ACTIVITY_FLAG_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -156,7 +156,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134353920,
 				defaultConstName=@"Bootloader Version",
-				defaultConstMinValue=107, defaultConstMaxValue=109, defaultConstConversionFactor=0.01, defaultConstDefaultValue="107",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=107, defaultConstMaxValue=109, defaultConstConversionFactor=0.01, defaultConstDefaultValue="107",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_BOOTLOADER_VERSION_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -169,7 +169,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134353921,
 				defaultConstName=@"Bootloader String",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"Identification_Main_BOOTLOADER_STRING_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(9)],
 			}
@@ -186,7 +186,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414336,
 				defaultConstName=@"Error_Event#0",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -195,7 +195,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414337,
 				defaultConstName=@"Error_Event#1",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -204,7 +204,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414338,
 				defaultConstName=@"Error_Event#2",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -213,7 +213,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414339,
 				defaultConstName=@"Error_Event#3",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -222,7 +222,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414340,
 				defaultConstName=@"Error_Event#4",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -231,7 +231,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414341,
 				defaultConstName=@"Error_Event#5",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -240,7 +240,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414342,
 				defaultConstName=@"Error_Event#6",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -249,7 +249,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414343,
 				defaultConstName=@"Error_Event#7",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -260,7 +260,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414592,
 				defaultConstName=@"Error_SubType#0",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -269,7 +269,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414593,
 				defaultConstName=@"Error_SubType#1",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -278,7 +278,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414594,
 				defaultConstName=@"Error_SubType#2",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -287,7 +287,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414595,
 				defaultConstName=@"Error_SubType#3",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -296,7 +296,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414596,
 				defaultConstName=@"Error_SubType#4",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -305,7 +305,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414597,
 				defaultConstName=@"Error_SubType#5",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -314,7 +314,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414598,
 				defaultConstName=@"Error_SubType#6",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -323,7 +323,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414599,
 				defaultConstName=@"Error_SubType#7",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_SUBTYPE_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -335,7 +335,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414848,
 				defaultConstName=@"Error_Count#0",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -344,7 +344,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414849,
 				defaultConstName=@"Error_Count#1",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -353,7 +353,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414850,
 				defaultConstName=@"Error_Count#2",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -362,7 +362,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414851,
 				defaultConstName=@"Error_Count#3",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -371,7 +371,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414852,
 				defaultConstName=@"Error_Count#4",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -380,7 +380,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414853,
 				defaultConstName=@"Error_Count#5",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -389,7 +389,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414854,
 				defaultConstName=@"Error_Count#6",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -398,7 +398,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134414855,
 				defaultConstName=@"Error_Count#7",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_COUNT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -412,7 +412,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030300(this) {
 				defaultConstID=134415104,
 				defaultConstName=@"Error_Time#0",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -423,7 +423,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030301(this) {
 				defaultConstID=134415105,
 				defaultConstName=@"Error_Time#1",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -434,7 +434,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030302(this) {
 				defaultConstID=134415106,
 				defaultConstName=@"Error_Time#2",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -445,7 +445,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030303(this) {
 				defaultConstID=134415107,
 				defaultConstName=@"Error_Time#3",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -456,7 +456,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030304(this) {
 				defaultConstID=134415108,
 				defaultConstName=@"Error_Time#4",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -467,7 +467,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030305(this) {
 				defaultConstID=134415109,
 				defaultConstName=@"Error_Time#5",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -478,7 +478,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030306(this) {
 				defaultConstID=134415110,
 				defaultConstName=@"Error_Time#6",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -489,7 +489,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08030307(this) {
 				defaultConstID=134415111,
 				defaultConstName=@"Error_Time#7",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_TIME_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -504,7 +504,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418432,
 				defaultConstName=@"Warning_Event#0",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -513,7 +513,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418433,
 				defaultConstName=@"Warning_Event#1",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -522,7 +522,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418434,
 				defaultConstName=@"Warning_Event#2",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -531,7 +531,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418435,
 				defaultConstName=@"Warning_Event#3",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -540,7 +540,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418436,
 				defaultConstName=@"Warning_Event#4",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -549,7 +549,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418437,
 				defaultConstName=@"Warning_Event#5",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -558,7 +558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418438,
 				defaultConstName=@"Warning_Event#6",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -567,7 +567,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418439,
 				defaultConstName=@"Warning_Event#7",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -578,7 +578,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418688,
 				defaultConstName=@"Warning_SubType#0",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -587,7 +587,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418689,
 				defaultConstName=@"Warning_SubType#1",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -596,7 +596,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418690,
 				defaultConstName=@"Warning_SubType#2",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -605,7 +605,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418691,
 				defaultConstName=@"Warning_SubType#3",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -614,7 +614,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418692,
 				defaultConstName=@"Warning_SubType#4",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -623,7 +623,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418693,
 				defaultConstName=@"Warning_SubType#5",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -632,7 +632,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418694,
 				defaultConstName=@"Warning_SubType#6",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -641,7 +641,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418695,
 				defaultConstName=@"Warning_SubType#7",
-				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=-1, defaultConstMaxValue=2147483647, defaultConstDefaultValue="-1",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_SUBTYPE_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -652,7 +652,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418944,
 				defaultConstName=@"Warning_Count#0",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -661,7 +661,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418945,
 				defaultConstName=@"Warning_Count#1",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -670,7 +670,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418946,
 				defaultConstName=@"Warning_Count#2",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -679,7 +679,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418947,
 				defaultConstName=@"Warning_Count#3",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -688,7 +688,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418948,
 				defaultConstName=@"Warning_Count#4",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -697,7 +697,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418949,
 				defaultConstName=@"Warning_Count#5",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -706,7 +706,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418950,
 				defaultConstName=@"Warning_Count#6",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -715,7 +715,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134418951,
 				defaultConstName=@"Warning_Count#7",
-				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=65535,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_COUNT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -727,7 +727,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031300(this) {
 				defaultConstID=134419200,
 				defaultConstName=@"Warning_Time#0",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -738,7 +738,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031301(this) {
 				defaultConstID=134419201,
 				defaultConstName=@"Warning_Time#1",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -749,7 +749,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031302(this) {
 				defaultConstID=134419202,
 				defaultConstName=@"Warning_Time#2",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -760,7 +760,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031303(this) {
 				defaultConstID=134419203,
 				defaultConstName=@"Warning_Time#3",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -771,7 +771,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031304(this) {
 				defaultConstID=134419204,
 				defaultConstName=@"Warning_Time#4",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -782,7 +782,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031305(this) {
 				defaultConstID=134419205,
 				defaultConstName=@"Warning_Time#5",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -793,7 +793,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031306(this) {
 				defaultConstID=134419206,
 				defaultConstName=@"Warning_Time#6",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -804,7 +804,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CParameter0x08031307(this) {
 				defaultConstID=134419207,
 				defaultConstName=@"Warning_Time#7",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647,defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_TIME_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 				functionCallParameters=new CBaseLinkResolver[][]{new CBaseLinkResolver[]{},new CBaseLinkResolver[]{},},
@@ -821,7 +821,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430720,
 				defaultConstName=@"Error_EventTextt#0",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -831,7 +831,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430721,
 				defaultConstName=@"Error_EventTextt#1",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -841,7 +841,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430722,
 				defaultConstName=@"Error_EventTextt#2",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -851,7 +851,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430723,
 				defaultConstName=@"Error_EventTextt#3",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -861,7 +861,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430724,
 				defaultConstName=@"Error_EventTextt#4",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -871,7 +871,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430725,
 				defaultConstName=@"Error_EventTextt#5",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -881,7 +881,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430726,
 				defaultConstName=@"Error_EventTextt#6",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -891,7 +891,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134430727,
 				defaultConstName=@"Error_EventTextt#7",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_ERROR_EVENT_TEXT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -903,7 +903,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434816,
 				defaultConstName=@"Warning_EventTextt#0",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_0_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -913,7 +913,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434817,
 				defaultConstName=@"Warning_EventTextt#1",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_1_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -923,7 +923,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434818,
 				defaultConstName=@"Warning_EventTextt#2",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_2_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -933,7 +933,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434819,
 				defaultConstName=@"Warning_EventTextt#3",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_3_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -943,7 +943,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434820,
 				defaultConstName=@"Warning_EventTextt#4",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_4_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -953,7 +953,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434821,
 				defaultConstName=@"Warning_EventTextt#5",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_5_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -963,7 +963,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434822,
 				defaultConstName=@"Warning_EventTextt#6",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_6_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -973,7 +973,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134434823,
 				defaultConstName=@"Warning_EventTextt#7",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_EVENT_LOG_ENTRY_WARNING_EVENT_TEXT_7_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -988,7 +988,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134438912,
 				defaultConstName=@"Rücksetzen aller Error EventLog Einträge",
 				defaultConstDefaultValue="1",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_NOXMLSAVE|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_RESET_EVENT_LOG_ERRORS_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1000,7 +1000,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134438913,
 				defaultConstName=@"Rücksetzen aller Warning EventLog Einträge",
 				defaultConstDefaultValue="1",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_NOXMLSAVE|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_RESET_EVENT_LOG_WARNINGS_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1015,7 +1015,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134443008,
 				defaultConstName=@"IDLE Thread Name",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_1_NAME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1027,7 +1027,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134443009,
 				defaultConstName=@"IDLE Thread Average Cycle Time",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_1_AVERAGE_CYCLE_TIME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1036,7 +1036,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134443010,
 				defaultConstName=@"IDLE Thread Min Cycle Time",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_1_THREAD_MIN_CYCLE_TIME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1045,7 +1045,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134443011,
 				defaultConstName=@"IDLE Thread Max Cycle Time",
-				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=2147483647, defaultConstConversionFactor=0.001, defaultConstUnit=@"ms",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_1_THREAD_MAX_CYCLE_TIME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1057,7 +1057,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			new CUdoValueParameter(this) {
 				defaultConstID=134443012,
 				defaultConstName=@"IDLE Thread CPU Time",
-				defaultConstMinValue=0, defaultConstMaxValue=1000, defaultConstConversionFactor=0.1, defaultConstUnit=@"%",defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultConstMinValue=0, defaultConstMaxValue=1000, defaultConstConversionFactor=0.1, defaultConstUnit=@"%",defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_1_THREAD_CPU_PERCENT_TIME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}
@@ -1069,7 +1069,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				defaultConstID=134443024,
 				defaultConstName=@"LowPrioLongRun Thread Name",
 				defaultConstDefaultValue="",
-				defaultFlags=(TParameterFlags)((uint)TParameterFlags.PF_VISIBLE|(uint)TParameterFlags.PF_VISIBLEREADONLY|(uint)TParameterFlags.PF_ONLINEPARAMETER),
+				defaultFlags=(TParameterFlags)104,
 				communicationColumns=new string[]{"EventLog_Main_THREAD_2_NAME_ID"},
 				objectParameterLink=m_database.currentObjectParameterTable.links[(int)(10)],
 			}

@@ -23,7 +23,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj.defaultConstMaxValue = 32767;
             paramobj.defaultConstID = 201392145;
             paramobj.defaultConstNameLangID = 361;
-            paramobj.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_WEEK_ID"};
             // All histogram entries for the control deviation block share link 23. An entry with
@@ -37,7 +37,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj1.defaultConstMaxValue = 32767;
             paramobj1.defaultConstID = 201392146;
             paramobj1.defaultConstNameLangID = 362;
-            paramobj1.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj1.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj1.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_MONTH_ID"};
             paramobj1.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -49,7 +49,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj2.defaultConstMaxValue = 32767;
             paramobj2.defaultConstID = 201392147;
             paramobj2.defaultConstNameLangID = 363;
-            paramobj2.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj2.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj2.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_YEAR_ID"};
             paramobj2.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -65,7 +65,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj3.defaultConstMaxValue = 4294967295;
             paramobj3.defaultConstID = 201392160;
             paramobj3.defaultConstNameLangID = 364;
-            paramobj3.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj3.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj3.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_COUNTER_ID"};
             paramobj3.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -80,7 +80,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj4.defaultConstID = 201392384;
             paramobj4.defaultConstNameLangID = 379;
             paramobj4.defaultConstDefaultValue = "1";
-            paramobj4.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj4.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj4.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_ARCHIVE_TYPE_TV_ID"};
             paramobj4.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -95,7 +95,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj5.defaultConstLinkedTableName = "Histogram_Archive_Day";
             paramobj5.defaultConstID = 201392385;
             paramobj5.defaultConstNameLangID = 1954;
-            paramobj5.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj5.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj5.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_DAY_TV_ID"};
             paramobj5.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -107,7 +107,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj6.defaultConstLinkedTableName = "Histogram_Archive_Week";
             paramobj6.defaultConstID = 201392386;
             paramobj6.defaultConstNameLangID = 59;
-            paramobj6.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj6.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj6.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_WEEK_TV_ID"};
             paramobj6.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -119,7 +119,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj7.defaultConstLinkedTableName = "Histogram_Archive_Month";
             paramobj7.defaultConstID = 201392387;
             paramobj7.defaultConstNameLangID = 60;
-            paramobj7.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj7.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj7.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_MONTH_TV_ID"};
             paramobj7.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -131,7 +131,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj8.defaultConstLinkedTableName = "Histogram_Archive_Year";
             paramobj8.defaultConstID = 201392388;
             paramobj8.defaultConstNameLangID = 61;
-            paramobj8.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj8.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj8.communicationColumns = new string[] {
                     "ControlDeviationHistogram_Main_HISTOGRAM_INDEX_YEAR_TV_ID"};
             paramobj8.objectParameterLink = m_database.currentObjectParameterTable.links[23];
@@ -146,7 +146,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj9.defaultConstMaxValue = 32767;
             paramobj9.defaultConstID = 201457680;
             paramobj9.defaultConstNameLangID = 360;
-            paramobj9.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj9.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj9.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_DAY_ID"};
             paramobj9.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -158,7 +158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj10.defaultConstMaxValue = 32767;
             paramobj10.defaultConstID = 201457681;
             paramobj10.defaultConstNameLangID = 361;
-            paramobj10.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj10.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj10.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_WEEK_ID"};
             paramobj10.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -170,7 +170,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj11.defaultConstMaxValue = 32767;
             paramobj11.defaultConstID = 201457682;
             paramobj11.defaultConstNameLangID = 362;
-            paramobj11.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj11.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj11.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_MONTH_ID"};
             paramobj11.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -182,7 +182,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj12.defaultConstMaxValue = 32767;
             paramobj12.defaultConstID = 201457683;
             paramobj12.defaultConstNameLangID = 363;
-            paramobj12.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj12.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj12.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_YEAR_ID"};
             paramobj12.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -194,7 +194,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj13.defaultConstMaxValue = 4294967295;
             paramobj13.defaultConstID = 201457696;
             paramobj13.defaultConstNameLangID = 364;
-            paramobj13.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj13.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj13.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_COUNTER_ID"};
             paramobj13.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -209,7 +209,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj14.defaultConstID = 201457920;
             paramobj14.defaultConstNameLangID = 379;
             paramobj14.defaultConstDefaultValue = "1";
-            paramobj14.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj14.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj14.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_ARCHIVE_TYPE_TV_ID"};
             paramobj14.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -221,7 +221,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj15.defaultConstLinkedTableName = "Histogram_Archive_Day";
             paramobj15.defaultConstID = 201457921;
             paramobj15.defaultConstNameLangID = 1954;
-            paramobj15.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj15.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj15.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_DAY_TV_ID"};
             paramobj15.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -233,7 +233,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj16.defaultConstLinkedTableName = "Histogram_Archive_Week";
             paramobj16.defaultConstID = 201457922;
             paramobj16.defaultConstNameLangID = 59;
-            paramobj16.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj16.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj16.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_WEEK_TV_ID"};
             paramobj16.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -245,7 +245,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj17.defaultConstLinkedTableName = "Histogram_Archive_Month";
             paramobj17.defaultConstID = 201457923;
             paramobj17.defaultConstNameLangID = 60;
-            paramobj17.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj17.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj17.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_MONTH_TV_ID"};
             paramobj17.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -257,7 +257,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj18.defaultConstLinkedTableName = "Histogram_Archive_Year";
             paramobj18.defaultConstID = 201457924;
             paramobj18.defaultConstNameLangID = 61;
-            paramobj18.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj18.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj18.communicationColumns = new string[] {
                     "ValvePosHistogram_Main_HISTOGRAM_INDEX_YEAR_TV_ID"};
             paramobj18.objectParameterLink = m_database.currentObjectParameterTable.links[24];
@@ -270,7 +270,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj19.defaultConstMaxValue = 6;
             paramobj19.defaultConstID = 201654272;
             paramobj19.defaultConstName = "DiagramIndex";
-            paramobj19.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj19.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj19.communicationColumns = new string[] {
                     "DynamicTestsDiagram_Main_DIAGRAM_INDEX_ID"};
             paramobj19.objectParameterLink = m_database.currentObjectParameterTable.links[25];
@@ -286,7 +286,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj20.defaultConstID = 202506240;
             paramobj20.defaultConstNameLangID = 186;
             paramobj20.defaultConstComment = "Code 10.2.1.2";
-            paramobj20.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj20.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj20.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_RESULT_LAST_TEST_ID"};
             paramobj20.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -300,7 +300,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj21.defaultConstMaxValue = 65535;
             paramobj21.defaultConstID = 202506241;
             paramobj21.defaultConstNameLangID = 643;
-            paramobj21.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj21.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj21.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_NUMBER_SUCCESSFUL_TEST_ID"};
             paramobj21.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -312,7 +312,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj22.defaultConstMaxValue = 65535;
             paramobj22.defaultConstID = 202506242;
             paramobj22.defaultConstNameLangID = 642;
-            paramobj22.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj22.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj22.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_NUMBER_ABORTED_TEST_ID"};
             paramobj22.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -324,7 +324,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj23.defaultConstMaxValue = 65535;
             paramobj23.defaultConstID = 202506243;
             paramobj23.defaultConstNameLangID = 650;
-            paramobj23.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj23.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj23.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_NUMBER_FAILED_START_CONDITION_ID"};
             paramobj23.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -340,7 +340,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj24.defaultConstNameLangID = 631;
             paramobj24.defaultConstDefaultValue = "100";
             paramobj24.defaultConstUnit = "%";
-            paramobj24.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj24.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj24.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_STARTPOSITION_ID"};
             paramobj24.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -356,7 +356,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj25.defaultConstNameLangID = 630;
             paramobj25.defaultConstDefaultValue = "10";
             paramobj25.defaultConstUnit = "%";
-            paramobj25.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj25.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj25.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TEST_RANGE_ID"};
             paramobj25.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -368,7 +368,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj26.defaultConstLinkedTableName = "DynamicTestDirection";
             paramobj26.defaultConstID = 202506246;
             paramobj26.defaultConstNameLangID = 629;
-            paramobj26.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj26.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj26.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TEST_DIRECTION_ID"};
             paramobj26.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -384,7 +384,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj27.defaultConstNameLangID = 990;
             paramobj27.defaultConstDefaultValue = "60";
             paramobj27.defaultConstUnit = "s";
-            paramobj27.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj27.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj27.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_RAMP_DECREASING_ID"};
             paramobj27.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -398,7 +398,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj28.defaultConstNameLangID = 991;
             paramobj28.defaultConstDefaultValue = "6";
             paramobj28.defaultConstUnit = "s";
-            paramobj28.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj28.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj28.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_RAMP_INCREASING_ID"};
             paramobj28.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -410,7 +410,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj29.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj29.defaultConstID = 202506249;
             paramobj29.defaultConstNameLangID = 626;
-            paramobj29.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj29.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj29.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_ENABLE_TESTINTERVAL_ID"};
             paramobj29.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -426,7 +426,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj30.defaultConstNameLangID = 625;
             paramobj30.defaultConstDefaultValue = "7";
             paramobj30.defaultConstUnit = "d";
-            paramobj30.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj30.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj30.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_ID"};
             paramobj30.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -440,7 +440,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj31.defaultConstNameLangID = 624;
             paramobj31.defaultConstDefaultValue = "2";
             paramobj31.defaultConstUnit = "s";
-            paramobj31.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj31.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj31.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_WAITING_TIME_ID"};
             paramobj31.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -456,7 +456,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj32.defaultConstNameLangID = 623;
             paramobj32.defaultConstDefaultValue = "1220";
             paramobj32.defaultConstUnit = "ms";
-            paramobj32.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj32.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj32.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_SAMPLING_RATE_ID"};
             paramobj32.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -472,7 +472,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj33.defaultConstNameLangID = 622;
             paramobj33.defaultConstDefaultValue = "3";
             paramobj33.defaultConstUnit = "%";
-            paramobj33.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj33.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj33.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_POSITION_ID"};
             paramobj33.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -486,7 +486,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj34.defaultConstNameLangID = 1824;
             paramobj34.defaultConstDefaultValue = "3";
             paramobj34.defaultConstUnit = "%";
-            paramobj34.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj34.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj34.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_STEP_ID"};
             paramobj34.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -500,7 +500,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj35.defaultConstNameLangID = 620;
             paramobj35.defaultConstDefaultValue = "5";
             paramobj35.defaultConstUnit = "%";
-            paramobj35.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj35.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj35.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TOLERANCEBAND_RAMP_ID"};
             paramobj35.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -515,7 +515,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj36.defaultConstComment = "Code 10.2.1.4";
             paramobj36.defaultConstDefaultValue = "85";
             paramobj36.defaultConstUnit = "%";
-            paramobj36.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj36.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj36.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_X_MONITORING_ID"};
             paramobj36.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -532,7 +532,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj37.defaultConstNameLangID = 619;
             paramobj37.defaultConstDefaultValue = "136";
             paramobj37.defaultConstUnit = "s";
-            paramobj37.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj37.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj37.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_MAX_TESTDURATION_SET_ID"};
             paramobj37.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -546,7 +546,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj38.defaultConstNameLangID = 618;
             paramobj38.defaultConstDefaultValue = "60";
             paramobj38.defaultConstUnit = "s";
-            paramobj38.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj38.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj38.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_MAX_DEAD_TIME_ID"};
             paramobj38.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -566,7 +566,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj39.defaultConstNameLangID = 2014;
             paramobj39.defaultConstDefaultValue = "10000";
             paramobj39.defaultConstUnit = "bar";
-            paramobj39.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj39.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj39.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_DELTA_P_ID"};
             paramobj39.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -583,7 +583,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj40.defaultConstID = 202506261;
             paramobj40.defaultConstNameLangID = 616;
             paramobj40.defaultConstDefaultValue = "1";
-            paramobj40.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj40.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj40.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_RESET_CONFIGURATION_TO_BACKUP_ID"};
             paramobj40.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -607,7 +607,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj41.defaultConstLinkedTableName = "DynamicTest_PST_Report_WP";
             paramobj41.defaultConstID = 202506262;
             paramobj41.defaultConstNameLangID = 615;
-            paramobj41.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj41.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj41.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_REPORT_SET_WRITE_PROTECTION_ID"};
             paramobj41.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -619,7 +619,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj42.defaultConstLinkedTableName = "DynamicTest_PST_Report_WP";
             paramobj42.defaultConstID = 202506263;
             paramobj42.defaultConstNameLangID = 614;
-            paramobj42.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj42.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj42.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_REPORT_RESET_WRITE_PROTECTION_ID"};
             paramobj42.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -632,7 +632,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj43.defaultConstID = 202506264;
             paramobj43.defaultConstNameLangID = 613;
             paramobj43.defaultConstDefaultValue = "1";
-            paramobj43.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj43.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj43.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CLEAR_REPORTS_ID"};
             paramobj43.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -657,7 +657,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj44.defaultConstID = 202506267;
             paramobj44.defaultConstNameLangID = 646;
             paramobj44.defaultConstDefaultValue = "-1";
-            paramobj44.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj44.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj44.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_REPORT_INDEX_LAST_TEST_ID"};
             paramobj44.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -686,7 +686,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj45.defaultConstMaxValue = 51;
             paramobj45.defaultConstID = 202506268;
             paramobj45.defaultConstNameLangID = 1641;
-            paramobj45.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj45.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             // This entry gets an array with one slot but puts no column name in it, unlike the
             // entries around it.
             paramobj45.communicationColumns = new string[1];
@@ -699,7 +699,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj46.defaultConstMaxValue = 51;
             paramobj46.defaultConstID = 202506269;
             paramobj46.defaultConstNameLangID = 1640;
-            paramobj46.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj46.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj46.communicationColumns = new string[1];
             paramobj46.objectParameterLink = m_database.currentObjectParameterTable.links[26];
             param46.Add(paramid46, paramobj46);
@@ -712,7 +712,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj47.defaultConstID = 202506270;
             paramobj47.defaultConstNameLangID = 684;
             paramobj47.defaultConstUnit = "h";
-            paramobj47.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj47.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj47.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_DELAY_ID"};
             paramobj47.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -728,7 +728,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj48.defaultConstID = 202506271;
             paramobj48.defaultConstNameLangID = 685;
             paramobj48.defaultConstUnit = "d.hh:mm:ss";
-            paramobj48.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj48.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj48.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_REMAINING_TIME_NEXT_START_ID"};
             paramobj48.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -751,7 +751,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj49.defaultConstID = 202506272;
             paramobj49.defaultConstNameLangID = 1875;
             paramobj49.defaultConstDefaultValue = "604800";
-            paramobj49.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj49.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj49.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_TESTINTERVAL_SECONDS_ID"};
             paramobj49.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -821,7 +821,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj50.defaultConstNameLangID = 771;
             paramobj50.defaultConstDefaultValue = "3";
             paramobj50.defaultConstUnit = "%";
-            paramobj50.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj50.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj50.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_BREAK_AWAY_THRESHOLD_ID"};
             paramobj50.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -835,7 +835,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj51.defaultConstNameLangID = 184;
             paramobj51.defaultConstComment = "Code 10.2.1.1";
             paramobj51.defaultConstDefaultValue = "1";
-            paramobj51.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj51.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj51.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_START_ID"};
             paramobj51.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -860,7 +860,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj52.defaultConstID = 202506290;
             paramobj52.defaultConstNameLangID = 981;
             paramobj52.defaultConstDefaultValue = "1";
-            paramobj52.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj52.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj52.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_STOP_ID"};
             paramobj52.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -875,7 +875,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj53.defaultConstID = 202506291;
             paramobj53.defaultConstNameLangID = 188;
             paramobj53.defaultConstComment = "Code 10.2.1.3";
-            paramobj53.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj53.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj53.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_STATE_ID"};
             paramobj53.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -889,7 +889,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj54.defaultConstNameLangID = 1453;
             paramobj54.defaultConstDefaultValue = "1220";
             paramobj54.defaultConstUnit = "ms";
-            paramobj54.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj54.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj54.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_SAMPLING_RATE_ID"};
             paramobj54.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -903,7 +903,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj55.defaultConstNameLangID = 1454;
             paramobj55.defaultConstDefaultValue = "136";
             paramobj55.defaultConstUnit = "s";
-            paramobj55.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj55.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj55.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_MAX_TESTDURATION_SET_ID"};
             paramobj55.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -917,7 +917,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj56.defaultConstNameLangID = 1455;
             paramobj56.defaultConstDefaultValue = "60";
             paramobj56.defaultConstUnit = "s";
-            paramobj56.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj56.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj56.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_MAX_DEAD_TIME_ID"};
             paramobj56.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -930,7 +930,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj57.defaultConstID = 202506295;
             paramobj57.defaultConstNameLangID = 612;
             paramobj57.defaultConstDefaultValue = "1";
-            paramobj57.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj57.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj57.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_ENABLE_TIME_ADAPTATION_ID"};
             paramobj57.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -945,7 +945,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // not change with the language tables. The same is true of the other defaultConstName
             // entries in this method.
             paramobj58.defaultConstName = "Zustand PST intern (Activity Parameter)";
-            paramobj58.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj58.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj58.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_ACTIVITY_ACTIVE_ID"};
             paramobj58.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -957,7 +957,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj59.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj59.defaultConstID = 202506297;
             paramobj59.defaultConstNameLangID = 878;
-            paramobj59.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj59.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj59.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_ACTIVITY_FLAG_ID"};
             paramobj59.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -970,7 +970,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj60.defaultConstID = 202506298;
             paramobj60.defaultConstNameLangID = 1685;
             paramobj60.defaultConstUnit = "%";
-            paramobj60.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj60.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj60.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_PROGRESS_ID"};
             paramobj60.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -982,7 +982,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj61.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj61.defaultConstID = 202506299;
             paramobj61.defaultConstNameLangID = 2013;
-            paramobj61.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj61.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj61.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_CONFIG_ENABLE_P_MONITORING_ID"};
             paramobj61.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -997,7 +997,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj62.defaultConstID = 202506300;
             paramobj62.defaultConstName = "Berichtsindex Referenz Test";
             paramobj62.defaultConstDefaultValue = "-1";
-            paramobj62.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj62.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj62.communicationColumns = new string[] {
                     "DynamicTestPST_Main_PST_REPORT_INDEX_REFERENCE_TEST_ID"};
             paramobj62.objectParameterLink = m_database.currentObjectParameterTable.links[26];
@@ -1028,7 +1028,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj63.defaultConstID = 202571776;
             paramobj63.defaultConstNameLangID = 186;
             paramobj63.defaultConstComment = "Code 10.2.2.2";
-            paramobj63.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj63.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj63.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_RESULT_LAST_TEST_ID"};
             paramobj63.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1040,7 +1040,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj64.defaultConstMaxValue = 65535;
             paramobj64.defaultConstID = 202571777;
             paramobj64.defaultConstNameLangID = 643;
-            paramobj64.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj64.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj64.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_NUMBER_SUCCESSFUL_TEST_ID"};
             paramobj64.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1052,7 +1052,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj65.defaultConstMaxValue = 65535;
             paramobj65.defaultConstID = 202571778;
             paramobj65.defaultConstNameLangID = 642;
-            paramobj65.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj65.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj65.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_NUMBER_ABORTED_TEST_ID"};
             paramobj65.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1064,7 +1064,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj66.defaultConstMaxValue = 65535;
             paramobj66.defaultConstID = 202571779;
             paramobj66.defaultConstNameLangID = 650;
-            paramobj66.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj66.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj66.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_NUMBER_FAILED_START_CONDITION_ID"};
             paramobj66.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1078,7 +1078,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj67.defaultConstNameLangID = 641;
             paramobj67.defaultConstDefaultValue = "60";
             paramobj67.defaultConstUnit = "s";
-            paramobj67.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj67.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj67.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_RAMP_ID"};
             paramobj67.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1092,7 +1092,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj68.defaultConstNameLangID = 624;
             paramobj68.defaultConstDefaultValue = "2";
             paramobj68.defaultConstUnit = "s";
-            paramobj68.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj68.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj68.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_WAITING_TIME_ID"};
             paramobj68.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1108,7 +1108,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // partial stroke test, within the same 4..210000 ms range.
             paramobj69.defaultConstDefaultValue = "680";
             paramobj69.defaultConstUnit = "ms";
-            paramobj69.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj69.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj69.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_SAMPLING_RATE_ID"};
             paramobj69.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1120,7 +1120,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj70.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj70.defaultConstID = 202571783;
             paramobj70.defaultConstNameLangID = 638;
-            paramobj70.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj70.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj70.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_START_IN_AUTO_ALLOWED_ID"};
             paramobj70.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1136,7 +1136,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // 136 s. The configured maximum duration entry below repeats 306.
             paramobj71.defaultConstDefaultValue = "306";
             paramobj71.defaultConstUnit = "s";
-            paramobj71.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj71.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj71.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_MAX_TESTDURATION_ID"};
             paramobj71.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1149,7 +1149,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj72.defaultConstLinkedTableName = "DynamicTest_FST_Report_WP";
             paramobj72.defaultConstID = 202571785;
             paramobj72.defaultConstNameLangID = 615;
-            paramobj72.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj72.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj72.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_REPORT_SET_WRITE_PROTECTION_ID"};
             paramobj72.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1161,7 +1161,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj73.defaultConstLinkedTableName = "DynamicTest_FST_Report_WP";
             paramobj73.defaultConstID = 202571786;
             paramobj73.defaultConstNameLangID = 614;
-            paramobj73.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj73.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj73.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_REPORT_RESET_WRITE_PROTECTION_ID"};
             paramobj73.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1174,7 +1174,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj74.defaultConstID = 202571788;
             paramobj74.defaultConstNameLangID = 616;
             paramobj74.defaultConstDefaultValue = "1";
-            paramobj74.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj74.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj74.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_RESET_CONFIGURATION_TO_BACKUP_ID"};
             paramobj74.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1194,7 +1194,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj75.defaultConstID = 202571789;
             paramobj75.defaultConstNameLangID = 613;
             paramobj75.defaultConstDefaultValue = "1";
-            paramobj75.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj75.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj75.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CLEAR_REPORTS_ID"};
             paramobj75.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1216,7 +1216,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj76.defaultConstID = 202571790;
             paramobj76.defaultConstNameLangID = 646;
             paramobj76.defaultConstDefaultValue = "-1";
-            paramobj76.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj76.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj76.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_REPORT_INDEX_LAST_TEST_ID"};
             paramobj76.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1244,7 +1244,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj77.defaultConstMaxValue = 6;
             paramobj77.defaultConstID = 202571791;
             paramobj77.defaultConstNameLangID = 1641;
-            paramobj77.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj77.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             // This entry gets an array with one slot but puts no column name in it.
             paramobj77.communicationColumns = new string[1];
             paramobj77.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1256,7 +1256,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj78.defaultConstMaxValue = 6;
             paramobj78.defaultConstID = 202571792;
             paramobj78.defaultConstNameLangID = 1640;
-            paramobj78.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj78.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj78.communicationColumns = new string[1];
             paramobj78.objectParameterLink = m_database.currentObjectParameterTable.links[27];
             param78.Add(paramid78, paramobj78);
@@ -1269,7 +1269,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj79.defaultConstNameLangID = 622;
             paramobj79.defaultConstDefaultValue = "3";
             paramobj79.defaultConstUnit = "%";
-            paramobj79.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj79.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj79.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_TOLERANCEBAND_STARTPOSITION_ID"};
             paramobj79.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1283,7 +1283,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj80.defaultConstNameLangID = 654;
             paramobj80.defaultConstDefaultValue = "3";
             paramobj80.defaultConstUnit = "%";
-            paramobj80.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj80.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj80.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_TOLERANCEBAND_ENDPOSITION_ID"};
             paramobj80.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1297,7 +1297,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj81.defaultConstNameLangID = 771;
             paramobj81.defaultConstDefaultValue = "3";
             paramobj81.defaultConstUnit = "%";
-            paramobj81.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj81.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj81.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_BREAK_AWAY_THRESHOLD_ID"};
             paramobj81.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1311,7 +1311,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj82.defaultConstNameLangID = 1310;
             paramobj82.defaultConstComment = "Code 10.2.2.1";
             paramobj82.defaultConstDefaultValue = "1";
-            paramobj82.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj82.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj82.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_START_ID"};
             paramobj82.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1331,7 +1331,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj83.defaultConstID = 202571797;
             paramobj83.defaultConstNameLangID = 981;
             paramobj83.defaultConstDefaultValue = "1";
-            paramobj83.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj83.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj83.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_STOP_ID"};
             paramobj83.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1344,7 +1344,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj84.defaultConstID = 202571798;
             paramobj84.defaultConstNameLangID = 188;
             paramobj84.defaultConstComment = "Code 10.2.2.3";
-            paramobj84.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj84.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj84.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_STATE_ID"};
             paramobj84.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1358,7 +1358,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj85.defaultConstNameLangID = 1453;
             paramobj85.defaultConstDefaultValue = "680";
             paramobj85.defaultConstUnit = "ms";
-            paramobj85.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj85.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj85.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_SAMPLING_RATE_ID"};
             paramobj85.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1372,7 +1372,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj86.defaultConstNameLangID = 1454;
             paramobj86.defaultConstDefaultValue = "306";
             paramobj86.defaultConstUnit = "s";
-            paramobj86.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj86.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj86.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_MAX_TESTDURATION_SET_ID"};
             paramobj86.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1385,7 +1385,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj87.defaultConstID = 202571801;
             paramobj87.defaultConstNameLangID = 612;
             paramobj87.defaultConstDefaultValue = "1";
-            paramobj87.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj87.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj87.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_CONFIG_ENABLE_TIME_ADAPTATION_ID"};
             paramobj87.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1397,7 +1397,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj88.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj88.defaultConstID = 202571802;
             paramobj88.defaultConstName = "Zustand FST intern (Activity Parameter)";
-            paramobj88.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj88.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj88.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_ACTIVITY_ACTIVE_ID"};
             paramobj88.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1409,7 +1409,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj89.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj89.defaultConstID = 202571803;
             paramobj89.defaultConstNameLangID = 878;
-            paramobj89.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj89.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj89.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_ACTIVITY_FLAG_ID"};
             paramobj89.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1422,7 +1422,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj90.defaultConstID = 202571804;
             paramobj90.defaultConstNameLangID = 1685;
             paramobj90.defaultConstUnit = "%";
-            paramobj90.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj90.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj90.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_PROGRESS_ID"};
             paramobj90.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1435,7 +1435,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj91.defaultConstID = 202571805;
             paramobj91.defaultConstName = "Berichtsindex Referenz Test";
             paramobj91.defaultConstDefaultValue = "-1";
-            paramobj91.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj91.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj91.communicationColumns = new string[] {
                     "DynamicTestFST_Main_FST_REPORT_INDEX_REFERENCE_TEST_ID"};
             paramobj91.objectParameterLink = m_database.currentObjectParameterTable.links[27];
@@ -1464,7 +1464,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj92.defaultConstID = 202637313;
             paramobj92.defaultConstNameLangID = 2289;
             paramobj92.defaultConstDefaultValue = "1";
-            paramobj92.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj92.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj92.communicationColumns = new string[] {
                     "ValveSignature_Main_VALVE_SIGNATURE_START_ID"};
             paramobj92.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1484,7 +1484,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj93.defaultConstID = 202637314;
             paramobj93.defaultConstNameLangID = 981;
             paramobj93.defaultConstDefaultValue = "1";
-            paramobj93.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfType_FTT | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj93.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj93.communicationColumns = new string[] {
                     "ValveSignature_Main_VALVE_SIGNATURE_STOP_ID"};
             paramobj93.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1496,7 +1496,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj94.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj94.defaultConstID = 202637315;
             paramobj94.defaultConstNameLangID = 1598;
-            paramobj94.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj94.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj94.communicationColumns = new string[] {
                     "ValveSignature_Main_ACTIVITY_FLAG_ID"};
             paramobj94.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1510,7 +1510,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj95.defaultConstLinkedTableName = "Result_Last_Function";
             paramobj95.defaultConstID = 202637316;
             paramobj95.defaultConstNameLangID = 1599;
-            paramobj95.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj95.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj95.communicationColumns = new string[] {
                     "ValveSignature_Main_RESULT_LAST_VALVE_SIGNATURE_ID"};
             paramobj95.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1522,7 +1522,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj96.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj96.defaultConstID = 202637317;
             paramobj96.defaultConstName = "Zustand Ventilsignatur intern (Activity Parameter)";
-            paramobj96.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj96.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj96.communicationColumns = new string[] {
                     "ValveSignature_Main_ACTIVITY_ACTIVE_FLAG_ID"};
             paramobj96.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1534,7 +1534,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj97.defaultConstLinkedTableName = "ValveSignature_Status";
             paramobj97.defaultConstID = 202637318;
             paramobj97.defaultConstNameLangID = 2212;
-            paramobj97.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj97.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj97.communicationColumns = new string[] {
                     "ValveSignature_Main_VALVE_SIGNATURE_STATE_ID"};
             paramobj97.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1551,7 +1551,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj98.defaultConstID = 202637392;
             paramobj98.defaultConstNameLangID = 2262;
             paramobj98.defaultConstUnit = "mbar";
-            paramobj98.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj98.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj98.communicationColumns = new string[] {
                     "ValveSignature_Main_LOWER_SPRING_RANGE_ID"};
             paramobj98.objectParameterLink = m_database.currentObjectParameterTable.links[28];
@@ -1565,7 +1565,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             paramobj99.defaultConstID = 202637393;
             paramobj99.defaultConstNameLangID = 2263;
             paramobj99.defaultConstUnit = "mbar";
-            paramobj99.defaultFlags = IXRIRIO.CoreObjects.TParameterFlags.pfCommunication | IXRIRIO.CoreObjects.TParameterFlags.pfTransferIsPublic;
+            paramobj99.defaultFlags =(IXRIRIO.CoreObjects.TParameterFlags)104;
             paramobj99.communicationColumns = new string[] {
                     "ValveSignature_Main_UPPER_SPRING_RANGE_ID"};
             paramobj99.objectParameterLink = m_database.currentObjectParameterTable.links[28];

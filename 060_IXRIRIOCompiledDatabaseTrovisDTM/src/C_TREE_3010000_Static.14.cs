@@ -8,7 +8,7 @@ using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
-	public class C_TREE_3010000_Static
+	public partial class C_TREE_3010000_Static
 	{
 
 		/// <summary>

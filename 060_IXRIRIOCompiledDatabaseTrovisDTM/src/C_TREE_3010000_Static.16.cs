@@ -14,7 +14,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     /// Static builder that appends one slice of the C_TREE_3010000 tree to a caller-supplied list.
     /// The class holds no state, so all inputs arrive as method arguments.
     /// </summary>
-    public class C_TREE_3010000_Static {
+    public partial class C_TREE_3010000_Static {
         
         /// <summary>
         /// Appends entries to a_list in a fixed order and never removes or reorders any. A null

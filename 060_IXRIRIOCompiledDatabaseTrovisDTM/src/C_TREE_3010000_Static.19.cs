@@ -39,7 +39,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 	/// one run of nodes to a shared list, and permission callbacks are bound to the table instance
 	/// that is passed in.
 	/// </summary>
-	public class C_TREE_3010000_Static
+	public partial class C_TREE_3010000_Static
 	{
 		/// <summary>
 		/// Appends folders, parameter entries and separators to a_list. Each node names its parent

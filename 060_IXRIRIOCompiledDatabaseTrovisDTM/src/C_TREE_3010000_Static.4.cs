@@ -19,7 +19,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// list in the order the tree shows them. From the ids used, the first constructor argument is
     /// the node's own id and the second is the id of its parent.
     /// </summary>
-    public class C_TREE_3010000_Static
+    public partial class C_TREE_3010000_Static
     {
         /// <summary>
         /// Adds separators, directories and parameter entries to a_list, one after another, in

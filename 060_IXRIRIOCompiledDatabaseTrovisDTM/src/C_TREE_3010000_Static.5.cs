@@ -7,7 +7,7 @@ using IXRIRIO.TrovisCommonTools;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
-    public class C_TREE_3010000_Static
+    public partial class C_TREE_3010000_Static
     {
         /// <summary>
         /// Adds one slice of the tree in a fixed order. The third constructor argument is a PID in

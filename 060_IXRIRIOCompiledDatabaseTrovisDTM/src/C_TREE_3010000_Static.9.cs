@@ -34,7 +34,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 	/// are built in a fixed order and appended to a shared list. The tree table that is passed in
 	/// supplies the visibility checks.
 	/// </summary>
-	public class C_TREE_3010000_Static
+	public partial class C_TREE_3010000_Static
 	{
 		#region Helpers
 

@@ -17,7 +17,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
    /// Static builder for one section of the parameter tree. Each node gets its own id, the id of
    /// its parent, a third id, four access strings, a link resolver and a final count.
    /// </summary>
-   public class C_TREE_3110000_Static
+   public partial class C_TREE_3110000_Static
    {
       /// <summary>
       /// Appends the nodes in parent-before-child order. Every parent id used below is either 5116

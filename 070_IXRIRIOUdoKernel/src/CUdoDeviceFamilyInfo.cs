@@ -49,7 +49,7 @@ namespace IXRIRIO.Udo.Kernel
             string strMain = string.Empty;
             foreach (string strMainRegistryKeyName in a_strMainRegistryKeyNames)
             {
-                strMain = Path.Combine(strMainRegistryKeyName, "Modules");
+                strMain = strMainRegistryKeyName + @"\Modules";
                 
                 if (!string.IsNullOrEmpty(a_strModuleFamilyKey))
                 {
@@ -79,7 +79,7 @@ namespace IXRIRIO.Udo.Kernel
 
             for (int i = 0; i < astrModuleFamilyKeysNames.Length; i++)
             {
-                strModuleFamilyInfo = Path.Combine(strMain, astrModuleFamilyKeysNames[i]);
+                strModuleFamilyInfo = strMain + @"\" + astrModuleFamilyKeysNames[i];
 
                 using (RegistryKey key = Registry.LocalMachine.OpenSubKey(strModuleFamilyInfo))
                 {

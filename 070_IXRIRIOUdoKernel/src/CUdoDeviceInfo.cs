@@ -125,7 +125,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             CTracer.traceMethodBegin("CUdoDeviceInfo.loadFromRegistry", new object[] { a_strMainRegistryKey, a_strModuleFamilyKey, a_strModuleKey });
             CUdoDeviceInfo s_udaDeviceInfo = new CUdoDeviceInfo();
-            s_udaDeviceInfo.moduleFullRegistryKeyPath = Path.Combine(a_strMainRegistryKey, a_strModuleKey);
+            s_udaDeviceInfo.moduleFullRegistryKeyPath = a_strMainRegistryKey + @"\" + a_strModuleKey;
             try
             {
                 using (RegistryKey securityKey = Registry.LocalMachine.OpenSubKey(s_udaDeviceInfo.moduleFullRegistryKeyPath))

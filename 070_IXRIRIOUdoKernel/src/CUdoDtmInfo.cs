@@ -59,7 +59,7 @@ namespace IXRIRIO.Udo.Kernel
         {
             for (int i = 0; i < a_strMainRegistryKey.Length; i++)
             {
-                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(System.IO.Path.Combine(a_strMainRegistryKey[i], "Information")))
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(a_strMainRegistryKey[i] + @"\Information"))
                 {
                     if (key == null) continue;
             

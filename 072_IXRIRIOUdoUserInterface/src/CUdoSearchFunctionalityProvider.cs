@@ -97,7 +97,7 @@ namespace IXRIRIO.Udo.UserInterface
             // which may be null.
             if (t_selectedListViewNodes.Length != 0)
             {
-               if (a_searchDirection == ESearchDirections.Down)
+               if (a_searchDirection == ESearchDirections.FORWARD)
                {
                   t_startTreeNode = t_selectedListViewNodes[0];
                }
@@ -124,7 +124,7 @@ namespace IXRIRIO.Udo.UserInterface
             // The steps wrap around, so the loop ends only on a matching node.
             do
             {
-               if (a_searchDirection == ESearchDirections.Down)
+               if (a_searchDirection == ESearchDirections.FORWARD)
                {
                   t_startTreeNode = getNextNodeInOrder(t_startTreeNode);
                }
@@ -506,7 +506,7 @@ namespace IXRIRIO.Udo.UserInterface
             if ((a_treeNode == t_firstTreeNode && a_lastInitialTreeNode == t_lastTreeNode) ||
                (a_treeNode == t_lastTreeNode && a_lastInitialTreeNode == t_firstTreeNode))
             {
-               if (a_searchDirection == ESearchDirections.Down)
+               if (a_searchDirection == ESearchDirections.FORWARD)
                {
                   m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strSearchReachEnd"),
                                                                       CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("HintCaption"),
@@ -516,7 +516,7 @@ namespace IXRIRIO.Udo.UserInterface
                }
                // The message about reaching the top is shown only when something is selected in
                // the list view.
-               if (a_searchDirection == ESearchDirections.Up &&
+               if (a_searchDirection == ESearchDirections.BACKWARD &&
                   m_applicationControlManager.getSelectedTreeNodesInListView().Length != 0)
                {
                   m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strSearchReachTop"),

@@ -29,7 +29,7 @@ namespace IXRIRIO.Udo.Tests
         {
             string strDir = Path.Combine(Path.GetTempPath(), "UdoTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(strDir);
-            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.DTM, "");
+            CCompiler compiler = new CCompiler(CCompiler.TargetPlatform.TROVIS_VIEW, "");
             compiler.loadXml(Path.Combine(moduleDirectory, "UdoSampleDevice.xml"));
             compiler.generateSourceCode(Path.Combine(strDir, "UdoSampleDevice.cs"), new string[] { "IXRIRIO.Udo.Kernel" }, typeof(CCompiler).Assembly.GetName().Version.ToString());
             compiler.compileToFile(false);

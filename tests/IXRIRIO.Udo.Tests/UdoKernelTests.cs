@@ -9,6 +9,11 @@ namespace IXRIRIO.Udo.Tests
     [Collection("udo")]
     public class UdoKernelTests
     {
+        public UdoKernelTests()
+        {
+            CMonoWpf.install();
+        }
+
         private static IEnumerable<IBaseTreeNode> walk(IBaseTreeNode a_node)
         {
             yield return a_node;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 using IXRIRIO.CoreObjects;
@@ -7,7 +8,7 @@ namespace IXRIRIO.View4.Tests
 {
     /// <summary>
     /// Test add-on named in TestAddOns.xml: records what the host does with it; its non-GUI operation returns the
-    /// "Result" setting.
+    /// "Result" setting; with a "FailOnStart" setting its start throws.
     /// </summary>
     public class CRecordingAddOn : ITV4AddOn
     {
@@ -30,7 +31,14 @@ namespace IXRIRIO.View4.Tests
 
         public void setDatabase(IBaseDatabase a_database) => database = a_database;
         public void setOtherSettings(Dictionary<string, string> a_otherSettings) => settings = a_otherSettings;
-        public void startAddOn() => started = true;
+        public void startAddOn()
+        {
+            if (settings.ContainsKey("FailOnStart"))
+            {
+                throw new InvalidOperationException(settings["FailOnStart"]);
+            }
+            started = true;
+        }
         public void startAddOnsCompleted() => completed = true;
         public int executeNonGUIOperations() => int.Parse(settings["Result"]);
     }

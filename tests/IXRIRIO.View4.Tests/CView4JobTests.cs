@@ -58,80 +58,133 @@ namespace IXRIRIO.View4.Tests
         [Fact]
         public void startRunsTheApplicationControlManagerOnTheShippedModule()
         {
-            CTV4ApplicationControlManager acm = start();
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
 
-            Assert.Same(acm, CProgramm.applicationControlManager);
-            Assert.Same(acm, CProgramm.database.applicationControlManager);
-            Assert.Equal("Sample\\SampleDevice", CProgramm.database.moduleFullKey);
-            Assert.Equal(100, CProgramm.database.versionTable.currentVersionNr);
-            Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
-            Assert.True(acm.communicationManager.communicationThread.isRunning);
-            Assert.Empty(acm.addOns); // the shipped add-on settings list the auto-test add-on as disabled
+                Assert.Same(acm, CProgramm.applicationControlManager);
+                Assert.Same(acm, CProgramm.database.applicationControlManager);
+                Assert.Equal("Sample\\SampleDevice", CProgramm.database.moduleFullKey);
+                Assert.Equal(100, CProgramm.database.versionTable.currentVersionNr);
+                Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
+                Assert.True(acm.communicationManager.communicationThread.isRunning);
+                Assert.Empty(acm.addOns); // the shipped add-on settings list the auto-test add-on as disabled
+            }
         }
 
         [Fact]
         public void troFileIsSavedLoadedAndExported()
         {
-            CTV4ApplicationControlManager acm = start();
-            IBaseParameter setpoint = parameterNode(1).treeItemParameter;
-            setpoint.Value = "75";
-            string strSaved = setpoint.Value;
-            string strTro = Path.Combine(m_strTempDir, "saved.tro");
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                IBaseParameter setpoint = parameterNode(1).treeItemParameter;
+                setpoint.Value = "75";
+                string strSaved = setpoint.Value;
+                string strTro = Path.Combine(m_strTempDir, "saved.tro");
 
-            acm.saveFileAs(strTro, rootNode);
-            setpoint.Value = "10";
+                acm.saveFileAs(strTro, rootNode);
+                setpoint.Value = "10";
 
-            Assert.True(acm.loadFile(strTro));
-            Assert.Equal(strSaved, parameterNode(1).treeItemParameter.Value);
-            Assert.Equal(strTro, acm.fileName);
+                Assert.True(acm.loadFile(strTro));
+                Assert.Equal(strSaved, parameterNode(1).treeItemParameter.Value);
+                Assert.Equal(strTro, acm.fileName);
 
-            string strExport = Path.Combine(m_strTempDir, "export.xml");
-            acm.exportFile(strExport, rootNode);
-            string strExported = File.ReadAllText(strExport);
-            Assert.Contains("Setpoint", strExported);
-            Assert.Contains(strSaved, strExported);
+                string strExport = Path.Combine(m_strTempDir, "export.xml");
+                acm.exportFile(strExport, rootNode);
+                string strExported = File.ReadAllText(strExport);
+                Assert.Contains("Setpoint", strExported);
+                Assert.Contains(strSaved, strExported);
+            }
         }
 
         [Fact]
         public void languageSwitchChangesTheNamesInTheTree()
         {
-            start();
-            IBaseTreeNode settingsDirectory = rootNode.childNodes.First(node => node.treeItemType == TTreeItemTypes.Directory);
-            Assert.Equal("Settings", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                start();
+                IBaseTreeNode settingsDirectory = rootNode.childNodes.First(node => node.treeItemType == TTreeItemTypes.Directory);
+                Assert.Equal("Settings", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
 
-            CProgramm.database.language = "deu";
+                CProgramm.database.language = "deu";
 
-            Assert.Equal("Einstellungen", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+                Assert.Equal("Einstellungen", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+            }
         }
 
         [Fact]
         public void virtualDirectoryAndParameterAppearInTheTree()
         {
-            CTV4ApplicationControlManager acm = start();
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
 
-            ITV4DirectoryTreeNode directory = acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
-            ITV4TreeNode parameter = acm.createVirtualValueParameter("Stroke", directory, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write,
-                                                                     "STR", "virtual", "", "mm", 0, 30, 15, "");
+                ITV4DirectoryTreeNode directory = acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
+                ITV4TreeNode parameter = acm.createVirtualValueParameter("Stroke", directory, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write,
+                                                                         "STR", "virtual", "", "mm", 0, 30, 15, "");
 
-            Assert.Contains(directory, rootNode.childNodes);
-            Assert.Contains(parameter, directory.childNodes);
-            Assert.Same(parameter, CProgramm.database.currentTreeTable.nodeDictionary[parameter.id]);
-            Assert.Equal("Stroke", parameter.treeItemParameter.name);
-            Assert.Equal(15, parameter.treeItemParameter.doubleValue);
+                Assert.Contains(directory, rootNode.childNodes);
+                Assert.Contains(parameter, directory.childNodes);
+                Assert.Same(parameter, CProgramm.database.currentTreeTable.nodeDictionary[parameter.id]);
+                Assert.Equal("Stroke", parameter.treeItemParameter.name);
+                Assert.Equal(15, parameter.treeItemParameter.doubleValue);
+            }
         }
 
         [Fact]
         public void runWithoutWindowStartsTheEnabledAddOnAndReturnsItsResult()
         {
-            CRecordingAddOn.created.Clear();
-            CApplicationConfig.settingsFile = "TestView4Settings.xml";
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CRecordingAddOn.created.Clear();
+                CApplicationConfig.settingsFile = "TestView4Settings.xml";
 
-            int nExitCode = CProgramm.runWithoutWindow();
+                int nExitCode = CProgramm.runWithoutWindow();
 
-            Assert.Equal(7, nExitCode);
-            CRecordingAddOn addOn = Assert.Single(CRecordingAddOn.created); // "Switched" is disabled
-            Assert.True(addOn.started && addOn.completed);
-            Assert.NotNull(addOn.database);
+                Assert.Equal(7, nExitCode);
+                CRecordingAddOn addOn = Assert.Single(CRecordingAddOn.created); // "Switched" is disabled
+                Assert.True(addOn.started && addOn.completed);
+                Assert.NotNull(addOn.database);
+            }
+        }
+
+        [Fact]
+        public void addOnThatFailsToStartIsReportedAndDropped()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CRecordingAddOn.created.Clear();
+                File.WriteAllText(Path.Combine(m_strTempDir, "addons.xml"),
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<AddOns>\n" +
+                    "  <_AddOns><Name>Failing</Name></_AddOns>\n  <_AddOns><Name>Working</Name></_AddOns>\n" +
+                    "  <Failing><Name>Assembly</Name><Value>IXRIRIO.View4.Tests</Value></Failing>\n" +
+                    "  <Failing><Name>Type</Name><Value>IXRIRIO.View4.Tests.CRecordingAddOn</Value></Failing>\n" +
+                    "  <Failing><Name>FailOnStart</Name><Value>device list missing</Value></Failing>\n" +
+                    "  <Working><Name>Assembly</Name><Value>IXRIRIO.View4.Tests</Value></Working>\n" +
+                    "  <Working><Name>Type</Name><Value>IXRIRIO.View4.Tests.CRecordingAddOn</Value></Working>\n" +
+                    "  <Working><Name>Result</Name><Value>0</Value></Working>\n</AddOns>\n");
+                CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
+                File.WriteAllText(CApplicationConfig.settingsFile,
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
+                    "  <_MODULES><Key>Sample\\SampleDevice</Key><Directory>Modules/SampleDevice</Directory><Database>SampleDevice</Database><AddOns>" +
+                    Path.Combine(m_strTempDir, "addons.xml") + "</AddOns></_MODULES>\n</View4Settings>\n");
+
+                CTV4ApplicationControlManager acm = start();
+
+                Assert.Equal(2, CRecordingAddOn.created.Count);
+                Assert.Same(CRecordingAddOn.created[1], Assert.Single(acm.addOns));
+                Assert.True(CRecordingAddOn.created[1].completed);
+                Assert.False(CRecordingAddOn.created[0].completed);
+                Assert.Contains(((CNonGUIMessageBoxProvider)CProgramm.messageBoxProvider).shownMessages, message => message.Contains("device list missing"));
+                Assert.Equal(0, acm.executeAddOnsNonGUIOperations());
+            }
         }
 
         private string saveFileOfOtherVersion(CTV4ApplicationControlManager a_acm)
@@ -148,50 +201,58 @@ namespace IXRIRIO.View4.Tests
         [Fact]
         public void versionFileIsParsedAndAllowsAFileOfAnotherVersion()
         {
-            CTV4ApplicationControlManager acm = start();
-            CVersionXMLParser versionFile = new CVersionXMLParser("Sample\\SampleDevice", "eng");
-            Assert.Equal("Sample device", versionFile.translatedModuleName);
-            CVersionInfo version = Assert.Single(versionFile.versionInfos);
-            Assert.Equal(100, version.version);
-            Assert.Equal(199, version.maxRange);
-            Assert.True(versionFile.loadFileWithMissmatchVersion);
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                CVersionXMLParser versionFile = new CVersionXMLParser("Sample\\SampleDevice", "eng");
+                Assert.Equal("Sample device", versionFile.translatedModuleName);
+                CVersionInfo version = Assert.Single(versionFile.versionInfos);
+                Assert.Equal(100, version.version);
+                Assert.Equal(199, version.maxRange);
+                Assert.True(versionFile.loadFileWithMissmatchVersion);
 
-            Assert.True(acm.loadFile(saveFileOfOtherVersion(acm)));
+                Assert.True(acm.loadFile(saveFileOfOtherVersion(acm)));
+            }
         }
 
         [Fact]
         public void versionFileCanRefuseAFileOfAnotherVersion()
         {
-            // a copy of the shipped module whose version file refuses files of other versions
-            string strModuleDir = Path.Combine(m_strTempDir, "SampleDevice");
-            Directory.CreateDirectory(strModuleDir);
-            foreach (string strFile in Directory.GetFiles(Path.Combine(CProgramm.programDirectory, "Modules", "SampleDevice")))
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
             {
-                string strCopy = Path.Combine(strModuleDir, Path.GetFileName(strFile));
-                File.Copy(strFile, strCopy);
-                File.SetLastWriteTime(strCopy, File.GetLastWriteTime(strFile)); // the compiled database stays valid
+                // a copy of the shipped module whose version file refuses files of other versions
+                string strModuleDir = Path.Combine(m_strTempDir, "SampleDevice");
+                Directory.CreateDirectory(strModuleDir);
+                foreach (string strFile in Directory.GetFiles(Path.Combine(CProgramm.programDirectory, "Modules", "SampleDevice")))
+                {
+                    string strCopy = Path.Combine(strModuleDir, Path.GetFileName(strFile));
+                    File.Copy(strFile, strCopy);
+                    File.SetLastWriteTime(strCopy, File.GetLastWriteTime(strFile)); // the compiled database stays valid
+                }
+                File.WriteAllText(Path.Combine(strModuleDir, "SampleDevice_version.xml"),
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Version>\n" +
+                    "  <_STATIC><Type>NAME</Type><Name>Sample device</Name></_STATIC>\n" +
+                    "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION</Type><Name>false</Name></_STATIC>\n" +
+                    "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION_MESSAGE</Type><Name>Other versions are not loaded.</Name></_STATIC>\n" +
+                    "  <_VERSION><VER>100</VER><Name>1.00</Name><Range>100..199</Range></_VERSION>\n</Version>\n");
+                CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
+                File.WriteAllText(CApplicationConfig.settingsFile,
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
+                    "  <_MODULES><Key>Sample\\SampleDevice</Key><Directory>" + strModuleDir + "</Directory><Database>SampleDevice</Database></_MODULES>\n" +
+                    "</View4Settings>\n");
+                CTV4ApplicationControlManager acm = start();
+                IBaseParameter setpoint = parameterNode(1).treeItemParameter;
+                string strTro = saveFileOfOtherVersion(acm);
+                setpoint.Value = "20";
+                string strBefore = setpoint.Value;
+
+                Assert.False(acm.loadFile(strTro));
+
+                Assert.Equal(strBefore, setpoint.Value);
+                Assert.Contains(((CNonGUIMessageBoxProvider)CProgramm.messageBoxProvider).shownMessages, message => message.Contains("Other versions are not loaded."));
             }
-            File.WriteAllText(Path.Combine(strModuleDir, "SampleDevice_version.xml"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Version>\n" +
-                "  <_STATIC><Type>NAME</Type><Name>Sample device</Name></_STATIC>\n" +
-                "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION</Type><Name>false</Name></_STATIC>\n" +
-                "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION_MESSAGE</Type><Name>Other versions are not loaded.</Name></_STATIC>\n" +
-                "  <_VERSION><VER>100</VER><Name>1.00</Name><Range>100..199</Range></_VERSION>\n</Version>\n");
-            CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
-            File.WriteAllText(CApplicationConfig.settingsFile,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
-                "  <_MODULES><Key>Sample\\SampleDevice</Key><Directory>" + strModuleDir + "</Directory><Database>SampleDevice</Database></_MODULES>\n" +
-                "</View4Settings>\n");
-            CTV4ApplicationControlManager acm = start();
-            IBaseParameter setpoint = parameterNode(1).treeItemParameter;
-            string strTro = saveFileOfOtherVersion(acm);
-            setpoint.Value = "20";
-            string strBefore = setpoint.Value;
-
-            Assert.False(acm.loadFile(strTro));
-
-            Assert.Equal(strBefore, setpoint.Value);
-            Assert.Contains(((CNonGUIMessageBoxProvider)CProgramm.messageBoxProvider).shownMessages, message => message.Contains("Other versions are not loaded."));
         }
     }
 }

@@ -934,7 +934,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
         /// <param name="a_ds"></param>
         protected void saveBlocking(string a_filename, CTurboDataSet a_ds)
         {
-            Path.Exists(a_filename);
+            PathEx.Exists(a_filename);
             // Runs on the caller's thread, and any exception from saveXml reaches the caller.
             a_ds.saveXml(a_filename);
         }
@@ -946,7 +946,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
         /// <param name="a_ds"></param>
         protected void beginSaveFileBackground(string a_filename, CTurboDataSet a_ds, CountdownEvent a_CountdownEvent)
         {
-            Path.Exists(a_filename);
+            PathEx.Exists(a_filename);
 
             // perform actual save on a background thread when the autotestaddon Thread joins
             ThreadPool.QueueUserWorkItem(state =>

@@ -112,7 +112,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
             // The current parameter is the first configure parameter, else the first start
             // parameter, else the first watch parameter, and stays null when all three lists are
             // empty.
-            m_CurrentExecutionParameter = (ExecutionParameter)ExecutionConfigParameters.FirstOrDefault() ?? ExecutionStartParameters.FirstOrDefault() ?? ExecutionWatchParameters.FirstOrDefault();
+            m_CurrentExecutionParameter = (ExecutionParameter)ExecutionConfigParameters.FirstOrDefault() ?? (ExecutionParameter)ExecutionStartParameters.FirstOrDefault() ?? ExecutionWatchParameters.FirstOrDefault();
         }
 
         private void makeExecutionParameters()
@@ -427,7 +427,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                 // The callback runs when the asynchronous tree read completes; the calling thread
                 // blocks on logWritten until it is set, so the data set and picture are written
                 // before endTest returns.
-                AppRemoteControl.beginReadTreeNodes([triggeredDataLoggerNode], true, true, false, true, (AsyncCommResult a_result, bool a_bVersionConverted, object a_tag) =>
+                AppRemoteControl.beginReadTreeNodes([triggeredDataLoggerNode], true, true, false, true, GUIModeHandling.internally, (AsyncCommResult a_result, bool a_bVersionConverted, object a_tag) =>
                 {
                     CTV4Directory? triggeredDataLoggerDir = Database.currentTreeTable.nodeDictionary.GetValueOrDefault(Test.ConfigHeader.DataLoggerID)?.treeItemDirectory as CTV4Directory;
 
@@ -462,11 +462,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
 
                     // The file name is built from the current time and the test file name, for
                     // example "14-05-09_MyTest" under LogRootFolder\DataLogger.
-                    var filePath = Path.Join(m_TestExecutionControlUnit.LogRootFolder, "DataLogger", DateTime.Now.ToString("HH-mm-ss") + "_" + Path.GetFileNameWithoutExtension(Test.FileName));
+                    var filePath = PathEx.Join(m_TestExecutionControlUnit.LogRootFolder, "DataLogger", DateTime.Now.ToString("HH-mm-ss") + "_" + Path.GetFileNameWithoutExtension(Test.FileName));
                     // Appends a millisecond suffix until the path is free, for example
                     // "14-05-09_MyTest-123". Only the path without an extension is checked, not
                     // the ".xml" file.
-                    while (Path.Exists(filePath))
+                    while (PathEx.Exists(filePath))
                         filePath += DateTime.Now.ToString("-fff");
                     Directory.CreateDirectory(Path.GetDirectoryName(filePath + ".xml")!);
                     DataloggerData.saveXml(filePath + ".xml");
@@ -478,7 +478,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                         // and gets its own millisecond suffix while that name exists. The ".png"
                         // extension is added only after the check.
                         DataloggerPicFile = filePath + "-DataPic";
-                        while (Path.Exists(DataloggerPicFile))
+                        while (PathEx.Exists(DataloggerPicFile))
                             DataloggerPicFile += DateTime.Now.ToString("-fff");
                         DataloggerPicFile += ".png";
 

@@ -292,7 +292,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
             CLog4NetLogger.Setup(Path.Combine(LogRootFolder, $"main.log").Replace("/","\\"));
             // Computed while the folder is pinned. The pin is cleared before this path is used at
             // the end of the run.
-            var MainLogFile = Path.Join(LogRootFolder, "_MainLog.log.xml");
+            var MainLogFile = PathEx.Join(LogRootFolder, "_MainLog.log.xml");
             if ((StartedTestsByCommandLine || SaveLogs) && ExecutionContainers is not null)
             {
                 m_ExecutionLogSaveManager.PrepareSavingSingleTests(ExecutionContainers, LogRootFolder);
@@ -308,7 +308,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
             var tempCommunicationHelper = new CCommunicationHelper(this);
             // If the connection fails, the run ends as Cancelled without executing anything, even
             // though single-test saving was already prepared.
-            if (tempCommunicationHelper.ConnectToDevice(m_ConnectionId).a_result != AsyncCommResult.success)
+            if (tempCommunicationHelper.ConnectToDevice(m_ConnectionId).a_result != AsyncCommResult.complete)
             {
                 ControlUnitRunningStatus = EControlUnitRunningStatus.Cancelled;
                 return;
@@ -329,7 +329,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                             // This relies on the EExecutionStatus ordering, where every value from
                             // Fail upward counts as failed.
                             var StopOnFailed = item.TestData.Header.StopOnError 
-                                               && item.ExecutionStatus >= EExecutionStatus.Fail;
+                                               && item.ExecutionStatus >= EExecutionStatus.SomeError;
                             if (TestIsCancelled || StopOnFailed)
                             {
                                 break;
@@ -425,18 +425,18 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                     // Needs at least one container; First throws on an empty list.
                     testName = MakeValidFileName(ExecutionContainers.First().Name);
                 }
-                string folder = Path.Join(DefaultRoot, 
+                string folder = PathEx.Join(DefaultRoot, 
                     testName);
                 // An existing but empty folder is reused. A folder that holds files gets an
                 // "HH-mm-ss_" prefix, and then "-fff" suffixes until the name is unused.
-                if (Path.Exists(folder) && Directory.GetFiles(folder).Length != 0)
+                if (PathEx.Exists(folder) && Directory.GetFiles(folder).Length != 0)
                 {
                     string timeDescriptor = DateTime.Now.ToString("HH-mm-ss");
-                    folder = Path.Join(DefaultRoot, 
+                    folder = PathEx.Join(DefaultRoot, 
                         timeDescriptor
                         + "_"
                         + testName);
-                    while (Path.Exists(folder))
+                    while (PathEx.Exists(folder))
                     {
                         folder += DateTime.Now.ToString("-fff");
                     }
@@ -591,16 +591,16 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
         {
             var tempCommunicationHelper = new CCommunicationHelper(this);
             // If reading the device fails, no file is written.
-            if (tempCommunicationHelper.ReadCompleteDevice().a_result != AsyncCommResult.success)
+            if (tempCommunicationHelper.ReadCompleteDevice().a_result != AsyncCommResult.complete)
             {
                 return;
             }
             // The name is "HH-mm-ss_" plus desiredFilename plus ".tro". A "-fff" suffix is
             // appended until no file has that name.
-            string path = Path.Join(LogRootFolder,
+            string path = PathEx.Join(LogRootFolder,
                                                     DateTime.Now.ToString("HH-mm-ss")
                                                    + "_" + desiredFilename);
-            while (Path.Exists(path + ".tro"))
+            while (PathEx.Exists(path + ".tro"))
             {
                 path += DateTime.Now.ToString("-fff");
             }

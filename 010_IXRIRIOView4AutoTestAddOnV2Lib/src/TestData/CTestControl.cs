@@ -1145,7 +1145,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                                 l_strFilepath_old = testParentControl.GetPathTestFile(l_item.KeyNameTestFile);
                             }
                         }
-                        var l_strFilepath_new_fix = System.IO.Path.GetRelativePath(
+                        var l_strFilepath_new_fix = PathEx.GetRelativePath(
                             System.IO.Path.GetDirectoryName(testParentControl.FileName),
                             this.FileName);
                     }

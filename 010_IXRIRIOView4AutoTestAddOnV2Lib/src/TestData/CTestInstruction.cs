@@ -725,7 +725,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
 
                     // The relative path and doUpdate are worked out here but not used. The only
                     // effect of this block is the time recorded for it.
-                    var fileName = Path.GetRelativePath(Path.GetDirectoryName(testParentControl.FileName), FileName);
+                    var fileName = PathEx.GetRelativePath(Path.GetDirectoryName(testParentControl.FileName), FileName);
 
                     var doUpdate = refFileName != fileName;
                 }

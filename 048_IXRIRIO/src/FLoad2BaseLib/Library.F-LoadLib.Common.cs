@@ -398,7 +398,7 @@ namespace IXRIRIO.FLoad2BaseLib
 					((IClientDeviceCommunication)m_clientConnection).getAsyncGroupState("g", out m_currentParamErrorEnum,
 						out m_nCurrentParamActionProgress);
 				} while ((m_nCurrentParamActionProgress < 100) &&
-						 (m_currentParamErrorEnum == RWParameterErrorEnum.Ok) &&
+						 (m_currentParamErrorEnum == RWParameterErrorEnum.NO_ERROR) &&
 						 (!m_bIsShuttingDown));
 
 				// clear the "g" group in order to allow read the corresponding parameters sporadically

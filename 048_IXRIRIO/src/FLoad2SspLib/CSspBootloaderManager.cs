@@ -238,7 +238,7 @@ namespace IXRIRIO.FLoad2SspLib
 				if (this.isAutomaticModeEnabled && this.m_firmwareFileStorage != null && this.m_firmwareFileStorage.containerfirmwareFiles.Length != 0)
                 {
                     ICheckUpdateConditionFirmware.tagTestResult _canStartUpdateResult = this.CanStartUpdateFirmware;
-                    if (_canStartUpdateResult == ICheckUpdateConditionFirmware.tagTestResult.Ok)
+                    if (_canStartUpdateResult == ICheckUpdateConditionFirmware.tagTestResult.Yes)
 					{
 						this.startFirmwareUpdate();
 					}

@@ -54,7 +54,7 @@ namespace IXRIRIO.FLoad2SspLib
         protected override void onClientConnectionCreated()
         {
             m_oldProvider = CSSP.provider;
-            CSSP.provider = new CSspBasicSerialCommPlatformProvider(@"COM", @"WINUSB", @"USB");
+            CSSP.provider = new CSspBasicSerialCommPlatformProvider(new[] { @"COM", @"WINUSB", @"USB" });
         }
 
         public override void Dispose()

@@ -154,7 +154,7 @@ namespace IXRIRIO.SeggerScm2
          // The result fields are reset first, so a command object that is reused never keeps data
          // or an error from an earlier read.
          a_command.readCommand.dataBytes = new byte[0];
-         a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_NONE;
+         a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.NO_ERROR;
          a_command.readCommand.errorText = string.Empty;
 
          //handle read delay
@@ -182,7 +182,7 @@ namespace IXRIRIO.SeggerScm2
             {
                if (!readByte(out receiveByte))
                {
-                  a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_TIMEOUT;
+                  a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.TIMEOUT;
                   a_command.readCommand.errorText = "Timeout detected!";
                   return;
                }
@@ -199,7 +199,7 @@ namespace IXRIRIO.SeggerScm2
                      if (failCount == -1)
                      {
                         //timeout while sync
-                        a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_TIMEOUT;
+                        a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.TIMEOUT;
                         a_command.readCommand.errorText = "Timeout detected!";
                         return;
                      }
@@ -304,7 +304,7 @@ namespace IXRIRIO.SeggerScm2
                         checkSum += receiveByte;
                         if (i < datalength - 1 && !readByte(out receiveByte))
                         {
-                           a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_TIMEOUT;
+                           a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.TIMEOUT;
                            a_command.readCommand.errorText = "Timeout detected!";
                            return;
                         }
@@ -346,7 +346,7 @@ namespace IXRIRIO.SeggerScm2
                if (!string.IsNullOrEmpty(errorText))
                {
                   a_command.readCommand.dataBytes = new byte[0];
-                  a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_PROTOCOL;
+                  a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.GENERIC_ERROR;
                   a_command.readCommand.errorText = errorText;
                   break;
                }
@@ -355,7 +355,7 @@ namespace IXRIRIO.SeggerScm2
          }
          catch (Exception e)
          {
-            a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_SYSTEM;
+            a_command.readCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.GENERIC_ERROR;
             a_command.readCommand.errorText = e.Message;
             a_command.readCommand.dataBytes = new byte[0];
          }
@@ -420,14 +420,14 @@ namespace IXRIRIO.SeggerScm2
             }
             catch (TimeoutException)
             {
-               a_command.writeCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_TIMEOUT;
+               a_command.writeCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.TIMEOUT;
                a_command.writeCommand.errorText = "Timeout detected!";
                return;
             }
          }
          catch (Exception e)
          {
-            a_command.writeCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.ERROR_SYSTEM;
+            a_command.writeCommand.errorEnum = BaseInterfacesAndTypes.RWParameterErrorEnum.GENERIC_ERROR;
             a_command.writeCommand.errorText = e.Message;
          }
          addLogLine("writeCommand returned", 0);

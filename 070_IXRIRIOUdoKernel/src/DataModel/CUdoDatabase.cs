@@ -181,6 +181,11 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         }
 
         /// <summary>
+        /// Parameters are edited in the device explorer's list, not inline.
+        /// </summary>
+        public override bool isInlineEditRequired => false;
+
+        /// <summary>
         /// Gets current TV4 action.
         /// </summary>
         public TTV4Action tv4Action { get; private set; }

@@ -88,7 +88,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             xAxe.axeScrollMode = TAxeScrollMode.BUTTON1;
             m_ctrlDraveNiaWPF.XAxes.Add(xAxe);
 
-            TYAxePlacement yAxePlacement = TYAxePlacement.LEFT;
+            TYAxePlacement yAxePlacement = TYAxePlacement.Left;
             //y axes settings
             foreach (CAxisParameterData axis in m_dataCore.DiagramViewYAxisParameterDataList)
             {
@@ -117,7 +117,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 yAxe.yAxePlacement = yAxePlacement;
                 // Axes alternate sides, so the first goes left, the second right, the third left
                 // again.
-                yAxePlacement = (yAxePlacement == TYAxePlacement.LEFT ? TYAxePlacement.RIGHT : TYAxePlacement.LEFT);
+                yAxePlacement = (yAxePlacement == TYAxePlacement.Left ? TYAxePlacement.Right : TYAxePlacement.Left);
 
                 m_ctrlDraveNiaWPF.YAxes.Add(yAxe);
             }

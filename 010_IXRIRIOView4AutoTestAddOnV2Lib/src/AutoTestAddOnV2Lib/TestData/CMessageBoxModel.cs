@@ -89,9 +89,9 @@ public class CReadParameterModel : CManagedTurboDataTable
     public string Name { get; set; }
     
     /// <summary>
-    /// Type defaults to Invalid rather than null.
+    /// Type defaults to an invalid value (no member of TTreeItemTypes) rather than null.
     /// </summary>
-    [TurboDataSetColumn("Type", Required = true, Default = TTreeItemTypes.Invalid)]
+    [TurboDataSetColumn("Type", Required = true, Default = (TTreeItemTypes)(-1))]
     public TTreeItemTypes? Type { get; set; }
 
     

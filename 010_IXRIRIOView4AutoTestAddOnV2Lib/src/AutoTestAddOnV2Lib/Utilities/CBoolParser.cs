@@ -294,7 +294,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
             {
                 terminalValue = terminalValue[1..^1];
                 // Empty entries are dropped, so "[1,,2]" is a NumberArray with two elements.
-                var values = terminalValue.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+                var values = terminalValue.Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
                 if (values.All(v => parseSingleValueType(v).Item2 == CBoolTreeNode.EValueType.NoneType))
                 {
                     return (CBoolTokenizer.BoolTokenType.NONE, CBoolTreeNode.EValueType.NoneTypeArray);

@@ -278,7 +278,7 @@ public class CPageBase : UserControl, IPageControls
                 // nodes are dropped with a_ignoreParameterChildren set, nodes whose parent is a
                 // parameter are skipped, so a parameter and its own children are not both added; a
                 // single node is always taken.
-                if ((isForLogic || item.isItemVisible) && item.treeItemType != TTreeItemTypes.folder && item.treeItemType != TTreeItemTypes.process && (!(lstTreeNode.Count != 1 & a_ignoreParameterChildren) || item.parentTreeNode.treeItemType != TTreeItemTypes.parameter))
+                if ((isForLogic || item.isItemVisible) && item.treeItemType != TTreeItemTypes.Directory && item.treeItemType != TTreeItemTypes.process && (!(lstTreeNode.Count != 1 & a_ignoreParameterChildren) || item.parentTreeNode.treeItemType != TTreeItemTypes.Parameter))
                 {
                     switch (a_parameterType)
                     {
@@ -653,7 +653,7 @@ public class CPageBase : UserControl, IPageControls
                     // check.
                     if (treeNodes.Count > 1)
                     {
-                        treeNodes = treeNodes.FindAll((IBaseTreeNode treeNode) => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.folder);
+                        treeNodes = treeNodes.FindAll((IBaseTreeNode treeNode) => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.Directory);
                     }
 
                     if (this.DoCheckNodes(treeNodes))
@@ -730,7 +730,7 @@ public class CPageBase : UserControl, IPageControls
                     List<IBaseTreeNode> treeNodes = (List<IBaseTreeNode>)data;
                     if (treeNodes.Count > 1)
                     {
-                        treeNodes = treeNodes.FindAll((IBaseTreeNode treeNode) => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.folder);
+                        treeNodes = treeNodes.FindAll((IBaseTreeNode treeNode) => treeNode.parentTreeNode.treeItemType == TTreeItemTypes.Directory);
                     }
 
                     if (this.DoCheckNodes(treeNodes))

@@ -114,7 +114,7 @@ public partial class CPageTestMonitoring : CPageBase
                     // Only plain parameter nodes can be monitored. A directory, any other node
                     // type, or a parameter with executeFlag set rejects the whole drop, not just
                     // that node.
-                    if (item.treeItemType != TTreeItemTypes.cTreeItemTypeParameter || item.treeItemParameter.executeFlag)
+                    if (item.treeItemType != TTreeItemTypes.Parameter || item.treeItemParameter.executeFlag)
                     {
                         return false;
                     }
@@ -129,7 +129,7 @@ public partial class CPageTestMonitoring : CPageBase
                     IBaseTreeNode iBaseTreeNode = base.m_base_database.currentTreeTable.nodeDictionary.GetValueOrDefault(treeId);
                     // An entry whose tree node is missing from the current tree is rejected in the
                     // same way as a node of the wrong type.
-                    if (iBaseTreeNode == null || iBaseTreeNode.treeItemType != TTreeItemTypes.cTreeItemTypeParameter || iBaseTreeNode.treeItemParameter.executeFlag)
+                    if (iBaseTreeNode == null || iBaseTreeNode.treeItemType != TTreeItemTypes.Parameter || iBaseTreeNode.treeItemParameter.executeFlag)
                     {
                         return false;
                     }
@@ -144,7 +144,7 @@ public partial class CPageTestMonitoring : CPageBase
     {
         // Only a list holding exactly one directory node can count as special. Any other input
         // returns null.
-        if (a_listNodes is List<IBaseTreeNode> list && list.Count == 1 && list[0].treeItemType == TTreeItemTypes.cTreeItemTypeDirectory)
+        if (a_listNodes is List<IBaseTreeNode> list && list.Count == 1 && list[0].treeItemType == TTreeItemTypes.Directory)
         {
             CTV4DirectoryTreeNode directoryTreeNode = (CTV4DirectoryTreeNode)list[0];
             CDragDropFolderManager.CModule referenceOfCurrentModul = GetDragDropFolderManager(true).GetReferenceOfCurrentModul(base.m_base_database.moduleName);

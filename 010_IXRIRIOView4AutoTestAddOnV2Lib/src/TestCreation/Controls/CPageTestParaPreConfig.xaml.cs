@@ -67,7 +67,7 @@ public partial class CPageTestParaPreConfig : CPageBase
             {
                 foreach (IBaseTreeNode node in (List<IBaseTreeNode>)a_listNodes)
                 {
-                    if (node.treeItemType != TTreeItemTypes.TREE_ITEM_PARAMETER)
+                    if (node.treeItemType != TTreeItemTypes.Parameter)
                     {
                         return false;
                     }
@@ -85,7 +85,7 @@ public partial class CPageTestParaPreConfig : CPageBase
                     IBaseTreeNode node = this.m_base_database.currentTreeTable.nodeDictionary.GetValueOrDefault(
                         item.baseParameter.treeId);
 
-                    if (node == null || node.treeItemType != TTreeItemTypes.TREE_ITEM_PARAMETER)
+                    if (node == null || node.treeItemType != TTreeItemTypes.Parameter)
                     {
                         return false;
                     }

@@ -45,7 +45,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls
         List<IBaseTreeNode> l_listTreeNode = (List<IBaseTreeNode>)a_listNodes;
 
         // only check if only 1 entry is dragged and the node is a valid one
-        if ((l_listTreeNode.Count == 1) && (l_listTreeNode[0].treeItemType == TTreeItemTypes.itemtype_parameter) && (l_listTreeNode[0].isItemWriteable == true))
+        if ((l_listTreeNode.Count == 1) && (l_listTreeNode[0].treeItemType == TTreeItemTypes.Parameter) && (l_listTreeNode[0].isItemWriteable == true))
         {
           return true;
         }
@@ -59,7 +59,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls
           // Entries dragged within the list are checked against the current tree by their treeId,
           // so an entry whose node has vanished or became read-only cannot be dropped.
           IBaseTreeNode l_node = m_base_database.currentTreeTable.nodeDictionary.GetValueOrDefault(l_listEntry[0].baseParameter.treeId);
-          if ((l_node != null) && (l_node.treeItemType == TTreeItemTypes.itemtype_parameter) && (l_node.isItemWriteable == true))
+          if ((l_node != null) && (l_node.treeItemType == TTreeItemTypes.Parameter) && (l_node.isItemWriteable == true))
           {
             return true;
           }

@@ -115,7 +115,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 
                     foreach (IBaseTreeNode btn in a_dataBase.currentTreeTable.nodeList)
                     {
-                        if (btn.treeItemType == TTreeItemTypes.TI_MEASPOINT)
+                        if (btn.treeItemType == TTreeItemTypes.Parameter)
                         {
                             if (!m_dicParameter.ContainsKey(btn.treeItemParameter.id))
                             {
@@ -1772,7 +1772,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                     foreach (IBaseTreeNode btn in m_instDatabase.currentTreeTable.nodeList)
                     {
                         // Parameter sind nur in Messstellen
-                        if (btn.treeItemType == TTreeItemTypes.TI_MEASPOINT)
+                        if (btn.treeItemType == TTreeItemTypes.Parameter)
                         {
                             if (a_iItemId == btn.treeItemParameter.id)
                             {

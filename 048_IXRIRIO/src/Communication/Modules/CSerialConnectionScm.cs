@@ -71,7 +71,7 @@ namespace IXRIRIO.Communication.Modules {
 		//-----------------------------------------------------------------------------------------
 		// Properties of the ICommunicationProtocol interface
 		public BasicSerialComm.ParityType parity { get; set; }
-		public BasicSerialComm.FlowControl flowControl { get => FlowControl.none; }
+		public BasicSerialComm.FlowControl flowControl { get => FlowControl.FlowNone; }
 
 		//-----------------------------------------------------------------------------------------
 		// Methods of the CBaseCommConnectorModule class

@@ -152,7 +152,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     System.Threading.Thread.Sleep(THREAD_SLEEP_TIME_IN_MS);
                 }
             } while (m_nCurrentParamActionProgress < 100 &&
-                     m_currentParamErrorEnum == RWParameterErrorEnum.OK &&
+                     m_currentParamErrorEnum == RWParameterErrorEnum.NO_ERROR &&
                      !isCancelled);
 
             // clear the group and remove all parameters from it
@@ -246,7 +246,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     Thread.Sleep(THREAD_SLEEP_TIME_IN_MS);
                 }
             } while (m_nCurrentParamActionProgress < 100 &&
-                     m_currentParamErrorEnum == RWParameterErrorEnum.OK &&
+                     m_currentParamErrorEnum == RWParameterErrorEnum.NO_ERROR &&
                      !isCancelled);
 
             // clear the group and remove all parameters from it

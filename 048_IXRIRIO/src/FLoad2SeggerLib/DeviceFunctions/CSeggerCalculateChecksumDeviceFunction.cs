@@ -71,31 +71,31 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_05_START_CHECKSUM_CALCULATION" };
                 writeParams(new List<CReadWriteParameter> { rwParam });
 
-                if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_ACKNOWLEDGE_BYTE" };
                     readParams(new List<CReadWriteParameter> { rwParam });
 
-                    if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                    if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_05_CHECKSUM_PORTION"};
                         readParams(new List<CReadWriteParameter> { rwParam });
 
-                        if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                        if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             // read chksum value
                             responseData = CHexEncoding.getBytes(rwParam.data);
                         }
                     }
                 }
-                if(rwParam.error.errorEnum != RWParameterErrorEnum.OK)
+                if(rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     retryCount--;
                 }
 
-            } while (rwParam.error.errorEnum != RWParameterErrorEnum.OK && retryCount > 0);
+            } while (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR && retryCount > 0);
 
-            if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+            if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 byte nActionProgress = 0;
                 CProgressCalculator progressCalculator = new CProgressCalculator(totalProgressStepsCount, true);
@@ -122,17 +122,17 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                             data = CHexEncoding.getString(BitConverter.GetBytes(currentSize)) + CHexEncoding.getString(BitConverter.GetBytes(portionSize))
                         };
                         writeParams(new List<CReadWriteParameter> { rwParam });
-                        if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                        if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_ACKNOWLEDGE_BYTE" };
                             readParams(new List<CReadWriteParameter> { rwParam });
 
-                            if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                            if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                             {
                                 rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_05_CHECKSUM_PORTION" };
                                 readParams(new List<CReadWriteParameter> { rwParam });
 
-                                if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                                if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                                 {
                                     portionResponseData = CHexEncoding.getBytes(rwParam.data);
                                     // The address only moves forward after a fully successful
@@ -146,15 +146,15 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                             }
                         }
 
-                        if (rwParam.error.errorEnum != RWParameterErrorEnum.OK)
+                        if (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                         {
                             retryCount--;
                         }
-                    } while (rwParam.error.errorEnum != RWParameterErrorEnum.OK && retryCount > 0);
+                    } while (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR && retryCount > 0);
 
-                    if (rwParam.error.errorEnum != RWParameterErrorEnum.OK)
+                    if (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                     {
-                        statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
+                        statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
                         statusInfo.errorText = string.IsNullOrEmpty(rwParam.error.errorText) ? rwParam.error.errorEnum.ToString() : rwParam.error.errorText;
                         return;
                     }
@@ -168,7 +168,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
             }
             else
             {
-                statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
+                statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
                 statusInfo.errorText = string.IsNullOrEmpty(rwParam.error.errorText) ? rwParam.error.errorEnum.ToString() : rwParam.error.errorText;
             }
 

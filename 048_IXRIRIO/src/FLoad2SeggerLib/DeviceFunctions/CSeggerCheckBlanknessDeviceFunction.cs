@@ -58,17 +58,17 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_04_START_BLANKNESS_CHECK" };
                 writeParams(new List<CReadWriteParameter> { rwParam });
 
-                if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_ACKNOWLEDGE_BYTE" };
                     readParams(new List<CReadWriteParameter> { rwParam });
 
-                    if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                    if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_04_BLANKNESS_CHECK_RESULT" };
                         readParams(new List<CReadWriteParameter> { rwParam });
 
-                        if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                        if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             // Any non-empty result data counts as not blank, and the check is not
                             // retried after a valid answer.
@@ -82,16 +82,16 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                         }
                     }
                 }
-                if(rwParam.error.errorEnum != RWParameterErrorEnum.OK)
+                if(rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     retryCount--;
                 }
 
-            } while (rwParam.error.errorEnum != RWParameterErrorEnum.OK && retryCount > 0);
+            } while (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR && retryCount > 0);
 
             // Reached only once all 3 attempts have failed; the last parameter error picks Timeout
             // or Exception.
-            statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
+            statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
             statusInfo.errorText = string.IsNullOrEmpty(rwParam.error.errorText) ? rwParam.error.errorEnum.ToString() : rwParam.error.errorText;
             currentActionDescription = executedActionDescription;
         }

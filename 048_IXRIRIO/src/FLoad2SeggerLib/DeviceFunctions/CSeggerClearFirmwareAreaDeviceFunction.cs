@@ -62,19 +62,19 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 var rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_01_START_CLEARING" };
                 writeParams(new List<CReadWriteParameter> { rwParam });
 
-                if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_ACKNOWLEDGE_BYTE" };
                     readParams(new List<CReadWriteParameter> { rwParam });
 
-                    if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                    if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         // After clearing, the blankness result is read, so a clear that leaves
                         // data behind reports FirmwareAreaNotEmpty.
                         rwParam = new CReadWriteParameter() { id = "$$BOOTLOADER_04_BLANKNESS_CHECK_RESULT" };
                         readParams(new List<CReadWriteParameter> { rwParam });
 
-                        if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                        if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             if (!string.IsNullOrEmpty(rwParam.data))
                             {
@@ -88,13 +88,13 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 }
                 // A timeout leaves the error text empty, so getStatusCopy later fills in the
                 // localized timeout text.
-                if (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout)
+                if (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT)
                 {
                     statusInfo.errorEnum = EDeviceFunctionErrorEnum.Timeout;
                 }
                 else
                 {
-                    statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
+                    statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
                     statusInfo.errorText = string.IsNullOrEmpty(rwParam.error.errorText) ? rwParam.error.errorEnum.ToString() : rwParam.error.errorText;
                     CTracer.traceError("CSeggerClearFirmwareAreaDeviceFunction.runInternal", statusInfo.errorEnum.ToString() + "; " + statusInfo.errorText);
                 }

@@ -59,7 +59,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 };
                 writeParams(new List<CReadWriteParameter> { rwParam });
 
-                if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     // read
                     rwParam = new CReadWriteParameter()
@@ -68,7 +68,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     };
                     readParams(new List<CReadWriteParameter> { rwParam });
 
-                    if (rwParam.error.errorEnum == RWParameterErrorEnum.OK)
+                    if (rwParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         if (!string.IsNullOrEmpty(rwParam.data))
                         {
@@ -90,12 +90,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                         return;
                     }
                 }
-                if (rwParam.error.errorEnum != RWParameterErrorEnum.OK)
+                if (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     retryCount--;
                 }
 
-            } while (rwParam.error.errorEnum != RWParameterErrorEnum.OK && retryCount > 0);
+            } while (rwParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR && retryCount > 0);
 
             // NotSupported returns without error text, so callers must test for it apart from
             // success.
@@ -105,7 +105,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 return;
             }
 
-            statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.Timeout) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
+            statusInfo.errorEnum = (rwParam.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.Exception;
             statusInfo.errorText = string.IsNullOrEmpty(rwParam.error.errorText) ? rwParam.error.errorEnum.ToString() : rwParam.error.errorText;
         }
     }

@@ -126,11 +126,11 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                 readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_00_START_DEVICE_DESCRIPTION", data = this.m_strCurrentPassword };
                 this.writeParams(new List<CReadWriteParameter> { readWriteParameter });
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_00_DEVICE_DESCRIPTION" };
                     this.readParams(new List<CReadWriteParameter> { readWriteParameter });
-                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok && !string.IsNullOrEmpty(readWriteParameter.data))
+                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR && !string.IsNullOrEmpty(readWriteParameter.data))
                     {
                         this.result = new Dictionary<string, string>();
                         byte[] descArray = CHexEncoding.getBytes(readWriteParameter.data);
@@ -187,19 +187,19 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                 // EPROTECT stops at once without using up retries; listeners are left to react,
                 // for example by supplying passwords.
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.EPROTECT)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.WRITE_PROTECTED)
                 {
                     // Device raises an erorr => it is EPROTECT or EINVALPWD
                     this.onCommunicationErrorEvent();
                     return;
                 }
-                else if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && readWriteParameter.error.errorEnum != RWParameterErrorEnum.EChecksum)
+                else if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && readWriteParameter.error.errorEnum != RWParameterErrorEnum.EChecksum)
                 {
                     nRetry--;
                     CTracer.traceError(readWriteParameter.error.errorEnum.ToString() + "; Left Retries: " + nRetry.ToString(), "CSeggerReadDeviceDescriptionDeviceFunction.runInternal");
                 }
 
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     // successfully read function
                     break;

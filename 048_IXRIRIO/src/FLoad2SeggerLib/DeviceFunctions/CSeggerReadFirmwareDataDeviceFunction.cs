@@ -116,12 +116,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_08_START_READ_FIRMWARE_DATA", data = CHexEncoding.getString(BitConverter.GetBytes(currentReadAddress)) + currentBytesToRead.ToString("X") };
                     this.writeParams(new List<CReadWriteParameter> { readWriteParameter });
 
-                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_08_READ_FIRMWARE_DATA" };
                         this.readParams(new List<CReadWriteParameter> { readWriteParameter });
 
-                        if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                        if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             // The payload begins at byte 6 of the reply; the bytes before it are
                             // skipped.
@@ -135,14 +135,14 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                     // A failed read keeps address and count, so the retry asks for the same chunk
                     // again.
-                    if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                     {
                         nRetry--;
                     }
                 }
-                while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && nRetry > 0);
+                while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nRetry > 0);
 
-                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     this.statusInfo.errorEnum = readWriteParameter.error.errorEnum == RWParameterErrorEnum.EChecksum ? EDeviceFunctionErrorEnum.ChecksumError : EDeviceFunctionErrorEnum.CommunicationError;
                     this.statusInfo.errorText = string.IsNullOrEmpty(readWriteParameter.error.errorText) ? readWriteParameter.error.errorEnum.ToString() : readWriteParameter.error.errorText;

@@ -48,12 +48,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                 readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_20_START_FW_VERSION" };
                 this.writeParams(new List<CReadWriteParameter> { readWriteParameter });
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_20_FW_VERSION" };
                     this.readParams(new List<CReadWriteParameter> { readWriteParameter });
 
-                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         // The reply "90" is treated like no version: the run ends without error
                         // and the result stays null.
@@ -79,12 +79,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     }
                 }
 
-                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     nRetry--;
                 }
             }
-            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && nRetry > 0);
+            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nRetry > 0);
 
             // Reached only after the retries are used up; EChecksum maps to ChecksumError, every
             // other failure to CommunicationError.

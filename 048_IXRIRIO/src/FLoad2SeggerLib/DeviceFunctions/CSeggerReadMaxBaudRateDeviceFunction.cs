@@ -67,12 +67,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_21_BAUD_RATE", data = CHexEncoding.getString(BitConverter.GetBytes(m_nMaxBaudRate)) };
                 this.writeParams(new List<CReadWriteParameter> { readWriteParameter });
 
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_21_BAUD_RATE" };
                     this.readParams(new List<CReadWriteParameter> { readWriteParameter });
 
-                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         if (!string.IsNullOrEmpty(readWriteParameter.data))
                         {
@@ -87,12 +87,12 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                     }
                 }
 
-                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     nRetry--;
                 }
             }
-            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && nRetry > 0);
+            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nRetry > 0);
 
             this.statusInfo.errorEnum = (readWriteParameter.error.errorEnum == RWParameterErrorEnum.EChecksum) ? EDeviceFunctionErrorEnum.ChecksumError : EDeviceFunctionErrorEnum.CommunicationError;
             this.statusInfo.errorText = (string.IsNullOrEmpty(readWriteParameter.error.errorText)) ? readWriteParameter.error.errorEnum.ToString() : readWriteParameter.error.errorText;

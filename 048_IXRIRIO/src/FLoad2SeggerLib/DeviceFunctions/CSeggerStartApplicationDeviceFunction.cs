@@ -62,19 +62,19 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_07_START_APPLICATION" };
                 this.writeParams(new System.Collections.Generic.List<CReadWriteParameter> { readWriteParameter });
 
-                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     // On success currentActionDescription stays the executing text; it is switched
                     // to the success text only after a failure.
                     return;
                 }
 
-                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     nRetry--;
                 }
             }
-            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && nRetry > 0);
+            while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nRetry > 0);
 
             // Reached only after all three attempts failed.
             this.statusInfo.errorEnum = (readWriteParameter.error.errorEnum == RWParameterErrorEnum.EChecksum) ? EDeviceFunctionErrorEnum.ChecksumError : EDeviceFunctionErrorEnum.CommunicationError;

@@ -7,7 +7,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
     /// <summary>
     /// This class updates the firmware of the device.
     /// </summary>
-    public class CSeggerUpdateFirmwareDeviceFunction : CBaseResultDeviceFunction<CSeggerUpdateFirmwareResult>
+    public partial class CSeggerUpdateFirmwareDeviceFunction : CBaseResultDeviceFunction<CSeggerUpdateFirmwareResult>
     {
         private CBaseDeviceFunction m_currentDeviceFunction;
         private CBaseHexFile m_firmwareFile;

@@ -70,25 +70,25 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                     readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_03_START_VALIDATION" };
                     this.writeParams(new System.Collections.Generic.List<CReadWriteParameter> { readWriteParameter });
-                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                     {
                         // Validation counts as done only after the bootloader's acknowledge byte
                         // is read back, not just after the command is written.
                         readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_ACKNOWLEDGE_BYTE" };
                         this.readParams(new System.Collections.Generic.List<CReadWriteParameter> { readWriteParameter });
 
-                        if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.Ok)
+                        if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             return;
                         }
                     }
 
-                    if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok)
+                    if (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                     {
                         nRetry--;
                     }
                 }
-                while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.Ok && nRetry > 0);
+                while (readWriteParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nRetry > 0);
 
                 this.statusInfo.errorEnum = (readWriteParameter.error.errorEnum == RWParameterErrorEnum.EChecksum) ? EDeviceFunctionErrorEnum.ChecksumError : EDeviceFunctionErrorEnum.CommunicationError;
                 this.statusInfo.errorText = (string.IsNullOrEmpty(readWriteParameter.error.errorText)) ? readWriteParameter.error.errorEnum.ToString() : readWriteParameter.error.errorText;

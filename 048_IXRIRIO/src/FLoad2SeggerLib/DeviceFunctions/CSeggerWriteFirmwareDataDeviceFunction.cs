@@ -153,14 +153,14 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                                 nTriesLeft--;
                             }
                     }
-                    while (rwVariable.error.errorEnum != RWParameterErrorEnum.NoError && nTriesLeft > 0);
+                    while (rwVariable.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nTriesLeft > 0);
 
-                    if (rwVariable.error.errorEnum != RWParameterErrorEnum.NoError)
+                    if (rwVariable.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                     {
                         // Every error other than NoResponse is reported as Nack.
-                        statusInfo.errorEnum = (rwVariable.error.errorEnum == RWParameterErrorEnum.NoResponse)?
-                                                    EDeviceFunctionErrorEnum.NoResponse :
-                                                    EDeviceFunctionErrorEnum.Nack;
+                        statusInfo.errorEnum = (rwVariable.error.errorEnum == RWParameterErrorEnum.TIMEOUT)?
+                                                    EDeviceFunctionErrorEnum.Timeout :
+                                                    EDeviceFunctionErrorEnum.CommunicationError;
 
                         statusInfo.errorText = (String.IsNullOrEmpty(rwVariable.error.errorText)) ? 
                                                 rwVariable.error.errorEnum.ToString() : 

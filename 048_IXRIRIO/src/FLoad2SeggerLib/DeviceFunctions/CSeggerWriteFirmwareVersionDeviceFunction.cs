@@ -120,11 +120,11 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                             nTriesLeft--;
                         }
                     }
-                    while (rwVariable.error.errorEnum != RWParameterErrorEnum.NoError && nTriesLeft > 0);
+                    while (rwVariable.error.errorEnum != RWParameterErrorEnum.NO_ERROR && nTriesLeft > 0);
 
                     // This is reached only after all 3 attempts have failed; cancelled and
                     // successful runs return earlier.
-                    statusInfo.errorEnum = (rwVariable.error.errorEnum == RWParameterErrorEnum.NoResponse) ? EDeviceFunctionErrorEnum.NoResponse : EDeviceFunctionErrorEnum.Nack;
+                    statusInfo.errorEnum = (rwVariable.error.errorEnum == RWParameterErrorEnum.TIMEOUT) ? EDeviceFunctionErrorEnum.Timeout : EDeviceFunctionErrorEnum.CommunicationError;
                     statusInfo.errorText = (String.IsNullOrEmpty(rwVariable.error.errorText)) ?
                                                 rwVariable.error.errorEnum.ToString() :
                                                 rwVariable.error.errorText;

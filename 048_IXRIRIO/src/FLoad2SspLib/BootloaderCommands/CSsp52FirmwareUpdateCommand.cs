@@ -5,7 +5,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
     /// <summary>
     /// Keeps the container storage it is given, from either constructor, for the SSP 5.2 update.
     /// </summary>
-    public class CSsp52FirmwareUpdateCommand : CSspFirmwareUpdateCommand
+    public partial class CSsp52FirmwareUpdateCommand : CSspFirmwareUpdateCommand
     {
         public CSsp52FirmwareUpdateCommand(
             IBootloaderCommandActions a_bootloaderCommandActions,

@@ -33,7 +33,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
             bootloaderCommandActions.writeParameters(executingParameters);
             // Parameter errors are turned into command errors instead of being thrown, so process
             // still finishes and raises Executed.
-            if (parameterStartApplication.error.errorEnum != RWParameterErrorEnum.none)
+            if (parameterStartApplication.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
             {
                 handleParameterError(parameterStartApplication);
             }

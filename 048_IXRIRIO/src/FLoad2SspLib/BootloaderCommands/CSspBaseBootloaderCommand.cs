@@ -114,12 +114,12 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 		{
 			switch (a_parameter.error.errorEnum)
 			{
-				case RWParameterErrorEnum.none:
+				case RWParameterErrorEnum.NO_ERROR:
 					//no error so return
 					return;
 				// Timeouts get their own error code; every other parameter error is a
 				// communication error carrying the device error text.
-				case RWParameterErrorEnum.timeout:
+				case RWParameterErrorEnum.TIMEOUT:
 					errorEnum = EDeviceFunctionErrorEnum.Timeout;
 					setError(CSspLibLanguageManager.getString("strTimeoutText"));
 					break;

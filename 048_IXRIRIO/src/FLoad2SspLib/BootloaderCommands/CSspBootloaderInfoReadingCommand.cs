@@ -145,7 +145,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 
 				// Only the device type is checked. Any other field that is empty or not numeric
 				// makes the Parse calls throw.
-				if (aDeviceTypeParameter.error.errorEnum == RWParameterErrorEnum.eNone && !string.IsNullOrEmpty(aDeviceTypeParameter.data))
+				if (aDeviceTypeParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR && !string.IsNullOrEmpty(aDeviceTypeParameter.data))
 					bootloaderInfo = new CSspBootloaderInfo(aDeviceTypeParameter.data,
 						m_readWriteParameters[CPU_TYPE_INDEX].data,
 						uint.Parse(m_readWriteParameters[START_ADDRESS_INDEX].data),

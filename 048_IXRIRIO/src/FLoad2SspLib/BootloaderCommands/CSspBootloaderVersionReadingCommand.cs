@@ -75,7 +75,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 				readParam.id = "$$BOOTLOADER_213_BOOTLOADER_VERSION";
 				bootloaderCommandActions.readParameters(new List<CNotifyReadWriteParameter>() { readParam });
 
-				if (readParam.error.errorEnum == RWParameterErrorEnum.eNone)
+				if (readParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
 				{
 					// Throws if the device sends text that is not a number in the range 0 to
 					// 65535.

@@ -61,7 +61,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 			writeParam.data = m_nFirmwareIndex.ToString();
 			bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> { writeParam });
 
-			if (writeParam.error.errorEnum != RWParameterErrorEnum.eNone)
+			if (writeParam.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
 			{
 				handleParameterError(writeParam);
 			}

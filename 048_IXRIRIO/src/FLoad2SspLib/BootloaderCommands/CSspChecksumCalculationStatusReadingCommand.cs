@@ -70,7 +70,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 			readParam.id = "$$BOOTLOADER_219_CRC_STATUS";
 			bootloaderCommandActions.readParameters(new List<CNotifyReadWriteParameter> { readParam });
 
-			if (readParam.error.errorEnum == RWParameterErrorEnum.eNone)
+			if (readParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
 			{
 				// Throws if the text is not a number from 0 to 255. On a read error crcStatus
 				// keeps its previous value.

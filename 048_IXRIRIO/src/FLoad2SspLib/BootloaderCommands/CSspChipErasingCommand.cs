@@ -64,7 +64,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 				writeParam.id = "$$BOOTLOADER_216_CLEAR_ALL";
 				bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> { writeParam });
 
-				if (writeParam.error.errorEnum == RWParameterErrorEnum.eNone)
+				if (writeParam.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
 				{
 					(new CSspEntireFirmwareDescriptionsReadingCommand(bootloaderCommandActions)).process();
 				}

@@ -114,7 +114,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
           bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> {rwAddressParameter});
           // The data read is only attempted once the address write succeeded; otherwise the failed
           // address parameter is the one reported below.
-          if(rwAddressParameter.error.errorEnum == RWParameterErrorEnum.Success)
+          if(rwAddressParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
           {
             rwAddressParameter = new CNotifyReadWriteParameter();
             rwAddressParameter.id = "$$BOOTLOADER_218_RW_FIRMWARE_DATA";
@@ -122,7 +122,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
             bootloaderCommandActions.readParameters(new List<CNotifyReadWriteParameter> {rwAddressParameter});
           }
 
-          if(rwAddressParameter.error.errorEnum != RWParameterErrorEnum.Success)
+          if(rwAddressParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
           {
             handleParameterError(rwAddressParameter);
             return;

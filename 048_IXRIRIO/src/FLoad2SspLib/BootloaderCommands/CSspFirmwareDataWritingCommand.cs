@@ -96,14 +96,14 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
           bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> {rwAddressParameter});
           // The data is written only if the address write succeeded, so a failure is reported on
           // whichever parameter failed first.
-          if(rwAddressParameter.error.errorEnum == RWParameterErrorEnum.Success)
+          if(rwAddressParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
           {
             rwAddressParameter = new CNotifyReadWriteParameter();
             rwAddressParameter.id = "$$BOOTLOADER_218_RW_FIRMWARE_DATA";
             rwAddressParameter.data = CHexEncoding.getString(hexDataBlockPortion.data);
             bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> {rwAddressParameter});
           }
-          if(rwAddressParameter.error.errorEnum != RWParameterErrorEnum.Success)
+          if(rwAddressParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
           {
             handleParameterError(rwAddressParameter);
             return;

@@ -86,7 +86,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
         // selected by that index.
         bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> {rwFirmwareIndexParameter});
 
-        if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.Success)
+        if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
         {
           // From here the count parameter stands in for the whole read, so its error decides
           // whether the description is parsed.
@@ -97,7 +97,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
                                                                                        rwFirmwareCrcParameter, rwFirmwareStateParameter,
                                                                                        rwFirmwareMinutesParameter, rwFirmwareUpdateCountParameter});
         }
-        if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.Success)
+        if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
         {
           readFirmwareDescription = CSspFirmwareDescription.parse(rwFirmwareCountParameter.data,
                                                                   rwFirmwareVersionParameter.data,

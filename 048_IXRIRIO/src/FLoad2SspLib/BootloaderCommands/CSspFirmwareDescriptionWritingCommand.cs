@@ -114,7 +114,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 
       // The index is written first so the device stores the following fields for that area.
       bootloaderCommandActions.writeParameters(new List<CNotifyReadWriteParameter> {rwFirmwareIndexParameter});
-      if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.Success)
+      if(rwFirmwareIndexParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
       {
         // As in the reading command, the count parameter's error stands for the outcome of the
         // batch write.
@@ -125,7 +125,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
                                                                                       rwFirmwareMinutesParameter, rwFirmwareUpdateCountParameter});
       }
 
-      if(rwFirmwareIndexParameter.error.errorEnum != RWParameterErrorEnum.Success)
+      if(rwFirmwareIndexParameter.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
       {
         handleParameterError(rwFirmwareIndexParameter);
       }

@@ -9,7 +9,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
   /// Runs its sub-commands in order and stops at the first one that fails or is cancelled, then
   /// refreshes the firmware descriptions.
   /// </summary>
-  public class CSspFirmwareUpdateCommand: CSspBaseBootloaderCommand
+  public partial class CSspFirmwareUpdateCommand: CSspBaseBootloaderCommand
   {
     private CBaseHexFile[] m_firmwareFiles;
 

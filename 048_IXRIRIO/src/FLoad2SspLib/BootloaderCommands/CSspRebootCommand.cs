@@ -133,7 +133,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
         while(error.errorEnum == RWParameterErrorEnum.OperationPending);
 
         error = rwRebootParameter.error;
-        if(error.errorEnum == RWParameterErrorEnum.Success)
+        if(error.errorEnum == RWParameterErrorEnum.NO_ERROR)
         {
           // Steps are added until progress reaches 600 divided by the step count, e.g. 11 steps
           // for a 5-second scan.

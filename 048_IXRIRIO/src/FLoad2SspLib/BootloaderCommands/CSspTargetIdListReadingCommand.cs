@@ -62,7 +62,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
         rwTargetIdListParameter.id = "$$BOOTLOADER_222_TARGET_ID_LIST";
         bootloaderCommandActions.readParameters(new List<CNotifyReadWriteParameter> {rwTargetIdListParameter});
 
-        if(rwTargetIdListParameter.error.errorEnum == RWParameterErrorEnum.Success)
+        if(rwTargetIdListParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)
         {
           // targetIDs stays unset when the read fails; the error is reported through
           // handleParameterError instead.

@@ -48,7 +48,7 @@ namespace IXRIRIO.DraveNiaAllBase
     public enum TExportInvisiblePoints
     {
         OMIT,
-        EMPTY_Y_VALUE,
+        BLANK,
         DASHES_Y_VALUE
     }
 

@@ -1,26 +1,14 @@
-using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
+using IXRIRIO.CoreObjects;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Extensions
 {
     public static class CExtensions
     {
-        /// <summary>
-        /// Merges a result into a status: the more severe one wins (EExecutionStatus is ordered by
-        /// severity, each "Some" state just below its full state), so an Error stays an Error when a
-        /// later step reports Success.
-        /// </summary>
-        public static EExecutionStatus MergeExecutionStatus(this EExecutionStatus a_current, EExecutionStatus a_new)
-        {
-            return a_new > a_current ? a_new : a_current;
-        }
+        /// <summary>A copy of a list (iterating the copy is safe while the list changes).</summary>
+        public static List<T> Clone<T>(this IList<T> a_list) => a_list == null ? null : new List<T>(a_list);
 
-        /// <summary>Merges several results into a status, one after the other.</summary>
-        public static EExecutionStatus MergeMultipleExecutionStatus(this EExecutionStatus a_current, params EExecutionStatus[] a_news)
-        {
-            foreach (EExecutionStatus status in a_news)
-                a_current = a_current.MergeExecutionStatus(status);
-            return a_current;
-        }
+        /// <summary>True when the tree node is missing (a node id the database doesn't hold).</summary>
+        public static bool IsNull(this IBaseTreeNode a_node) => a_node == null;
 
         /// <summary>
         /// Loops over a collection that may change while the loop runs: each step takes the next item

@@ -35,6 +35,17 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
             /// <summary>A copy of this object with all column values.</summary>
             protected T Clone<T>() where T : CManagedTurboDataTable => (T)MemberwiseClone();
 
+            /// <summary>True when a_other is of the same type and holds the same column values.</summary>
+            public bool IsEqual(CManagedTurboDataTable a_other)
+            {
+                if (a_other == null || a_other.GetType() != GetType()) return false;
+                foreach (var c in Columns(GetType()))
+                {
+                    if (!Equals(c.prop.GetValue(this), c.prop.GetValue(a_other))) return false;
+                }
+                return true;
+            }
+
             /// <summary>Loads every row of T's table; an empty list when the table is missing.</summary>
             public static List<T> LoadList<T>(CTurboDataSet a_ds) where T : CManagedTurboDataTable, new()
             {

@@ -1,10 +1,17 @@
 using IXRIRIO.BaseResourceManager;
 
-namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib
 {
     /// <summary>Data of an update event: who sent it and what changed.</summary>
     public class UpdateArgs : EventArgs
     {
+        /// <summary>What changed: the page's state or its document title.</summary>
+        public enum tagUpdateTyp
+        {
+            Stati,
+            docTitle
+        }
+
         public object Src { get; set; }
         public object Data { get; set; }
     }

@@ -1,5 +1,9 @@
 using System.Collections.ObjectModel;
+using IXRIRIO.CoreObjects;
+using IXRIRIO.TV4Interfaces;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel
@@ -57,5 +61,42 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel
         }
 
         public ObservableCollection<CMessageBoxModelData> MessageBoxLanguageData { get; } = new ObservableCollection<CMessageBoxModelData>();
+
+        private IMessageBoxProvider m_previousProvider;
+        private CAutomaticMessageBoxProvider m_ownProvider;
+
+        /// <summary>The answer data for the host's current language, else the one for "all" languages; null if none.</summary>
+        public CMessageBoxModelData TryGetMessageBoxDataForCurrentLanguage()
+        {
+            string strLanguage = CSingletonData.Instance.LanguageManager?.currentLanguage;
+            return MessageBoxLanguageData.FirstOrDefault(d => strLanguage != null && string.Equals(d.LanguageCode, strLanguage, StringComparison.OrdinalIgnoreCase))
+                ?? MessageBoxLanguageData.FirstOrDefault(d => string.Equals(d.LanguageCode, "all", StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// While this parameter is written, the host's message boxes are answered (and their texts
+        /// checked) from a_data: an automatic provider takes the host's place until
+        /// RemoveThisAsMessageBoxProvider. Nothing happens without data.
+        /// </summary>
+        public void SetThisForMessageBoxProvider(CExecutionParameterBase a_executionParameter, CMessageBoxModelData a_data)
+        {
+            IBaseDatabase database = CSingletonData.Instance.Database;
+            if (a_data == null || database == null) return;
+            RemoveThisAsMessageBoxProvider();
+            m_previousProvider = database.getAdditionalValue("MessageBoxProvider") as IMessageBoxProvider;
+            m_ownProvider = new CAutomaticMessageBoxProvider(m_previousProvider, a_executionParameter, a_data);
+            database.setAdditionalValue("MessageBoxProvider", m_ownProvider);
+        }
+
+        /// <summary>Puts the host's own message-box provider back (if this parameter replaced it).</summary>
+        public void RemoveThisAsMessageBoxProvider()
+        {
+            IBaseDatabase database = CSingletonData.Instance.Database;
+            if (m_ownProvider == null || database == null) return;
+            if (database.getAdditionalValue("MessageBoxProvider") == m_ownProvider)
+                database.setAdditionalValue("MessageBoxProvider", m_previousProvider);
+            m_ownProvider = null;
+            m_previousProvider = null;
+        }
     }
 }

@@ -71,12 +71,15 @@ namespace IXRIRIO.View4
             {
                 start(settings => new CTV4LogicProvider(settings, false), new CNonGUIMessageBoxProvider());
                 startAddOnsAndEvents();
-                if (CApplicationConfig.fileToOpen != null && !applicationControlManager.loadFile(Path.GetFullPath(CApplicationConfig.fileToOpen)))
+                lock (syncRoot)
                 {
-                    Console.Error.WriteLine("Could not open " + CApplicationConfig.fileToOpen);
-                    return 1;
+                    if (CApplicationConfig.fileToOpen != null && !applicationControlManager.loadFile(Path.GetFullPath(CApplicationConfig.fileToOpen)))
+                    {
+                        Console.Error.WriteLine("Could not open " + CApplicationConfig.fileToOpen);
+                        return 1;
+                    }
+                    return applicationControlManager.executeAddOnsNonGUIOperations();
                 }
-                return applicationControlManager.executeAddOnsNonGUIOperations();
             }
             finally
             {
@@ -159,16 +162,33 @@ namespace IXRIRIO.View4
             applicationControlManager.appStarted();
             if (!logicProvider.isInGUIMode)
             {
-                m_eventsTimer = new Timer(state => applicationControlManager.fireEventsTick(null, EventArgs.Empty), null, EVENTS_TIMER_PERIOD, EVENTS_TIMER_PERIOD);
+                m_eventsTimer = new Timer(eventsTimerTick, null, EVENTS_TIMER_PERIOD, EVENTS_TIMER_PERIOD);
+            }
+        }
+
+        /// <summary>
+        /// Without the window there is no GUI thread: the events timer's ticks and the start's own work on the
+        /// application control manager take turns through this lock.
+        /// </summary>
+        public static readonly object syncRoot = new object();
+
+        private static void eventsTimerTick(object a_state)
+        {
+            lock (syncRoot)
+            {
+                applicationControlManager?.fireEventsTick(null, EventArgs.Empty);
             }
         }
 
         public static void shutdown()
         {
-            m_eventsTimer?.Dispose();
-            m_eventsTimer = null;
-            applicationControlManager?.Dispose();
-            applicationControlManager = null;
+            lock (syncRoot)
+            {
+                m_eventsTimer?.Dispose();
+                m_eventsTimer = null;
+                applicationControlManager?.Dispose();
+                applicationControlManager = null;
+            }
         }
 
         /// <summary>

@@ -44,8 +44,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
       m_startedTestsByCommandLine = CSingletonData.Instance.CommandLineOptions.StartAutoTests?.Count() > 0;
 
       m_TestEnvironmentProvider = a_TestEnvironmentProvider;
-      // Result starts as ERR_TIMEOUT, so a wait that expires without a callback reports a timeout.
-      m_asyncCommResult = new CAsyncCommunicationResult() { a_result = AsyncCommResult.ERR_TIMEOUT, a_bVersionConverted = false, a_tag = null };
+      // Result starts as error, so a wait that expires without a callback reports an error.
+      m_asyncCommResult = new CAsyncCommunicationResult() { a_result = AsyncCommResult.error, a_bVersionConverted = false, a_tag = null };
       m_ManualResetEvent = new ManualResetEventSlim(false);
 
       // Registered so the environment can reach open communications; Dispose removes it again.
@@ -63,7 +63,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         m_ManualResetEvent.Set();
         // The event is set before the result changes, so a waiter released here can briefly see
         // the earlier ERR_TIMEOUT.
-        m_asyncCommResult.a_result = AsyncCommResult.ERR_UNKNOW_FAILURE;
+        m_asyncCommResult.a_result = AsyncCommResult.aborted;
       }
     }
     public void SetTimeout(int a_timeoutMs)
@@ -75,7 +75,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
     {
       a_tag ??= new object();
 
-      ((IKernelControlManagerBase)m_TestEnvironmentProvider.AppRemoteControl).beginReadTreeNodes(a_treeNodes, false, false, false, true, readWriteFunctionalCallback, a_tag);
+      ((IKernelControlManagerBase)m_TestEnvironmentProvider.AppRemoteControl).beginReadTreeNodes(a_treeNodes, false, false, false, true, GUIModeHandling.internally, readWriteFunctionalCallback, a_tag);
       m_ManualResetEvent.Wait(CONNECTION_TIMEOUT_MS);
 
       return m_asyncCommResult;
@@ -141,7 +141,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
               {
                 disableMessageBox();
               }
-              ((IKernelControlManagerBase)m_TestEnvironmentProvider.AppRemoteControl).beginWriteTreeNodes(a_treeNodes, false, false, !emulatedParameter, true, readWriteFunctionalCallback, false, a_tag);
+              ((IKernelControlManagerBase)m_TestEnvironmentProvider.AppRemoteControl).beginWriteTreeNodes(a_treeNodes, false, false, !emulatedParameter, true, GUIModeHandling.internally, readWriteFunctionalCallback, false, false, false, a_tag);
               m_ManualResetEvent.Wait(CONNECTION_TIMEOUT_MS);
               if (m_acceptAllMessageBoxes)
               {
@@ -166,7 +166,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
     {
       a_tag ??= new object();
 
-      m_TestEnvironmentProvider.AppRemoteControl.beginConnectToDevice(a_ConnectionGuid, readWriteFunctionalCallback, false, a_tag);
+      m_TestEnvironmentProvider.AppRemoteControl.beginConnectToDevice(a_ConnectionGuid, readWriteFunctionalCallback, false, false, a_tag);
       m_ManualResetEvent.Wait(CONNECTION_TIMEOUT_MS);
 
       return m_asyncCommResult;
@@ -176,7 +176,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
     {
       a_tag ??= new object();
 
-      m_TestEnvironmentProvider.AppRemoteControl.beginDisconnectFromDevice(a_ConnectionGuid, readWriteFunctionalCallback, a_tag);
+      m_TestEnvironmentProvider.AppRemoteControl.beginDisconnectFromDevice(a_ConnectionGuid, readWriteFunctionalCallback, false, a_tag);
       m_ManualResetEvent.Wait(CONNECTION_TIMEOUT_MS);
 
       return m_asyncCommResult;
@@ -226,7 +226,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
       m_PreviousProvider = (IMessageBoxProvider)m_TestEnvironmentProvider.Database.getAdditionalValue("MessageBoxProvider");
 
       m_MessageBoxData = new CMessageBoxModelData();
-      m_MessageBoxData.PressedButton = ProviderMessageBoxResultEx.ID_YES;
+      m_MessageBoxData.PressedButton = ProviderMessageBoxResultEx.Yes;
       m_TempMessageBoxProvider = new CAutomaticMessageBoxProvider(m_PreviousProvider, null, m_MessageBoxData);
 
       m_TestEnvironmentProvider.Database.setAdditionalValue("MessageBoxProvider", m_TempMessageBoxProvider);

@@ -34,7 +34,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
       // The longer placeholder is replaced first; replacing "{expectedParameterValues}" cannot
       // touch "{expectedParameterValuesRaw}" because the closing brace must match.
-      log.Replace("{expectedParameterValues}", baseParameter?.getProcessedFromRaw(configurationValues.rawValue) ?? "TID NOT FOUND");
+      log.Replace("{expectedParameterValues}", baseParameter?.getProcessedFromRaw(configurationValues.rawValue).Value ?? "TID NOT FOUND");
       log.Replace("{expectedParameterValuesRaw}", configurationValues.rawValue);
       log.Replace("{actualParameterValues}", expectedValues.ReadValueResult.ProcessedValue);
       log.Replace("{actualParameterValuesRaw}", expectedValues.ReadValueResult.RawValue);

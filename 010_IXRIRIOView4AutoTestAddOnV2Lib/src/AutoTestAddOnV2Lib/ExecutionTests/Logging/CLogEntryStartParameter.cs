@@ -35,7 +35,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
       // Expected text is the raw value converted through the tree node's parameter of the current
       // tree table; a missing database, node or parameter yields "TID NOT FOUND" instead of an
       // exception.
-      internalTemplate.Replace("{expectedParameterValues}", CSingletonData.Instance.Database?.currentTreeTable.nodeDictionary.GetValueOrDefault(ParameterItem.treeId)?.treeItemParameter?.getProcessedFromRaw(pi.rawValue) ?? "TID NOT FOUND");
+      internalTemplate.Replace("{expectedParameterValues}", CSingletonData.Instance.Database?.currentTreeTable.nodeDictionary.GetValueOrDefault(ParameterItem.treeId)?.treeItemParameter?.getProcessedFromRaw(pi.rawValue).Value ?? "TID NOT FOUND");
       internalTemplate.Replace("{expectedParameterValuesRaw}", pi.rawValue);
       internalTemplate.Replace("{actualParameterValues}", episp.ReadValueResult.ProcessedValue);
       internalTemplate.Replace("{actualParameterValuesRaw}", episp.ReadValueResult.RawValue);

@@ -154,11 +154,11 @@ public class CBoolTokenizer
         // No alternative matches whitespace, so whitespace in the expression is only skipped by
         // the gap check below.
         var matches = Regex.Matches(this.Expression, pattern, regexOptions);
-        this.Tokens = new List<BoolToken>(matches.Count());
+        this.Tokens = new List<BoolToken>(matches.Cast<Match>().Count());
 
         int lastIndex = 0;
 
-        foreach (var match in matches.ToList())
+        foreach (var match in matches.Cast<Match>().ToList())
         {
             // Check if any text from last match to current match exists
             // if so, then we did not match everything and it's an error

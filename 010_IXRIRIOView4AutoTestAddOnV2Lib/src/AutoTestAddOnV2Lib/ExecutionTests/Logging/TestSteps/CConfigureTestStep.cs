@@ -147,8 +147,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                                                        .ReadParameters([crossReferenceTreeNode]);
             // A timeout at the command station is accepted as a usable read here; the node's
             // current value is stored anyway.
-            if (readParameterCommunicationResult.a_result != AsyncCommResult.timed_out_atCommandStation &&
-                readParameterCommunicationResult.a_result != AsyncCommResult.success)
+            if (readParameterCommunicationResult.a_result != AsyncCommResult.notStarted &&
+                readParameterCommunicationResult.a_result != AsyncCommResult.complete)
             {
                 addLog_Error_ParameterRead(a_ExecutionConfigureParameter);
                 return;
@@ -249,9 +249,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                                                              CAsyncCommunicationResult a_AsyncCommunicationResult)
         {
             var writeParameterResult = a_AsyncCommunicationResult.a_result;
-            var wasParameterWritten = writeParameterResult == AsyncCommResult.success;
-            var hasParameterWriteTimedOut = writeParameterResult == AsyncCommResult.timed_out_atCommandStation ||
-                                            writeParameterResult == AsyncCommResult.timed_out_atTimeoutTimer;
+            var wasParameterWritten = writeParameterResult == AsyncCommResult.complete;
+            var hasParameterWriteTimedOut = writeParameterResult == AsyncCommResult.notStarted ||
+                                            writeParameterResult == AsyncCommResult.notStarted;
             if (WaitIfPausedAndCheckIfCancelled(a_ExecutionConfigureParameter, EControlUnitRunningStatus.Paused))
             {
                 return EExecutionStatus.Cancelled;
@@ -353,8 +353,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                                                             CAsyncCommunicationResult a_AsyncCommunicationResult)
         {
             // check if read parameter is successful
-            if (a_AsyncCommunicationResult.a_result != AsyncCommResult.success &&
-                a_AsyncCommunicationResult.a_result != AsyncCommResult.timed_out_atCommandStation &&
+            if (a_AsyncCommunicationResult.a_result != AsyncCommResult.complete &&
+                a_AsyncCommunicationResult.a_result != AsyncCommResult.notStarted &&
                 a_ParameterTreeNode.treeItemParameter.errorMessage != null)
             {
                 // The read-back failure is gated on the write-error ignore flag, not a separate

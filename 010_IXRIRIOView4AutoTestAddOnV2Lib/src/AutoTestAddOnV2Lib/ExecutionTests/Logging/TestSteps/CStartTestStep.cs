@@ -175,7 +175,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         {
             // && binds tighter than ||, so this means the result is neither Success nor
             // SuccessWithWarnings, or the tree item has an error message.
-            if (a_AsyncCommunicationResult.a_result != AsyncCommResult.Success && a_AsyncCommunicationResult.a_result != AsyncCommResult.SuccessWithWarnings || ((ITreeItem)a_ParameterTreeNode.treeItemParameter).errorMessage != null)
+            if (a_AsyncCommunicationResult.a_result != AsyncCommResult.complete && a_AsyncCommunicationResult.a_result != AsyncCommResult.commandDone || ((ITreeItem)a_ParameterTreeNode.treeItemParameter).errorMessage != null)
             {
                 if (a_ExecutionStartParameter.StartParameterItem.checkWriteSuccess == true)
                 {
@@ -189,7 +189,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 }
             }
 
-            else if (a_AsyncCommunicationResult.a_result == AsyncCommResult.Success &&
+            else if (a_AsyncCommunicationResult.a_result == AsyncCommResult.complete &&
                 ((ITreeItem)a_ParameterTreeNode.treeItemParameter).errorMessage == null &&
                 a_ExecutionStartParameter.StartParameterItem.checkWriteSuccess == false)
             {

@@ -109,7 +109,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             {
                 foreach (IBaseTreeNode item in TestEnvironmentProvider.Database.currentTreeTable.nodeList)
                 {
-                    if (item.treeItemType == TTreeItemTypes.TTreeItemParameter && Convert.ToInt32(a_ItemIdString) == item.treeItemParameter.id)
+                    if (item.treeItemType == TTreeItemTypes.Parameter && Convert.ToInt32(a_ItemIdString) == item.treeItemParameter.id)
                     {
                         if (!a_bReadable || (a_bReadable && item.isItemReadable))
                         {

@@ -99,7 +99,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
                     // ID_LIST_EMPTY counts as success alongside OK. A per-item errorMessage still
                     // marks this parameter as failed even when the bulk read succeeded.
-                    if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.OK && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.ID_LIST_EMPTY)
+                    if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.complete && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.commandDone)
                         || ((ITreeItem)treeNode.treeItemParameter).errorMessage != null)
                     {
                         // Communication Error
@@ -221,7 +221,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                         executionParameterItem.ActiveValueResults.Add(resultValue);
                     }
 
-                    if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.OK && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.ID_LIST_EMPTY)
+                    if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.complete && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.commandDone)
                         || ((ITreeItem)treeNode.treeItemParameter).errorMessage != null)
                     {
                         // Communication Error
@@ -357,7 +357,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 executionParameterItem.ExpectedValueResult.RawValue = ((ITreeItem)treeNode.treeItemParameter).Value;
                 executionParameterItem.ExpectedValueResult.ProcessedValue = treeNode.treeItemParameter.getProcessed();
 
-                if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.OK && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.ID_LIST_EMPTY)
+                if ((asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.complete && asyncCommunicationResult.a_result != TV4Interfaces.AsyncCommResult.commandDone)
                     || ((ITreeItem)treeNode.treeItemParameter).errorMessage != null)
                 {
                     // Communication Error

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData
 {
     /// <summary>Small comparison and copy helpers of the test model.</summary>
     public static class HelperData
@@ -19,6 +19,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
         {
             if (a_list1 == null || a_list2 == null) return a_list1 == null && a_list2 == null;
             return a_list1.SequenceEqual(a_list2);
+        }
+
+        /// <summary>A list compared with its stored form (items joined by ';').</summary>
+        public static bool IsEqual(IList<string> a_list, string a_strJoined, bool a_bJoinedBySemicolon)
+        {
+            string strList = a_list == null ? "" : string.Join(a_bJoinedBySemicolon ? ";" : " ", a_list);
+            return strList == (a_strJoined ?? "");
         }
 
         /// <summary>A deep copy of a list: items that are ICloneable are cloned, others copied through JSON.</summary>

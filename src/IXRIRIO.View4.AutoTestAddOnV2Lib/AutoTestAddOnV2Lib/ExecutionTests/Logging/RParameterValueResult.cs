@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging
 {
     /// <summary>
     /// A value read from the device: raw and processed (display) form. ToString/FromString keep it in
