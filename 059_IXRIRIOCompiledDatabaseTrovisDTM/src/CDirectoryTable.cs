@@ -107,7 +107,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       }
       public override void view()
       {
-        CView.ViewImage(m_database.currentFunctionTable.buildParamList(2, this.functionCallParameters[0], -1), m_database);
+        CView.ViewImage(m_database.currentFunctionTable.buildParamList(2, this.functionCallParameters[0], -1, null), m_database);
       }
       public CDirectory0(CBaseDatabase a_database)
         : base(a_database)
@@ -133,7 +133,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       }
       public override void view()
       {
-        CView.DrawBarGraph(m_database.currentFunctionTable.buildParamList(25, this.functionCallParameters[0], -1), m_database);
+        CView.DrawBarGraph(m_database.currentFunctionTable.buildParamList(25, this.functionCallParameters[0], -1, null), m_database);
       }
       public CDirectory1(CBaseDatabase a_database)
         : base(a_database)
@@ -222,7 +222,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       }
       public override void view()
       {
-        CView.viewSWImageFromByteArray(m_database.currentFunctionTable.buildParamList(3, this.functionCallParameters[0], -1), m_database);
+        CView.viewSWImageFromByteArray(m_database.currentFunctionTable.buildParamList(3, this.functionCallParameters[0], -1, null), m_database);
       }
       public CDirectory13(CBaseDatabase a_database)
         : base(a_database)
@@ -234,21 +234,21 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 (CStringLinkResolver)new CStringLinkResolver("0xFFC0C0C0", m_database, true),
 (CStringLinkResolver)new CStringLinkResolver("0xFF101010", m_database, true),
 (CIntLinkResolver)new CIntLinkResolver(0, m_database),
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819584, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819584, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819585, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819585, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819586, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819586, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819587, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819587, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819588, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819588, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819589, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819589, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819590, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819590, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)234819591, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)234819591, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"View"}}}}
 
 }};
         this.functionIDs = new int[1]{3};
@@ -590,11 +590,11 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 };
         this.m_SIFUpdateToSIFParams = new CBaseLinkResolver[4]{
 (CIntLinkResolver)new CIntLinkResolver(40, m_database),
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)134479888, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)134479888, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)134479889, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)134479889, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
 ,
-(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((UInt32)136053584, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
+(CParameterLinkLinkResolver)new CParameterLinkLinkResolver((int)136053584, "", m_database){linkSource = new SortedList<int,string[]>(1){{-1,new string[1]{"SIF_UpdateToSIF"}}}}
 
 };
         this.m_SIFReadParams = new CBaseLinkResolver[0];
@@ -867,7 +867,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       }
       public override void view()
       {
-        CView.DrawGraph_XY(m_database.currentFunctionTable.buildParamList(14, this.functionCallParameters[0], -1), m_database);
+        CView.DrawGraph_XY(m_database.currentFunctionTable.buildParamList(14, this.functionCallParameters[0], -1, null), m_database);
       }
       public CDirectory1234(CBaseDatabase a_database)
         : base(a_database)

@@ -24,7 +24,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                     // The third argument is this parameter's own ID in decimal (0x09050008 =
                     // 151322632). Every bound getter in this table passes its class's ID the same
                     // way, so a copied getter must get its new class's number.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322632), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322632, null), m_database), out dMaxVal);
                     // Only the upper bound is overridden here. The lower bound stays whatever the
                     // base class supplies.
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Max.Anfahrzeit Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
@@ -51,7 +51,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                     // Lower bounds always use list kind 4, functionCallParameters[0] and MathADD.
                     // Upper bounds use kind 5, index [1] and MathSUB. Swapping the index or the
                     // operation would read the other limit row.
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322633), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322633, null), m_database), out dMinVal);
                     // The bound is recomputed from the database on every read, so a changed limit
                     // row takes effect without rebuilding the parameter.
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Xp Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
@@ -65,7 +65,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                     double dMaxVal;
                     // Same ID as the lower bound (0x09050009 = 151322633); only the list kind,
                     // index and operation differ.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322633), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322633, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Xp Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -89,7 +89,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                     double dMinVal;
                     // The summary says [s] but the bound text says [min]. The value is returned as
                     // parsed, with no unit conversion here.
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322634), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322634, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Ti Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -99,7 +99,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322634), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322634, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Ti Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -121,7 +121,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double minValue {
                 get {
                     double dMinVal;
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322635), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322635, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Td Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -131,7 +131,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322635), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322635, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Td Heizen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -153,7 +153,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double minValue {
                 get {
                     double dMinVal;
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322636), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322636, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze  Xp Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -163,7 +163,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322636), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322636, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos; Obergrenze Xp Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -185,7 +185,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double minValue {
                 get {
                     double dMinVal;
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322637), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322637, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Ti Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -195,7 +195,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322637), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322637, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Ti Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -217,7 +217,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double minValue {
                 get {
                     double dMinVal;
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322638), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322638, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Td Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -227,7 +227,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322638), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322638, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Td Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -249,7 +249,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double minValue {
                 get {
                     double dMinVal;
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322639), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322639, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Kp Zusatz&apos; ersetzen.  &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -259,7 +259,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public double maxValue {
                 get {
                     double dMaxVal;
-                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322639), m_database), out dMaxVal);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(m_database.currentFunctionTable.buildParamList(5, functionCallParameters[1], 151322639, null), m_database), out dMaxVal);
                     return dMaxVal; // Max-Wert durch den Wert der Datenzeile &apos;Obergrenze Kp Zusatz&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -283,7 +283,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                     double dMinVal;
                     // Only the lower bound is overridden; the upper bound comes from the base
                     // class.
-                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322640), m_database), out dMinVal);
+                    CMathHelper.tryParseDouble(CMath.MathADD(m_database.currentFunctionTable.buildParamList(4, functionCallParameters[0], 151322640, null), m_database), out dMinVal);
                     return dMinVal; // Min-Wert durch den Wert der Datenzeile &apos;Untergrenze Tp Kuhlen&apos; ersetzen. &lt;i&gt;(UDO-Kommentar)&lt;/i&gt;
                 }
             }
@@ -358,7 +358,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 IEditActionResult result;
                 // The sensor text is edited through the database's own _CEdit helper with list
                 // kind 12. This needs m_database to be a CDatabase, or the cast throws.
-                result = ((CDatabase)m_database)._CEdit.EditLineXY(m_database.currentFunctionTable.buildParamList(12, functionCallParameters[0], 151323152), m_database, a_delayedOperations);
+                result = ((CDatabase)m_database)._CEdit.EditLineXY(m_database.currentFunctionTable.buildParamList(12, functionCallParameters[0], 151323152, null), m_database, a_delayedOperations);
                 
                 // Change handling runs only when the edit returns OK with no editObject. Any other
                 // result is passed back with the flag and value events left alone.
@@ -521,7 +521,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 IEditActionResult result;
                 // Edited with the time-span dialog (list kind 11) rather than a plain number
                 // field, matching the seconds conversion below.
-                result = CEdit.EditTimeSpan(m_database.currentFunctionTable.buildParamList(11, functionCallParameters[0], 202506272), m_database, a_delayedOperations);
+                result = CEdit.EditTimeSpan(m_database.currentFunctionTable.buildParamList(11, functionCallParameters[0], 202506272, null), m_database, a_delayedOperations);
               
                 // Same success rule as the other edit: OK and no editObject.
                 if (result.result == TResult.OK && result.editObject == null) {// wenn Edit erfolgreich war
@@ -576,7 +576,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations) {
                 // Unlike the reset parameters, the confirmation items are built from the function
                 // table (kind 10) rather than from fixed constants.
-                return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 202506289), m_database, a_delayedOperations);
+                return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 202506289, null), m_database, a_delayedOperations);
             }
             /// <summary>
             /// CParameter0x0c120031-Konstruktor

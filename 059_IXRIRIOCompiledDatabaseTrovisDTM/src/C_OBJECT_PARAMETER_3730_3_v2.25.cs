@@ -440,7 +440,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 	{
 		#region Parameter Related Methods
 		public override IActionResult postEdit( IList<IDelayedOperation> a_delayedOperations) {
-		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  235929601) ,m_database, a_delayedOperations  );
+		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  235929601, null) ,m_database, a_delayedOperations  );
 		}
 		#endregion Parameter Related Methods
 		public CParameter0x0e100001( CBaseParameterTable a_parameterTable) : base(a_parameterTable) {}
@@ -482,13 +482,13 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 	{
 		#region Parameter Related Methods
 		public override IActionResult postEdit( IList<IDelayedOperation> a_delayedOperations) {
-		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  236978177) ,m_database, a_delayedOperations  );
+		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  236978177, null) ,m_database, a_delayedOperations  );
 		}
 		public override String rangeString {
 		get {
 		// The allowed options are recomputed each time the property is read. A change in a
 		// parameter it depends on is therefore reflected without caching.
-		return CRange.getRangeOption(m_database.currentFunctionTable.buildParamList(99,functionCallParameters[1] ,  236978177) ,m_database);
+		return CRange.getRangeOption(m_database.currentFunctionTable.buildParamList(99,functionCallParameters[1] ,  236978177, null) ,m_database);
 		}
 		}
 		#endregion Parameter Related Methods
@@ -620,11 +620,11 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 	{
 		#region Parameter Related Methods
 		public override IActionResult postEdit( IList<IDelayedOperation> a_delayedOperations) {
-		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  237043713) ,m_database, a_delayedOperations  );
+		return  CMath.MathSETEx( m_database.currentFunctionTable.buildParamList(23,functionCallParameters[0] ,  237043713, null) ,m_database, a_delayedOperations  );
 		}
 		public override String rangeString {
 		get {
-		return CRange.getRangeOption(m_database.currentFunctionTable.buildParamList(99,functionCallParameters[1] ,  237043713) ,m_database);
+		return CRange.getRangeOption(m_database.currentFunctionTable.buildParamList(99,functionCallParameters[1] ,  237043713, null) ,m_database);
 		}
 		}
 		#endregion Parameter Related Methods

@@ -281,7 +281,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		{
 			// Parameter index 1 belongs to V1; V2 and V3 use indices 2 and 3. Swapping them
 			// evaluates another entry's children. Index 0 is not read by these methods.
-			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[1]), m_database);
+			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[1], -1, null), m_database);
 		}
 
 		/// <summary>
@@ -343,7 +343,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		/// </summary>
 		internal bool getPermission_Function_200_V2()
 		{
-			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[2]), m_database);
+			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[2], -1, null), m_database);
 		}
 
 		/// <summary>
@@ -395,7 +395,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		/// </summary>
 		internal bool getPermission_Function_200_V3()
 		{
-			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[3]), m_database);
+			return CMath.visibleIfChildVisible(m_database.currentFunctionTable.buildParamList(200, base.functionCallParameters[3], -1, null), m_database);
 		}
 
 		internal bool getPermissionPID_0x1c000a5b_GreaterOrEqual_1_Or_UserLevel_GreaterOrEqual_10()

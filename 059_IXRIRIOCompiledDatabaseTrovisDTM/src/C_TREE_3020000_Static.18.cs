@@ -26,8 +26,8 @@ public partial class C_TREE_3020000_Static
             // is non-zero only on directory nodes. The last four arguments are optional hooks, all
             // null unless stated. These first four entries share parent 1631354483 and all their
             // level strings are empty.
-            IXRIRIO.CoreDatabaseLogic.CBaseTreeNode l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)763112167,
-                (System.Int64)1631354483, (System.Int64)202608628,
+            IXRIRIO.CoreDatabaseLogic.CBaseTreeNode l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)763112167,
+                (int)1631354483, (int)202608628,
                  @"",
                 @"",
                  @"", 
@@ -39,8 +39,8 @@ public partial class C_TREE_3020000_Static
             // every node a second time.
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1720911849,
-                (System.Int64)1631354483, (System.Int64)202608629,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1720911849,
+                (int)1631354483, (int)202608629,
                  @"",
                 @"",
                  @"", 
@@ -50,8 +50,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)882599775,
-                (System.Int64)1631354483, (System.Int64)202608630,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)882599775,
+                (int)1631354483, (int)202608630,
                  @"",
                 @"",
                  @"", 
@@ -61,8 +61,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)299343601,
-                (System.Int64)1631354483, (System.Int64)202633216,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)299343601,
+                (int)1631354483, (int)202633216,
                  @"",
                 @"",
                  @"", 
@@ -76,8 +76,8 @@ public partial class C_TREE_3020000_Static
             // level strings are "0-" first and "10-" in the other three slots. Its children mostly
             // require "10-" in the last slot, so within this folder those entries are narrower
             // than the folder itself.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((System.Int64)375795989,
-                (System.Int64)2090928109, (System.Int64)1276,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((int)375795989,
+                (int)2090928109, (int)1276,
                  @"0-",
                 @"10-",
                  @"10-", 
@@ -87,8 +87,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1532337885,
-                (System.Int64)375795989, (System.Int64)520094464,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1532337885,
+                (int)375795989, (int)520094464,
                  @"",
                 @"10-",
                  @"", 
@@ -98,8 +98,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)2070981530,
-                (System.Int64)375795989, (System.Int64)520094465,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)2070981530,
+                (int)375795989, (int)520094465,
                  @"",
                 @"10-",
                  @"", 
@@ -109,8 +109,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5910346,
-                (System.Int64)375795989, (System.Int64)520094467,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5910346,
+                (int)375795989, (int)520094467,
                  @"90-",
                 @"",
                  @"", 
@@ -120,8 +120,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)212019696,
-                (System.Int64)375795989, (System.Int64)520094500,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)212019696,
+                (int)375795989, (int)520094500,
                  @"0-",
                 @"",
                  @"", 
@@ -134,8 +134,8 @@ public partial class C_TREE_3020000_Static
             // Separators use 0 as their third id, except 442147835 below. They still carry a level
             // string in the last slot, so a separator can be hidden together with the entries it
             // divides.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)2004309381,
-                (System.Int64)375795989, (System.Int64)0,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)2004309381,
+                (int)375795989, (int)0,
                  @"",
                 @"",
                  @"", 
@@ -148,8 +148,8 @@ public partial class C_TREE_3020000_Static
             // This entry pairs "10-" in the first slot with "90-" in the last, unlike its
             // siblings, which use "0-" with "10-". Keep both values when copying neighbouring
             // entries.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1252039623,
-                (System.Int64)375795989, (System.Int64)520094504,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1252039623,
+                (int)375795989, (int)520094504,
                  @"10-",
                 @"",
                  @"", 
@@ -159,8 +159,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1359018408,
-                (System.Int64)375795989, (System.Int64)520094496,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1359018408,
+                (int)375795989, (int)520094496,
                  @"0-",
                 @"",
                  @"", 
@@ -170,8 +170,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1464553739,
-                (System.Int64)375795989, (System.Int64)520094466,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1464553739,
+                (int)375795989, (int)520094466,
                  @"0-",
                 @"",
                  @"", 
@@ -181,8 +181,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)964493108,
-                (System.Int64)375795989, (System.Int64)0,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)964493108,
+                (int)375795989, (int)0,
                  @"",
                 @"",
                  @"", 
@@ -192,8 +192,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1903258249,
-                (System.Int64)375795989, (System.Int64)520094546,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1903258249,
+                (int)375795989, (int)520094546,
                  @"0-",
                 @"",
                  @"", 
@@ -203,8 +203,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)313105965,
-                (System.Int64)375795989, (System.Int64)520094545,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)313105965,
+                (int)375795989, (int)520094545,
                  @"0-",
                 @"",
                  @"", 
@@ -214,8 +214,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1454524272,
-                (System.Int64)375795989, (System.Int64)520094502,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1454524272,
+                (int)375795989, (int)520094502,
                  @"0-",
                 @"",
                  @"", 
@@ -225,8 +225,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1859547861,
-                (System.Int64)375795989, (System.Int64)520094501,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1859547861,
+                (int)375795989, (int)520094501,
                  @"0-",
                 @"",
                  @"", 
@@ -236,8 +236,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1719964451,
-                (System.Int64)375795989, (System.Int64)520094503,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1719964451,
+                (int)375795989, (int)520094503,
                  @"0-",
                 @"",
                  @"", 
@@ -249,8 +249,8 @@ public partial class C_TREE_3020000_Static
 
             // This separator carries a non-zero third id (275), unlike the two separators above.
             // That difference is kept as emitted.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)442147835,
-                (System.Int64)375795989, (System.Int64)275,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)442147835,
+                (int)375795989, (int)275,
                  @"",
                 @"",
                  @"", 
@@ -262,8 +262,8 @@ public partial class C_TREE_3020000_Static
 
             // This entry and the three after it set "10-" in the second and third slots, where
             // most siblings leave those empty.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1464823514,
-                (System.Int64)375795989, (System.Int64)520094497,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1464823514,
+                (int)375795989, (int)520094497,
                  @"0-",
                 @"10-",
                  @"10-", 
@@ -273,8 +273,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1113181848,
-                (System.Int64)375795989, (System.Int64)520094468,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1113181848,
+                (int)375795989, (int)520094468,
                  @"0-",
                 @"10-",
                  @"10-", 
@@ -284,8 +284,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1374523493,
-                (System.Int64)375795989, (System.Int64)520094498,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1374523493,
+                (int)375795989, (int)520094498,
                  @"0-",
                 @"10-",
                  @"10-", 
@@ -295,8 +295,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)118432153,
-                (System.Int64)375795989, (System.Int64)520094544,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)118432153,
+                (int)375795989, (int)520094544,
                  @"0-",
                 @"10-",
                  @"10-", 
@@ -306,8 +306,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1883709776,
-                (System.Int64)375795989, (System.Int64)520094499,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1883709776,
+                (int)375795989, (int)520094499,
                  @"0-",
                 @"",
                  @"", 
@@ -320,8 +320,8 @@ public partial class C_TREE_3020000_Static
             // Top-level directory 4687 has parent id 0, which marks it as a root here, as with 339
             // below. Its middle two slots use an explicit comma list of levels instead of an open
             // "n-" form, and its children copy that list in the second slot.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((System.Int64)4687,
-                (System.Int64)0, (System.Int64)1233,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((int)4687,
+                (int)0, (int)1233,
                  @"0-",
                 @"0,10,20,30,35,40,90",
                  @"0,10,20,30,35,40,90", 
@@ -331,8 +331,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5700,
-                (System.Int64)4687, (System.Int64)134349057,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5700,
+                (int)4687, (int)134349057,
                  @"",
                 @"0,10,20,30,35,40,90",
                  @"", 
@@ -342,8 +342,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5703,
-                (System.Int64)4687, (System.Int64)134349058,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5703,
+                (int)4687, (int)134349058,
                  @"",
                 @"0,10,20,30,35,40,90",
                  @"", 
@@ -353,8 +353,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5701,
-                (System.Int64)4687, (System.Int64)134349059,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5701,
+                (int)4687, (int)134349059,
                  @"",
                 @"0,10,20,30,35,40,90",
                  @"", 
@@ -364,8 +364,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5699,
-                (System.Int64)4687, (System.Int64)134349056,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5699,
+                (int)4687, (int)134349056,
                  @"",
                 @"0,10,20,30,35,40,90",
                  @"", 
@@ -380,8 +380,8 @@ public partial class C_TREE_3020000_Static
             // level strings are empty, so access for this entry depends on those delegates. Per
             // its name, the check is level 30 exactly or level 90 and above. That is a set that
             // the open "n-" strings used elsewhere cannot express.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)702292580,
-                (System.Int64)4687, (System.Int64)134349075,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)702292580,
+                (int)4687, (int)134349075,
                  @"",
                 @"",
                  @"", 
@@ -391,8 +391,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1059181462,
-                (System.Int64)4687, (System.Int64)134353664,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1059181462,
+                (int)4687, (int)134353664,
                  @"0-",
                 @"",
                  @"", 
@@ -404,8 +404,8 @@ public partial class C_TREE_3020000_Static
 
             // Nested directory 1498864401 under 4687 uses the closed form "0-5" and the single
             // value "0". Both of its children show "0" in the second slot to match.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((System.Int64)1498864401,
-                (System.Int64)4687, (System.Int64)1278,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((int)1498864401,
+                (int)4687, (int)1278,
                  @"0-5",
                 @"0",
                  @"0", 
@@ -419,8 +419,8 @@ public partial class C_TREE_3020000_Static
             // (616665101, 1098314019), but with "10-" levels there. The same third id may appear
             // under more than one parent with different access, so the first id, not the third,
             // tells the nodes apart.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1466940109,
-                (System.Int64)1498864401, (System.Int64)202506264,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1466940109,
+                (int)1498864401, (int)202506264,
                  @"",
                 @"0",
                  @"", 
@@ -430,8 +430,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1387377254,
-                (System.Int64)1498864401, (System.Int64)202571789,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1387377254,
+                (int)1498864401, (int)202571789,
                  @"",
                 @"0",
                  @"", 
@@ -443,8 +443,8 @@ public partial class C_TREE_3020000_Static
 
             // Separators under 4687 each have their own non-zero third id and all require "10-" in
             // the last slot.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)4709,
-                (System.Int64)4687, (System.Int64)191,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)4709,
+                (int)4687, (int)191,
                  @"",
                 @"",
                  @"", 
@@ -454,8 +454,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)616665101,
-                (System.Int64)4687, (System.Int64)202506264,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)616665101,
+                (int)4687, (int)202506264,
                  @"",
                 @"10-",
                  @"", 
@@ -465,8 +465,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5710,
-                (System.Int64)4687, (System.Int64)134349067,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5710,
+                (int)4687, (int)134349067,
                  @"",
                 @"10-",
                  @"", 
@@ -476,8 +476,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)4694,
-                (System.Int64)4687, (System.Int64)186,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)4694,
+                (int)4687, (int)186,
                  @"",
                 @"",
                  @"", 
@@ -487,8 +487,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1098314019,
-                (System.Int64)4687, (System.Int64)202571789,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1098314019,
+                (int)4687, (int)202571789,
                  @"",
                 @"10-",
                  @"", 
@@ -498,8 +498,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5712,
-                (System.Int64)4687, (System.Int64)134349069,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5712,
+                (int)4687, (int)134349069,
                  @"",
                 @"10-",
                  @"", 
@@ -509,8 +509,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)1919490321,
-                (System.Int64)4687, (System.Int64)274,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)1919490321,
+                (int)4687, (int)274,
                  @"",
                 @"",
                  @"", 
@@ -520,8 +520,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)872416006,
-                (System.Int64)4687, (System.Int64)134349065,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)872416006,
+                (int)4687, (int)134349065,
                  @"",
                 @"10-",
                  @"", 
@@ -531,8 +531,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1149753383,
-                (System.Int64)4687, (System.Int64)134349066,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1149753383,
+                (int)4687, (int)134349066,
                  @"",
                 @"10-",
                  @"", 
@@ -542,8 +542,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)4701,
-                (System.Int64)4687, (System.Int64)187,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)4701,
+                (int)4687, (int)187,
                  @"",
                 @"",
                  @"", 
@@ -553,8 +553,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5706,
-                (System.Int64)4687, (System.Int64)134349063,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5706,
+                (int)4687, (int)134349063,
                  @"",
                 @"10-",
                  @"", 
@@ -564,8 +564,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)4703,
-                (System.Int64)4687, (System.Int64)188,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)4703,
+                (int)4687, (int)188,
                  @"",
                 @"",
                  @"", 
@@ -575,8 +575,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5707,
-                (System.Int64)4687, (System.Int64)134349064,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5707,
+                (int)4687, (int)134349064,
                  @"",
                 @"10-",
                  @"", 
@@ -586,8 +586,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)4721,
-                (System.Int64)4687, (System.Int64)196,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)4721,
+                (int)4687, (int)196,
                  @"",
                 @"",
                  @"", 
@@ -599,8 +599,8 @@ public partial class C_TREE_3020000_Static
 
             // Unlike its neighbours, this entry reuses the directory's full comma list in the
             // second slot and "0-" in the last.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5745,
-                (System.Int64)4687, (System.Int64)134349068,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5745,
+                (int)4687, (int)134349068,
                  @"",
                 @"0,10,20,30,35,40,90",
                  @"", 
@@ -610,8 +610,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)5791,
-                (System.Int64)4687, (System.Int64)236,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)5791,
+                (int)4687, (int)236,
                  @"",
                 @"",
                  @"", 
@@ -621,8 +621,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)5792,
-                (System.Int64)4687, (System.Int64)134349074,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)5792,
+                (int)4687, (int)134349074,
                  @"",
                 @"10-",
                  @"", 
@@ -634,8 +634,8 @@ public partial class C_TREE_3020000_Static
 
             // Root directory 339 has the stricter "40-" in the middle slots and "35-" in the last.
             // Its child directory 755 narrows this further to "90-" and "40-".
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((System.Int64)339,
-                (System.Int64)0, (System.Int64)999,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((int)339,
+                (int)0, (int)999,
                  @"0-",
                 @"40-",
                  @"40-", 
@@ -645,8 +645,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((System.Int64)755,
-                (System.Int64)339, (System.Int64)1015,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoDirectoryTreeNode((int)755,
+                (int)339, (int)1015,
                  @"0-",
                 @"90-",
                  @"90-", 
@@ -658,8 +658,8 @@ public partial class C_TREE_3020000_Static
 
             // Children of 755 mostly need "40-" or "90-" in the last slot, with "0-" or higher in
             // the first.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)52,
-                (System.Int64)755, (System.Int64)134283270,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)52,
+                (int)755, (int)134283270,
                  @"0-",
                 @"",
                  @"", 
@@ -669,8 +669,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1576180722,
-                (System.Int64)755, (System.Int64)134283273,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1576180722,
+                (int)755, (int)134283273,
                  @"10-",
                 @"",
                  @"", 
@@ -680,8 +680,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)732,
-                (System.Int64)755, (System.Int64)134283266,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)732,
+                (int)755, (int)134283266,
                  @"0-",
                 @"",
                  @"", 
@@ -691,8 +691,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)733,
-                (System.Int64)755, (System.Int64)134283267,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)733,
+                (int)755, (int)134283267,
                  @"0-",
                 @"",
                  @"", 
@@ -704,8 +704,8 @@ public partial class C_TREE_3020000_Static
 
             // A separator under 755 carrying "90-", matching the block of "90-" entries that
             // follows it.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((System.Int64)2141870970,
-                (System.Int64)755, (System.Int64)261,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoSeparatorTreeNode((int)2141870970,
+                (int)755, (int)261,
                  @"",
                 @"",
                  @"", 
@@ -718,8 +718,8 @@ public partial class C_TREE_3020000_Static
             // These seven entries use "90-" in both the first and last slots. Their third ids run
             // 150999040 to 150999043 and then 150999120 to 150999122, with a gap that is kept as
             // emitted.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)567160117,
-                (System.Int64)755, (System.Int64)150999040,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)567160117,
+                (int)755, (int)150999040,
                  @"90-",
                 @"",
                  @"", 
@@ -729,8 +729,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)573192797,
-                (System.Int64)755, (System.Int64)150999041,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)573192797,
+                (int)755, (int)150999041,
                  @"90-",
                 @"",
                  @"", 
@@ -740,8 +740,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1385208070,
-                (System.Int64)755, (System.Int64)150999042,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1385208070,
+                (int)755, (int)150999042,
                  @"90-",
                 @"",
                  @"", 
@@ -751,8 +751,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)2138428948,
-                (System.Int64)755, (System.Int64)150999043,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)2138428948,
+                (int)755, (int)150999043,
                  @"90-",
                 @"",
                  @"", 
@@ -762,8 +762,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1806572380,
-                (System.Int64)755, (System.Int64)150999120,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1806572380,
+                (int)755, (int)150999120,
                  @"90-",
                 @"",
                  @"", 
@@ -773,8 +773,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)1646606105,
-                (System.Int64)755, (System.Int64)150999121,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)1646606105,
+                (int)755, (int)150999121,
                  @"90-",
                 @"",
                  @"", 
@@ -784,8 +784,8 @@ public partial class C_TREE_3020000_Static
 
             a_list.Add(l_node);
 
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)259434269,
-                (System.Int64)755, (System.Int64)150999122,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)259434269,
+                (int)755, (int)150999122,
                  @"90-",
                 @"",
                  @"", 
@@ -797,8 +797,8 @@ public partial class C_TREE_3020000_Static
 
             // This is the last node of the slice and still belongs to directory 755. It has no
             // trailing separator, and the next init method continues the list from here.
-            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((System.Int64)848,
-                (System.Int64)755, (System.Int64)150995107,
+            l_node = new IXRIRIO.Udo.Kernel.DataModel.CUdoParameterTreeNode((int)848,
+                (int)755, (int)150995107,
                  @"0-",
                 @"",
                  @"", 
