@@ -104,7 +104,7 @@ namespace IXRIRIO.HARTSCM2
             long lCurrentTimeStampMs = IXRIRIO.PureBaseTools.CPerformanceCounter.getAbsoluteMS();
             foreach (CReadWriteParameter parameter in parameterList)
             {
-              parameter.error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.ERROR, errorText = exception.Message };
+              parameter.error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = exception.Message };
               parameter.timeStamp = lCurrentTimeStampMs;
             }
             // A short pause keeps a failing connection from looping at full speed.

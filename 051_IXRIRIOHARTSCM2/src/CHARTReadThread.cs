@@ -127,7 +127,7 @@ namespace IXRIRIO.HARTSCM2
             long lCurrentTimeStampMs = IXRIRIO.PureBaseTools.CPerformanceCounter.getAbsoluteMS();
             foreach (CReadWriteParameter parameter in m_currentReadQueueEntry.parameterList)
             {
-              parameter.error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.ERROR, errorText = exception.Message };
+              parameter.error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = exception.Message };
               parameter.timeStamp = lCurrentTimeStampMs;
             }
           }

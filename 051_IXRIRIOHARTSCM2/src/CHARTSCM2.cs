@@ -341,7 +341,7 @@ namespace IXRIRIO.HARTSCM2
         }
         catch (Exception exception)
         {
-          a_ParameterList[0].error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.ERROR, errorText = exception.Message };
+          a_ParameterList[0].error = new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = exception.Message };
           a_ParameterList[0].timeStamp = CPerformanceCounter.getAbsoluteMS();
         }
       }

@@ -110,7 +110,7 @@ namespace IXRIRIO.HARTSCM2
                     long ts = CPerformanceCounter.getAbsoluteMS();
                     foreach (CReadWriteParameter rwParam in m_currentWriteQueueEntry.parameterList)
                     {
-                        rwParam.error = new TParameterErrorInfo {errorEnum = RWParameterErrorEnum.General, errorText = e.Message};
+                        rwParam.error = new TParameterErrorInfo {errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = e.Message};
                         rwParam.timeStamp = ts;
                     }
                 }

@@ -438,7 +438,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
     private class CParameter0x08020200 : CUdoStringParameter { //BASIS_MODELL
 
 			/// <summary>
-			/// The limit is counted in bytes, not characters. With StringType.Ascii the two are
+			/// The limit is counted in bytes, not characters. With StringType.ASCII the two are
 			/// equal.
 			/// </summary>
 			public override int maxStringByteLength {
@@ -449,7 +449,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -473,7 +473,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -497,7 +497,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -521,7 +521,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -545,7 +545,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -569,7 +569,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -593,7 +593,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -617,7 +617,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -641,7 +641,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -665,7 +665,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -689,7 +689,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -713,7 +713,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -737,7 +737,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -761,7 +761,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>
@@ -785,7 +785,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 
 			public override StringType stringType {
 				get {
-        return StringType.Ascii;
+        return StringType.ASCII;
 				}
 			}
       /// <summary>

@@ -23,7 +23,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }
@@ -51,7 +51,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }
@@ -83,7 +83,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 // in decimal: 134415104 is 0x08030300, matching the class name. Each time class
                 // below repeats the pattern with its own number, so a copied class must get its
                 // identifier changed in both methods.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415104, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415104, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             /// <summary>
@@ -114,7 +114,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 String strVal;
                 // Identifier 134415105 is 0x08030301. It must match the value in
                 // getRawFromProcessed below.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415105, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415105, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -136,7 +136,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415106 is 0x08030302, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415106, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415106, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -158,7 +158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415107 is 0x08030303, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415107, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415107, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -180,7 +180,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415108 is 0x08030304, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415108, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415108, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -202,7 +202,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415109 is 0x08030305, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415109, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415109, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -224,7 +224,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415110 is 0x08030306, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415110, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415110, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -246,7 +246,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134415111 is 0x08030307, the last of the first block.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415111, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134415111, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -274,7 +274,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                 // 134419200 is 0x08031300, the identifier from the class name. This second group
                 // starts at 0x08031300 rather than following on from 0x08030307, so the numbers
                 // jump by 4089 between the two groups.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419200, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419200, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -297,7 +297,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419201 is 0x08031301, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419201, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419201, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419202 is 0x08031302, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419202, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419202, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -341,7 +341,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419203 is 0x08031303, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419203, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419203, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -363,7 +363,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419204 is 0x08031304, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419204, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419204, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -385,7 +385,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419205 is 0x08031305, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419205, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419205, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -407,7 +407,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419206 is 0x08031306, the same in both directions.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419206, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419206, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -429,7 +429,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CStringLinkResolver(a_strRawValue, this.m_database, false)};
                 String strVal;
                 // Identifier 134419207 is 0x08031307, the last of the second block.
-                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419207, lrs), m_database);
+                strVal = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 134419207, lrs), m_database).Value;
                 return new TConvertInResult(strVal);
             }
             public override String getRawFromProcessed(String a_strProcValue)
@@ -464,7 +464,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }
@@ -485,7 +485,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }
@@ -506,7 +506,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }
@@ -523,7 +523,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
             {
                 get
                 {
-                    return StringType.stME_OBJ_RID_AP;
+                    return StringType.ASCII;
                 }
             }
         }

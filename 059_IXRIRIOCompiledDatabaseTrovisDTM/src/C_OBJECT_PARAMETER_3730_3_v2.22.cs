@@ -664,7 +664,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 				// The id passed to buildParamList is this parameter's own id, so the conversion is
 				// tied to this entry; copying the class for another parameter requires changing
 				// the id in both directions.
-				return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x8049000, arg), m_database));
+				return CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x8049000, arg), m_database);
 			}
 			
 			/// <summary>
@@ -710,7 +710,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 				CBaseLinkResolver[] arg = new CBaseLinkResolver[]{new CStringLinkResolver(a_strRawValue, m_database, false)};
 				// Same seconds-to-time conversion as the other duration parameters, keyed to this
 				// parameter's own id.
-				return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x81c0350, arg), m_database));
+				return CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x81c0350, arg), m_database);
 			}
 			
 			public override string getRawFromProcessed(string a_strProcValue)
@@ -732,7 +732,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				CBaseLinkResolver[] arg = new CBaseLinkResolver[]{new CStringLinkResolver(a_strRawValue, m_database, false)};
 				// Same seconds-to-time conversion, keyed to this parameter's own id.
-				return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x81c0351, arg), m_database));
+				return CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x81c0351, arg), m_database);
 			}
 			
 			public override string getRawFromProcessed(string a_strProcValue)

@@ -444,7 +444,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strRawValue, m_database, false)};
                 // Kind 22 with functionCallParameters[0] is the raw-to-processed direction;
                 // getRawFromProcessed uses index [1] with the same ID (0x0c12001b = 202506267).
-                String strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[0], 202506267, linkResolvers); //Notbetrieb Temperatur
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[0], 202506267, linkResolvers); //Notbetrieb Temperatur
                 // The raw text goes in through the string link resolver, and the built list is
                 // handed to ConvertValueExToProcessed.
                 return new TConvertInResult(CConvert.ConvertValueExToProcessed(strValue, m_database));
@@ -458,7 +458,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strProcValue, m_database, false)};
                 // Index [1] selects the reverse formula. Using [0] here would apply the
                 // raw-to-processed rule on the way back.
-                String strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[1], 202506267, linkResolvers); // Notbetrieb Temperatur
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[1], 202506267, linkResolvers); // Notbetrieb Temperatur
                 return CConvert.ConvertValueExToRaw(strValue, m_database);
             }
             /// <summary>
@@ -483,9 +483,9 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strRawValue, m_database, false)};
                 // Kind 8 takes no function call parameters (null). The same list is built for both
                 // directions, and only the CConvert method chosen sets the direction.
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506271, linkResolvers); //TimeOfSample
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506271, linkResolvers); //TimeOfSample
                 // The raw value is a number of seconds and is turned into a time display.
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database);
             }
             /// <summary>
             /// Konvertiert einen Processed-Wert in einem Roh-Wert
@@ -494,7 +494,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             /// <returns>String</returns>
             override public String getRawFromProcessed(string a_strProcValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strProcValue, m_database, false)};
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506271, linkResolvers); // TimeOfSample
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506271, linkResolvers); // TimeOfSample
                 // The reverse of the seconds conversion above, using the identical list.
                 return CConvert.ConvertSecondsToTimeToRaw(strValue, m_database);
             }
@@ -542,8 +542,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public TConvertInResult getProcessedFromRaw(string a_strRawValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strRawValue, m_database, false)};
                 // ID 202506272 is 0x0c120020, shared by the edit and both conversions.
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506272, linkResolvers); // Zeitkonstante Regelgröße
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database));
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506272, linkResolvers); // Zeitkonstante Regelgröße
+                return CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database);
             }
             /// <summary>
             /// Konvertiert einen Processed-Wert in einem Roh-Wert
@@ -552,7 +552,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             /// <returns>String</returns>
             override public String getRawFromProcessed(string a_strProcValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strProcValue, m_database, false)};
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506272, linkResolvers); // Zeitkonstante Regelgröße
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202506272, linkResolvers); // Zeitkonstante Regelgröße
                 return CConvert.ConvertSecondsToTimeToRaw(strValue, m_database);
             }
             /// <summary>
@@ -600,7 +600,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strRawValue, m_database, false)};
                 // The version is converted like the emergency temperature: kind 22, index [0]
                 // inward and [1] outward.
-                String strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[0], 202506300, linkResolvers); // Version
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[0], 202506300, linkResolvers); // Version
                 return new TConvertInResult(CConvert.ConvertValueExToProcessed(strValue, m_database));
             }
             /// <summary>
@@ -610,7 +610,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             /// <returns>String</returns>
             override public String getRawFromProcessed(string a_strProcValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strProcValue, m_database, false)};
-                String strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[1], 202506300, linkResolvers); // Version
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(22, functionCallParameters[1], 202506300, linkResolvers); // Version
                 return CConvert.ConvertValueExToRaw(strValue, m_database);
             }
             /// <summary>
@@ -634,8 +634,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             override public TConvertInResult getProcessedFromRaw(string a_strRawValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strRawValue, m_database, false)};
                 // 202511104 is 0x0c121300; the inactive time is stored as seconds.
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202511104, linkResolvers); // Inaktivzeit
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database));
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202511104, linkResolvers); // Inaktivzeit
+                return CConvert.ConvertSecondsToTimeToProcessed(strValue, m_database);
             }
             /// <summary>
             /// Konvertiert einen Processed-Wert in einem Roh-Wert
@@ -644,7 +644,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
             /// <returns>String</returns>
             override public String getRawFromProcessed(string a_strProcValue) {
                 CBaseLinkResolver[] linkResolvers = new CBaseLinkResolver[] {new CStringLinkResolver(a_strProcValue, m_database, false)};
-                String strValue = m_database.currentFunctionTable.buildParamList(8, null, 202511104, linkResolvers); // Inaktivzeit
+                System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> strValue = m_database.currentFunctionTable.buildParamList(8, null, 202511104, linkResolvers); // Inaktivzeit
                 return CConvert.ConvertSecondsToTimeToRaw(strValue, m_database);
             }
             /// <summary>

@@ -585,7 +585,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 				// 202576640 is this parameter's id, 0x0c131300. The same id and function number
 				// must be used in both directions, or a round trip would not give back the
 				// original raw value.
-				return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 202576640, array), m_database));
+				return CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 202576640, array), m_database);
 			}
 			
 			public override string getRawFromProcessed(string a_strProcValue)

@@ -198,7 +198,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -215,7 +215,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -232,7 +232,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -249,7 +249,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -266,7 +266,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -283,7 +283,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -300,7 +300,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -317,7 +317,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -338,7 +338,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -355,7 +355,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -372,7 +372,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -389,7 +389,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -406,7 +406,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods
@@ -423,7 +423,7 @@ public partial class C_OBJECT_PARAMETER_3730_3_v2 : CBaseParameterTable {
 		}
 		public override StringType stringType {
 		get {
-		return StringType.Ascii;
+		return StringType.ASCII;
 		}
 		}
 		#endregion Parameter Related Methods

@@ -24,7 +24,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// share the same read names, "INT16" and "0.01", so edit one block's shared entries in
 			// the other as well. The two labelled series here use texts 210 and 211, which
 			// CSTRUCT_DEAD_ZONE_UPDATE_FROM_SIF_DIN refers to again.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CStringLinkResolver("DEAD_ZONE_DIN", m_database, true),
 				new CLStringLinkResolver(2607, m_database),
@@ -101,7 +101,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// link 520094545 "proc", followed by its own "0x1000" or "0x1100" read block. The
 			// second series alone adds a 100 before its CONST, so the two series blocks do not
 			// line up entry for entry.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CStringLinkResolver("DEAD_ZONE_ISA", m_database, true),
 				new CLStringLinkResolver(2608, m_database),
@@ -184,7 +184,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		public CSTRUCT_DEAD_ZONE_READ_SIF_DIN(CBaseDatabase a_database) : base(a_database)
         {
 			// Keep this link in step with link 520094504 in CSTRUCT_DEAD_ZONE_CREATE_SIF_DIN.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CParameterLinkLinkResolver(520094504, "", m_database)
 			};
@@ -207,7 +207,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         {
 			// Each triple is 520094504, 0 and 520094545 "proc", which gives 2 × 3 = 6 entries. The
 			// same pairing appears in the ISA creation and update-to tables.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CParameterLinkLinkResolver(520094504, "", m_database),
 				new CIntLinkResolver(0, m_database),
@@ -237,7 +237,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		public CSTRUCT_DEAD_ZONE_UPDATE_FROM_SIF_DIN(CBaseDatabase a_database) : base(a_database)
         {
 			// The last entry is an empty string.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CLStringLinkResolver(2493, m_database),
 				new CLStringLinkResolver(210, m_database),
@@ -265,7 +265,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		public CSTRUCT_DEAD_ZONE_UPDATE_FROM_SIF_ISA(CBaseDatabase a_database) : base(a_database)
         {
 			// "t" must match the axis label in CSTRUCT_DEAD_ZONE_CREATE_SIF_ISA.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CLStringLinkResolver(2493, m_database),
 				new CStringLinkResolver("t", m_database, true),
@@ -293,7 +293,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		public CSTRUCT_DEAD_ZONE_UPDATE_TO_SIF_DIN(CBaseDatabase a_database) : base(a_database)
         {
 			// The closing 0 is the last of 8 entries. The ISA table ends with the same 0.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CLStringLinkResolver(211, m_database),
 				new CLStringLinkResolver(211, m_database),
@@ -328,7 +328,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// Each block is a label, a name, 520094504, 0, 520094545 "proc", DeadZoneMaxRead and
 			// DeadZoneByteOrder. That gives 2 × 7 = 14 entries, plus the closing 0 for 15 in
 			// total.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CLStringLinkResolver(210, m_database),
 				new CStringLinkResolver("SPw", m_database, true),
@@ -370,7 +370,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// The links alternate between 151322630..640 and 151322641..651. Each pair therefore
 			// differs by 11, for example 151322630 with 151322641, which gives 11 × 2 = 22 links
 			// after the count. Changing the count means adding or removing a whole pair.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CIntLinkResolver(11, m_database),
 				new CParameterLinkLinkResolver(151322630, "", m_database),
@@ -420,7 +420,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// The X axis is "X" in "%" and the Y axis is "Y" in "%". Both use the format
 			// "0.01,%.1lf" and both run from 0 to 100. The flags fix the first and last X values,
 			// so the end points of the curve stay at 0 and 100.
-			m_links = new LinkResolver.CBaseLinkResolver[] 
+			m_links = new CBaseLinkResolver[] 
 			{
 				new CStringLinkResolver("squareSize", m_database, true),
 				new CLStringLinkResolver(84, m_database),

@@ -38,7 +38,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 // Any result other than success ends the chain here, including a wait. Nothing has
                 // been consumed before this step, so no operations need to be restored on this
                 // path.
-                if(actResult.result != TResult.SCS_SUCCESS)
+                if(actResult.result != TResult.OK)
                     return actResult;
                 // Only what the first step reports as processed is skipped for the second step. If
                 // this count is too high or too low, the second step would receive the wrong
@@ -52,7 +52,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 // full list. For example, with 3 operations where the first step processed 2: the
                 // second step saw only op[2], and op[0] and op[1] are inserted at positions 0 and
                 // 1 ahead of anything the second step stored.
-                if(actResult.result == TResult.SCS_WAIT_FOR_EXECUTION)
+                if(actResult.result == TResult.Delayed)
                     for (int i = 0; i < executedDelayedOperationsCount; i++)
                         actResult.delayedPropertyStore.Insert(i, a_delayedOperations[i]);
                     
@@ -110,7 +110,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 };
                 // No call-parameter slot is used. The input reaches the helper only through the
                 // string resolver.
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null , 0x0901140b, listOfResolvers), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null , 0x0901140b, listOfResolvers), m_database);
             }
                 #endregion
 			#region getRawFromProcessed
@@ -154,7 +154,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 listOfResolvers = new CBaseLinkResolver[]{
                     new CStringLinkResolver(a_strRawValue, m_database, false),
                 };
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null , 0x0901240b, listOfResolvers), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null , 0x0901240b, listOfResolvers), m_database);
             }
                 #endregion
 			#region getRawFromProcessed
@@ -375,7 +375,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 			    // Function Call ; Math*
                 int executedDelayedOperationsCount = 0;
                 IActionResult actResult = IXRIRIO.TrovisCommonTools3.CEdit.MathMUL(m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0] , 0x09030021, null), m_database,a_delayedOperations.Skip(executedDelayedOperationsCount).ToList().AsReadOnly());
-                if(actResult.result != TResult.SCS_SUCCESS)
+                if(actResult.result != TResult.OK)
                     return actResult;
                 executedDelayedOperationsCount+=actResult.processedDelayedOperationsCount;
                     
@@ -384,7 +384,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 // Any operations consumed by the multiply step are put back at the head of the
                 // delayed store when SetEx must wait, so a replay runs both steps again with the
                 // same operations.
-                if(actResult.result == TResult.SCS_WAIT_FOR_EXECUTION)
+                if(actResult.result == TResult.Delayed)
                     for (int i = 0; i < executedDelayedOperationsCount; i++)
                         actResult.delayedPropertyStore.Insert(i, a_delayedOperations[i]);
                     
@@ -401,7 +401,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 			    // Function Call ; Math*
                 int executedDelayedOperationsCount = 0;
                 IActionResult actResult = IXRIRIO.TrovisCommonTools3.CEdit.MathMUL(m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[2] , 0x09030021, null), m_database,a_delayedOperations.Skip(executedDelayedOperationsCount).ToList().AsReadOnly());
-                if(actResult.result != TResult.SCS_SUCCESS)
+                if(actResult.result != TResult.OK)
                     return actResult;
                 executedDelayedOperationsCount+=actResult.processedDelayedOperationsCount;
                     
@@ -409,7 +409,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 actResult = IXRIRIO.TrovisCommonTools3.CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[3] , 0x09030021, null), m_database,a_delayedOperations.Skip(executedDelayedOperationsCount).ToList().AsReadOnly());
                 // Same restore as in postRead: on a wait from SetEx, the operations consumed by
                 // the multiply step are put back at indices 0..count-1.
-                if(actResult.result == TResult.SCS_WAIT_FOR_EXECUTION)
+                if(actResult.result == TResult.Delayed)
                     for (int i = 0; i < executedDelayedOperationsCount; i++)
                         actResult.delayedPropertyStore.Insert(i, a_delayedOperations[i]);
                     
@@ -671,7 +671,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
 			    // Function Call ; Math/SetEx
                 int executedDelayedOperationsCount = 0;
                 IActionResult actResult = IXRIRIO.TrovisCommonTools3.CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0] , 0x09030301, null), m_database,a_delayedOperations.Skip(executedDelayedOperationsCount).ToList().AsReadOnly());
-                if(actResult.result != TResult.SCS_SUCCESS)
+                if(actResult.result != TResult.OK)
                     return actResult;
                 executedDelayedOperationsCount+=actResult.processedDelayedOperationsCount;
                     
@@ -679,7 +679,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2 {
                 actResult = IXRIRIO.TrovisCommonTools3.CEdit.MathMUL(m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1] , 0x09030301, null), m_database,a_delayedOperations.Skip(executedDelayedOperationsCount).ToList().AsReadOnly());
                 // On a wait from the multiply step, the operations SetEx already consumed are
                 // re-inserted first, keeping the original order for the replay.
-                if(actResult.result == TResult.SCS_WAIT_FOR_EXECUTION)
+                if(actResult.result == TResult.Delayed)
                     for (int i = 0; i < executedDelayedOperationsCount; i++)
                         actResult.delayedPropertyStore.Insert(i, a_delayedOperations[i]);
                     

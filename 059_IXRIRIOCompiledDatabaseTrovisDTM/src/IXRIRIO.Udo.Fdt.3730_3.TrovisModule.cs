@@ -98,7 +98,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public int maxStringByteLength {get{return 8;}}
 				override public string rangeString {get{return " .._";}}
-				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.STRING;}}
+				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.ASCII;}}
 					public CParameter0x1b000300(IXRIRIO.CoreDatabaseLogic.CBaseParameterTable a_parameterTable):base(a_parameterTable)
 					{
 					}
@@ -110,7 +110,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public int maxStringByteLength {get{return 32;}}
 				override public string rangeString {get{return " .._";}}
-				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.STRING;}}
+				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.ASCII;}}
 					public CParameter0x1b000301(IXRIRIO.CoreDatabaseLogic.CBaseParameterTable a_parameterTable):base(a_parameterTable)
 					{
 					}
@@ -122,7 +122,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		private class CParameter0x1b000302:IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
 			{
 				override public int maxStringByteLength {get{return 32;}}
-				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.STRING;}}
+				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.ASCII;}}
 					public CParameter0x1b000302(IXRIRIO.CoreDatabaseLogic.CBaseParameterTable a_parameterTable):base(a_parameterTable)
 					{
 					}
@@ -134,7 +134,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public int maxStringByteLength {get{return 16;}}
 				override public string rangeString {get{return " .._";}}
-				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.STRING;}}
+				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.ASCII;}}
 					public CParameter0x1b000303(IXRIRIO.CoreDatabaseLogic.CBaseParameterTable a_parameterTable):base(a_parameterTable)
 					{
 					}
@@ -146,7 +146,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 		private class CParameter0x1b001000:IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
 			{
 				override public int maxStringByteLength {get{return 64;}}
-				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.STRING;}}
+				override public IXRIRIO.CoreObjects.StringType stringType {get{return IXRIRIO.CoreObjects.StringType.ASCII;}}
 					public CParameter0x1b001000(IXRIRIO.CoreDatabaseLogic.CBaseParameterTable a_parameterTable):base(a_parameterTable)
 					{
 					}
@@ -160,7 +160,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							// The raw string is wrapped as the single packed argument. Its
 							// position in the array is what the conversion function receives.
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
@@ -171,7 +171,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 							// The converted value is wrapped without any extra status, so any
 							// failure to convert rests entirely with
 							// ConvertSecondsToTimeToProcessed.
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				/// <summary>
 				/// This is the inverse of getProcessedFromRaw and must use the same function number
@@ -179,7 +179,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 				/// </summary>
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000002, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -196,14 +196,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000003, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000003, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -219,14 +219,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000004, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000004, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -242,14 +242,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000005, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000005, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -265,14 +265,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000012, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000012, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -288,14 +288,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000110, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000110, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -311,14 +311,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000111, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000111, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -334,14 +334,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000112, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000112, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -357,14 +357,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000113, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000113, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);
@@ -399,14 +399,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			{
 				override public IXRIRIO.CoreObjects.TConvertInResult getProcessedFromRaw(string a_strRawValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000352, l_aPackedParams);
-							return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database));
+							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(l_aPackedParamsOut, m_database);
 					}
 				override public string getRawFromProcessed(string a_strProcValue)
 					{
-							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParamsOut;
+							System.Collections.Generic.IList<IXRIRIO.CoreObjects.ITreeItem> l_aPackedParamsOut;
 							IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] l_aPackedParams = new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] { new IXRIRIO.CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strProcValue,m_database,false) };
 							l_aPackedParamsOut = m_database.currentFunctionTable.buildParamList(8, null, 0x1f000352, l_aPackedParams);
 							return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToRaw(l_aPackedParamsOut, m_database);

@@ -27,7 +27,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                         new CIntLinkResolver(0, m_database),
                         new CIntLinkResolver(1000000000, m_database),
                         new CIntLinkResolver(0, m_database),
-                        new CStringLinkResolver("31536000,AUTO", m_database),
+                        new CStringLinkResolver("31536000,AUTO", m_database, true),
                         new CIntLinkResolver(60, m_database),
                         new CStringLinkResolver("time", m_database, true),
                         new CIntLinkResolver(2, m_database),
@@ -255,7 +255,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
                     {
                         new CParameterLinkLinkResolver(134479888, "comm", m_database),
                         new CParameterLinkLinkResolver(134479889, "comm", m_database),
-                        new CStringLinkResolver("50,All", m_database),
+                        new CStringLinkResolver("50,All", m_database, true),
                         new CStringLinkResolver("EventLoggingMainMaxRead", m_database, true),
                         new CIntLinkResolver(400, m_database),
                         new CStringLinkResolver("Protokollierung", m_database, true),

@@ -40,7 +40,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -88,7 +88,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -142,7 +142,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -166,7 +166,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }
@@ -194,7 +194,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             {
                 get
                 {
-                    return StringType.UTF8;
+                    return StringType.UTF;
                 }
             }
         }

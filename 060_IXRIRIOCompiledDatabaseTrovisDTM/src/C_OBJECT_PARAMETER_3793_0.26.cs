@@ -25,7 +25,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 // PostEditBeforeWrite im KC 'out_control_value'
                 res = CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[0], 151060481), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // Only Okay lets the next step run.
-                if (res.result != TResult.Okay)
+                if (res.result != TResult.OK)
                 {
                     return res;
                 }
@@ -402,7 +402,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // The readback is set only after the multiply succeeds; a delayed or failed
                 // multiply is returned at once and the set is skipped.
-                if (res.result != TResult.Okay)
+                if (res.result != TResult.OK)
                 {
                     return res;
                 }
@@ -436,7 +436,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
                 // MathMUL im KC 'speed_control_direction_change_percent'
                 res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[2], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
-                if (res.result != TResult.Okay)
+                if (res.result != TResult.OK)
                 {
                     return res;
                 }
@@ -660,7 +660,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151192321), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // A delayed set stops here, so the multiply is not run with a readback that has
                 // not been set yet.
-                if (res.result != TResult.Okay)
+                if (res.result != TResult.OK)
                 {
                     return res;
                 }

@@ -497,7 +497,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         // Only an R_OK result with no edit object counts as a finished change. Every other
         // outcome, including R_OK with a non-null edit object, is returned unchanged and leaves
         // the modified flag as it was.
-        if( l_result.result == TResult.R_OK && l_result.editObject == null )
+        if( l_result.result == TResult.OK && l_result.editObject == null )
         {
           // The change notification runs before the modified flag is set, so anything reacting to
           // it still sees the flag in its earlier state. Swapping these two steps changes what
@@ -643,7 +643,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         IEditActionResult l_result = CEdit.EditTimeSpan( m_database.currentFunctionTable.buildParamList( 11, functionCallParameters[ 0 ], 0x0c120020 ), m_database, a_delayedOperations );
         // Same rule as the text edit: an R_OK result with a null edit object is the only case
         // treated as a completed change.
-        if( l_result.result == TResult.R_OK && l_result.editObject == null )
+        if( l_result.result == TResult.OK && l_result.editObject == null )
         {
           onParameterValueChanged();
           if( !modifiedFlag )

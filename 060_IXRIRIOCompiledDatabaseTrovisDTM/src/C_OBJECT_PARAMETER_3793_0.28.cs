@@ -31,7 +31,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1002(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -51,7 +51,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -71,7 +71,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1004(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -91,7 +91,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -111,7 +111,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1006(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -131,7 +131,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0dff1007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -155,7 +155,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0e000030(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -178,7 +178,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0e000031(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -198,7 +198,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0e010030(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -218,7 +218,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x0e010031(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -755,7 +755,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x1b000300(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -782,7 +782,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x1b000301(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -806,7 +806,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x1b000302(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -837,7 +837,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 				{
-					return StringType.ST_Ascii;
+					return StringType.ASCII;
 				}
 			}
 			public CParameter0x1b000303(CBaseParameterTable a_parameterTable) : base(a_parameterTable)

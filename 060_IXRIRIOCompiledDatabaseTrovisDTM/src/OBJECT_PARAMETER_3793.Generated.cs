@@ -694,7 +694,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             /// <summary>
@@ -726,7 +726,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -750,7 +750,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -774,7 +774,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -798,7 +798,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -822,7 +822,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -846,7 +846,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -870,7 +870,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -894,7 +894,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 
@@ -918,7 +918,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
             public override StringType stringType 
             { 
-                get { return StringType.Regular; }
+                get { return StringType.ASCII; }
             }
 
             public override int maxStringByteLength 

@@ -137,12 +137,13 @@ namespace IXRIRIO.TrovisCommonSIF
         /// <returns>
         /// True if succesfull
         /// </returns>
-        public bool read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        public TParameterErrorInfo read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             // The abort flag is latched once set, so it is reset at the start of each read, write
             // or mode change; otherwise one abort would cancel every later operation.
             m_isCommunicationAborted = false;
-            return onRead(a_params, a_applicationInfo, a_ProgressDelegate);
+            onRead(a_params, a_applicationInfo, a_ProgressDelegate);
+            return new TParameterErrorInfo() { errorEnum = errorEnum };
         }
 
         /// <summary>
@@ -183,10 +184,11 @@ namespace IXRIRIO.TrovisCommonSIF
         /// <returns>
         /// True if successfull
         /// </returns>
-        public bool write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        public TParameterErrorInfo write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             m_isCommunicationAborted = false;
-            return onWrite(a_params, a_applicationInfo, a_ProgressDelegate);
+            onWrite(a_params, a_applicationInfo, a_ProgressDelegate);
+            return new TParameterErrorInfo() { errorEnum = errorEnum };
         }
         #endregion
         protected IClientConnection clientConnection
@@ -273,6 +275,17 @@ namespace IXRIRIO.TrovisCommonSIF
 
         // a WM_UpdateEvent-delegate
         public IXRIRIO.TV4Interfaces.WM_UpdateDelegate WM_UpdateEvent { get; set; }
+        public createGUIRequestedDelegate createGUIRequestedEvent { get; set; }
+
+        public virtual IEnumerable<Type> exportInterfaces
+        {
+            get { return new Type[] { }; }
+        }
+
+        public virtual T getExportInterface<T>() where T : class
+        {
+            throw new NotSupportedException();
+        }
 
         #endregion
 

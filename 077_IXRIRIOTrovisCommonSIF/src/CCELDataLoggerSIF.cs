@@ -71,12 +71,12 @@ namespace IXRIRIO.TrovisCommonSIF
 
 			CExportOptions options = new CExportOptions
 						{
-						decimalSeparator = TExportDecimalSeparator.DOT,
+						decimalSeparator = TExportDecimalSeparator.POINT,
 						hasInvisiblePoints = false,
 						hasMoreThanOneGraph = true,
 						hasTimeXAxe = false,
 						invisiblePoints = TExportInvisiblePoints.BLANK,
-						XColumns = TExportXColumns.NONE
+						XColumns = TExportXColumns.ONE_X_COLUMN
 					};
 			CExporter exporter = new CExporter();
 
@@ -446,7 +446,7 @@ namespace IXRIRIO.TrovisCommonSIF
 			bool bSucceeded = true;
 
 			if ( a_ProgressDelegate != null )
-				a_ProgressDelegate( 0, false, CStaticLanguage.rm.getString( "strReadingSIF" ).Replace( "$SIF_NAME$", title ) );
+				a_ProgressDelegate( 0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString( "strReadingSIF" ).Replace( "$SIF_NAME$", title ) );
 
 			int nPos = 0;
 			processUpdateData( ref nPos, a_params );
@@ -481,7 +481,7 @@ namespace IXRIRIO.TrovisCommonSIF
 
 				nCount++;
 				if ( a_ProgressDelegate != null )
-					a_ProgressDelegate( nCount * getReadItemCount() / nLogCount, !bSucceeded, CStaticLanguage.rm.getString( "strReadingSIF" ).Replace( "$SIF_NAME$", title ) );
+					a_ProgressDelegate( nCount * getReadItemCount() / nLogCount, new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString( "strReadingSIF" ).Replace( "$SIF_NAME$", title ) );
 
 				if ( !bSucceeded )
 					break;

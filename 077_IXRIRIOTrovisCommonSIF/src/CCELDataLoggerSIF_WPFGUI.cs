@@ -139,7 +139,7 @@ namespace IXRIRIO.TrovisCommonSIF
             CXAxe xAxeTime = new CXAxe();
             xAxeTime.axeName = "t";
             xAxeTime.axeUnit = "s";
-            xAxeTime.axeScrollMode = TAxeScrollMode.scrollWithLeft;
+            xAxeTime.axeScrollMode = TAxeScrollMode.Scrollbar;
             m_ctrlDraveNiaWPFControl.XAxes.Add(xAxeTime);
    
             // create preTriggerShade block
@@ -264,7 +264,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         // placed on the right and showing an arrow.
                         CAxeCore coreTwist = CAxeCore.createFromIAxeCore(m_dataCore.groupYAxeList[groupId]);
                         coreTwist.inverseScreenDirection = true;
-                        m_groupAxeList.Add(groupId, new CFixedYAxe(coreTwist) { keepScalesSmall = false, isArrowVisible = true, yAxePlacement = TYAxePlacement.right });
+                        m_groupAxeList.Add(groupId, new CFixedYAxe(coreTwist) { keepScalesSmall = false, isArrowVisible = true, yAxePlacement = TYAxePlacement.Right });
                     }
                 }
             }
@@ -277,7 +277,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 // later axes keep the placement they were built with.
                 if (m_groupAxeList.IndexOfValue(keyValuePair.Value) == 1)
                 {
-                    axe.yAxePlacement = TYAxePlacement.right;
+                    axe.yAxePlacement = TYAxePlacement.Right;
                 }
                 m_ctrlDraveNiaWPFControl.YAxes.Add(axe);
             }
@@ -320,7 +320,7 @@ namespace IXRIRIO.TrovisCommonSIF
 
         public void updateDataLoggerState()
         {
-            if (m_dataCore.dataLoggerState == CCELDataLoggerSIF.DataLoggerState.Ready)
+            if (m_dataCore.dataLoggerState == CCELDataLoggerSIF.DataLoggerState.Off)
             {
                 foreach (CPointLineGraph graph in m_graphDict.Values)
                 {

@@ -8,10 +8,8 @@ using PureBaseTools = IXRIRIO.PureBaseTools;
 
 using DraveNiaAllBase = IXRIRIO.DraveNiaAllBase;
 using DraveNiaWPF = IXRIRIO.DraveNiaWPF;
-using RM = IXRIRIO.BaseResourceManager.CResourceWrapper;
 using DraveNiaAll = IXRIRIO.DraveNiaAllBase;
 
-using TrovisCommonTools = IXRIRIO.TrovisCommonTools;
 
 namespace IXRIRIO.TrovisCommonSIF
 {
@@ -72,7 +70,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         // A parameter counts as fresh only when its time stamp is non-zero and it
                         // has no error; resetting the stamp to 0 marks it consumed, so the same
                         // reading is not sent again until the cyclic read sets a new stamp.
-                        if (irw.timeStamp != 0 && irw.errorEnum == BaseInterfacesAndTypes.RWParameterErrorEnum.NoError)
+                        if (irw.timeStamp != 0 && irw.errorEnum == BaseInterfacesAndTypes.RWParameterErrorEnum.NO_ERROR)
                         {
                             itemsList.Add(irw.id);
                             dataList.Add(irw.data);

@@ -16,6 +16,7 @@ using IXRIRIO.TroFileManager;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TrovisCommonTools3;
+using CBarGraph = IXRIRIO.DraveNiaWPF.CBarGraph;
 using IXRIRIO.Common;
 
 namespace IXRIRIO.TrovisCommonSIF
@@ -209,7 +210,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         // The frozen brush is unmodifiable and can be shared across threads.
                         solidBorder.Freeze();
 
-                        CPointLineGraph graph = new CPointLineGraph() { foreground = solidBorder, drawPointStyle = TDrawPointStyles.sFilledCircle, xAxeCore = xaxe.axeCore, yAxeCore = yaxe.axeCore, legendItemType = null };
+                        CPointLineGraph graph = new CPointLineGraph() { foreground = solidBorder, drawPointStyle = TDrawPointStyles.circleLargeFilled, xAxeCore = xaxe.axeCore, yAxeCore = yaxe.axeCore, legendItemType = null };
                         CAxeBoundText text = new CAxeBoundText() { text = csmp.desc, xAxeCore = xaxe.axeCore, yAxeCore = yaxe.axeCore, ToolTip = csmp.toolTip,
 avoidClipping = false
                         };
@@ -304,7 +305,7 @@ avoidClipping = false
         }
 
 
-        public IInvokeObject invokeObject
+        public override IInvokeObject invokeObject
         {
             get
             {
@@ -372,12 +373,12 @@ avoidClipping = false
 
             m_ctrlValueTableControl.exportToDatasetTable(turboDataTable1, new CExportOptions()
             {
-                decimalSeparator = TExportDecimalSeparator.sDecimalPoint,
+                decimalSeparator = TExportDecimalSeparator.POINT,
                 hasInvisiblePoints = false,
                 hasMoreThanOneGraph = true,
                 hasTimeXAxe = false,
-                invisiblePoints = TExportInvisiblePoints.sIncludeEmptyColumn,
-                XColumns = TExportXColumns.sDoNotIncludeXColumn
+                invisiblePoints = TExportInvisiblePoints.BLANK,
+                XColumns = TExportXColumns.ONE_X_COLUMN
             });
 
             a_dataSet.addTable(turboDataTable1);
@@ -437,7 +438,7 @@ avoidClipping = false
             {
                 return false;
             }
-            a_ProgressDelegate(0, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+            a_ProgressDelegate(0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
 
             Boolean bError = false;
 
@@ -452,11 +453,11 @@ avoidClipping = false
                 rwParams[index] = new CReadWriteParameter() { id = strItems[index] };
             clientConnection.readGroupAsync(strGroup, rwParams);
             byte nPercent = 0;
-            RWParameterErrorEnum rwParameterErrorEnum = RWParameterErrorEnum.reOk;
+            RWParameterErrorEnum rwParameterErrorEnum = RWParameterErrorEnum.NO_ERROR;
 
             // Polls once per second until the group reports 100 percent or any error. A stalled
             // group with no error and no abort keeps this loop running.
-            while ((nPercent < 100) && (rwParameterErrorEnum == RWParameterErrorEnum.reOk))
+            while ((nPercent < 100) && (rwParameterErrorEnum == RWParameterErrorEnum.NO_ERROR))
             {
                 // On abort the group is released and true is returned, so the bars keep their
                 // previous values.
@@ -470,7 +471,7 @@ avoidClipping = false
                 clientConnection.getAsyncGroupState(strGroup, out rwParameterErrorEnum, out nPercent);
                 // Maps the percentage onto an item count for the progress bar. For example, 50
                 // percent of 8 items reports 4.
-                a_ProgressDelegate(nPercent * strItems.Count / 100, rwParameterErrorEnum != RWParameterErrorEnum.reOk, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+                a_ProgressDelegate(nPercent * strItems.Count / 100, new TParameterErrorInfo() { errorEnum = rwParameterErrorEnum }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
             }
             errorEnum = rwParameterErrorEnum;
             strData = new String[rwParams.Length];
@@ -478,7 +479,7 @@ avoidClipping = false
             for (int i = 0; i < rwParams.Length; ++i)
             {
                 strData[i] = rwParams[i].data;
-                if (rwParams[i].errorEnum == RWParameterErrorEnum.reOk)
+                if (rwParams[i].errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     nResult[i] = 0;
                 }
@@ -527,7 +528,7 @@ avoidClipping = false
             {
                 methodInvoker1();
             }
-            a_ProgressDelegate(nResult.Length, bError, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+            a_ProgressDelegate(nResult.Length, new TParameterErrorInfo() { errorEnum = bError ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
 
             // New readings count as unsaved changes, even when some items failed.
             this.isModified = true;
@@ -540,7 +541,7 @@ avoidClipping = false
         /// </summary>
         protected override Boolean onWrite(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
-            this.errorEnum = RWParameterErrorEnum.reOk;
+            this.errorEnum = RWParameterErrorEnum.NO_ERROR;
             return true;
         }
 

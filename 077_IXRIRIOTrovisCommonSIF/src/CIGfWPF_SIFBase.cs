@@ -11,6 +11,7 @@ namespace IXRIRIO.TrovisCommonSIF
   using IXRIRIO.DraveNiaWPF;
   using IXRIRIO.CommonWPFControls;
   using IXRIRIO.DraveNiaAllBase;
+  using IXRIRIO.PureBaseTools;
   
   /// <summary>
   /// Base class for SIFs providing the graphical user interface using the WPF-based DraveNiaWPF.

@@ -67,7 +67,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         // Only values that arrived since the last pass and were read without error
                         // are taken. Resetting the time stamp marks a value as consumed, so an
                         // unchanged value is not applied again.
-                        if (rwParam.timeStamp != 0 && rwParam.errorEnum == RWParameterErrorEnum.RW_NO_ERROR)
+                        if (rwParam.timeStamp != 0 && rwParam.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             strItemsList.Add(rwParam.id);
                             strDataList.Add(rwParam.data);

@@ -111,7 +111,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 index++;
                 lineGraphs[i].foreground = new SolidColorBrush(color);
                 lineGraphs[i].drawPointColor = color;
-                lineGraphs[i].dashStyle = (IXRIRIO.DraveNiaAllBase.DashStyle)a_params[index].intValue;
+                lineGraphs[i].dashStyle = (IXRIRIO.GARNOTEC.DashStyle)a_params[index].intValue;
                 index++;
                 lineGraphs[i].drawPointStyle = (TDrawPointStyles)a_params[index].intValue;
                 index++;
@@ -188,7 +188,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 return false;
             }
 
-            a_ProgressDelegate(0, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+            a_ProgressDelegate(0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
 
             bool bError = false;
             List<string> strItems;
@@ -205,10 +205,10 @@ namespace IXRIRIO.TrovisCommonSIF
             ((IClientDeviceCommunication)clientConnection).readGroupAsync(strReadGroupID, rwParams);
 
             byte progress = 0;
-            RWParameterErrorEnum groupError = RWParameterErrorEnum.RW_NO_ERROR;
+            RWParameterErrorEnum groupError = RWParameterErrorEnum.NO_ERROR;
             // Polls once per second until the group is complete or reports an error. On abort, the
             // group is cleared and true is returned without updating the view.
-            while (progress < 100 && groupError == RWParameterErrorEnum.RW_NO_ERROR)
+            while (progress < 100 && groupError == RWParameterErrorEnum.NO_ERROR)
             {
                 if (isCommunicationAborted)
                 {
@@ -218,7 +218,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 Thread.Sleep(1000);
                 ((IClientDeviceCommunication)clientConnection).getAsyncGroupState(strReadGroupID, out groupError, out progress);
                 // Progress is reported as a number of items, not a percentage.
-                a_ProgressDelegate(progress * strItems.Count / 100, groupError != RWParameterErrorEnum.RW_NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+                a_ProgressDelegate(progress * strItems.Count / 100, new TParameterErrorInfo() { errorEnum = groupError }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
             }
             errorEnum = groupError;
 
@@ -229,7 +229,7 @@ namespace IXRIRIO.TrovisCommonSIF
             for (int i = 0; i < rwParams.Length; i++)
             {
                 strData[i] = rwParams[i].data;
-                if (rwParams[i].errorEnum == RWParameterErrorEnum.RW_NO_ERROR)
+                if (rwParams[i].errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     nResult[i] = 0;
                 }
@@ -316,7 +316,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 methodInvoker();
             }
 
-            a_ProgressDelegate(nResult.Length, bError, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
+            a_ProgressDelegate(nResult.Length, new TParameterErrorInfo() { errorEnum = bError ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", m_strTitle));
             isModified = true;
             return !bError;
         }

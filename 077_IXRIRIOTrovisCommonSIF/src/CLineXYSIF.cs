@@ -71,7 +71,7 @@ namespace IXRIRIO.TrovisCommonSIF
 
 		#region properties
 	    private List<CShadeMarksParameters> m_shadeMarksParameters = new List<CShadeMarksParameters>();
-        public IInvokeObject invokeObject
+        public override IInvokeObject invokeObject
         {
             get
             {
@@ -632,7 +632,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 // placement.
                 if (i == 1) // second YAxe on the right
                 {
-                    yAxes[i].yAxePlacement = TYAxePlacement.right;
+                    yAxes[i].yAxePlacement = TYAxePlacement.Right;
                 }
                 a_nOffset += 8;
                 m_ctrlDraveNiaWPFControl.YAxes.Add(yAxes[i]);
@@ -766,7 +766,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         lineGraphs[i].foreground.Freeze();
                         lineGraphs[i].drawPointColor = CView.wpfColorFromString(a_params[nOffset]);
                         ++nOffset;
-                        lineGraphs[i].dashStyle = (IXRIRIO.DraveNiaAllBase.DashStyle)a_params[nOffset].intValue;
+                        lineGraphs[i].dashStyle = (IXRIRIO.GARNOTEC.DashStyle)a_params[nOffset].intValue;
                         ++nOffset;
                         lineGraphs[i].drawPointStyle = (TDrawPointStyles)a_params[nOffset].intValue;
                         ++nOffset;

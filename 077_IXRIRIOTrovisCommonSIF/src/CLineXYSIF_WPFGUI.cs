@@ -27,7 +27,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 axeCore = CAxeCore.createFromIAxeCore((IAxeCore) this.dataCore.xAxePureCore)
             };
             // Exactly one X axis is created, built from the data core's X axis core.
-            this.m_ctrlDraveNiaWPFControl.XAxes.Add((CAxe)cxAxe);
+            this.m_ctrlDraveNiaWPFControl.XAxes.Add(cxAxe);
         }
 
         protected override void createYaxes()
@@ -45,7 +45,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 // keep the default placement.
                 if (index == 1)
                     cyAxeArray[index].yAxePlacement = TYAxePlacement.Right;
-                this.m_ctrlDraveNiaWPFControl.YAxes.Add((CAxe)cyAxeArray[index]);
+                this.m_ctrlDraveNiaWPFControl.YAxes.Add(cyAxeArray[index]);
             }
         }
         protected override void createLegend()

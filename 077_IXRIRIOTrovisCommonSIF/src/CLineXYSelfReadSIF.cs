@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.DraveNiaAllBase;
+using IXRIRIO.GARNOTEC;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TroFileManager;
@@ -193,7 +194,7 @@ namespace IXRIRIO.TrovisCommonSIF
                     graphInfos[i].pointLineGraphMetaData.lineConnectStyle = (TLineConnectStyle)Enum.Parse(typeof(TLineConnectStyle), strLineStyles.Substring(strLineStyles.IndexOf(":") + 1));
                     strLineStyles = strLineStyles.Substring(0, strLineStyles.IndexOf(":"));
                 }
-                graphInfos[i].lineGraphMetaData.dashStyle = (DashStyle)Int32.Parse(strLineStyles);
+                graphInfos[i].lineGraphMetaData.dashStyle = (IXRIRIO.GARNOTEC.DashStyle)Int32.Parse(strLineStyles);
                 graphInfos[i].pointLineGraphMetaData.drawPointStyle = (TDrawPointStyles)a_params[a_nPos].intValue;
                 a_nPos++;
 
@@ -246,12 +247,12 @@ namespace IXRIRIO.TrovisCommonSIF
             CTurboDataTable dataTable = new CTurboDataTable(m_strExportName);
             CExportOptions options = new CExportOptions()
             {
-                decimalSeparator = TExportDecimalSeparator.Dot,
+                decimalSeparator = TExportDecimalSeparator.POINT,
                 hasInvisiblePoints = false,
                 hasMoreThanOneGraph = true,
                 hasTimeXAxe = false,
-                invisiblePoints = TExportInvisiblePoints.NOT_VISIBLE,
-                XColumns = TExportXColumns.ONE_X_COLUMN_FOR_EACH_Y_COLUMN
+                invisiblePoints = TExportInvisiblePoints.OMIT,
+                XColumns = TExportXColumns.EACH_X_COLUMN
             };
             CExporter exporter = new CExporter();
             bool bResult;
@@ -295,7 +296,7 @@ namespace IXRIRIO.TrovisCommonSIF
             {
                 return false;
             }
-            a_ProgressDelegate(0, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
+            a_ProgressDelegate(0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
             updateMaxTelegramSize();
             IList<CReadWriteParameter> readWriteParameters;
             string asyncReadId;
@@ -327,14 +328,14 @@ namespace IXRIRIO.TrovisCommonSIF
                 //set the data from another parameter.
                 if (setDataFromOtherSIF())
                 {
-                    a_ProgressDelegate(100, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
+                    a_ProgressDelegate(100, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
                     return true;
                 }
             }
             readWriteParameters = createReadGroup();
             if (readWriteParameters.Count == 0)
             {
-                a_ProgressDelegate(100, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
+                a_ProgressDelegate(100, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
                 setNewData("");
                 return true;
             }
@@ -343,10 +344,10 @@ namespace IXRIRIO.TrovisCommonSIF
             // still used below to build the data in graph order.
             clientConnection.readGroupAsync(asyncReadId, readWriteParameters.Distinct().ToList<CReadWriteParameter>());
             byte nAsyncPercent = 0;
-            RWErrorEnum = RWParameterErrorEnum.CRWPE_NONE;
+            RWErrorEnum = RWParameterErrorEnum.NO_ERROR;
             // Polls once a second until the group reports 100 % or an error. An abort clears the
             // group and returns true without touching the data.
-            while (nAsyncPercent < 100 && RWErrorEnum == RWParameterErrorEnum.CRWPE_NONE)
+            while (nAsyncPercent < 100 && RWErrorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 if (isCommunicationAborted)
                 {
@@ -355,16 +356,16 @@ namespace IXRIRIO.TrovisCommonSIF
                 }
                 Thread.Sleep(1000);
                 clientConnection.getAsyncGroupState(asyncReadId, out RWErrorEnum, out nAsyncPercent);
-                a_ProgressDelegate(nAsyncPercent, RWErrorEnum != RWParameterErrorEnum.CRWPE_NONE, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
+                a_ProgressDelegate(nAsyncPercent, new TParameterErrorInfo() { errorEnum = RWErrorEnum }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", title));
             }
             clientConnection.clearGroup(asyncReadId);
-            if (RWErrorEnum != RWParameterErrorEnum.CRWPE_NONE)
+            if (RWErrorEnum != RWParameterErrorEnum.NO_ERROR)
             {
                 return false;
             }
             // A single failed parameter fails the whole read, because a partial hex string would
             // shift every value after it.
-            if (readWriteParameters.Any(p => p.errorEnum != RWParameterErrorEnum.CRWPE_NONE))
+            if (readWriteParameters.Any(p => p.errorEnum != RWParameterErrorEnum.NO_ERROR))
             {
                 return false;
             }

@@ -53,6 +53,12 @@ namespace IXRIRIO.TrovisCommonSIF
 
                 return layoutLinkContainerControl;
             }
+            else if (a_entry.layoutEntryType == CMultiGraphLayoutEntryType.ParameterLink)
+            {
+                // The text is resolved on every update (setValueForFrameworkElement).
+                a_bVolatile = true;
+                return new CMultiGraphParameterLinkControl() { linkResolver = (CMultiGraphicDiagramLinkResolver)m_linkResolver };
+            }
 
             return base.createFrameworkElement(a_entry, out a_bVolatile, out a_nAddChildrenCount);
 

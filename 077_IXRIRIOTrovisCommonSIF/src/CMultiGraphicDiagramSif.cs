@@ -243,7 +243,7 @@ System.Windows.Media.AlignmentY.Top};
         {
         }
 
-        public IInvokeObject invokeObject
+        public override IInvokeObject invokeObject
         {
             get { return (CWPFInvokeWrapper)(DispatcherObject)m_ctrlLayoutManager; }
         }

@@ -3,6 +3,7 @@ using IXRIRIO.CoreObjects;
 using IXRIRIO.TroFileManager;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
+using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,6 +26,17 @@ namespace IXRIRIO.TrovisCommonSIF
         internal List<string> currentSifNames { get; private set; }
 
         public WM_UpdateDelegate WM_UpdateEvent { get; set; }
+        public createGUIRequestedDelegate createGUIRequestedEvent { get; set; }
+
+        public IEnumerable<Type> exportInterfaces
+        {
+            get { return new Type[] { }; }
+        }
+
+        public T getExportInterface<T>() where T : class
+        {
+            throw new NotSupportedException();
+        }
 
         public bool checkModified()
         {
@@ -66,8 +78,11 @@ namespace IXRIRIO.TrovisCommonSIF
                 Assembly assembly = null;
                 try {
                     // The assembly is loaded by its file name without extension, so location only
-                    // supplies that name; load errors are swallowed and reported below.
-                    assembly = Assembly.Load(System.IO.Path.GetFileNameWithoutExtension(location));
+                    // supplies that name; as in the kernel's loader, the installed (versioned) assembly
+                    // of that name is found through the strong-named assemblies info; load errors are
+                    // swallowed and reported below.
+                    var strongNamedFiles = (CUdoStrongNamedAssembliesInfoFile)a_applicationInfo.getAdditionalValue("StrongNamedAssembliesInfoFile");
+                    assembly = Assembly.Load(strongNamedFiles.getFullNameOfAssembly(System.IO.Path.GetFileNameWithoutExtension(location), true));
                 } catch {
                 }
                 if (assembly == null) {
@@ -134,26 +149,26 @@ namespace IXRIRIO.TrovisCommonSIF
             return Enumerable.Sum((IEnumerable<int>)this.m_writeItemCount);
         }
 
-        public bool read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        public TParameterErrorInfo read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             int a_nOffset = 0;
-            bool a_bError = false;
             int nProgressOffset = 0;
             int index = 0;
             foreach (IfSIF4Extended icf4Extended in sifs)
             {
-                if (!((IfSIF4DataCore)icf4Extended).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
-                    (int c, bool e, string strName) => {
+                TParameterErrorInfo error = ((IfSIF4DataCore)icf4Extended).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                    (int c, TParameterErrorInfo e, string strName) => {
                         // Progress is made global by adding the item counts of earlier modules:
                         // with counts 10 and 5, item 3 of the second module reports 13.
-                        a_ProgressDelegate.Invoke(nProgressOffset + c, a_bError, strName);
+                        a_ProgressDelegate.Invoke(nProgressOffset + c, e, strName);
                     }
-                ))
-                    return false;
+                );
+                if (error.hasError)
+                    return error;
                 nProgressOffset += m_readItemCount[index];
                 ++index;
             }
-            return true;
+            return TParameterErrorInfo.NO_ERROR;
         }
 
         public void readFromFile(CTroFile a_file)
@@ -214,24 +229,24 @@ namespace IXRIRIO.TrovisCommonSIF
                 ((IfSIF4DataCore)sif).updateToSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
         }
 
-        public bool write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
+        public TParameterErrorInfo write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             int a_nOffset = 0;
-            bool a_bError = false;
             int nProgressOffset = 0;
             int index = 0;
             foreach (IfSIF4Extended icf4Extended in sifs)
             {
-                if (!((IfSIF4DataCore)icf4Extended).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
-                    (int c, bool e, string strName) => {
-                        a_ProgressDelegate.Invoke(nProgressOffset + c, a_bError, strName);
+                TParameterErrorInfo error = ((IfSIF4DataCore)icf4Extended).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                    (int c, TParameterErrorInfo e, string strName) => {
+                        a_ProgressDelegate.Invoke(nProgressOffset + c, e, strName);
                     }
-                ))
-                    return false;
+                );
+                if (error.hasError)
+                    return error;
                 nProgressOffset += m_writeItemCount[index];
                 ++index;
             }
-            return true;
+            return TParameterErrorInfo.NO_ERROR;
         }
 
         public void writeToFile(CTroFile a_file)
@@ -258,16 +273,37 @@ namespace IXRIRIO.TrovisCommonSIF
             return (IList<ITreeItem>)treeItemList;
         }
 
+        /// <summary>
+        /// Each module is framed as a 4-byte length (BitConverter) followed by its bytes, so
+        /// readFromStream hands every module only its own part.
+        /// </summary>
         public void writeToStream(System.IO.Stream a_stream)
         {
             foreach (IfSIF4Extended icf4Extended in this.sifs)
-                icf4Extended.writeToStream(a_stream);
+            {
+                using (var stream = new System.IO.MemoryStream())
+                {
+                    icf4Extended.writeToStream(stream);
+                    byte[] bytes = stream.ToArray();
+                    a_stream.Write(BitConverter.GetBytes(bytes.Length), 0, sizeof(int));
+                    a_stream.Write(bytes, 0, bytes.Length);
+                }
+            }
         }
 
         public void readFromStream(System.IO.Stream a_stream)
         {
+            if (a_stream.Length <= 0)
+                return;
             foreach (IfSIF4Extended icf4Extended in this.sifs)
-                icf4Extended.readFromStream(a_stream);
+            {
+                byte[] length = new byte[sizeof(int)];
+                a_stream.Read(length, 0, sizeof(int));
+                byte[] bytes = new byte[BitConverter.ToInt32(length, 0)];
+                a_stream.Read(bytes, 0, bytes.Length);
+                using (var stream = new System.IO.MemoryStream(bytes))
+                    icf4Extended.readFromStream(stream);
+            }
         }
 
         public RWParameterErrorEnum errorEnum
@@ -277,10 +313,10 @@ namespace IXRIRIO.TrovisCommonSIF
                 foreach (IfSIF4Extended icf4Extended in this.sifs)
                 {
                     // Reports the first module error in sifs order.
-                    if (icf4Extended.errorEnum != RWParameterErrorEnum.NoError)
+                    if (icf4Extended.errorEnum != RWParameterErrorEnum.NO_ERROR)
                         return icf4Extended.errorEnum;
                 }
-                return RWParameterErrorEnum.NoError;
+                return RWParameterErrorEnum.NO_ERROR;
             }
         }
 

@@ -53,7 +53,8 @@ namespace IXRIRIO.TrovisCommonSIF
                 Assembly assembly = null;
                 try
                 {
-                    assembly = Assembly.Load(System.IO.Path.GetFileNameWithoutExtension(location));
+                    // The entry names one assembly for core and GUI; the core already came from it.
+                    assembly = m_dataCore.sifs[i].GetType().Assembly;
                 }
                 catch
                 {   
@@ -84,6 +85,11 @@ namespace IXRIRIO.TrovisCommonSIF
         }
 
         public WM_PrintDelegate WM_PrintEvent { get; set; }
+
+        public PureBaseTools.IInvokeObject invokeObject
+        {
+            get { return (IXRIRIO.CommonWPFControls.CWPFInvokeWrapper)m_tabControl; }
+        }
 
         #region IDisposable Members
 

@@ -72,7 +72,7 @@ namespace IXRIRIO.TrovisCommonSIF
                         // A non-zero time stamp marks a fresh value; resetting it makes each value
                         // be taken only once.
                         if (param.timeStamp != 0
-                          && param.errorEnum == RWParameterErrorEnum.NoError)
+                          && param.errorEnum == RWParameterErrorEnum.NO_ERROR)
                         {
                             chgIds.Add(param.id);
                             chgValues.Add(param.data);

@@ -213,7 +213,7 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             if (clientConnection == null)
                 return false;
-            a_ProgressDelegate(0, false, m_strTitle);
+            a_ProgressDelegate(0, TParameterErrorInfo.NO_ERROR, m_strTitle);
 
             bool hasError = false;
             Dictionary<string, int> parameterDictionary;
@@ -228,10 +228,10 @@ namespace IXRIRIO.TrovisCommonSIF
                 parameterArray[i] = new CReadWriteParameter { id = parameterList[i] };
             clientConnection.readGroupAsync(groupName, parameterArray);
             byte progress = 0;
-            RWParameterErrorEnum errorEnum = RWParameterErrorEnum.E_OK;
+            RWParameterErrorEnum errorEnum = RWParameterErrorEnum.NO_ERROR;
             // The read is polled once a second until it is complete or reports an error; progress
             // is a percentage scaled to a parameter count.
-            while (progress < 100 && errorEnum == RWParameterErrorEnum.E_OK)
+            while (progress < 100 && errorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 if (isCommunicationAborted)
                 {
@@ -242,7 +242,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 }
                 System.Threading.Thread.Sleep(1000);
                 clientConnection.getAsyncGroupState(groupName, out errorEnum, out progress);
-                a_ProgressDelegate(progress * parameterList.Count / 100, errorEnum != RWParameterErrorEnum.E_OK, m_strTitle);
+                a_ProgressDelegate(progress * parameterList.Count / 100, new TParameterErrorInfo() { errorEnum = errorEnum }, m_strTitle);
             }
 
             data = new string[parameterArray.Length];
@@ -250,7 +250,7 @@ namespace IXRIRIO.TrovisCommonSIF
             for (int i = 0; i < parameterArray.Length; i++)
             {
                 data[i] = parameterArray[i].data;
-                rwErr[i] = parameterArray[i].errorEnum == RWParameterErrorEnum.E_OK ? (byte)0 : (byte)1;
+                rwErr[i] = parameterArray[i].errorEnum == RWParameterErrorEnum.NO_ERROR ? (byte)0 : (byte)1;
             }
 
             clientConnection.clearGroup(groupName);
@@ -272,7 +272,7 @@ namespace IXRIRIO.TrovisCommonSIF
             calcualteAndUpdatePoints();
             invokedUpdate();
             updateValueTable();
-            a_ProgressDelegate(rwErr.Length, hasError, m_strTitle);
+            a_ProgressDelegate(rwErr.Length, new TParameterErrorInfo() { errorEnum = hasError ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, m_strTitle);
             // Marked modified because values read from the device differ from the saved file.
             isModified = true;
             return !hasError;

@@ -18,7 +18,7 @@ namespace IXRIRIO.TrovisCommonSIF
         #region device depended defaults properties
 
         private Color m_defaultColor;
-        private IXRIRIO.DraveNiaAllBase.DashStyle m_DefaultDashStyle;
+        private IXRIRIO.GARNOTEC.DashStyle m_DefaultDashStyle;
         private TDrawPointStyles m_DefaultDrawPointStyle;
 
         #endregion

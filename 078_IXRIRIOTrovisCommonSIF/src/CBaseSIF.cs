@@ -53,6 +53,10 @@ namespace IXRIRIO.TrovisCommonSIF
 		public WM_PrintDelegate WM_PrintEvent { get; set; }
 		public IfSIF4DataCore IfSIF4DataCore { get; set; }
 		public object guiObject { get; private set; }
+		public virtual IXRIRIO.PureBaseTools.IInvokeObject invokeObject
+		{
+			get { return (IXRIRIO.CommonWPFControls.CWPFInvokeWrapper)(System.Windows.Threading.DispatcherObject)guiObject; }
+		}
 		/// <summary>
 		/// The flag is changed before verifyOnlineMode and onHide run, so both see the new
 		/// visibility.

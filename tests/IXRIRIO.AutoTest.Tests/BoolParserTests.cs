@@ -1,4 +1,5 @@
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.BoolParser;
 using Xunit;
 
 namespace IXRIRIO.AutoTest.Tests
@@ -8,9 +9,12 @@ namespace IXRIRIO.AutoTest.Tests
         [Fact]
         public void Parse_BuildsTreeWithVariablesAndReferences()
         {
-            var parser = new CBoolParser("x > 5 and $ref == 'a'");
+            var parser = new CBoolParser("(x > 5 or y in 1..3) and &0x0900 == 'a'");
             Assert.True(parser.Parse(), string.Join(";", parser.Errors));
-            System.Console.WriteLine("ROOT " + parser.Root + " VARS " + string.Join(",", parser.GetVariables()) + " REFS " + string.Join(",", parser.GetReferences()));
+            Assert.Equal(CBoolTokenizer.BoolTokenType.AND, parser.Root.TokenType);
+            // A single-quoted string is a string, not a variable.
+            Assert.Equal(new[] { "x", "y" }, parser.GetVariables());
+            Assert.Equal(new[] { "&0x0900" }, parser.GetReferences());
         }
 
         [Fact]

@@ -8,13 +8,15 @@ using IXRIRIO.TroDatabaseCompiler;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
+using Microsoft.Win32;
 
 namespace IXRIRIO.Udo.Tests
 {
     /// <summary>
     /// The sample UDO device module (Modules/UdoSampleDevice) compiled once per run the way the compiled device
     /// databases were made (target DTM, own logic from IXRIRIO.Udo.Kernel), and a kernel set up on it the way the
-    /// FDT kernel's IDtm.Config does: UDO server, device seek, communication protocol, kernel control manager.
+    /// FDT kernel's IDtm.Config does: UDO server (device families from the registry), device seek, communication
+    /// protocol, kernel control manager.
     /// </summary>
     internal class CUdoTestDevice : IDisposable
     {
@@ -36,23 +38,24 @@ namespace IXRIRIO.Udo.Tests
             return Assembly.LoadFile(Path.Combine(strDir, "UdoSampleDevice.dll"));
         });
 
-        private static readonly Lazy<string> s_familiesFile = new Lazy<string>(() =>
-        {
-            string strFile = Path.Combine(Path.GetTempPath(), "UdoDeviceFamilies_" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(strFile,
-                "<?xml version=\"1.0\" encoding=\"UTF-8\"?><UdoDeviceFamilies>" +
-                "<_Main><ModuleFamily>SamplePositioners</ModuleFamily><ModuleTableName>UdoSampleDevice</ModuleTableName></_Main>" +
-                row("Classification", "Positioner") + row("DeviceIcon", "") + row("DeviceTypeId", DEVICE_TYPE_ID.ToString()) +
-                row("Manufacturer", "Sample manufacturer") + row("ManufacturerId", MANUFACTURER_ID.ToString()) +
-                row("ModuleDirectory", moduleDirectory) + row("ModuleKey", "UdoSampleDevice") + row("Module", "UdoSampleDevice") +
-                "</UdoDeviceFamilies>");
-            return strFile;
-        });
+        /// <summary>The module as the setup registers it (HKLM), where CUdoDeviceFamilyInfo.loadFromRegistry finds it.</summary>
+        public const string MAIN_REGISTRY_KEY = @"Software\IXRIRIO AG\UdoTests";
+        public const string MODULE_REGISTRY_KEY = MAIN_REGISTRY_KEY + @"\Modules\SamplePositioners\UdoSampleDevice";
 
-        private static string row(string a_strKey, string a_strValue)
+        private static readonly Lazy<bool> s_registered = new Lazy<bool>(() =>
         {
-            return "<UdoSampleDevice><Key>" + a_strKey + "</Key><Value>" + a_strValue + "</Value></UdoSampleDevice>";
-        }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(MODULE_REGISTRY_KEY))
+            {
+                key.SetValue("Classification", "Positioner");
+                key.SetValue("DeviceIcon", "");
+                key.SetValue("DeviceTypeId", DEVICE_TYPE_ID, RegistryValueKind.DWord);
+                key.SetValue("Manufacturer", "Sample manufacturer");
+                key.SetValue("ManufacturerId", MANUFACTURER_ID, RegistryValueKind.DWord);
+                key.SetValue("ModuleDirectory", moduleDirectory);
+                key.SetValue("Module", "UdoSampleDevice.dll");
+            }
+            return true;
+        });
 
         public CAsyncEventQueue eventQueue { get; private set; }
         public CUdoDatabase database { get; private set; }
@@ -63,10 +66,11 @@ namespace IXRIRIO.Udo.Tests
         /// <param name="a_communicationParameters">null: no communication protocol is set</param>
         public CUdoTestDevice(Dictionary<string, string> a_communicationParameters)
         {
+            bool bRegistered = s_registered.Value;
             eventQueue = new CAsyncEventQueue("UdoTests");
             database = (CUdoDatabase)s_compiled.Value.CreateInstance("IXRIRIO.CompiledDatabase.UdoSampleDevice.CDatabase");
 
-            server = new CUdoServer(eventQueue, CUdoDeviceFamilyInfo.loadFromFile(s_familiesFile.Value));
+            server = new CUdoServer(eventQueue, CUdoDeviceFamilyInfo.loadFromRegistry(new[] { MAIN_REGISTRY_KEY }));
             kernel = new CUdoKernelControlManager(binDirectory);
             kernel.communication = server.communication;
             database.setAdditionalValue("kernelcontrolmanager", kernel);

@@ -1,7 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
+using IXRIRIO.BasicSerialComm;
+using IXRIRIO.SSP;
+using IXRIRIO.TV4Interfaces;
+using SspDeviceStandIn;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
+using IXRIRIO.Udo.Kernel;
 using Xunit;
 
 namespace IXRIRIO.Udo.Tests
@@ -39,6 +47,130 @@ namespace IXRIRIO.Udo.Tests
                     nodes.Where(n => n.treeItemType == TTreeItemTypes.Parameter).Select(n => n.treeItemParameter.name).ToArray());
                 Assert.Equal(2, nodes.Count(n => n.treeItemType == TTreeItemTypes.Directory));
                 Assert.Equal("50", nodes.First(n => n.treeItemType == TTreeItemTypes.Parameter).treeItemParameter.Value);
+            }
+        }
+    
+
+        private static IBaseParameter parameter(CUdoTestDevice a_udo, string a_strName)
+        {
+            return walk(((CBaseDatabase)a_udo.database).currentTreeTable.rootNode)
+                .First(n => n.treeItemType == TTreeItemTypes.Parameter && n.treeItemParameter.name == a_strName).treeItemParameter;
+        }
+
+        [Fact]
+        public void switchesTheUserLevelWithItsPasswordAndRefusesAWrongOne()
+        {
+            using (CUdoTestDevice udo = new CUdoTestDevice(null))
+            {
+                const int ADMINISTRATOR = 4;
+                string strKeyPath = udo.device.deviceInfo.moduleFullRegistryKeyPath;
+                Assert.Equal(CUdoTestDevice.MODULE_REGISTRY_KEY, strKeyPath, ignoreCase: true);
+                CUdoUserLevelPasswordManager.setEncryptedUserLevelPassword(ADMINISTRATOR,
+                    CUdoUserLevelPasswordManager.encryptUserLevelPassword("secret", ADMINISTRATOR, udo.database.moduleKey), strKeyPath);
+                try
+                {
+                    // the device explorer asks for the password of a protected level only
+                    Assert.True(CUdoUserLevelPasswordManager.isUserLevelPasswordProtected(ADMINISTRATOR, strKeyPath));
+                    Assert.False(CUdoUserLevelPasswordManager.isUserLevelPasswordProtected(0, strKeyPath));
+
+                    // the user level dialog: the level changes only if the entered password's code is the stored one
+                    string strStored = CUdoUserLevelPasswordManager.getEncryptedUserLevelPassword(ADMINISTRATOR, strKeyPath);
+                    Assert.NotEqual(strStored, CUdoUserLevelPasswordManager.encryptUserLevelPassword("wrong", ADMINISTRATOR, udo.database.moduleKey));
+                    Assert.NotEqual(strStored, CUdoUserLevelPasswordManager.encryptUserLevelPassword("secret", 0, udo.database.moduleKey));
+                    Assert.Equal(strStored, CUdoUserLevelPasswordManager.encryptUserLevelPassword("secret", ADMINISTRATOR, udo.database.moduleKey));
+
+                    int nChanged = 0;
+                    udo.database.userLevelChangedEvent += (a_sender, a_args) => nChanged++;
+                    udo.database.userLevel = ADMINISTRATOR;
+                    Assert.Equal(ADMINISTRATOR, udo.kernel.database.userLevel);
+                    Assert.Equal(1, nChanged);
+                }
+                finally
+                {
+                    Microsoft.Win32.Registry.LocalMachine.OpenSubKey(strKeyPath, true).DeleteValue("Level" + ADMINISTRATOR);
+                }
+            }
+        }
+
+        [Fact]
+        public void exportsAndImportsTheDeviceParameters()
+        {
+            using (CUdoTestDevice udo = new CUdoTestDevice(null))
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "UdoSample_" + Guid.NewGuid().ToString("N") + ".tro");
+                IBaseParameter setpoint = parameter(udo, "Setpoint");
+                IBaseParameter mode = parameter(udo, "Operating mode");
+                setpoint.Value = "70";
+                mode.Value = "2";
+
+                udo.kernel.saveFileAs(strFile, (IBaseDirectoryTreeNode)((CBaseDatabase)udo.database).currentTreeTable.rootNode);
+                setpoint.Value = "20";
+                mode.Value = "3";
+
+                Assert.True(udo.kernel.loadFile(strFile));
+                Assert.Equal("70", setpoint.Value);
+                Assert.Equal("2", mode.Value);
+                File.Delete(strFile);
+            }
+        }
+    
+
+        /// <summary>Runs one read or write of the kernel and waits for its end.</summary>
+        private static AsyncCommResult communicate(Action<asyncCommunicationDelegate> a_begin)
+        {
+            AsyncCommResult result = AsyncCommResult.notStarted;
+            using (ManualResetEvent finished = new ManualResetEvent(false))
+            {
+                a_begin((a_result, a_bConverted, a_tag) => { result = a_result; finished.Set(); });
+                Assert.True(finished.WaitOne(120000), "communication did not end");
+            }
+            return result;
+        }
+
+        [Fact]
+        public void readsAndWritesParametersThroughTheCommunicationCoreWithTheDevice()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(CUdoTestDevice.DEVICE_TYPE_ID, 12345, 123))
+            {
+                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(33));
+                device.addParameter("100,2", "100,2", CSspDeviceStandIn.int4(2));
+                device.startEmulator(11);
+                CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
+                using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR11" } }))
+                {
+                    Assert.True(udo.server.communication.isInitialized);
+                    IBaseParameter setpoint = parameter(udo, "Setpoint");
+                    IBaseParameter mode = parameter(udo, "Operating mode");
+
+                    Assert.Equal(AsyncCommResult.complete, communicate(a_callback => udo.kernel.beginReadCompleteDevice(a_callback, null)));
+                    Assert.Equal("33", setpoint.Value);
+                    Assert.Equal("2", mode.Value);
+
+                    setpoint.Value = "77";
+                    IBaseTreeNode setpointNode = ((CBaseDatabase)udo.database).currentTreeTable.getParameterTreeNodes(setpoint)[0];
+                    Assert.Equal(AsyncCommResult.complete, communicate(a_callback =>
+                        udo.kernel.beginWriteTreeNodes(new[] { setpointNode }, false, false, false, false, a_callback, false, null)));
+                    Assert.Equal(CSspDeviceStandIn.int4(77), device.getValue("100,1"));
+                }
+            }
+        }
+
+        [Fact]
+        public void aDeviceThatDoesNotAnswerFailsTheRead()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(CUdoTestDevice.DEVICE_TYPE_ID, 12345, 123))
+            {
+                device.silent = true;
+                device.startEmulator(12);
+                CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
+                using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR12" }, { "standardcommandstimeout", "200" } }))
+                {
+                    string strError = null;
+                    udo.server.communication.CommunicationError += (a_sender, a_args) => strError = a_args.errorText;
+                    Assert.Equal(AsyncCommResult.error, communicate(a_callback => udo.kernel.beginReadCompleteDevice(a_callback, null)));
+                    Assert.Equal("50", parameter(udo, "Setpoint").Value);
+                    Assert.False(udo.server.communication.isCommunicationInProgress);
+                }
             }
         }
     }

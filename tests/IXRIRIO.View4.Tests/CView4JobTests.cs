@@ -68,7 +68,7 @@ namespace IXRIRIO.View4.Tests
                 Assert.Equal("Sample\\SampleDevice", CProgramm.database.moduleFullKey);
                 Assert.Equal(100, CProgramm.database.versionTable.currentVersionNr);
                 Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
-                Assert.True(acm.communicationManager.communicationThread.isRunning);
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => acm.communicationManager.communicationThread.isRunning, 5000)); // the thread sets it when it runs
                 Assert.Empty(acm.addOns); // the shipped add-on settings list the auto-test add-on as disabled
             }
         }

@@ -350,7 +350,7 @@ namespace IXRIRIO.HART
         {
             get
             {
-                return ParityType.Odd;
+                return ParityType.ODD;
 
             }
         }
@@ -359,7 +359,7 @@ namespace IXRIRIO.HART
         {
             get
             {
-                return FlowControl.None;
+                return FlowControl.FlowNone;
             }
         }
         public bool reopen
@@ -701,12 +701,12 @@ namespace IXRIRIO.HART
             List<CReadWriteParameter> normalParameters, complexWriteParameters;
             buildComplexWriteParametersSeperatedLists(workingParameterList, out normalParameters, out complexWriteParameters);
             //3. checkSturctOptimize, optimize complexwriteCommands
-            var analyseQualiry = TStructAnalyseQuality.QUALITY_SINGLE_STRUCT;
+            var analyseQualiry = TStructAnalyseQuality.fast;
             // In loop mode the optimizer can pick structs suited to repeated reading rather than a
             // single pass.
             if (a_bLoop)
             {
-                analyseQualiry = TStructAnalyseQuality.QUALITY_LOOP;
+                analyseQualiry = TStructAnalyseQuality.exact;
             }
             List<IList<CCommunicationCommand<CHartReadCommand, CHartWriteCommand>>> commandsListList;
             Dictionary<IList<CCommunicationCommand<CHartReadCommand, CHartWriteCommand>>, Dictionary<string, CReadWriteParameter>> commandsListParametersDict;
@@ -763,7 +763,7 @@ namespace IXRIRIO.HART
                                 {
                                     setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo()
                                     {
-                                        errorEnum = RWParameterErrorEnum.Error,
+                                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = "Max. Command Duration (readTimeout*maxErrorRetries) >" + MAX_COMMAND_DURATION.ToString() + "ms"
                                     }, X.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))
@@ -886,7 +886,7 @@ namespace IXRIRIO.HART
                                     if (!currentC.Struct.setParameterValuesFromByteArray(result, dataStartOffset, result.Length - dataStartOffset - 1, true))
                                     {
                                         addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() not fitting response from device for Command :" + currentC.id, 0);
-                                        setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, nTimeStamp);
+                                        setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, nTimeStamp);
                                     }
                                     else
                                     {
@@ -1008,7 +1008,7 @@ namespace IXRIRIO.HART
                                 if (!readParameterDict.ContainsKey(p.id))
                                 {
                                     addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() optimize error. Required parameter was not readed before. ParameterID:" + p.id, 0);
-                                    setParametersError(a_ParameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                                    setParametersError(a_ParameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
                                     bErrorFlag = true;
                                     break;
                                 }
@@ -1019,7 +1019,7 @@ namespace IXRIRIO.HART
                                 if (p_rw.timeStamp == 0 || p_rw.error.hasError)
                                 {
                                     addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() Required parameter was not readed successfully before. ParameterID:" + p_rw.id, 0);
-                                    setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strReadBeforeWriteError") }, X.getAbsoluteMS()); ;
+                                    setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strReadBeforeWriteError") }, X.getAbsoluteMS()); ;
                                     bErrorFlag = true;
                                     break;
                                 }
@@ -1075,7 +1075,7 @@ namespace IXRIRIO.HART
                                 {
                                     setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo()
                                     {
-                                        errorEnum = RWParameterErrorEnum.Error,
+                                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = "Max. Command Duration (writeTimeout*maxErrorRetries) >" + MAX_COMMAND_DURATION.ToString() + "ms"
                                     }, X.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))
@@ -1191,7 +1191,7 @@ namespace IXRIRIO.HART
                         {
                             if (parameterDict.ContainsKey(p.id))//Only set an error for the non optimized temp parameters
                             {
-                                setParameterError(parameterDict[p.id], new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = ex.Message }, X.getAbsoluteMS());
+                                setParameterError(parameterDict[p.id], new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = ex.Message }, X.getAbsoluteMS());
                             }
                         }
                         continue;
@@ -1603,7 +1603,7 @@ namespace IXRIRIO.HART
                 foreach (var complexWriteParameter in a_complexWriteParameters)
                 {
                     var shortForcedCommands = getForcedCommands(new CReadWriteParameter[] { complexWriteParameter });
-                    var complexSubCommands = m_database.getReadCommands(new string[] { getPlainParameterID(complexWriteParameter.id) }, TStructAnalyseQuality.QUALITY_SINGLE_STRUCT, shortForcedCommands);
+                    var complexSubCommands = m_database.getReadCommands(new string[] { getPlainParameterID(complexWriteParameter.id) }, TStructAnalyseQuality.fast, shortForcedCommands);
                     a_commandsListList.Add(complexSubCommands);
                     a_commandsListParametersDict.Add(complexSubCommands, createParameterDict(new CReadWriteParameter[] { complexWriteParameter }));
                 }
@@ -1611,7 +1611,7 @@ namespace IXRIRIO.HART
             catch (Exception ex)
             {
                 addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() optimize error :" + ex.ToString(), 0);
-                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
                 return false;
             }
             return true;
@@ -1652,7 +1652,7 @@ namespace IXRIRIO.HART
             catch (Exception ex)
             {
                 addLogLine($"{nameof(CHART)}::writeParametersFromDevice() optimize error :" + ex.ToString(), 0);
-                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
                 return false;
             }
             return true;
@@ -1685,11 +1685,11 @@ namespace IXRIRIO.HART
                 var plainParameterID = getPlainParameterID(rwElement.id);
                 if (!m_database.parameterDict.ContainsKey(plainParameterID))
                 {
-                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strUnknownCommand") }, X.getAbsoluteMS());
+                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strUnknownCommand") }, X.getAbsoluteMS());
                 }
                 else if (a_bRead && !m_database.isParameterReadable(plainParameterID) || !a_bRead && !m_database.isParameterWriteable(plainParameterID))
                 {
-                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strNotAllowedCommand") }, X.getAbsoluteMS());
+                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strNotAllowedCommand") }, X.getAbsoluteMS());
                 }
                 else
                 {
@@ -1921,7 +1921,7 @@ namespace IXRIRIO.HART
             var hartResponse = getHARTResponseByte(a_commandBytes);
             if (hartResponse.isCommandNotImplementedError)
             {
-                setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strUnknownCommand") }, a_nTimeStamp);
+                setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strUnknownCommand") }, a_nTimeStamp);
             }
             else if (hartResponse.isBusyResponse)
             {
@@ -1933,16 +1933,16 @@ namespace IXRIRIO.HART
                 var responseCode = a_command.respCodeTable.getMatchingResponseCode(new int[] { hartResponse.responseByte });
                 if (responseCode != null)
                 {
-                    setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = responseCode.getText(m_rm.getLanguage()) }, a_nTimeStamp);
+                    setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = responseCode.getText(m_rm.getLanguage()) }, a_nTimeStamp);
                 }
                 else
                 {
-                    setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, a_nTimeStamp);
+                    setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, a_nTimeStamp);
                 }
             }
             else
             {
-                setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.Error, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, a_nTimeStamp);
+                setCommandParametersError(a_parameterDict, a_command, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, a_nTimeStamp);
             }
         }
 

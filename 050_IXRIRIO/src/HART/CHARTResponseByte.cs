@@ -21,9 +21,7 @@ namespace IXRIRIO.HART
         {
             get
             {
-                // True for any masked value other than busy, including zero; callers combine it
-                // with the busy test, so ok replies also count as delayed here.
-                return (responseByte & CHartCommandBase.RESPONSE_CODE_COMMUNICATION_ERROR_MASK_BITS) != CHartCommandBase.RESPONSE_CODE_BUSY_MASK_BIT;
+                return (responseByte & CHartCommandBase.RESPONSE_CODE_COMMUNICATION_ERROR_MASK_BITS) == CHartCommandBase.RESPONSE_CODE_BUSY_MASK_BIT;
             }
         }
 

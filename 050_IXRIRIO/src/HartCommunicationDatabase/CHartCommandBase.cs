@@ -10,7 +10,7 @@ namespace IXRIRIO.HartCommunicationDatabase
    /// <summary>
    /// abstract base class for reading and writing commands
    /// </summary>
-   public abstract class CHartCommandBase : CReadWriteCommandBase<CHartReadCommand, CHartWriteCommand>
+   public abstract partial class CHartCommandBase : CReadWriteCommandBase<CHartReadCommand, CHartWriteCommand>
    {
       /// <summary>
       /// HART command frame type

@@ -297,7 +297,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
             }
             while(!m_bDataConsistence && !m_bReadingAbortion && !isCommunicationAborted);
 
-            if (!m_bReadingAbortion && !isCommunicationAborted && errorEnum != RWParameterErrorEnum.communication)
+            if (!m_bReadingAbortion && !isCommunicationAborted && errorEnum != RWParameterErrorEnum.GENERIC_ERROR)
             {
                 if (m_bIsDataFilterActive && m_nElemementsToShowAfterReset == 0)
                     setArbitraryMessage(EEventLoggingStatusBarArbitraryMessages.NoMessages);
@@ -330,7 +330,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
         /// <param name="a_ProgressDelegate">Delegate where the sif should post values of it's internal progress bar.</param>
         protected override bool onWrite(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
-            errorEnum = RWParameterErrorEnum.NoError;
+            errorEnum = RWParameterErrorEnum.NO_ERROR;
             return true;
         }
 
@@ -467,7 +467,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                 foreach (CEventLoggingField field in m_eventLoggingConfiguration.eventLoggingFields)
                 {
                     string strHeader = controlLanguageManager.getString(field.name);
-                    if (field.dataType == CEventLoggingField.DataType.Time || field.dataType == CEventLoggingField.DataType.Integer)
+                    if (field.dataType == CEventLoggingField.DataType.Time || field.dataType == CEventLoggingField.DataType.Number)
                     {
                         // Time and integer values are right-aligned within their column width.
                         drawText(dc, strHeader, new Point(x, y), PRINT_SIZE, FlowDirection.RightToLeft, maxStringLengthPrintedMmDictionary[field.name]);
@@ -504,7 +504,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                     {
                         string str = valueList[i - 1][field.name];
 
-                        if (field.dataType == CEventLoggingField.DataType.Time || field.dataType == CEventLoggingField.DataType.Integer)
+                        if (field.dataType == CEventLoggingField.DataType.Time || field.dataType == CEventLoggingField.DataType.Number)
                         {
                             drawText(dc, str, new Point(x, y), PRINT_SIZE, FlowDirection.RightToLeft, maxStringLengthPrintedMmDictionary[field.name]);
                         }
@@ -1102,7 +1102,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
             }
             // Reading is aborted only if the counter read returned no data and the error was a
             // communication error. Any other failure allows another read attempt.
-            if (string.IsNullOrEmpty(strData) && errorEnum == RWParameterErrorEnum.communication)
+            if (string.IsNullOrEmpty(strData) && errorEnum == RWParameterErrorEnum.GENERIC_ERROR)
             {
                 m_bReadingAbortion = true;
             }
@@ -1141,7 +1141,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
             // test after the call.
             errorEnum = readWriteParameter.errorEnum;
 
-            if (readWriteParameter.errorEnum != RWParameterErrorEnum.NoError)
+            if (readWriteParameter.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 return false;
 
             // Any successful device read marks the data as modified, so isModified reports unsaved
@@ -1155,7 +1155,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
         {
             if (a_ProgressDelegate != null)
             {
-                a_ProgressDelegate(0, false, CStaticLanguage.rm.getString("strReadingSIF", m_strLanguage).Replace("$SIF_NAME$", Name));
+                a_ProgressDelegate(0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF", m_strLanguage).Replace("$SIF_NAME$", Name));
             }
             
             // Captures the online mode at the start. If it changes during the loop, reading stops
@@ -1233,7 +1233,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
 
                 if (a_ProgressDelegate != null)
                 {
-                    a_ProgressDelegate(itemsRead, false, CStaticLanguage.rm.getString("strReadingSIF", m_strLanguage).Replace("$SIF_NAME$", Name));
+                    a_ProgressDelegate(itemsRead, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF", m_strLanguage).Replace("$SIF_NAME$", Name));
                 }
 
                 m_control.setControlData();
@@ -1306,7 +1306,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                 setProgressBarVisibility(false);
                 m_control.setControlData();
             }
-            else if (errorEnum == RWParameterErrorEnum.NoError)
+            else if (errorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 if (!isOnlineModeActive)
                     return;

@@ -33,11 +33,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
 
         /// <summary>
         /// Reads row a_nRow of a_table into the described properties of a_obj. False when the row does
-        /// not exist, a "NotEmpty" cell is empty or a cell can't be converted.
+        /// not exist or is blank (the writers put a blank row into an empty table), a "NotEmpty" cell is
+        /// empty or a cell can't be converted.
         /// </summary>
         public static bool ReadLineFromTurboDataTable(int a_nRow, object a_obj, CTurboDataTable a_table)
         {
             if (a_obj == null || a_table == null || a_nRow < 0 || a_nRow >= a_table.rowCount) return false;
+            if (a_table.getRow(a_nRow).All(string.IsNullOrEmpty)) return false;
             Type type = a_obj.GetType();
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {

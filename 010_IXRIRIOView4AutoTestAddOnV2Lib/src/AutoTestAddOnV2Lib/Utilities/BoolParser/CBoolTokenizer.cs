@@ -237,7 +237,7 @@ public class CBoolTokenizer
                     { // Is list
                         Tokens.Add(new BoolToken(BoolTokenType.STR, match.Value, match.Index));
                     }
-                    else if (match.Value.StartsWith("\"") && match.Value.EndsWith("\""))
+                    else if (match.Value.StartsWith("\"") && match.Value.EndsWith("\"") || match.Value.StartsWith("'") && match.Value.EndsWith("'"))
                     { // Is string
                         Tokens.Add(new BoolToken(BoolTokenType.STR, match.Value, match.Index));
                     }

@@ -74,7 +74,7 @@ namespace IXRIRIO.Communication.Modules
 
 		/// <summary>
 		/// "databasefilename" loads the database (a new name only); "language" sets the language;
-		/// other names are unknown to this module.
+		/// other names are not this module's and are left to the subclass (ignored here).
 		/// </summary>
 		public override void setCommunicationParameter(string a_strParameterName, string a_strParameterValue)
 		{
@@ -90,8 +90,6 @@ namespace IXRIRIO.Communication.Modules
 				case COMM_PARAM_LANGUAGE:
 					language = a_strParameterValue;
 					break;
-				default:
-					throw new ArgumentException("Unknown communication parameter \"" + a_strParameterName + "\"");
 			}
 		}
 

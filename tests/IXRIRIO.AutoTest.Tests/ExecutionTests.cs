@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using IXRIRIO.CoreObjects;
+using IXRIRIO.TurboDataSet;
+using IXRIRIO.TV4Interfaces;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
+using Xunit;
+
+namespace IXRIRIO.AutoTest.Tests
+{
+    public class ExecutionTests
+    {
+        /// <summary>
+        /// A host's remote control over a "device" that holds a value per tree id: connect, read
+        /// (the node gets the device's value), write (the device takes the node's value), disconnect.
+        /// </summary>
+        private static IApplicationRemoteControl MakeHost(Dictionary<int, string> a_device, List<string> a_calls)
+        {
+            var props = new Dictionary<string, object> { { "isDeviceConnectionOpen", false } };
+            return FakeObject.Create<IApplicationRemoteControl>(props, (name, args) =>
+            {
+                a_calls.Add(name);
+                asyncCommunicationDelegate callback = args.OfType<asyncCommunicationDelegate>().FirstOrDefault();
+                object tag = args.Last();
+                switch (name)
+                {
+                    case "beginConnectToDevice": props["isDeviceConnectionOpen"] = true; break;
+                    case "beginDisconnectFromDevice": props["isDeviceConnectionOpen"] = false; break;
+                    case "beginReadTreeNodes":
+                        foreach (IBaseTreeNode node in (IList<IBaseTreeNode>)args[0])
+                            node.treeItemParameter.Value = a_device[node.id];
+                        break;
+                    case "beginWriteTreeNodes":
+                        foreach (IBaseTreeNode node in (IList<IBaseTreeNode>)args[0])
+                            a_device[node.id] = node.treeItemParameter.Value;
+                        break;
+                }
+                callback?.Invoke(AsyncCommResult.complete, false, tag);
+                return null;
+            });
+        }
+
+        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue)
+        {
+            var device = new Dictionary<int, string> { { 10, a_deviceValue } };
+            var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "0") } });
+            string dir = TestFixture.NewTempDir();
+            string instrPath = Path.Combine(dir, "speed.xml");
+            CTestInstruction instr = CTestInstruction.CreateNew(instrPath);
+            instr.MakeAutoTestParameter(db);
+            var watch = new CWatchParameterItem(instr, 1, 40000, 10, "Speed");
+            watch.preValues = new List<string> { a_preValue };
+            watch.expectedValues = new List<string> { a_preValue };
+            instr.OListWatchParam.Add(watch);
+            instr.SaveDataInstance(null, true);
+            var loader = new CTestLoader { Database = db };
+            Assert.True(loader.LoadTest(instrPath));
+
+            var calls = new List<string>();
+            var unit = new CTestExecutionControlUnit(MakeHost(device, calls), db) { SaveLogs = true, LogRootFolder = Path.Combine(dir, "logs") };
+            unit.StartTests(new List<CTestBase> { loader.TestHierarchie.Test.RefOriginalBase }).Wait();
+            return (unit, unit.LogRootFolder, calls);
+        }
+
+        [Fact]
+        public void WatchTest_PreAndExpectedValuesMatch_SucceedsAndWritesLogs()
+        {
+            var (unit, logDir, calls) = RunWatchTest("5", "5");
+            Assert.Equal(EExecutionStatus.Success, unit.ExecutionContainersStatus);
+            Assert.Equal("beginConnectToDevice", calls.First());
+            Assert.Contains("beginReadTreeNodes", calls);
+            Assert.Equal("beginDisconnectFromDevice", calls.Last());
+            var files = Directory.GetFiles(logDir, "*", SearchOption.AllDirectories);
+            Assert.Contains(files, f => Path.GetFileName(f) == "_MainLog.log.xml");
+            Assert.Contains(files, f => Path.GetFileName(f) == "main.log");
+            // The test's result log holds the watch parameter with its result.
+            var ds = new CTurboDataSet();
+            ds.readXml(files.Single(f => f.EndsWith(".ts_logs.xml")));
+            var watchTable = ds.getTable("CExecutionWatchParameter");
+            Assert.Equal("Success", watchTable.getItem("ExecutionStatus", 0));
+        }
+
+        [Fact]
+        public void WatchTest_PreValueDiffers_IsError()
+        {
+            var (unit, _, _) = RunWatchTest("6", "5");
+            Assert.Equal(EExecutionStatus.Error, unit.ExecutionContainersStatus);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Linq;
+using HartDeviceStandIn;
+using IXRIRIO.BaseInterfacesAndTypes;
+using IXRIRIO.HART;
+using IXRIRIO.HARTSCM2;
+using Xunit;
+
+namespace IXRIRIO.Hart.Tests
+{
+    [Collection("hart")]
+    public class CHartScmTests
+    {
+        private static CHartDeviceStandIn createDevice(int a_nEmulator)
+        {
+            CHartDeviceStandIn device = new CHartDeviceStandIn(CTestTools.EXPANDED_DEVICE_TYPE, CTestTools.DEVICE_ID);
+            device.addValue(140, 141, CHartDeviceStandIn.float32(42.5f));
+            device.addValue(142, 0, CHartDeviceStandIn.float32(12.25f));
+            device.startEmulator(a_nEmulator);
+            return device;
+        }
+
+        [Fact]
+        public void readsIdentityAndParametersAndWrites()
+        {
+            using (CHartDeviceStandIn device = createDevice(20))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR20"))
+            {
+                CReadWriteParameter[] values = CTestTools.read(scm, CHART.COMMAND0_EXPANDED_DEVICE_TYPE_ID, CHART.COMMAND0_DEVICE_ID,
+                    CHART.COMMAND20_LONG_TAG_ID, "SETPOINT", "VALVE_POSITION");
+                Assert.All(values, p => Assert.False(p.error.hasError, p.id + ": " + p.error));
+                Assert.Equal(new[] { "4660", "0A0B0C", "HART DEVICE STAND-IN", "42.5", "12.25" }, values.Select(p => p.data).ToArray());
+
+                CReadWriteParameter write = CTestTools.write(scm, "SETPOINT", "77.5");
+                Assert.False(write.error.hasError, write.error.ToString());
+                Assert.Equal("77.5", CTestTools.read(scm, "SETPOINT")[0].data);
+                Assert.Equal(CHartDeviceStandIn.float32(77.5f), device.getValue(140));
+            }
+        }
+    }
+}
