@@ -1035,7 +1035,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
             string[] args;
             try
             {
-                m_ConfigurationFile.CreateFromFile("C:/Projekte/DNA/Entwicklung/View4/View4/AddOns/AutoTestAddOnV2/Settings/ConfigurationFile.xml");
+                m_ConfigurationFile.CreateFromFile(AppHelper.GetSettingPath("ConfigurationFile", "ConfigurationFile.xml"));
             }
             catch (Exception exp)
             {

@@ -524,6 +524,6 @@ namespace IXRIRIO.CoreSCS
         /// <summary>
         /// Shared by all instances; it creates the SCM module for a given type name.
         /// </summary>
-        public static ICoreSCSPlatformProvider provider{get; set;} = new CLinuxCoreSCSProvider();
+        public static ICoreSCSPlatformProvider provider{get; set;} = Environment.OSVersion.Platform == PlatformID.Win32NT ? new CWindowsCoreSCSProvider() : (ICoreSCSPlatformProvider)new CLinuxCoreSCSProvider();
 	}
 }

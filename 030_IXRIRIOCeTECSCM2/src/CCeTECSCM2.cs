@@ -53,9 +53,13 @@ namespace IXRIRIO.CeTECSCM2
 
     public string connection 
     { 
-      // Setting the connection or language has no effect; the getters always return fixed values.
-      set {  }
-      get { return "CeTEC"; } 
+      // The language setter has no effect; its getter always returns a fixed value.
+      set { CeTEC.connection = value; }
+      get { return CeTEC.connection; } 
+    }
+    public string connectionDisplayName
+    {
+      get { return connection; }
     }
     public string language
     {

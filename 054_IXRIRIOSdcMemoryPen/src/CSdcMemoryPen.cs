@@ -11,7 +11,7 @@ namespace IXRIRIO.SdcMemoryPen
     /// Adapter that serves one memory pen as a local device server: parameters are read and written
     /// only through whole EEPROM blocks, one background action at a time.
     /// </summary>
-    public class CSdcMemoryPen : IClientDeviceCommunication
+    public partial class CSdcMemoryPen : IClientDeviceCommunication
     {
         IMemPenCommunication m_memPenCommunication = new CMemPenFileCommunication();
 

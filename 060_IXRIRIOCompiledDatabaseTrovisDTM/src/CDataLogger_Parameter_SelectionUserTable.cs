@@ -1,12 +1,6 @@
 using System.Collections.Generic;
-using IXRIRIO.Core;
-using IXRIRIO.CoreObjectLogic;
 
-using IXRIRIO.CoreDatabaseLogic.CpcTranslation;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.HistorianCore;
-using IXRIRIO.Core.Database.Types;
-using IXRIRIO.Core.Database.HIDs;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

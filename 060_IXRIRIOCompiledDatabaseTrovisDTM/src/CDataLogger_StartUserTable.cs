@@ -1,7 +1,5 @@
     using System.Collections.Generic;
 
-    using IXRIRIO.CoreObjectsLogic.LinkResolver;
-    using IXRIRIO.CoreObjectsLogic;
     using IXRIRIO.CoreDatabaseLogic;
     using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 

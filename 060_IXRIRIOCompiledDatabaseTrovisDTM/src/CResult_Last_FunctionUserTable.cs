@@ -6,11 +6,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 	using IXRIRIO.Common;
 	using IXRIRIO.CoreDatabaseLogic;
 	using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-	using IXRIRIO.Fdt;
-	using IXRIRIO.UI;
-	using IXRIRIO.TrovisCommon.Positioner;
 	
-	using Trovis379x_TV4;
 
 	#region Table Result_Last_Function
 	/// <summary>

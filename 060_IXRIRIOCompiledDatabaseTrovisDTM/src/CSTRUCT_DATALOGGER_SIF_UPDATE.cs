@@ -1,7 +1,6 @@
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
 	using IXRIRIO.CoreDatabaseLogic;
-	using IXRIRIO.CoreDatabaseLogic.BusinessObject;
 	using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 
 	/// <summary>

@@ -2,8 +2,6 @@ using System;
 
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreDatabaseLogic.NameResolver;
-using IXRIRIO.CoreDatabaseLogic.Parser;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -1,5 +1,4 @@
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.Attributes;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

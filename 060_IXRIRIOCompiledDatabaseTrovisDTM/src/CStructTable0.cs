@@ -340,13 +340,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// </summary>
     public class C_MAIN_3793_0 : CBaseMainTable
     {
-        public override bool autoTreeDep
-        {
-            get
-            {
-                return true;
-            }
-        }
+        public override bool autoTreeDep { get; set; } = true;
         public override bool onlineModus
         {
             get
@@ -374,13 +368,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             get
             {
                 return "";
-            }
-        }
-        public override bool addressInfobar
-        {
-            get
-            {
-                return false;
             }
         }
         public override IBaseParameter[] fileNameParameters

@@ -2,7 +2,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
 	using System.Collections.Generic;
 	using IXRIRIO.CoreDatabaseLogic;
-	using IXRIRIO.CoreDatabaseLogic.BusinessObject;
 	using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 
 	/// <summary>

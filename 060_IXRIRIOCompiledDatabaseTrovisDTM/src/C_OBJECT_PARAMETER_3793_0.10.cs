@@ -6,8 +6,6 @@ using CoreValueParameter = IXRIRIO.CoreDatabaseLogic.CValueParameter;
 using CoreTable_ = IXRIRIO.CoreDatabaseLogic.CBaseParameterTable;
 using CoreParameter_ = IXRIRIO.CoreDatabaseLogic.CBaseParameter;
 using CoreValueParameter_ = IXRIRIO.CoreDatabaseLogic.CValueParameter;
-using Udo_ValueParameter_ = IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter;
-using Udo_ComboParameter_ = IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

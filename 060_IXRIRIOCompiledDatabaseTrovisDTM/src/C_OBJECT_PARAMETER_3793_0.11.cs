@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.CommonIOServerInterface.NodeStructure;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;

@@ -1,10 +1,8 @@
 using System;
-using IXRIRIO.Core;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.DriverRuntimeLogic;
 
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0

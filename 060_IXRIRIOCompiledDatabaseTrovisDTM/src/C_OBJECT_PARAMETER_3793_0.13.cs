@@ -12,8 +12,6 @@ using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Trovis.Common;
-using IXRIRIO.Udo.Fdt;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable {

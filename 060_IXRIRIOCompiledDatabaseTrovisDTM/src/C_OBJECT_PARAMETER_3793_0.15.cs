@@ -25,7 +25,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             int TempKeyValue = 237371402;
             // The combo parameter is built with this table as its owner. It takes its range from
             // defaultConstRangeString and its entries from the linked table named below.
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The range string is inclusive. "0..4" allows five selectable values from 0 to 4, and
             // these must exist as rows in the linked table.
             TempObject.defaultConstRangeString = "0..4";
@@ -48,7 +48,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary.Add(TempKeyValue, TempObject);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary1 = this.m_parameters;
             int TempKeyValue1 = 237371403;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject1 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject1 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject1.defaultConstRangeString = "0..1";
             TempObject1.defaultConstLinkedTableName = "Option_No_Yes";
             TempObject1.defaultConstID = 237371403;
@@ -63,7 +63,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary1.Add(TempKeyValue1, TempObject1);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary2 = this.m_parameters;
             int TempKeyValue2 = 237371404;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject2 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject2 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject2.defaultConstRangeString = "0..1";
             TempObject2.defaultConstLinkedTableName = "Option_No_Yes";
             TempObject2.defaultConstID = 237371404;
@@ -76,7 +76,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary2.Add(TempKeyValue2, TempObject2);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary3 = this.m_parameters;
             int TempKeyValue3 = 237371405;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject3 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject3 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject3.defaultConstRangeString = "0..1";
             TempObject3.defaultConstLinkedTableName = "Option_Analog_Out_Direction";
             TempObject3.defaultConstID = 237371405;
@@ -89,7 +89,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary3.Add(TempKeyValue3, TempObject3);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary4 = this.m_parameters;
             int TempKeyValue4 = 237371406;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject4 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject4 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject4.defaultConstRangeString = "0..2";
             TempObject4.defaultConstLinkedTableName = "Option_Analog_Out_Fault_Alarm_Mode";
             TempObject4.defaultConstID = 237371406;
@@ -102,7 +102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary4.Add(TempKeyValue4, TempObject4);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary5 = this.m_parameters;
             int TempKeyValue5 = 237371407;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject5 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject5 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject5.defaultConstRangeString = "0..2";
             TempObject5.defaultConstLinkedTableName = "Option_Analog_In_Signal_Filter_Mode";
             TempObject5.defaultConstID = 237371407;
@@ -115,7 +115,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary5.Add(TempKeyValue5, TempObject5);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary6 = this.m_parameters;
             int TempKeyValue6 = 237371424;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject6 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject6 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // "0..20" is the widest range in the option block. Every value up to 20 needs a row in
             // Option_Terminal_Assignment.
             TempObject6.defaultConstRangeString = "0..20";
@@ -130,7 +130,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary6.Add(TempKeyValue6, TempObject6);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary7 = this.m_parameters;
             int TempKeyValue7 = 237371425;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject7 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject7 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject7.defaultConstRangeString = "0..4";
             TempObject7.defaultConstLinkedTableName = "Option_Digital_In_Default_Type";
             TempObject7.defaultConstID = 237371425;
@@ -144,7 +144,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary7.Add(TempKeyValue7, TempObject7);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary8 = this.m_parameters;
             int TempKeyValue8 = 237371426;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject8 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject8 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject8.defaultConstRangeString = "0..2";
             TempObject8.defaultConstLinkedTableName = "Option_Digital_Out_Default_Type";
             TempObject8.defaultConstID = 237371426;
@@ -156,7 +156,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary8.Add(TempKeyValue8, TempObject8);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary9 = this.m_parameters;
             int TempKeyValue9 = 237371427;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject9 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject9 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject9.defaultConstRangeString = "0..1";
             TempObject9.defaultConstLinkedTableName = "Option_Analog_In_Default_Type";
             TempObject9.defaultConstID = 237371427;
@@ -168,7 +168,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary9.Add(TempKeyValue9, TempObject9);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary10 = this.m_parameters;
             int TempKeyValue10 = 237371428;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject10 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject10 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // A single-value range "0" leaves exactly one choice, so this entry is fixed at 0.
             TempObject10.defaultConstRangeString = "0";
             TempObject10.defaultConstLinkedTableName = "Option_Analog_Out_Default_Type";
@@ -221,7 +221,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary11.Add(TempKeyValue11, TempObject11);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary12 = this.m_parameters;
             int TempKeyValue12 = 237371663;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject14 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject14 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject14.defaultConstRangeString = "0..1";
             TempObject14.defaultConstLinkedTableName = "Option_Inactive_Active_Extended";
             TempObject14.defaultConstID = 237371663;
@@ -234,7 +234,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary12.Add(TempKeyValue12, TempObject14);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary13 = this.m_parameters;
             int TempKeyValue13 = 237371664;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237371664;
@@ -249,7 +249,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // TempObject15 gets a fresh instance before each reuse. Objects that were already
             // added keep their own settings, and the property writes below reach only the new
             // object.
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237371665;
@@ -261,7 +261,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary14.Add(TempKeyValue14, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary15 = this.m_parameters;
             int TempKeyValue15 = 237371666;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // -32768..32767 is the full signed 16-bit range, shown in raw "digits" with no
             // scaling.
             TempObject15.defaultConstMinValue = -32768;
@@ -276,7 +276,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary15.Add(TempKeyValue15, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary16 = this.m_parameters;
             int TempKeyValue16 = 237371667;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // 0..10000 with factor 0.01 gives 0.0..100.0 %. Unlike the scaled values, this raw
             // output cannot go below zero.
             TempObject15.defaultConstMinValue = 0;
@@ -295,7 +295,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary16.Add(TempKeyValue16, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary17 = this.m_parameters;
             int TempKeyValue17 = 237371668;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject16 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject16 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject16.defaultConstRangeString = "0..1";
             TempObject16.defaultConstLinkedTableName = "Option_Inactive_Active";
             TempObject16.defaultConstID = 237371668;
@@ -308,7 +308,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary17.Add(TempKeyValue17, TempObject16);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary18 = this.m_parameters;
             int TempKeyValue18 = 237371669;
-            TempObject16 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject16 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject16.defaultConstRangeString = "0..1";
             TempObject16.defaultConstLinkedTableName = "Option_Inactive_Active";
             TempObject16.defaultConstID = 237371669;
@@ -321,7 +321,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary18.Add(TempKeyValue18, TempObject16);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary19 = this.m_parameters;
             int TempKeyValue19 = 237371670;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -2000;
             TempObject15.defaultConstMaxValue = 12000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -337,7 +337,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary19.Add(TempKeyValue19, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary20 = this.m_parameters;
             int TempKeyValue20 = 237371671;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -2000;
             TempObject15.defaultConstMaxValue = 12000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -353,7 +353,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary20.Add(TempKeyValue20, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary21 = this.m_parameters;
             int TempKeyValue21 = 237371672;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..3";
             TempObject17.defaultConstLinkedTableName = "Option_Test_Mode";
             TempObject17.defaultConstID = 237371672;
@@ -366,7 +366,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary21.Add(TempKeyValue21, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary22 = this.m_parameters;
             int TempKeyValue22 = 237371673;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237371673;
@@ -378,7 +378,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary22.Add(TempKeyValue22, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary23 = this.m_parameters;
             int TempKeyValue23 = 237371674;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -1000;
             TempObject15.defaultConstMaxValue = 11000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -448,7 +448,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // by 65536 from the Option2 keys (237371402 → 237436938 for the DI function), and all
             // of them use link index 41.
             int TempKeyValue26 = 237436928;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject20.defaultConstRangeString = "0..2";
             TempObject20.defaultConstLinkedTableName = "Option_State";
             TempObject20.defaultConstID = 237436928;
@@ -461,7 +461,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary26.Add(TempKeyValue26, TempObject20);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary27 = this.m_parameters;
             int TempKeyValue27 = 237436929;
-            TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject20.defaultConstRangeString = "0..4";
             TempObject20.defaultConstLinkedTableName = "Option_Type";
             TempObject20.defaultConstID = 237436929;
@@ -474,7 +474,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary27.Add(TempKeyValue27, TempObject20);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary28 = this.m_parameters;
             int TempKeyValue28 = 237436930;
-            TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject20 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject20.defaultConstRangeString = "0..6";
             TempObject20.defaultConstLinkedTableName = "Option_Digital_In_Mode";
             TempObject20.defaultConstID = 237436930;
@@ -514,7 +514,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary29.Add(TempKeyValue29, TempObject21);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary30 = this.m_parameters;
             int TempKeyValue30 = 237436932;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject24 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject24 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject24.defaultConstRangeString = "0..1";
             TempObject24.defaultConstLinkedTableName = "Option_Digital_In_Edge_Control";
             TempObject24.defaultConstID = 237436932;
@@ -551,7 +551,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary31.Add(TempKeyValue31, TempObject25);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary32 = this.m_parameters;
             int TempKeyValue32 = 237436934;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject28 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject28 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject28.defaultConstRangeString = "0..1";
             TempObject28.defaultConstLinkedTableName = "Option_Digital_Out_Edge_Control";
             TempObject28.defaultConstID = 237436934;
@@ -586,7 +586,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary33.Add(TempKeyValue33, TempObject29);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary34 = this.m_parameters;
             int TempKeyValue34 = 237436936;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..1";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_In_Function";
             TempObject32.defaultConstID = 237436936;
@@ -599,7 +599,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary34.Add(TempKeyValue34, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary35 = this.m_parameters;
             int TempKeyValue35 = 237436937;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The range "0" fixes the analog-output function at its single value, the same as the
             // AO default type.
             TempObject32.defaultConstRangeString = "0";
@@ -614,7 +614,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary35.Add(TempKeyValue35, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary36 = this.m_parameters;
             int TempKeyValue36 = 237436938;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..4";
             TempObject32.defaultConstLinkedTableName = "Option_Digital_In_Function";
             TempObject32.defaultConstID = 237436938;
@@ -627,7 +627,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary36.Add(TempKeyValue36, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary37 = this.m_parameters;
             int TempKeyValue37 = 237436939;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..1";
             TempObject32.defaultConstLinkedTableName = "Option_No_Yes";
             TempObject32.defaultConstID = 237436939;
@@ -640,7 +640,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary37.Add(TempKeyValue37, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary38 = this.m_parameters;
             int TempKeyValue38 = 237436940;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..1";
             TempObject32.defaultConstLinkedTableName = "Option_No_Yes";
             TempObject32.defaultConstID = 237436940;
@@ -653,7 +653,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary38.Add(TempKeyValue38, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary39 = this.m_parameters;
             int TempKeyValue39 = 237436941;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..1";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_Out_Direction";
             TempObject32.defaultConstID = 237436941;
@@ -666,7 +666,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary39.Add(TempKeyValue39, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary40 = this.m_parameters;
             int TempKeyValue40 = 237436942;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..2";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_Out_Fault_Alarm_Mode";
             TempObject32.defaultConstID = 237436942;
@@ -679,7 +679,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary40.Add(TempKeyValue40, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary41 = this.m_parameters;
             int TempKeyValue41 = 237436943;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..2";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_In_Signal_Filter_Mode";
             TempObject32.defaultConstID = 237436943;
@@ -692,7 +692,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary41.Add(TempKeyValue41, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary42 = this.m_parameters;
             int TempKeyValue42 = 237436960;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..20";
             TempObject32.defaultConstLinkedTableName = "Option_Terminal_Assignment";
             TempObject32.defaultConstID = 237436960;
@@ -705,7 +705,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary42.Add(TempKeyValue42, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary43 = this.m_parameters;
             int TempKeyValue43 = 237436961;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..4";
             TempObject32.defaultConstLinkedTableName = "Option_Digital_In_Default_Type";
             TempObject32.defaultConstID = 237436961;
@@ -717,7 +717,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary43.Add(TempKeyValue43, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary44 = this.m_parameters;
             int TempKeyValue44 = 237436962;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..2";
             TempObject32.defaultConstLinkedTableName = "Option_Digital_Out_Default_Type";
             TempObject32.defaultConstID = 237436962;
@@ -729,7 +729,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary44.Add(TempKeyValue44, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary45 = this.m_parameters;
             int TempKeyValue45 = 237436963;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0..1";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_In_Default_Type";
             TempObject32.defaultConstID = 237436963;
@@ -741,7 +741,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary45.Add(TempKeyValue45, TempObject32);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary46 = this.m_parameters;
             int TempKeyValue46 = 237436964;
-            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject32.defaultConstRangeString = "0";
             TempObject32.defaultConstLinkedTableName = "Option_Analog_Out_Default_Type";
             TempObject32.defaultConstID = 237436964;
@@ -778,7 +778,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary47.Add(TempKeyValue47, TempObject33);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary48 = this.m_parameters;
             int TempKeyValue48 = 237437199;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject36 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject36 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject36.defaultConstRangeString = "0..1";
             TempObject36.defaultConstLinkedTableName = "Option_Inactive_Active_Extended";
             TempObject36.defaultConstID = 237437199;
@@ -791,7 +791,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary48.Add(TempKeyValue48, TempObject36);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary49 = this.m_parameters;
             int TempKeyValue49 = 237437200;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237437200;
@@ -803,7 +803,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary49.Add(TempKeyValue49, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary50 = this.m_parameters;
             int TempKeyValue50 = 237437201;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237437201;
@@ -815,7 +815,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary50.Add(TempKeyValue50, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary51 = this.m_parameters;
             int TempKeyValue51 = 237437202;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -32768;
             TempObject15.defaultConstMaxValue = 32767;
             TempObject15.defaultConstID = 237437202;
@@ -828,7 +828,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary51.Add(TempKeyValue51, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary52 = this.m_parameters;
             int TempKeyValue52 = 237437203;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 10000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -843,7 +843,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary52.Add(TempKeyValue52, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary53 = this.m_parameters;
             int TempKeyValue53 = 237437204;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..1";
             TempObject17.defaultConstLinkedTableName = "Option_Inactive_Active";
             TempObject17.defaultConstID = 237437204;
@@ -856,7 +856,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary53.Add(TempKeyValue53, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary54 = this.m_parameters;
             int TempKeyValue54 = 237437205;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..1";
             TempObject17.defaultConstLinkedTableName = "Option_Inactive_Active";
             TempObject17.defaultConstID = 237437205;
@@ -869,7 +869,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary54.Add(TempKeyValue54, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary55 = this.m_parameters;
             int TempKeyValue55 = 237437206;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -2000;
             TempObject15.defaultConstMaxValue = 12000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -885,7 +885,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary55.Add(TempKeyValue55, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary56 = this.m_parameters;
             int TempKeyValue56 = 237437207;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -2000;
             TempObject15.defaultConstMaxValue = 12000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -901,7 +901,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary56.Add(TempKeyValue56, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary57 = this.m_parameters;
             int TempKeyValue57 = 237437208;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..3";
             TempObject17.defaultConstLinkedTableName = "Option_Test_Mode";
             TempObject17.defaultConstID = 237437208;
@@ -914,7 +914,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary57.Add(TempKeyValue57, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary58 = this.m_parameters;
             int TempKeyValue58 = 237437209;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 237437209;
@@ -926,7 +926,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary58.Add(TempKeyValue58, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary59 = this.m_parameters;
             int TempKeyValue59 = 237437210;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -1000;
             TempObject15.defaultConstMaxValue = 11000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -985,7 +985,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary62 = this.m_parameters;
             // The identity-memory block starts here with key 251658240 and link index 42.
             int TempKeyValue62 = 251658240;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 1;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 251658240;
@@ -1002,7 +1002,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary62.Add(TempKeyValue62, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary63 = this.m_parameters;
             int TempKeyValue63 = 251658256;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The range covers the whole unsigned 32-bit span, 0 to 4294967295. This is far above
             // int.MaxValue, so anything that parses the range bounds as int would overflow.
             TempObject17.defaultConstRangeString = "0..4294967295";
@@ -1016,7 +1016,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary63.Add(TempKeyValue63, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary64 = this.m_parameters;
             int TempKeyValue64 = 251658272;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             // 2147483647 is int.MaxValue, so the serial number fits a signed 32-bit value and
             // cannot be negative.
@@ -1030,7 +1030,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary64.Add(TempKeyValue64, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary65 = this.m_parameters;
             int TempKeyValue65 = 251658277;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 65535;
             // No format string is set, so the 0.01 factor maps a raw value such as 150 to 1.5 with
@@ -1045,7 +1045,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary65.Add(TempKeyValue65, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary66 = this.m_parameters;
             int TempKeyValue66 = 251658290;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // This is a signed 16-bit raw value. With factor 0.01 it spans -327.68..327.67 V.
             TempObject15.defaultConstMinValue = -32768;
             TempObject15.defaultConstMaxValue = 32767;
@@ -1060,7 +1060,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary66.Add(TempKeyValue66, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary67 = this.m_parameters;
             int TempKeyValue67 = 251658291;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -32768;
             TempObject15.defaultConstMaxValue = 32767;
             TempObject15.defaultConstConversionFactor = 0.01;
@@ -1074,7 +1074,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary67.Add(TempKeyValue67, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary68 = this.m_parameters;
             int TempKeyValue68 = 251658304;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // Factor 0.001 with unit mV: raw 200000..600000 gives 200..600 mV.
             TempObject15.defaultConstMinValue = 200000;
             TempObject15.defaultConstMaxValue = 600000;
@@ -1091,7 +1091,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary68.Add(TempKeyValue68, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary69 = this.m_parameters;
             int TempKeyValue69 = 251658305;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // Raw 1500000..2500000 gives 1500..2500 mV. The default 2000000 is exactly 2000 mV.
             TempObject15.defaultConstMinValue = 1500000;
             TempObject15.defaultConstMaxValue = 2500000;
@@ -1108,7 +1108,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary70 = this.m_parameters;
             // The pressure-sensor block starts here with link index 43.
             int TempKeyValue70 = 335544320;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject39.defaultConstRangeString = "0..1";
             TempObject39.defaultConstLinkedTableName = "PressureSensors_No_Yes";
             TempObject39.defaultConstID = 335544320;
@@ -1122,7 +1122,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary70.Add(TempKeyValue70, TempObject39);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary71 = this.m_parameters;
             int TempKeyValue71 = 335544321;
-            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject39.defaultConstRangeString = "0..1";
             TempObject39.defaultConstLinkedTableName = "PressureSensors_No_Yes";
             TempObject39.defaultConstID = 335544321;
@@ -1134,7 +1134,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary71.Add(TempKeyValue71, TempObject39);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary72 = this.m_parameters;
             int TempKeyValue72 = 335544322;
-            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject39.defaultConstRangeString = "0..1";
             TempObject39.defaultConstLinkedTableName = "PressureSensors_No_Yes";
             TempObject39.defaultConstID = 335544322;
@@ -1146,7 +1146,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary72.Add(TempKeyValue72, TempObject39);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary73 = this.m_parameters;
             int TempKeyValue73 = 335544323;
-            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject39.defaultConstRangeString = "0..1";
             TempObject39.defaultConstLinkedTableName = "PressureSensors_No_Yes";
             TempObject39.defaultConstID = 335544323;
@@ -1158,7 +1158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary73.Add(TempKeyValue73, TempObject39);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary74 = this.m_parameters;
             int TempKeyValue74 = 335544324;
-            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject39.defaultConstRangeString = "0..1";
             TempObject39.defaultConstLinkedTableName = "PressureSensors_No_Yes";
             TempObject39.defaultConstID = 335544324;
@@ -1170,7 +1170,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary74.Add(TempKeyValue74, TempObject39);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary75 = this.m_parameters;
             int TempKeyValue75 = 335544352;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // With factor 0.01, raw -6500..10000 gives -65.0..100.0 °C.
             TempObject15.defaultConstMinValue = -6500;
             TempObject15.defaultConstMaxValue = 10000;
@@ -1188,7 +1188,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary75.Add(TempKeyValue75, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary76 = this.m_parameters;
             int TempKeyValue76 = 335544353;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The minimum is 1, not 0, so an absolute pressure of exactly zero is rejected. With
             // factor 0.0001, raw 140000 is 14 bar.
             TempObject15.defaultConstMinValue = 1;
@@ -1209,7 +1209,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary76.Add(TempKeyValue76, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary77 = this.m_parameters;
             int TempKeyValue77 = 335544354;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -6500;
             TempObject15.defaultConstMaxValue = 10000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -1225,7 +1225,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary77.Add(TempKeyValue77, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary78 = this.m_parameters;
             int TempKeyValue78 = 335544355;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 1;
             TempObject15.defaultConstMaxValue = 140000;
             TempObject15.defaultConstFormatEditValue = "%1.2lf";
@@ -1241,7 +1241,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary78.Add(TempKeyValue78, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary79 = this.m_parameters;
             int TempKeyValue79 = 335544356;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -6500;
             TempObject15.defaultConstMaxValue = 10000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -1257,7 +1257,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary79.Add(TempKeyValue79, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary80 = this.m_parameters;
             int TempKeyValue80 = 335544357;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 1;
             TempObject15.defaultConstMaxValue = 140000;
             TempObject15.defaultConstFormatEditValue = "%1.2lf";
@@ -1273,7 +1273,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary80.Add(TempKeyValue80, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary81 = this.m_parameters;
             int TempKeyValue81 = 335544358;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = -6500;
             TempObject15.defaultConstMaxValue = 10000;
             TempObject15.defaultConstFormatEditValue = "%.1lf";
@@ -1289,7 +1289,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary81.Add(TempKeyValue81, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary82 = this.m_parameters;
             int TempKeyValue82 = 335544359;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The ambient range is narrower: raw 2600..12600 gives 0.26..1.26 bar, and the default
             // of 1 bar lies inside it.
             TempObject15.defaultConstMinValue = 2600;
@@ -1307,7 +1307,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary82.Add(TempKeyValue82, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary83 = this.m_parameters;
             int TempKeyValue83 = 335544360;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The relative pressures start at 0, unlike the absolute values, which start at 1.
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 140000;
@@ -1324,7 +1324,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary83.Add(TempKeyValue83, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary84 = this.m_parameters;
             int TempKeyValue84 = 335544361;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 140000;
             TempObject15.defaultConstFormatEditValue = "%1.2lf";
@@ -1340,7 +1340,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary84.Add(TempKeyValue84, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary85 = this.m_parameters;
             int TempKeyValue85 = 335544362;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 140000;
             TempObject15.defaultConstFormatEditValue = "%1.2lf";
@@ -1358,7 +1358,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // The HART block starts here with link index 44. Its keys skip some numbers (…834 to
             // …837, …840 to …842).
             int TempKeyValue86 = 452984832;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             // 0..63 is the full range allowed for this address, which is narrower than the size of
             // its field.
@@ -1373,7 +1373,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary86.Add(TempKeyValue86, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary87 = this.m_parameters;
             int TempKeyValue87 = 452984833;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             TempObject15.defaultConstMinValue = 0;
             TempObject15.defaultConstMaxValue = 1;
             TempObject15.defaultConstID = 452984833;
@@ -1387,7 +1387,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary87.Add(TempKeyValue87, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary88 = this.m_parameters;
             int TempKeyValue88 = 452984834;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // 5..20 is the allowed count. The default of 5 is at the lower bound.
             TempObject15.defaultConstMinValue = 5;
             TempObject15.defaultConstMaxValue = 20;
@@ -1402,7 +1402,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary88.Add(TempKeyValue88, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary89 = this.m_parameters;
             int TempKeyValue89 = 452984837;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // All four mapping entries share the range "0..245" and the HART_Device_Variable
             // table. Their defaults 0 (unset), 1, 2 and 3 give each slot a different variable.
             TempObject40.defaultConstRangeString = "0..245";
@@ -1416,7 +1416,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary89.Add(TempKeyValue89, TempObject40);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary90 = this.m_parameters;
             int TempKeyValue90 = 452984838;
-            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject40.defaultConstRangeString = "0..245";
             TempObject40.defaultConstLinkedTableName = "HART_Device_Variable";
             TempObject40.defaultConstID = 452984838;
@@ -1431,7 +1431,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary90.Add(TempKeyValue90, TempObject40);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary91 = this.m_parameters;
             int TempKeyValue91 = 452984839;
-            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject40.defaultConstRangeString = "0..245";
             TempObject40.defaultConstLinkedTableName = "HART_Device_Variable";
             TempObject40.defaultConstID = 452984839;
@@ -1444,7 +1444,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary91.Add(TempKeyValue91, TempObject40);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary92 = this.m_parameters;
             int TempKeyValue92 = 452984840;
-            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject40.defaultConstRangeString = "0..245";
             TempObject40.defaultConstLinkedTableName = "HART_Device_Variable";
             TempObject40.defaultConstID = 452984840;
@@ -1458,7 +1458,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary92.Add(TempKeyValue92, TempObject40);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary93 = this.m_parameters;
             int TempKeyValue93 = 452984842;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // Day 1..31 and month 1..12 are checked separately, so a combination such as 31
             // February is not rejected by these ranges.
             TempObject15.defaultConstMinValue = 1;
@@ -1473,7 +1473,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary93.Add(TempKeyValue93, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary94 = this.m_parameters;
             int TempKeyValue94 = 452984843;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The month range is 1..12, with a default of 1.
             TempObject15.defaultConstMinValue = 1;
             TempObject15.defaultConstMaxValue = 12;
@@ -1487,7 +1487,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary94.Add(TempKeyValue94, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary95 = this.m_parameters;
             int TempKeyValue95 = 452984844;
-            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject40 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject40.defaultConstRangeString = "0..3";
             TempObject40.defaultConstLinkedTableName = "HART_Status_Device_Lock";
             TempObject40.defaultConstID = 452984844;
@@ -1500,7 +1500,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary95.Add(TempKeyValue95, TempObject40);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary96 = this.m_parameters;
             int TempKeyValue96 = 452984845;
-            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            TempObject15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // Only 127 and 128 are allowed, matching the two masters named in the comment below.
             // The default is 128.
             TempObject15.defaultConstMinValue = 127;
@@ -1518,7 +1518,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary96.Add(TempKeyValue96, TempObject15);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary97 = this.m_parameters;
             int TempKeyValue97 = 452984846;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..1";
             TempObject17.defaultConstLinkedTableName = "JaNein";
             TempObject17.defaultConstID = 452984846;
@@ -1531,7 +1531,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary97.Add(TempKeyValue97, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary98 = this.m_parameters;
             int TempKeyValue98 = 452984847;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..2";
             TempObject17.defaultConstLinkedTableName = "HART_Namur_Message_Set_Hart_Device_Status";
             TempObject17.defaultConstID = 452984847;
@@ -1544,7 +1544,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             TempDictionary98.Add(TempKeyValue98, TempObject17);
             global::System.Collections.Generic.Dictionary<int, global::IXRIRIO.CoreObjects.IBaseParameter> TempDictionary99 = this.m_parameters;
             int TempKeyValue99 = 452984848;
-            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            TempObject17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             TempObject17.defaultConstRangeString = "0..2";
             TempObject17.defaultConstLinkedTableName = "HART_Namur_Message_Set_Hart_Device_Status";
             TempObject17.defaultConstID = 452984848;

@@ -16,7 +16,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_45 (469762261)
             m_parameters.Add(
                 469762261,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Every entry's dictionary key equals its defaultConstID. Keep the two numbers
                     // identical when adding or renumbering an entry.
@@ -34,7 +34,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_47 (469762262)
             m_parameters.Add(
                 469762262,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766358. Both use name text 1591, so a
                     // rename has to touch both entries.
@@ -52,7 +52,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_96 (469762263)
             m_parameters.Add(
                 469762263,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766359. Both use name 1692 and the
                     // same EEPROM_LOGGING_SUSPENDED column stem.
@@ -70,7 +70,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_33 (469762264)
             m_parameters.Add(
                 469762264,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766360, which uses name 1704. Its
                     // column ends in HAS_MESSAGE_ID instead of CLASSIFICATION_ID.
@@ -88,7 +88,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_36 (469762265)
             m_parameters.Add(
                 469762265,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766361, which uses name 1706.
                     defaultConstID            = 469762265,
@@ -105,7 +105,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_34 (469762266)
             m_parameters.Add(
                 469762266,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766362, which uses name 1705.
                     defaultConstID            = 469762266,
@@ -122,7 +122,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_37 (469762267)
             m_parameters.Add(
                 469762267,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This flag pairs with classification 469766363, which uses name 1707.
                     defaultConstID            = 469762267,
@@ -139,7 +139,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_CanceledQuality_CondensedState (469764689)
             m_parameters.Add(
                 469764689,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Condensed-state flags read their values from NAMUR_HasMessage_Condensed
                     // instead of NAMUR_HasMessage. Each one lists two dependent IDs in a single
@@ -159,7 +159,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Ventil_DrehwinkelBegrenzung_CondensedState (469764690)
             m_parameters.Add(
                 469764690,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The first dependent ID here, 469768786, is the condensed classification that
                     // shares name 887.
@@ -177,7 +177,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Drehwinkelbegrenzung_CondensedState (469764691)
             m_parameters.Add(
                 469764691,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The first dependent ID here, 469768787, is the condensed classification that
                     // shares name 886.
@@ -195,7 +195,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_QualityWarning_CondensedState (469764692)
             m_parameters.Add(
                 469764692,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry follows the same two-dependent pattern. The condensed IDs run in
                     // step: 469764692 pairs with 469768788 and 469776980.
@@ -213,7 +213,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_CondensedState (469764693)
             m_parameters.Add(
                 469764693,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Both the name and the comment come from the code label 10.1.1.23.
                     defaultConstID            = 469764693,
@@ -230,7 +230,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_CondensedState (469764698)
             m_parameters.Add(
                 469764698,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry has no defaultConstComment, unlike the coded condensed flags
                     // above it.
@@ -247,7 +247,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_SRT_Timeout_CondensedState (469764699)
             m_parameters.Add(
                 469764699,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The name is the literal "SRT" instead of a language ID. The text therefore
                     // does not come from the language table.
@@ -264,7 +264,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_SRT_100Percent_Timeout_CondensedState (469764700)
             m_parameters.Add(
                 469764700,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The name is the literal "SRT 100 %". The dependent pair follows the same
                     // +4096 and +12288 offsets from this ID as its neighbours.
@@ -281,7 +281,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_79 (469764701)
             m_parameters.Add(
                 469764701,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry reads from NAMUR_HasMessage, not the condensed table, and it
                     // lists a single dependent, even though its column name contains
@@ -300,7 +300,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_INIT_NOMINAL_STROKE_TOO_SMALL_CLASSIFICATION_ID (469766145)
             m_parameters.Add(
                 469766145,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The allowed values are 0, 1, 3, 4 and 7. The values 2, 5 and 6 fall outside
                     // "0..1;3..4;7". Every default in this block comes from that set.
@@ -318,7 +318,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_INIT_STROKE_TOO_SMALL_CLASSIFICATION_ID (469766146)
             m_parameters.Add(
                 469766146,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766146,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -334,7 +334,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_INIT_NO_MOVEMENT_CLASSIFICATION_ID (469766147)
             m_parameters.Add(
                 469766147,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766147,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -350,7 +350,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_PrepareForInitialization_CLASSIFICATION_ID (469766148)
             m_parameters.Add(
                 469766148,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // From here on, many entries use a literal defaultConstName in place of a
                     // language ID. The comment text still comes from language ID 2012.
@@ -369,7 +369,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_TravelRangeAdjustment_CLASSIFICATION_ID (469766149)
             m_parameters.Add(
                 469766149,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766149,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -386,7 +386,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_TransitTimeAerate_CLASSIFICATION_ID (469766150)
             m_parameters.Add(
                 469766150,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766150,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_TransitTimeDeaerate_CLASSIFICATION_ID (469766151)
             m_parameters.Add(
                 469766151,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766151,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -420,7 +420,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_IdentifyRegulatorParameter_CLASSIFICATION_ID (469766152)
             m_parameters.Add(
                 469766152,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766152,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -437,7 +437,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Runtime_Aerate_CLASSIFICATION_ID (469766153)
             m_parameters.Add(
                 469766153,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766153,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -454,7 +454,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Runtime_Deaerate_CLASSIFICATION_ID (469766154)
             m_parameters.Add(
                 469766154,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766154,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -471,7 +471,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_SmallStroke_CLASSIFICATION_ID (469766155)
             m_parameters.Add(
                 469766155,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766155,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -488,7 +488,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_SwitchOffTimeBoosterModule_CLASSIFICATION_ID (469766156)
             m_parameters.Add(
                 469766156,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766156,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -505,7 +505,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_ControlQualityBadError_CLASSIFICATION_ID (469766157)
             m_parameters.Add(
                 469766157,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766157,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -522,7 +522,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_ControlQualityBadAerateBoundary_CLASSIFICATION_ID (469766158)
             m_parameters.Add(
                 469766158,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766158,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -539,7 +539,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_ControlQualityBadDeaerateBoundary_CLASSIFICATION_ID (469766159)
             m_parameters.Add(
                 469766159,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766159,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -556,7 +556,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Bucking_CLASSIFICATION_ID (469766160)
             m_parameters.Add(
                 469766160,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry sets no defaultConstDefaultValue, unlike most of its neighbours.
                     defaultConstID            = 469766160,
@@ -573,7 +573,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Noiseband_CLASSIFICATION_ID (469766161)
             m_parameters.Add(
                 469766161,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Like the entry above, this one sets no default value.
                     defaultConstID            = 469766161,
@@ -590,7 +590,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_TimeoutDetectRotationalDirection_CLASSIFICATION_ID (469766162)
             m_parameters.Add(
                 469766162,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766162,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -607,7 +607,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_TimeoutMeasureDeadZoneIntegralPart_CLASSIFICATION_ID (469766163)
             m_parameters.Add(
                 469766163,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766163,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -624,7 +624,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_CheckRegulatorParameterMarginalArea_CLASSIFICATION_ID (469766164)
             m_parameters.Add(
                 469766164,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766164,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -641,7 +641,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_PinPositionAndNominalRangeInconsistent_CLASSIFICATION_ID (469766165)
             m_parameters.Add(
                 469766165,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766165,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -657,7 +657,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_DrehwinkelBegrenzungUnten_CLASSIFICATION_ID (469766166)
             m_parameters.Add(
                 469766166,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The default here is 3, not the 1 that most Init_ classification entries use.
                     defaultConstID            = 469766166,
@@ -675,7 +675,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_DrehwinkelBegrenzungOben_CLASSIFICATION_ID (469766167)
             m_parameters.Add(
                 469766167,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The default is 3, the same as the matching lower-limit entry above.
                     defaultConstID            = 469766167,
@@ -693,7 +693,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_SubInit_CLASSIFICATION_ID (469766168)
             m_parameters.Add(
                 469766168,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766168,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -710,7 +710,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_StartPositionMAN_CLASSIFICATION_ID (469766169)
             m_parameters.Add(
                 469766169,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766169,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -727,7 +727,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_Zeropoint_detection_CLASSIFICATION_ID (469766170)
             m_parameters.Add(
                 469766170,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766170,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -744,7 +744,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_14_Init_RegulatorNotInitialized_CLASSIFICATION_ID (469766171)
             m_parameters.Add(
                 469766171,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The default here is 4.
                     defaultConstID            = 469766171,
@@ -761,7 +761,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Timeout_AdjustSwitchOffTimeBoosterModule_CLASSIFICATION_ID (469766172)
             m_parameters.Add(
                 469766172,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766172,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -778,7 +778,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_WrongOperatingMode_CLASSIFICATION_ID (469766173)
             m_parameters.Add(
                 469766173,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry sets no default value.
                     defaultConstID            = 469766173,
@@ -794,7 +794,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_ControlQualityBadWarning_CLASSIFICATION_ID (469766175)
             m_parameters.Add(
                 469766175,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766175,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -811,7 +811,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_24_Init_External_Abort_CLASSIFICATION_ID (469766176)
             m_parameters.Add(
                 469766176,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766176,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -827,7 +827,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // PST_Start_Condition_CLASSIFICATION_ID (469766194)
             m_parameters.Add(
                 469766194,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry sets no default value. The matching cancel-condition entry below
                     // does set one, so the start and cancel entries do not mirror each other.
@@ -844,7 +844,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // PST_Cancel_Condition_CLASSIFICATION_ID (469766195)
             m_parameters.Add(
                 469766195,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766195,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -860,7 +860,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // FST_Start_Condition_CLASSIFICATION_ID (469766200)
             m_parameters.Add(
                 469766200,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Like the PST start entry, this one sets no default. Its cancel counterpart
                     // defaults to 1.
@@ -877,7 +877,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // FST_Cancel_Condition_CLASSIFICATION_ID (469766201)
             m_parameters.Add(
                 469766201,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766201,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -893,7 +893,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_392_Pneumatic_Configuration_invalid_CLASSIFICATION_ID (469766244)
             m_parameters.Add(
                 469766244,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The three pneumatic-configuration classifications all default to 3.
                     defaultConstID            = 469766244,
@@ -910,7 +910,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // PneumaticConfiguration_No_Pneumatic_Modules_CLASSIFICATION_ID (469766245)
             m_parameters.Add(
                 469766245,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766245,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -926,7 +926,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // PneumaticConfiguration_KommunikationVerloren_CLASSIFICATION_ID (469766246)
             m_parameters.Add(
                 469766246,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766246,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -943,7 +943,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_4_Device_Temperature_Below_Limit_CLASSIFICATION_ID (469766288)
             m_parameters.Add(
                 469766288,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The temperature-limit entries below and above set no default value.
                     defaultConstID            = 469766288,
@@ -959,7 +959,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_5_Device_Temperature_Above_Limit_CLASSIFICATION_ID (469766289)
             m_parameters.Add(
                 469766289,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766289,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -974,7 +974,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Main_Function_Is_Running_CLASSIFICATION_ID (469766290)
             m_parameters.Add(
                 469766290,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the only entry in this method whose default is 7, the highest value
                     // the range allows.
@@ -992,7 +992,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Internal_Data_Processing_Error_CLASSIFICATION_ID (469766291)
             m_parameters.Add(
                 469766291,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The literal name is used here without the blank spacer line that the other
                     // literal-name entries have. That difference does not affect the value.
@@ -1010,7 +1010,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Valve_IP_Shutdown_CLASSIFICATION_ID (469766292)
             m_parameters.Add(
                 469766292,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry sets no default value.
                     defaultConstID            = 469766292,
@@ -1026,7 +1026,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_844_Valve_Brown_Out_CLASSIFICATION_ID (469766293)
             m_parameters.Add(
                 469766293,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766293,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1042,7 +1042,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_401_Valve_Mode_Not_Equal_Auto_CLASSIFICATION_ID (469766294)
             m_parameters.Add(
                 469766294,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry sets no default value.
                     defaultConstID            = 469766294,
@@ -1058,7 +1058,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Valve_Current_Too_Low_CLASSIFICATION_ID (469766297)
             m_parameters.Add(
                 469766297,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The current-too-low and current-too-high entries both default to 4.
                     defaultConstID            = 469766297,
@@ -1075,7 +1075,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Valve_Current_Too_High_CLASSIFICATION_ID (469766298)
             m_parameters.Add(
                 469766298,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766298,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1091,7 +1091,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_447_Setpoint_Rate_Limiter_Ativ_CLASSIFICATION_ID (469766299)
             m_parameters.Add(
                 469766299,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766299,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1107,7 +1107,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_448_Valve_Travel_Limit_Exceeded_CLASSIFICATION_ID (469766300)
             m_parameters.Add(
                 469766300,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766300,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1123,7 +1123,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_495_Ventilstellunforcedventing_CLASSIFICATION_ID (469766301)
             m_parameters.Add(
                 469766301,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766301,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1139,7 +1139,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Ventil_DrehwinkelBegrenzungUnten_CLASSIFICATION_ID (469766302)
             m_parameters.Add(
                 469766302,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The valve rotational-limit lower and upper entries both default to 3, like
                     // their Init_ counterparts.
@@ -1158,7 +1158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Ventil_DrehwinkelBegrenzungOben_CLASSIFICATION_ID (469766303)
             m_parameters.Add(
                 469766303,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766303,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1175,7 +1175,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_54_Option_A1_BinaryIn_active_CLASSIFICATION_ID (469766304)
             m_parameters.Add(
                 469766304,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The option A1 and B1 binary-input classifications set no default value.
                     defaultConstID            = 469766304,
@@ -1191,7 +1191,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_53_Option_B1_BinaryIn_active_CLASSIFICATION_ID (469766305)
             m_parameters.Add(
                 469766305,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766305,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1206,7 +1206,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_55_Optionmodules_combination_invalid_CLASSIFICATION_ID (469766306)
             m_parameters.Add(
                 469766306,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766306,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1222,7 +1222,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_7_Control_Deviation_CLASSIFICATION_ID (469766338)
             m_parameters.Add(
                 469766338,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766338,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1238,7 +1238,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_68_Travelindicatorunterergrenze_CLASSIFICATION_ID (469766339)
             m_parameters.Add(
                 469766339,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766339,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1254,7 +1254,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_104_Travelindicatorobergrenze_CLASSIFICATION_ID (469766340)
             m_parameters.Add(
                 469766340,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766340,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1270,7 +1270,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_18_AMR_Magnet_Lost_CLASSIFICATION_ID (469766341)
             m_parameters.Add(
                 469766341,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766341,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1286,7 +1286,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_17_AMR_signal_out_of_range_CLASSIFICATION_ID (469766342)
             m_parameters.Add(
                 469766342,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766342,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1302,7 +1302,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_CommunicationBoard_not_detected_CLASSIFICATION_ID (469766343)
             m_parameters.Add(
                 469766343,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The hardware detection and jammed-key entries default to 3.
                     defaultConstID            = 469766343,
@@ -1320,7 +1320,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_InitializationKeyJammed_CLASSIFICATION_ID (469766344)
             m_parameters.Add(
                 469766344,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766344,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1337,7 +1337,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_17_Forced_Venting_Switch_wrong_CLASSIFICATION_ID (469766345)
             m_parameters.Add(
                 469766345,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766345,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1353,7 +1353,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_Hardware_Main_EEPROM_CriticalError_CLASSIFICATION_ID (469766346)
             m_parameters.Add(
                 469766346,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // All EEPROM error classifications in this run default to 3.
                     defaultConstID            = 469766346,
@@ -1371,7 +1371,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_Hardware_Main_EEPROM_NonCriticalError_CLASSIFICATION_ID (469766347)
             m_parameters.Add(
                 469766347,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766347,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1388,7 +1388,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_Hardware_PneumaticModuleA_EEPROM_CriticalError_CLASSIFICATION_ID (469766348)
             m_parameters.Add(
                 469766348,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766348,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1405,7 +1405,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_19_Hardware_PneumaticModuleB_EEPROM_CriticalError_CLASSIFICATION_ID (469766349)
             m_parameters.Add(
                 469766349,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766349,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1422,7 +1422,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // SignatureFailure_CLASSIFICATION_ID (469766350)
             m_parameters.Add(
                 469766350,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This entry defaults to 1.
                     defaultConstID            = 469766350,
@@ -1439,7 +1439,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_47_Supply_Pressure_Off_CLASSIFICATION_ID (469766351)
             m_parameters.Add(
                 469766351,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // The supply-pressure-off entry defaults to 4, and supply-pressure-low
                     // defaults to 1.
@@ -1457,7 +1457,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_45_Supply_Pressure_Low_CLASSIFICATION_ID (469766352)
             m_parameters.Add(
                 469766352,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766352,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1473,7 +1473,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_40_Pressure_sensor_lost_CLASSIFICATION_ID (469766353)
             m_parameters.Add(
                 469766353,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766353,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1489,7 +1489,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_NAMUR_48_Supply_Pressure_out_of_specification_CLASSIFICATION_ID (469766354)
             m_parameters.Add(
                 469766354,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766354,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1505,7 +1505,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_VALVE_EMERGENCY_MODE_CLASSIFICATION_ID (469766355)
             m_parameters.Add(
                 469766355,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766355,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1521,7 +1521,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_57_friction_range_too_large_MID_POS_CLASSIFICATION_ID (469766356)
             m_parameters.Add(
                 469766356,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     defaultConstID            = 469766356,
                     defaultConstRangeString   = "0..1;3..4;7",
@@ -1537,7 +1537,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_46_friction_range_too_large_OPEN_POS_CLASSIFICATION_ID (469766357)
             m_parameters.Add(
                 469766357,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762261. It shares that flag's name 1590.
                     defaultConstID            = 469766357,
@@ -1554,7 +1554,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_47_friction_range_too_large_CLOSE_POS_CLASSIFICATION_ID (469766358)
             m_parameters.Add(
                 469766358,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762262. It shares name 1591.
                     defaultConstID            = 469766358,
@@ -1571,7 +1571,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_96_EEPROM_logging_suspended_CLASSIFICATION_ID (469766359)
             m_parameters.Add(
                 469766359,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762263. It shares name 1692.
                     defaultConstID            = 469766359,
@@ -1588,7 +1588,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_33_Option_A2_BinaryIn_active_CLASSIFICATION_ID (469766360)
             m_parameters.Add(
                 469766360,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762264. It has no default value, like the
                     // other option-module binary-input entries.
@@ -1605,7 +1605,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_36_Option_B2_BinaryIn_active_CLASSIFICATION_ID (469766361)
             m_parameters.Add(
                 469766361,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762265. It sets no default.
                     defaultConstID            = 469766361,
@@ -1621,7 +1621,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_35_Option_A3_BinaryIn_active_CLASSIFICATION_ID (469766362)
             m_parameters.Add(
                 469766362,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762266. It sets no default.
                     defaultConstID            = 469766362,
@@ -1637,7 +1637,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // NAMUR_ERROR_CODE_10_1_1_37_Option_B3_BinaryIn_active_CLASSIFICATION_ID (469766363)
             m_parameters.Add(
                 469766363,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the dependent of flag 469762267. It sets no default.
                     defaultConstID            = 469766363,
@@ -1653,7 +1653,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_CanceledQuality_CondensedState_CLASSIFICATION_ID (469768785)
             m_parameters.Add(
                 469768785,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // Condensed classifications use the plain range 0..255 instead of
                     // "0..1;3..4;7". Their default of 255 is the top of that range and is not
@@ -1672,7 +1672,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Ventil_DrehwinkelBegrenzung_CondensedState_CLASSIFICATION_ID (469768786)
             m_parameters.Add(
                 469768786,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the first dependent of condensed flag 469764690. It has the same
                     // 0..255 range and 255 default.
@@ -1690,7 +1690,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Init_Drehwinkelbegrenzung_CondensedState_CLASSIFICATION_ID (469768787)
             m_parameters.Add(
                 469768787,
-                new global::IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+                new global::IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
                 {
                     // This is the first dependent of condensed flag 469764691. It has the same
                     // 0..255 range and 255 default.

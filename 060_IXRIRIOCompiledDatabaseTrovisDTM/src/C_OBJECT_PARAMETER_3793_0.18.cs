@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
-using IXRIRIO.Core;
-using IXRIRIO.Core.DataAccessLayer;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Udo.Fdt.Kernel.HART;
-using IXRIRIO.Udo.Fdt.UserInterface;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using Trovis379x_TV4;
-using TrovisCommonPositioner;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
 	/// <summary>

@@ -8,7 +8,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		private void initParameters21()
         {
 			//------------------ vParam_469774344 ------------------------
-            m_parameters.Add(469774344, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774344, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -19,7 +19,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774345 ------------------------
-            m_parameters.Add(469774345, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774345, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -30,7 +30,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774346 ------------------------
-            m_parameters.Add(469774346, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774346, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -41,7 +41,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774347 ------------------------
-            m_parameters.Add(469774347, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774347, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -52,7 +52,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774348 ------------------------
-            m_parameters.Add(469774348, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774348, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -63,7 +63,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774349 ------------------------
-            m_parameters.Add(469774349, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774349, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -74,7 +74,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774350 ------------------------
-            m_parameters.Add(469774350, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774350, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -85,7 +85,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774351 ------------------------
-            m_parameters.Add(469774351, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774351, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -96,7 +96,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774352 ------------------------
-            m_parameters.Add(469774352, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774352, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -107,7 +107,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774353 ------------------------
-            m_parameters.Add(469774353, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774353, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -118,7 +118,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774354 ------------------------
-            m_parameters.Add(469774354, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774354, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -129,7 +129,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774355 ------------------------
-            m_parameters.Add(469774355, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774355, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -140,7 +140,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774356 ------------------------
-            m_parameters.Add(469774356, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774356, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -151,7 +151,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774357 ------------------------
-            m_parameters.Add(469774357, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774357, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -162,7 +162,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774358 ------------------------
-            m_parameters.Add(469774358, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774358, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -173,7 +173,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774359 ------------------------
-            m_parameters.Add(469774359, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774359, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -184,7 +184,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774360 ------------------------
-            m_parameters.Add(469774360, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774360, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -195,7 +195,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774361 ------------------------
-            m_parameters.Add(469774361, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774361, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -206,7 +206,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774362 ------------------------
-            m_parameters.Add(469774362, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774362, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -217,7 +217,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774363 ------------------------
-            m_parameters.Add(469774363, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774363, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -228,7 +228,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774364 ------------------------
-            m_parameters.Add(469774364, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774364, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -239,7 +239,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774365 ------------------------
-            m_parameters.Add(469774365, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774365, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -250,7 +250,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774367 ------------------------
-            m_parameters.Add(469774367, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774367, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -261,7 +261,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774368 ------------------------
-            m_parameters.Add(469774368, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774368, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -272,7 +272,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774372 ------------------------
-            m_parameters.Add(469774372, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774372, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -283,7 +283,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774386 ------------------------
-            m_parameters.Add(469774386, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774386, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -294,7 +294,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774387 ------------------------
-            m_parameters.Add(469774387, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774387, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -305,7 +305,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774392 ------------------------
-            m_parameters.Add(469774392, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774392, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -316,7 +316,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774393 ------------------------
-            m_parameters.Add(469774393, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774393, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -327,7 +327,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774436 ------------------------
-            m_parameters.Add(469774436, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774436, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -338,7 +338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774437 ------------------------
-            m_parameters.Add(469774437, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774437, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -349,7 +349,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774438 ------------------------
-            m_parameters.Add(469774438, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774438, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -360,7 +360,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774480 ------------------------
-            m_parameters.Add(469774480, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774480, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -371,7 +371,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774481 ------------------------
-            m_parameters.Add(469774481, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774481, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -382,7 +382,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774482 ------------------------
-            m_parameters.Add(469774482, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774482, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -393,7 +393,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774483 ------------------------
-            m_parameters.Add(469774483, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774483, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -404,7 +404,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774484 ------------------------
-            m_parameters.Add(469774484, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774484, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -415,7 +415,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774485 ------------------------
-            m_parameters.Add(469774485, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774485, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -426,7 +426,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774486 ------------------------
-            m_parameters.Add(469774486, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774486, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -437,7 +437,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774489 ------------------------
-            m_parameters.Add(469774489, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774489, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -448,7 +448,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774490 ------------------------
-            m_parameters.Add(469774490, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774490, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -459,7 +459,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774491 ------------------------
-            m_parameters.Add(469774491, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774491, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -470,7 +470,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774492 ------------------------
-            m_parameters.Add(469774492, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774492, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -481,7 +481,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774493 ------------------------
-            m_parameters.Add(469774493, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774493, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -492,7 +492,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774494 ------------------------
-            m_parameters.Add(469774494, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774494, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -503,7 +503,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774495 ------------------------
-            m_parameters.Add(469774495, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774495, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -514,7 +514,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774496 ------------------------
-            m_parameters.Add(469774496, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774496, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -525,7 +525,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774497 ------------------------
-            m_parameters.Add(469774497, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774497, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -536,7 +536,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774498 ------------------------
-            m_parameters.Add(469774498, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774498, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -547,7 +547,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774530 ------------------------
-            m_parameters.Add(469774530, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774530, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -558,7 +558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774531 ------------------------
-            m_parameters.Add(469774531, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774531, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -569,7 +569,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774532 ------------------------
-            m_parameters.Add(469774532, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774532, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -580,7 +580,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774533 ------------------------
-            m_parameters.Add(469774533, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774533, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -591,7 +591,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774534 ------------------------
-            m_parameters.Add(469774534, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774534, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -602,7 +602,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774535 ------------------------
-            m_parameters.Add(469774535, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774535, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -613,7 +613,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774536 ------------------------
-            m_parameters.Add(469774536, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774536, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -624,7 +624,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774537 ------------------------
-            m_parameters.Add(469774537, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774537, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -635,7 +635,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774538 ------------------------
-            m_parameters.Add(469774538, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774538, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -646,7 +646,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774539 ------------------------
-            m_parameters.Add(469774539, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774539, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -657,7 +657,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774540 ------------------------
-            m_parameters.Add(469774540, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774540, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -668,7 +668,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774541 ------------------------
-            m_parameters.Add(469774541, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774541, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -679,7 +679,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774542 ------------------------
-            m_parameters.Add(469774542, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774542, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -690,7 +690,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774543 ------------------------
-            m_parameters.Add(469774543, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774543, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -701,7 +701,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774544 ------------------------
-            m_parameters.Add(469774544, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774544, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -712,7 +712,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774545 ------------------------
-            m_parameters.Add(469774545, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774545, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -723,7 +723,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774546 ------------------------
-            m_parameters.Add(469774546, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774546, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -734,7 +734,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774547 ------------------------
-            m_parameters.Add(469774547, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774547, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -745,7 +745,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774548 ------------------------
-            m_parameters.Add(469774548, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774548, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -756,7 +756,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774549 ------------------------
-            m_parameters.Add(469774549, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774549, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -767,7 +767,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774550 ------------------------
-            m_parameters.Add(469774550, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774550, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -778,7 +778,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774551 ------------------------
-            m_parameters.Add(469774551, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774551, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -789,7 +789,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774552 ------------------------
-            m_parameters.Add(469774552, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774552, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -800,7 +800,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774553 ------------------------
-            m_parameters.Add(469774553, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774553, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -811,7 +811,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774554 ------------------------
-            m_parameters.Add(469774554, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774554, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -822,7 +822,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469774555 ------------------------
-            m_parameters.Add(469774555, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469774555, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -833,7 +833,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776977 ------------------------
-            m_parameters.Add(469776977, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776977, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -844,7 +844,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776978 ------------------------
-            m_parameters.Add(469776978, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776978, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -855,7 +855,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776979 ------------------------
-            m_parameters.Add(469776979, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776979, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -866,7 +866,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776980 ------------------------
-            m_parameters.Add(469776980, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776980, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -877,7 +877,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776981 ------------------------
-            m_parameters.Add(469776981, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776981, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -888,7 +888,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776986 ------------------------
-            m_parameters.Add(469776986, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776986, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -900,7 +900,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776987 ------------------------
-            m_parameters.Add(469776987, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776987, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -912,7 +912,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776988 ------------------------
-            m_parameters.Add(469776988, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776988, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -924,7 +924,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469776989 ------------------------
-            m_parameters.Add(469776989, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this)
+            m_parameters.Add(469776989, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this)
 			{
 				defaultConstRangeString = "0..1;3..4;7",
 				defaultConstLinkedTableName = "NAMUR_Classification",
@@ -935,7 +935,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778433 ------------------------
-            m_parameters.Add(469778433, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778433, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -947,7 +947,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778434 ------------------------
-            m_parameters.Add(469778434, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778434, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -959,7 +959,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778435 ------------------------
-            m_parameters.Add(469778435, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778435, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -971,7 +971,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778436 ------------------------
-            m_parameters.Add(469778436, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778436, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -983,7 +983,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778437 ------------------------
-            m_parameters.Add(469778437, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778437, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -995,7 +995,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778438 ------------------------
-            m_parameters.Add(469778438, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778438, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1007,7 +1007,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778439 ------------------------
-            m_parameters.Add(469778439, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778439, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1019,7 +1019,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778440 ------------------------
-            m_parameters.Add(469778440, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778440, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1031,7 +1031,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778441 ------------------------
-            m_parameters.Add(469778441, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778441, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1043,7 +1043,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778442 ------------------------
-            m_parameters.Add(469778442, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778442, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1055,7 +1055,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778443 ------------------------
-            m_parameters.Add(469778443, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778443, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1067,7 +1067,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778444 ------------------------
-            m_parameters.Add(469778444, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778444, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1079,7 +1079,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778445 ------------------------
-            m_parameters.Add(469778445, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778445, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1091,7 +1091,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778446 ------------------------
-            m_parameters.Add(469778446, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778446, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1103,7 +1103,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778447 ------------------------
-            m_parameters.Add(469778447, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778447, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,
@@ -1115,7 +1115,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				objectParameterLink = m_database.currentObjectParameterTable.links[45]
 			});
 			//------------------ vParam_469778448 ------------------------
-            m_parameters.Add(469778448, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this)
+            m_parameters.Add(469778448, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this)
 			{
 				defaultConstMinValue = 0,
 				defaultConstMaxValue = 1,

@@ -1,8 +1,6 @@
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.Kernel;
-using TrovisCommonPositioner;
-using CoreObjects;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

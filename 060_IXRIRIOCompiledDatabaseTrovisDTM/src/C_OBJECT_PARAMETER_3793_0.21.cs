@@ -2,11 +2,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.TableObjects;
-using IXRIRIO.CoreDatabaseLogic.DataModel;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.FDT.HART;
-using IXRIRIO.Udo.Fdt.Kernel.HART;
 using IXRIRIO.Udo.Kernel.DataModel;
  
  

@@ -1,20 +1,8 @@
 using System;
 using IXRIRIO.CoreObjects;
-using CKernel;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.UserInterface.ControlUtilities;
-using IXRIRIO.Udo.Fdt.Kernel;
-using IXRIRIO.Udo.Fdt.Kernel.HART;
-using OPCToolBox;
-using IXRIRIO.Udo.ConnectionStateProvider;
-using IXRIRIO.Udo.Fdt.UserInterface.ControlUtilities;
-using TrovisCommonObjects3;
-using TrovisCommonTools3;
-using TrovisCommonSupplyAir;
-using Trovis.TrovisCommonTools3.Collections;
-using TrovisCommonPositioner;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -5,9 +5,8 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.TrovisCommonPositioner;
 using IXRIRIO.TrovisCommonTools3;
-using IXRIRIO.Trovis379x_TV4;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

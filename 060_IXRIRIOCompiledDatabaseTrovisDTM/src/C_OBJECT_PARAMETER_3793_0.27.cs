@@ -14,7 +14,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
   {
     #region UDO: Fallback solution for "MIN_1000MV_CUSTOM_PARA" compile error: "Maximum value is out of range." and "Minimum value is out of range. range." 
 
-    private partial class CParameter0x09050007 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private partial class CParameter0x09050007 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x09050007( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -47,7 +47,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Value parameter whose minimum and maximum are both derived at run time from the function
     /// table instead of fixed limits.
     /// </summary>
-    private class CParameter0x09050008 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x09050008 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x09050008( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -92,7 +92,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Both bounds are computed from the function table, following the same ADD-for-minimum and
     /// SUB-for-maximum pattern as 0x09050008.
     /// </summary>
-    private class CParameter0x09050009 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x09050009 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x09050009( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -135,7 +135,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Range computed from the function table in both directions, with the same list numbers and
     /// parameter indices as the classes above.
     /// </summary>
-    private class CParameter0x0905000a : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000a : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000a( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -178,7 +178,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Both limits are derived at run time, so the allowed range follows the current database
     /// state.
     /// </summary>
-    private class CParameter0x0905000b : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000b : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000b( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -221,7 +221,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Derived minimum and maximum, using the same pairing of lists and call parameters as the
     /// other range classes.
     /// </summary>
-    private class CParameter0x0905000c : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000c : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000c( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -263,7 +263,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Both bounds are computed on each read, so the allowed range can change between reads.
     /// </summary>
-    private class CParameter0x0905000d : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000d : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000d( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -305,7 +305,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Run-time minimum and maximum, following the same pattern as the other range classes.
     /// </summary>
-    private class CParameter0x0905000e : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000e : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000e( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -347,7 +347,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Derived minimum and maximum from lists 4 and 5 of the function table.
     /// </summary>
-    private class CParameter0x0905000f : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0905000f : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0905000f( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -389,7 +389,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Only the minimum is overridden here. The maximum stays whatever the base class provides.
     /// </summary>
-    private class CParameter0x09050010 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x09050010 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x09050010( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -418,7 +418,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Text parameter with a fixed length cap and the default string type.
     /// </summary>
-    private class CParameter0x09050200 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+    private class CParameter0x09050200 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
     {
       public CParameter0x09050200( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -455,7 +455,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Text parameter capped at 0x40, edited through a line editor instead of the base edit
     /// behaviour.
     /// </summary>
-    private class CParameter0x09050210 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+    private class CParameter0x09050210 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
     {
       public CParameter0x09050210( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -518,7 +518,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "EDD_DESCRIPTION_CUSTOM_PARA" compile error: "Invalid number conversion." 
     #region UDO: Fallback solution for "START_QUICK_TUNING_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c120015 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c120015 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c120015( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -540,7 +540,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "START_QUICK_TUNING_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "START_AUTO_TUNING_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c120018 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c120018 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c120018( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -561,7 +561,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Value parameter converted between raw and displayed text through list 22.
     /// </summary>
-    private class CParameter0x0c12001b : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c12001b : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c12001b( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -595,7 +595,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Raw values are treated as seconds and shown as a time, through list 8.
     /// </summary>
-    private class CParameter0x0c12001f : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c12001f : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c12001f( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -627,7 +627,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Combines the time-span edit dialog with seconds-to-time conversion in both directions.
     /// </summary>
-    private class CParameter0x0c120020 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c120020 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c120020( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -674,7 +674,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "ADAPTION_TIMEOUT_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "START_ACTUATOR_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c120031 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c120031 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c120031( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -694,7 +694,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// Raw/displayed conversion through list 22, with parameter 0 for the displayed direction and
     /// parameter 1 for the raw direction.
     /// </summary>
-    private class CParameter0x0c12003c : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c12003c : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c12003c( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -721,7 +721,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "FAILSAFE_POSITION_1MA_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "START_DEVIATION_CALIBRATION_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c13000c : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c13000c : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c13000c( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -737,7 +737,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "START_DEVIATION_CALIBRATION_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "START_COMPLETE_CALIBRATION_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c13000d : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c13000d : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c13000d( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -756,7 +756,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Raw/displayed conversion through list 22, paired like 0x0c12001b.
     /// </summary>
-    private class CParameter0x0c13000e : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c13000e : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c13000e( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -783,7 +783,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "CALIBRATION_BEGIN_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "CALIBRATION_END_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c130014 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c130014 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c130014( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -802,7 +802,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Raw/displayed conversion through list 22 with paired call parameters.
     /// </summary>
-    private class CParameter0x0c13001d : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c13001d : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c13001d( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -828,7 +828,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "SELECT_CALIBRATION_POINT_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "START_INITIALIZATION_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c140001 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c140001 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c140001( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -844,7 +844,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     #endregion UDO: Fallback solution for "START_INITIALIZATION_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
     #region UDO: Fallback solution for "RESET_NCS_CYCLE_COUNTERS_CUSTOM_PARA" compile error: "Invalid data type conversion. It is not possible to convert a 'ErrorParameter' into a 'FlagsParameter'." 
 
-    private class CParameter0x0c140201 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+    private class CParameter0x0c140201 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
     {
       public CParameter0x0c140201( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -863,7 +863,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Text parameter capped at 0x100 with the default string type.
     /// </summary>
-    private class CParameter0x0dff1000 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+    private class CParameter0x0dff1000 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
     {
       public CParameter0x0dff1000( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {
@@ -897,7 +897,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     /// <summary>
     /// Same cap and string type as 0x0dff1000.
     /// </summary>
-    private class CParameter0x0dff1001 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+    private class CParameter0x0dff1001 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
     {
       public CParameter0x0dff1001( CBaseParameterTable a_parameterTable ) : base( a_parameterTable )
       {

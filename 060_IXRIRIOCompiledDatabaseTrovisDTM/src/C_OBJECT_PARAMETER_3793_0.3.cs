@@ -7,14 +7,9 @@ using IXRIRIO;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CompiledDatabase;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.ValueConversion;
-using IXRIRIO.CoreDatabaseLogic.FunctionParameterMapping;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Common;
-using IXRIRIO.Udo.Fdt;
-using IXRIRIO.CoreDatabaseLogic.LegalNotice;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

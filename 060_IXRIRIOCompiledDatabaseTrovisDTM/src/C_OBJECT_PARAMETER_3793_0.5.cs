@@ -2,14 +2,6 @@ using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.Subsequence;
-using IXRIRIO.Udo.Kernel.FdtUserInterface;
-using IXRIRIO.CoreObjects.MenuItemEntries;
-using IXRIRIO.Udo.Fdt.Kernel;
-using IXRIRIO.Udo.Fdt.UserInterface.eDtm;
-using IXRIRIO.CoreObjects.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.UserInterface.DTMInformation;
-using IXRIRIO.SupplementalExtensions.Numerics.Extensions;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0{
    public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable{
    /// <summary>

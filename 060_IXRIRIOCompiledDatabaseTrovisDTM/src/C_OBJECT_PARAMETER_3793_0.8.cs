@@ -6,15 +6,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
     using IXRIRIO.CoreObjects;
     using IXRIRIO.CoreDatabaseLogic;
     using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-    using IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes;
-    using IXRIRIO.Udo.Fdt.Kernel;
-    using IXRIRIO.Udo.Fdt.Kernel.Hart;
-    using IXRIRIO.Udo.Fdt.Kernel.Common.Database;
-    using IXRIRIO.Udo.Fdt.Kernel.Common.DataModel;
-    using IXRIRIO.Udo.Fdt.Kernel.Hart.Aml;
-    using IXRIRIO.Udo.Fdt.Kernel.Hart.Database;
-    using IXRIRIO.Udo.Fdt.Kernel.Simulator;
-    using IXRIRIO.Udo.Fdt.UserInterface;
     using IXRIRIO.Udo.BaseInterfacesAndTypes;
     using IXRIRIO.Udo.Kernel;
     using IXRIRIO.Udo.Kernel.DataModel;

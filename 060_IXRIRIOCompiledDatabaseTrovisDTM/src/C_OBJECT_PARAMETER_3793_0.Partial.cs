@@ -10,7 +10,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// The diagnostic message entries from here on are identical except for the ID and the
     		// communication column. They all share the name "LastOccurance" and link 7, so the
     		// column is the only thing that says which message each one records.
-    		m_parameters.Add(67724579, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724579, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724579,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -19,42 +19,42 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The next entries differ only in the message part of the column name. When adding
     		// one, keep link 7 and flags 104 as the others have them.
-    		m_parameters.Add(67724580, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724580, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724580,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_INIT_PISTONVALVE_SLOPE_OUT_OF_RANGE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724581, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724581, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724581,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_INIT_PISTONVALVE_HYSTERESIS_INCOMPLETE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724582, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724582, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724582,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_INIT_PISTONVALVE_IP_OFFSET_TOO_LARGE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724583, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724583, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724583,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_INIT_PISTONVALVE_TIMEOUT_IDENTIFY_REGULATOR_PARAMETER_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724584, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724584, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724584,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_INIT_PISTONVALVE_BAD_REGULATOR_PARAMETER_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724585, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724585, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724585,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -63,35 +63,35 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The IDs jump from 67724585 to 67724624 here. The keys do not have to be consecutive,
     		// but each one must stay unique.
-    		m_parameters.Add(67724624, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724624, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724624,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_CONSTIPATION_AERATE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724625, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724625, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724625,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_CONSTIPATION_DEAERATE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724626, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724626, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724626,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_REDUCED_PERFORMANCE_AERATE_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724627, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724627, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724627,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_AMR_SENSOR_SETTINGS_NOT_EXISTENT_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724628, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724628, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724628,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -100,14 +100,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// This is the daily constipation limit message. Like its neighbours it is a bare value
     		// with no range or unit.
-    		m_parameters.Add(67724629, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724629, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724629,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_DAILY_CONSTIPATION_LIMIT_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724630, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724630, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724630,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -116,21 +116,21 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The column keeps the spelling "FRICITON" and has to match it exactly, or this entry
     		// is bound to no column.
-    		m_parameters.Add(67724631, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724631, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724631,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_INCREASED_FRICITON_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724632, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724632, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724632,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"PneumaticNAMUR_Messages_PneuB_NAMUR_PISTONVALVE_AMR_MAGNET_LOST_LAST_OCCURANCE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[7],
             });
-    		m_parameters.Add(67724633, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724633, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724633,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -139,7 +139,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// This is the last of the link 7 entries in this method. The IDs after it move to the
     		// AMRSensor block.
-    		m_parameters.Add(67724634, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(67724634, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 67724634,
 				defaultConstName = "LastOccurance",
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -149,7 +149,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// The two speed entries share the name "Geschwindigkeit Ventil" and differ only by
     		// unit and column. Raw 12345 times 0.01 is 123.45 mm/s, which "%.1lf" shows to one
     		// decimal.
-    		m_parameters.Add(134283266, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283266, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283266,
         		defaultConstMinValue = 0, 
         		defaultConstMaxValue = 2147483647, 
@@ -163,7 +163,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// This entry shows the same speed in %/s, with the same 0.01 factor and the same full
     		// positive int range.
-    		m_parameters.Add(134283267, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283267, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283267,
         		defaultConstMinValue = 0, 
         		defaultConstMaxValue = 2147483647, 
@@ -177,7 +177,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The sine and cosine raw signals share the signed range -4096..4095, which is 8192
     		// values, 2^13.
-    		m_parameters.Add(134283268, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283268, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283268,
         		defaultConstMinValue = -4096,
         		defaultConstMaxValue = 4095, 
@@ -186,7 +186,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"AMRSensor_Main_RAW_SIN_SIGNAL_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[8],
             });
-    		m_parameters.Add(134283269, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283269, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283269,
         		defaultConstMinValue = -4096,
         		defaultConstMaxValue = 4095, 
@@ -197,7 +197,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The arctan signal is non-negative, 0..32767. That is the positive half of a 16-bit
     		// signed range.
-    		m_parameters.Add(134283270, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283270, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283270,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 32767, 
@@ -209,7 +209,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// This entry and the next one share lang 211 and short name "PVw". They differ by
     		// unit, range and communication column. With a factor of 0.01, -30000..30000 raw is
     		// -300.0..300.0 %.
-    		m_parameters.Add(134283271, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283271, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283271,
         		defaultConstMinValue = -30000,
         		defaultConstMaxValue = 30000, 
@@ -225,7 +225,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// This is the same quantity in degrees. Raw -9000..9000 times 0.01 gives -90.0..90.0
     		// °. Its comment lists the two codes in the opposite order from the % entry.
-    		m_parameters.Add(134283272, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283272, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283272,
         		defaultConstMinValue = -9000,
         		defaultConstMaxValue = 9000, 
@@ -242,7 +242,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// Raw values are scaled by 0.01. The close limit therefore runs from 0.0 to 49.0 %,
     		// with a default of 500, which shows as 5.0 %. Its raw maximum of 4900 stays below the
     		// open limit's raw minimum of 5000, so the two limits can never cross.
-    		m_parameters.Add(134283308, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283308, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283308,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 4900, 
@@ -258,7 +258,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// The open limit runs from 5000 to 10000 raw, which is 50.0 to 100.0 %. The default of
     		// 9500 shows as 95.0 %. Raising the close limit's maximum past 4999, or lowering this
     		// minimum, would let the two ranges overlap.
-    		m_parameters.Add(134283309, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283309, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283309,
         		defaultConstMinValue = 5000,
         		defaultConstMaxValue = 10000, 
@@ -273,7 +273,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// There is no conversion factor here, so the value is whole degrees from 1 to 180,
     		// with a default of 30. Zero is not accepted.
-    		m_parameters.Add(134283310, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283310, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283310,
         		defaultConstMinValue = 1,
         		defaultConstMaxValue = 180, 
@@ -287,7 +287,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The default, -1, is the only negative value the range allows, because every other
     		// valid value is 0 to 32767, the same span as the arctan signal.
-    		m_parameters.Add(134283311, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283311, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283311,
         		defaultConstMinValue = -1,
         		defaultConstMaxValue = 32767, 
@@ -299,7 +299,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// All three AMR offsets take the full 16-bit signed range, -32768..32767, with no
     		// default and no scaling.
-    		m_parameters.Add(134283312, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283312, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283312,
         		defaultConstMinValue = -32768,
         		defaultConstMaxValue = 32767, 
@@ -308,7 +308,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"AMRSensor_Main_SINUS_OFFSET_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[8],
             });
-    		m_parameters.Add(134283313, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283313, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283313,
         		defaultConstMinValue = -32768,
         		defaultConstMaxValue = 32767, 
@@ -317,7 +317,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"AMRSensor_Main_COSINUS_OFFSET_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[8],
             });
-    		m_parameters.Add(134283314, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283314, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283314,
         		defaultConstMinValue = -32768,
         		defaultConstMaxValue = 32767, 
@@ -327,7 +327,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[8],
             });
     		// The reference radius is not scaled and may be any non-negative int.
-    		m_parameters.Add(134283315, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283315, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283315,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 2147483647, 
@@ -338,7 +338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The default of -1 sits inside the -4096..4095 signal range. Unlike the tangent
     		// center, the default cannot be told apart from a real reading by its sign.
-    		m_parameters.Add(134283316, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283316, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283316,
         		defaultConstMinValue = -4096,
         		defaultConstMaxValue = 4095, 
@@ -350,7 +350,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The cosine center uses the same -4096..4095 range and the same -1 default as the
     		// sine center, so keep the two matching.
-    		m_parameters.Add(134283317, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283317, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283317,
         		defaultConstMinValue = -4096,
         		defaultConstMaxValue = 4095, 
@@ -362,7 +362,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The tangent offset of the center position uses the same 16-bit signed range as the
     		// live offsets, but unlike the sine and cosine centers it has no default.
-    		m_parameters.Add(134283318, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283318, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283318,
         		defaultConstMinValue = -32768,
         		defaultConstMaxValue = 32767, 
@@ -373,7 +373,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
             // The range "0..1" has to fit the rows of "AMR_Sensor_Settings"; the combo shows only
             // values inside it.
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter cParameter0x08010050 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter cParameter0x08010050 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134283344,
         		defaultConstRangeString = "0..1", 
 				defaultConstLinkedTableName = "AMR_Sensor_Settings", 
@@ -387,7 +387,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		m_parameters.Add(134283344, cParameter0x08010050);
             // Discrete valve position allows 0..3. The linked table
             // "AMRSensor_Discrete_Valve_Position" has to cover all four values.
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter cParameter0x0801005a = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter cParameter0x0801005a = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134283354,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "AMRSensor_Discrete_Valve_Position", 
@@ -399,7 +399,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		m_parameters.Add(134283354, cParameter0x0801005a);
     		// Gain is a plain value from 0 to 3 with a default of 2. The gain mode below is a
     		// separate combo entry.
-    		m_parameters.Add(134283520, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134283520, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134283520,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 3, 
@@ -411,7 +411,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
             // The mode default, 4, is the top of its 0..4 range, which is the last row of
             // "AMRSensor_Gain".
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter cParameter0x08010101 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter cParameter0x08010101 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134283521,
         		defaultConstRangeString = "0..4", 
 				defaultConstLinkedTableName = "AMRSensor_Gain", 
@@ -423,7 +423,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             };
     		m_parameters.Add(134283521, cParameter0x08010101);
     		// The maximum, 536870911, is 2^29 - 1.
-    		m_parameters.Add(134348801, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348801, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348801,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 536870911, 
@@ -433,7 +433,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The dummy entry has no range, unit or default. Only its ID and column set it apart.
-    		m_parameters.Add(134348802, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348802, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348802,
         		defaultConstName = "Dummy", 
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -469,7 +469,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		m_parameters.Add(134348832, cParameter0x08020020);
     		// Hardware version is scaled by 0.01, so raw 123 shows as 1.23. The raw range is
     		// 16-bit unsigned.
-    		m_parameters.Add(134348833, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348833, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348833,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 65535, 
@@ -479,7 +479,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_HARDWARE_VERSION_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134348834, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348834, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348834,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 65535, 
@@ -490,7 +490,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The three build markers, local modifications, mixed revisions and debug, are each
     		// limited to 0 or 1.
-    		m_parameters.Add(134348848, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348848, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348848,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1, 
@@ -499,7 +499,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_BUILD_WITH_LOCAL_MODIFICATIONS_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134348849, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348849, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348849,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1, 
@@ -508,7 +508,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_BUILD_WITH_MIXED_REVISIONS_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134348850, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348850, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348850,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1, 
@@ -518,7 +518,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The serial number tops out at 16777215, which is 2^24 - 1, and is not scaled.
-    		m_parameters.Add(134348896, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348896, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348896,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 16777215, 
@@ -530,14 +530,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The PCB and assembly serials have no range, unit or default, unlike the main serial
     		// number.
-    		m_parameters.Add(134348897, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348897, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348897,
         		defaultConstName = "Seriennummer der Leiterplatte", 
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
 				communicationColumns = new string[] {"Identification_Main_SERIAL_NUMBER_PCB_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134348898, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134348898, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134348898,
         		defaultConstName = "Seriennummer des Elektronikträgers", 
 				defaultFlags = (IXRIRIO.CoreObjects.TParameterFlags)104,
@@ -893,7 +893,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		m_parameters.Add(134349312, cParameter0x08020200);
     		// With a factor of 0.1, raw 0..140 is 0.0..14.0 bar. There is no edit format string,
     		// unlike the 0.01-scaled entries.
-    		m_parameters.Add(134352896, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134352896, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134352896,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 140, 
@@ -905,7 +905,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
             // Certification has no default and a range of 0..2.
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter cParameter0x08021200 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter cParameter0x08021200 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353408,
         		defaultConstRangeString = "0..2", 
 				defaultConstLinkedTableName = "Identification_Certification", 
@@ -916,7 +916,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             };
     		m_parameters.Add(134353408, cParameter0x08021200);
             // SIL deactivation behaviour has no default and a range of 0..1.
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter cParameter0x08021201 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter cParameter0x08021201 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353409,
         		defaultConstRangeString = "0..1", 
 				defaultConstLinkedTableName = "Identification_SILDeactivationBehaviour", 
@@ -928,7 +928,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		m_parameters.Add(134353409, cParameter0x08021201);
     		// The default, 3, is the top of the 0..3 range. Every identification combo from here
     		// to the noise reduction entry defaults to its highest value.
-    		m_parameters.Add(134353410, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353410, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353410,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_PrincipleOfOperation", 
@@ -938,7 +938,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_PRINCIPLE_OF_OPERATION_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353411, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353411, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353411,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_ActuatorMotion", 
@@ -949,7 +949,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The default of 5 is the end of the 0..5 range.
-    		m_parameters.Add(134353412, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353412, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353412,
         		defaultConstRangeString = "0..5", 
 				defaultConstLinkedTableName = "Identification_ActuatorType", 
@@ -959,7 +959,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_ACTUATOR_TYPE_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353413, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353413, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353413,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_ActuatorFailSafeAction", 
@@ -972,7 +972,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// Valve motion reuses the linked table "Identification_ActuatorMotion" and name lang
     		// 787 from the actuator motion entry. Only the communication column tells the two
     		// apart, and editing that table changes both lists.
-    		m_parameters.Add(134353414, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353414, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353414,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_ActuatorMotion", 
@@ -983,7 +983,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The default of 7 is the end of the 0..7 range.
-    		m_parameters.Add(134353415, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353415, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353415,
         		defaultConstRangeString = "0..7", 
 				defaultConstLinkedTableName = "Identification_ValveStandard", 
@@ -993,7 +993,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_VALVE_STANDARD_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353416, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353416, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353416,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_FlowDirection", 
@@ -1004,7 +1004,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The default of 4 is the end of the 0..4 range.
-    		m_parameters.Add(134353417, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353417, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353417,
         		defaultConstRangeString = "0..4", 
 				defaultConstLinkedTableName = "Identification_PressureBalancing", 
@@ -1017,7 +1017,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     		// The default of 10 is the end of the 0..10 range. The table name keeps the spelling
     		// "FacingLecageClass", and the communication column does the same, so both have to
     		// stay as written.
-    		m_parameters.Add(134353418, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353418, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353418,
         		defaultConstRangeString = "0..10", 
 				defaultConstLinkedTableName = "Identification_FacingLecageClass", 
@@ -1027,7 +1027,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_FACING_LECAGE_CLASS_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353419, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353419, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353419,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_KvsUnit", 
@@ -1037,7 +1037,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_KVS_UNIT_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353420, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353420, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353420,
         		defaultConstRangeString = "0..3", 
 				defaultConstLinkedTableName = "Identification_PlugType", 
@@ -1048,7 +1048,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The default of 4 is the end of the 0..4 range.
-    		m_parameters.Add(134353421, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353421, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353421,
         		defaultConstRangeString = "0..4", 
 				defaultConstLinkedTableName = "Identification_ValveCharacteristic", 
@@ -1059,7 +1059,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The default of 5 is the end of the 0..5 range.
-    		m_parameters.Add(134353422, new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this) {
+    		m_parameters.Add(134353422, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this) {
         		defaultConstID = 134353422,
         		defaultConstRangeString = "0..5", 
 				defaultConstLinkedTableName = "Identification_NoiseReduction", 
@@ -1070,7 +1070,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// There is no conversion factor, so the area is whole cm^2 from 0 to 65535.
-    		m_parameters.Add(134353456, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353456, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353456,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 65535, 
@@ -1081,7 +1081,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// Raw 0..6000 times 0.1 is 0.0..600.0 mm.
-    		m_parameters.Add(134353457, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353457, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353457,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 6000, 
@@ -1094,7 +1094,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// Raw 0..1000 times 0.1 is 0.0..100.0 N/mm. The friction with seal entry below uses
     		// the same scale.
-    		m_parameters.Add(134353472, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353472, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353472,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1000, 
@@ -1105,7 +1105,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				communicationColumns = new string[] {"Identification_Main_FRICTION_COEFFICIENT_OF_PRESSURE_BALANCING_ID"},
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
-    		m_parameters.Add(134353473, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353473, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353473,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1000, 
@@ -1118,7 +1118,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The raw maximum of 655350 times 0.1 gives 65535.0 bar. This is the only pressure
     		// range value here with a default, "10".
-    		m_parameters.Add(134353488, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353488, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353488,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 655350, 
@@ -1132,7 +1132,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// Nominal size is scaled by 0.1 but has no unit. The raw maximum of 655350 gives
     		// 65535.0.
-    		m_parameters.Add(134353489, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353489, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353489,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 655350, 
@@ -1143,7 +1143,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// Kvs raw 0..1000000 times 0.01 is 0.0..10000.0, shown to one decimal.
-    		m_parameters.Add(134353490, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353490, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353490,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 1000000, 
@@ -1155,7 +1155,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
 				objectParameterLink = m_database.currentObjectParameterTable.links[9],
             });
     		// The order position takes the full positive int range and is not scaled.
-    		m_parameters.Add(134353492, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353492, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353492,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 2147483647, 
@@ -1166,7 +1166,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             });
     		// The lower pressure range value uses the same raw 0..655350 and 0.1 factor as the
     		// upper one but has no default. Nothing in this entry keeps it below the upper value.
-    		m_parameters.Add(134353520, new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this) {
+    		m_parameters.Add(134353520, new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this) {
         		defaultConstID = 134353520,
         		defaultConstMinValue = 0,
         		defaultConstMaxValue = 655350, 

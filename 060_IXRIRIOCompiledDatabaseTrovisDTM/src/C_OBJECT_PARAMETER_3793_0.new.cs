@@ -17,7 +17,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // The dictionary key and defaultConstID below are the same number. If they differ, a
             // lookup by key finds an object that reports a different id.
             int paramid = 201392145;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj.defaultConstMinValue = 0;
             // 32767 is the largest signed 16-bit value, so this index fits a signed 16-bit field.
             paramobj.defaultConstMaxValue = 32767;
@@ -32,7 +32,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param.Add(paramid, paramobj);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param1 = m_parameters;
             int paramid1 = 201392146;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj1 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj1 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj1.defaultConstMinValue = 0;
             paramobj1.defaultConstMaxValue = 32767;
             paramobj1.defaultConstID = 201392146;
@@ -44,7 +44,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param1.Add(paramid1, paramobj1);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param2 = m_parameters;
             int paramid2 = 201392147;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj2 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj2 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj2.defaultConstMinValue = 0;
             paramobj2.defaultConstMaxValue = 32767;
             paramobj2.defaultConstID = 201392147;
@@ -56,7 +56,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param2.Add(paramid2, paramobj2);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param3 = m_parameters;
             int paramid3 = 201392160;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj3 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj3 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj3.defaultConstMinValue = 0;
             // 4294967295 is the largest unsigned 32-bit value, so the counter range covers a full
             // 32-bit unsigned count. The min and max are set as integer literals, and this one is
@@ -72,7 +72,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param3.Add(paramid3, paramobj3);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param4 = m_parameters;
             int paramid4 = 201392384;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj4 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj4 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The archive type combo starts at 1, not 0, and its default "1" sits at the bottom of
             // that range. A default outside "1..5" would fall outside the accepted range.
             paramobj4.defaultConstRangeString = "1..5";
@@ -87,7 +87,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param4.Add(paramid4, paramobj4);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param5 = m_parameters;
             int paramid5 = 201392385;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj5 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj5 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The selector ranges follow the linked table sizes: "0..6" gives 7 day entries,
             // "0..3" gives 4 week entries, "0..11" gives 12 month entries and "0..5" gives 6 year
             // entries. Each range must match the row count of its linked table.
@@ -102,7 +102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param5.Add(paramid5, paramobj5);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param6 = m_parameters;
             int paramid6 = 201392386;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj6 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj6 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj6.defaultConstRangeString = "0..3";
             paramobj6.defaultConstLinkedTableName = "Histogram_Archive_Week";
             paramobj6.defaultConstID = 201392386;
@@ -114,7 +114,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param6.Add(paramid6, paramobj6);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param7 = m_parameters;
             int paramid7 = 201392387;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj7 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj7 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj7.defaultConstRangeString = "0..11";
             paramobj7.defaultConstLinkedTableName = "Histogram_Archive_Month";
             paramobj7.defaultConstID = 201392387;
@@ -126,7 +126,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param7.Add(paramid7, paramobj7);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param8 = m_parameters;
             int paramid8 = 201392388;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj8 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj8 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj8.defaultConstRangeString = "0..5";
             paramobj8.defaultConstLinkedTableName = "Histogram_Archive_Year";
             paramobj8.defaultConstID = 201392388;
@@ -141,7 +141,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             // uses the same name text ids and ranges but its own ids and link 24, so a change to
             // one block usually has to be repeated in the other.
             int paramid9 = 201457680;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj9 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj9 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj9.defaultConstMinValue = 0;
             paramobj9.defaultConstMaxValue = 32767;
             paramobj9.defaultConstID = 201457680;
@@ -153,7 +153,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param9.Add(paramid9, paramobj9);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param10 = m_parameters;
             int paramid10 = 201457681;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj10 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj10 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj10.defaultConstMinValue = 0;
             paramobj10.defaultConstMaxValue = 32767;
             paramobj10.defaultConstID = 201457681;
@@ -165,7 +165,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param10.Add(paramid10, paramobj10);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param11 = m_parameters;
             int paramid11 = 201457682;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj11 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj11 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj11.defaultConstMinValue = 0;
             paramobj11.defaultConstMaxValue = 32767;
             paramobj11.defaultConstID = 201457682;
@@ -177,7 +177,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param11.Add(paramid11, paramobj11);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param12 = m_parameters;
             int paramid12 = 201457683;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj12 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj12 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj12.defaultConstMinValue = 0;
             paramobj12.defaultConstMaxValue = 32767;
             paramobj12.defaultConstID = 201457683;
@@ -189,7 +189,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param12.Add(paramid12, paramobj12);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param13 = m_parameters;
             int paramid13 = 201457696;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj13 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj13 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj13.defaultConstMinValue = 0;
             paramobj13.defaultConstMaxValue = 4294967295;
             paramobj13.defaultConstID = 201457696;
@@ -201,7 +201,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param13.Add(paramid13, paramobj13);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param14 = m_parameters;
             int paramid14 = 201457920;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj14 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj14 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // This mirrors the control deviation archive type entry, including the 1-based range
             // and the default "1".
             paramobj14.defaultConstRangeString = "1..5";
@@ -216,7 +216,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param14.Add(paramid14, paramobj14);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param15 = m_parameters;
             int paramid15 = 201457921;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj15 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj15 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj15.defaultConstRangeString = "0..6";
             paramobj15.defaultConstLinkedTableName = "Histogram_Archive_Day";
             paramobj15.defaultConstID = 201457921;
@@ -228,7 +228,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param15.Add(paramid15, paramobj15);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param16 = m_parameters;
             int paramid16 = 201457922;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj16 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj16 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj16.defaultConstRangeString = "0..3";
             paramobj16.defaultConstLinkedTableName = "Histogram_Archive_Week";
             paramobj16.defaultConstID = 201457922;
@@ -240,7 +240,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param16.Add(paramid16, paramobj16);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param17 = m_parameters;
             int paramid17 = 201457923;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj17 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj17 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj17.defaultConstRangeString = "0..11";
             paramobj17.defaultConstLinkedTableName = "Histogram_Archive_Month";
             paramobj17.defaultConstID = 201457923;
@@ -252,7 +252,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param17.Add(paramid17, paramobj17);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param18 = m_parameters;
             int paramid18 = 201457924;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj18 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj18 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj18.defaultConstRangeString = "0..5";
             paramobj18.defaultConstLinkedTableName = "Histogram_Archive_Year";
             paramobj18.defaultConstID = 201457924;
@@ -264,7 +264,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param18.Add(paramid18, paramobj18);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param19 = m_parameters;
             int paramid19 = 201654272;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj19 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj19 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj19.defaultConstMinValue = 0;
             // The diagram index range 0..6 gives seven diagram slots.
             paramobj19.defaultConstMaxValue = 6;
@@ -277,7 +277,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param19.Add(paramid19, paramobj19);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param20 = m_parameters;
             int paramid20 = 202506240;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj20 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj20 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // This combo takes any value in 0..32767 and looks up its text in
             // Result_Last_Function. The same table is reused by the full stroke test result and,
             // with a narrower range, by the valve signature result.
@@ -293,7 +293,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param20.Add(paramid20, paramobj20);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param21 = m_parameters;
             int paramid21 = 202506241;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj21 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj21 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj21.defaultConstMinValue = 0;
             // The successful, aborted and failed-start counters all top out at 65535, the largest
             // unsigned 16-bit value.
@@ -307,7 +307,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param21.Add(paramid21, paramobj21);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param22 = m_parameters;
             int paramid22 = 202506242;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj22 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj22 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj22.defaultConstMinValue = 0;
             paramobj22.defaultConstMaxValue = 65535;
             paramobj22.defaultConstID = 202506242;
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param22.Add(paramid22, paramobj22);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param23 = m_parameters;
             int paramid23 = 202506243;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj23 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj23 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj23.defaultConstMinValue = 0;
             paramobj23.defaultConstMaxValue = 65535;
             paramobj23.defaultConstID = 202506243;
@@ -331,7 +331,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param23.Add(paramid23, paramobj23);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param24 = m_parameters;
             int paramid24 = 202506244;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj24 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj24 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The start position may lie outside 0..100 %, from -20 to 120, with a default of 100.
             // The X monitoring value further down uses the same -20..120 bounds.
             paramobj24.defaultConstMinValue = -20;
@@ -347,7 +347,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param24.Add(paramid24, paramobj24);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param25 = m_parameters;
             int paramid25 = 202506245;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj25 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj25 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The test range has a lower bound of 2 %, not 0, so a zero-width test cannot be
             // entered. Its default of 10 lies inside 2..100.
             paramobj25.defaultConstMinValue = 2;
@@ -363,7 +363,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param25.Add(paramid25, paramobj25);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param26 = m_parameters;
             int paramid26 = 202506246;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj26 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj26 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj26.defaultConstRangeString = "0..1";
             paramobj26.defaultConstLinkedTableName = "DynamicTestDirection";
             paramobj26.defaultConstID = 202506246;
@@ -375,7 +375,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param26.Add(paramid26, paramobj26);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param27 = m_parameters;
             int paramid27 = 202506247;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj27 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj27 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj27.defaultConstMinValue = 0;
             // Both ramp times share 0..9999 s but default differently: 60 s for decreasing and 6 s
             // for increasing.
@@ -391,7 +391,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param27.Add(paramid27, paramobj27);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param28 = m_parameters;
             int paramid28 = 202506248;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj28 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj28 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj28.defaultConstMinValue = 0;
             paramobj28.defaultConstMaxValue = 9999;
             paramobj28.defaultConstID = 202506248;
@@ -405,7 +405,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param28.Add(paramid28, paramobj28);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param29 = m_parameters;
             int paramid29 = 202506249;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj29 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj29 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj29.defaultConstRangeString = "0..1";
             paramobj29.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj29.defaultConstID = 202506249;
@@ -417,7 +417,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param29.Add(paramid29, paramobj29);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param30 = m_parameters;
             int paramid30 = 202506250;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj30 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj30 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The interval in days runs 1..365 with a default of 7. The seconds-based interval
             // further down has matching bounds: 7 d is 604800 s and 365 d is 31536000 s.
             paramobj30.defaultConstMinValue = 1;
@@ -433,7 +433,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param30.Add(paramid30, paramobj30);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param31 = m_parameters;
             int paramid31 = 202506251;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj31 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj31 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj31.defaultConstMinValue = 0;
             paramobj31.defaultConstMaxValue = 240;
             paramobj31.defaultConstID = 202506251;
@@ -447,7 +447,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param31.Add(paramid31, paramobj31);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param32 = m_parameters;
             int paramid32 = 202506252;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj32 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj32 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The sampling rate runs 4..210000 ms with a default of 1220 ms. The configured
             // sampling rate entry for this test repeats the same range and default.
             paramobj32.defaultConstMinValue = 4;
@@ -463,7 +463,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param32.Add(paramid32, paramobj32);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param33 = m_parameters;
             int paramid33 = 202506253;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj33 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj33 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             // The tolerance bands for position, step and ramp all run 1..100 %. Position and step
             // default to 3 and ramp defaults to 5.
             paramobj33.defaultConstMinValue = 1;
@@ -479,7 +479,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param33.Add(paramid33, paramobj33);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param34 = m_parameters;
             int paramid34 = 202506254;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj34 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj34 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj34.defaultConstMinValue = 1;
             paramobj34.defaultConstMaxValue = 100;
             paramobj34.defaultConstID = 202506254;
@@ -493,7 +493,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param34.Add(paramid34, paramobj34);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param35 = m_parameters;
             int paramid35 = 202506255;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj35 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj35 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj35.defaultConstMinValue = 1;
             paramobj35.defaultConstMaxValue = 100;
             paramobj35.defaultConstID = 202506255;
@@ -507,7 +507,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param35.Add(paramid35, paramobj35);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param36 = m_parameters;
             int paramid36 = 202506256;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj36 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj36 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj36.defaultConstMinValue = -20;
             paramobj36.defaultConstMaxValue = 120;
             paramobj36.defaultConstID = 202506256;
@@ -522,7 +522,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param36.Add(paramid36, paramobj36);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param37 = m_parameters;
             int paramid37 = 202506257;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj37 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj37 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj37.defaultConstMinValue = 0;
             // The result-side maximum test duration and dead time allow the full int.MaxValue
             // range. Their configuration counterparts further down are capped at 60000 s and 25000
@@ -539,7 +539,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param37.Add(paramid37, paramobj37);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param38 = m_parameters;
             int paramid38 = 202506258;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj38 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj38 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj38.defaultConstMinValue = 0;
             paramobj38.defaultConstMaxValue = 2147483647;
             paramobj38.defaultConstID = 202506258;
@@ -553,7 +553,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param38.Add(paramid38, paramobj38);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param39 = m_parameters;
             int paramid39 = 202506259;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj39 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj39 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj39.defaultConstMinValue = 0;
             // The raw range is 0..100000 and the raw default is 10000. If the raw value is
             // multiplied by the conversion factor 0.0001, the range reads as 0..10 bar and the
@@ -600,7 +600,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param40.Add(paramid40, paramobj40);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param41 = m_parameters;
             int paramid41 = 202506262;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj41 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj41 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // Write protection set and reset both select from the same table over 0..52. The full
             // stroke test counterparts use 0..7.
             paramobj41.defaultConstRangeString = "0..52";
@@ -614,7 +614,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param41.Add(paramid41, paramobj41);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param42 = m_parameters;
             int paramid42 = 202506263;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj42 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj42 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj42.defaultConstRangeString = "0..52";
             paramobj42.defaultConstLinkedTableName = "DynamicTest_PST_Report_WP";
             paramobj42.defaultConstID = 202506263;
@@ -681,7 +681,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param44.Add(paramid44, paramobj44);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param45 = m_parameters;
             int paramid45 = 202506268;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj45 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj45 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj45.defaultConstMinValue = 0;
             paramobj45.defaultConstMaxValue = 51;
             paramobj45.defaultConstID = 202506268;
@@ -694,7 +694,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param45.Add(paramid45, paramobj45);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param46 = m_parameters;
             int paramid46 = 202506269;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj46 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj46 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj46.defaultConstMinValue = 0;
             paramobj46.defaultConstMaxValue = 51;
             paramobj46.defaultConstID = 202506269;
@@ -705,7 +705,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param46.Add(paramid46, paramobj46);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param47 = m_parameters;
             int paramid47 = 202506270;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj47 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj47 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj47.defaultConstMinValue = 0;
             // 2160 h is 90 days.
             paramobj47.defaultConstMaxValue = 2160;
@@ -812,7 +812,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param49.Add(paramid49, paramobj49);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param50 = m_parameters;
             int paramid50 = 202506288;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj50 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj50 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj50.defaultConstMinValue = 1;
             // The break-away threshold runs 1..10 % with a default of 3, the same as the full
             // stroke test entry.
@@ -852,7 +852,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param51.Add(paramid51, paramobj51);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param52 = m_parameters;
             int paramid52 = 202506290;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj52 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj52 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj52.defaultConstMinValue = 1;
             // Unlike start, stop is a plain value entry with the fixed value 1 and no function
             // call attached.
@@ -867,7 +867,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param52.Add(paramid52, paramobj52);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param53 = m_parameters;
             int paramid53 = 202506291;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj53 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj53 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The test state combo spans 0..4 in DynamicTestState, and the full stroke test state
             // uses the same range.
             paramobj53.defaultConstRangeString = "0..4";
@@ -882,7 +882,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param53.Add(paramid53, paramobj53);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param54 = m_parameters;
             int paramid54 = 202506292;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj54 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj54 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj54.defaultConstMinValue = 4;
             paramobj54.defaultConstMaxValue = 210000;
             paramobj54.defaultConstID = 202506292;
@@ -896,7 +896,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param54.Add(paramid54, paramobj54);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param55 = m_parameters;
             int paramid55 = 202506293;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj55 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj55 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj55.defaultConstMinValue = 1;
             paramobj55.defaultConstMaxValue = 60000;
             paramobj55.defaultConstID = 202506293;
@@ -910,7 +910,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param55.Add(paramid55, paramobj55);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param56 = m_parameters;
             int paramid56 = 202506294;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj56 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj56 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj56.defaultConstMinValue = 1;
             paramobj56.defaultConstMaxValue = 25000;
             paramobj56.defaultConstID = 202506294;
@@ -924,7 +924,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param56.Add(paramid56, paramobj56);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param57 = m_parameters;
             int paramid57 = 202506295;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj57 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj57 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj57.defaultConstRangeString = "0..1";
             paramobj57.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj57.defaultConstID = 202506295;
@@ -937,7 +937,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param57.Add(paramid57, paramobj57);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param58 = m_parameters;
             int paramid58 = 202506296;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj58 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj58 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj58.defaultConstRangeString = "0..1";
             paramobj58.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj58.defaultConstID = 202506296;
@@ -952,7 +952,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param58.Add(paramid58, paramobj58);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param59 = m_parameters;
             int paramid59 = 202506297;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj59 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj59 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj59.defaultConstRangeString = "0..1";
             paramobj59.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj59.defaultConstID = 202506297;
@@ -964,7 +964,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param59.Add(paramid59, paramobj59);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param60 = m_parameters;
             int paramid60 = 202506298;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj60 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj60 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj60.defaultConstMinValue = 0;
             paramobj60.defaultConstMaxValue = 100;
             paramobj60.defaultConstID = 202506298;
@@ -977,7 +977,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param60.Add(paramid60, paramobj60);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param61 = m_parameters;
             int paramid61 = 202506299;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj61 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj61 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj61.defaultConstRangeString = "0..1";
             paramobj61.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj61.defaultConstID = 202506299;
@@ -1020,7 +1020,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param62.Add(paramid62, paramobj62);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param63 = m_parameters;
             int paramid63 = 202571776;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj63 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj63 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The full stroke test result uses the same table and 0..32767 range as the partial
             // stroke test result.
             paramobj63.defaultConstRangeString = "0..32767";
@@ -1035,7 +1035,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param63.Add(paramid63, paramobj63);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param64 = m_parameters;
             int paramid64 = 202571777;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj64 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj64 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj64.defaultConstMinValue = 0;
             paramobj64.defaultConstMaxValue = 65535;
             paramobj64.defaultConstID = 202571777;
@@ -1047,7 +1047,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param64.Add(paramid64, paramobj64);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param65 = m_parameters;
             int paramid65 = 202571778;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj65 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj65 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj65.defaultConstMinValue = 0;
             paramobj65.defaultConstMaxValue = 65535;
             paramobj65.defaultConstID = 202571778;
@@ -1059,7 +1059,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param65.Add(paramid65, paramobj65);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param66 = m_parameters;
             int paramid66 = 202571779;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj66 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj66 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj66.defaultConstMinValue = 0;
             paramobj66.defaultConstMaxValue = 65535;
             paramobj66.defaultConstID = 202571779;
@@ -1071,7 +1071,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param66.Add(paramid66, paramobj66);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param67 = m_parameters;
             int paramid67 = 202571780;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj67 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj67 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj67.defaultConstMinValue = 0;
             paramobj67.defaultConstMaxValue = 9999;
             paramobj67.defaultConstID = 202571780;
@@ -1085,7 +1085,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param67.Add(paramid67, paramobj67);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param68 = m_parameters;
             int paramid68 = 202571781;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj68 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj68 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj68.defaultConstMinValue = 0;
             paramobj68.defaultConstMaxValue = 240;
             paramobj68.defaultConstID = 202571781;
@@ -1099,7 +1099,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param68.Add(paramid68, paramobj68);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param69 = m_parameters;
             int paramid69 = 202571782;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj69 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj69 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj69.defaultConstMinValue = 4;
             paramobj69.defaultConstMaxValue = 210000;
             paramobj69.defaultConstID = 202571782;
@@ -1115,7 +1115,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param69.Add(paramid69, paramobj69);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param70 = m_parameters;
             int paramid70 = 202571783;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj70 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj70 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj70.defaultConstRangeString = "0..1";
             paramobj70.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj70.defaultConstID = 202571783;
@@ -1127,7 +1127,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param70.Add(paramid70, paramobj70);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param71 = m_parameters;
             int paramid71 = 202571784;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj71 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj71 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj71.defaultConstMinValue = 0;
             paramobj71.defaultConstMaxValue = 2147483647;
             paramobj71.defaultConstID = 202571784;
@@ -1143,7 +1143,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param71.Add(paramid71, paramobj71);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param72 = m_parameters;
             int paramid72 = 202571785;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj72 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj72 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The full stroke test report write protection covers 0..7.
             paramobj72.defaultConstRangeString = "0..7";
             paramobj72.defaultConstLinkedTableName = "DynamicTest_FST_Report_WP";
@@ -1156,7 +1156,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param72.Add(paramid72, paramobj72);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param73 = m_parameters;
             int paramid73 = 202571786;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj73 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj73 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj73.defaultConstRangeString = "0..7";
             paramobj73.defaultConstLinkedTableName = "DynamicTest_FST_Report_WP";
             paramobj73.defaultConstID = 202571786;
@@ -1239,7 +1239,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param76.Add(paramid76, paramobj76);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param77 = m_parameters;
             int paramid77 = 202571791;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj77 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj77 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj77.defaultConstMinValue = 0;
             paramobj77.defaultConstMaxValue = 6;
             paramobj77.defaultConstID = 202571791;
@@ -1251,7 +1251,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param77.Add(paramid77, paramobj77);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param78 = m_parameters;
             int paramid78 = 202571792;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj78 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj78 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj78.defaultConstMinValue = 0;
             paramobj78.defaultConstMaxValue = 6;
             paramobj78.defaultConstID = 202571792;
@@ -1262,7 +1262,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param78.Add(paramid78, paramobj78);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param79 = m_parameters;
             int paramid79 = 202571793;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj79 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj79 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj79.defaultConstMinValue = 1;
             paramobj79.defaultConstMaxValue = 100;
             paramobj79.defaultConstID = 202571793;
@@ -1276,7 +1276,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param79.Add(paramid79, paramobj79);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param80 = m_parameters;
             int paramid80 = 202571794;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj80 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj80 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj80.defaultConstMinValue = 1;
             paramobj80.defaultConstMaxValue = 100;
             paramobj80.defaultConstID = 202571794;
@@ -1290,7 +1290,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param80.Add(paramid80, paramobj80);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param81 = m_parameters;
             int paramid81 = 202571795;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj81 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj81 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj81.defaultConstMinValue = 1;
             paramobj81.defaultConstMaxValue = 10;
             paramobj81.defaultConstID = 202571795;
@@ -1325,7 +1325,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param82.Add(paramid82, paramobj82);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param83 = m_parameters;
             int paramid83 = 202571797;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj83 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj83 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj83.defaultConstMinValue = 1;
             paramobj83.defaultConstMaxValue = 1;
             paramobj83.defaultConstID = 202571797;
@@ -1338,7 +1338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param83.Add(paramid83, paramobj83);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param84 = m_parameters;
             int paramid84 = 202571798;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj84 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj84 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj84.defaultConstRangeString = "0..4";
             paramobj84.defaultConstLinkedTableName = "DynamicTestState";
             paramobj84.defaultConstID = 202571798;
@@ -1351,7 +1351,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param84.Add(paramid84, paramobj84);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param85 = m_parameters;
             int paramid85 = 202571799;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj85 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj85 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj85.defaultConstMinValue = 4;
             paramobj85.defaultConstMaxValue = 210000;
             paramobj85.defaultConstID = 202571799;
@@ -1365,7 +1365,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param85.Add(paramid85, paramobj85);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param86 = m_parameters;
             int paramid86 = 202571800;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj86 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj86 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj86.defaultConstMinValue = 1;
             paramobj86.defaultConstMaxValue = 60000;
             paramobj86.defaultConstID = 202571800;
@@ -1379,7 +1379,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param86.Add(paramid86, paramobj86);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param87 = m_parameters;
             int paramid87 = 202571801;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj87 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj87 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj87.defaultConstRangeString = "0..1";
             paramobj87.defaultConstLinkedTableName = "DynamicTestEnableFunction";
             paramobj87.defaultConstID = 202571801;
@@ -1392,7 +1392,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param87.Add(paramid87, paramobj87);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param88 = m_parameters;
             int paramid88 = 202571802;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj88 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj88 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj88.defaultConstRangeString = "0..1";
             paramobj88.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj88.defaultConstID = 202571802;
@@ -1404,7 +1404,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param88.Add(paramid88, paramobj88);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param89 = m_parameters;
             int paramid89 = 202571803;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj89 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj89 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj89.defaultConstRangeString = "0..1";
             paramobj89.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj89.defaultConstID = 202571803;
@@ -1416,7 +1416,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param89.Add(paramid89, paramobj89);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param90 = m_parameters;
             int paramid90 = 202571804;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj90 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj90 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj90.defaultConstMinValue = 0;
             paramobj90.defaultConstMaxValue = 100;
             paramobj90.defaultConstID = 202571804;
@@ -1478,7 +1478,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param92.Add(paramid92, paramobj92);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param93 = m_parameters;
             int paramid93 = 202637314;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj93 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj93 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj93.defaultConstMinValue = 1;
             paramobj93.defaultConstMaxValue = 1;
             paramobj93.defaultConstID = 202637314;
@@ -1491,7 +1491,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param93.Add(paramid93, paramobj93);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param94 = m_parameters;
             int paramid94 = 202637315;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj94 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj94 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj94.defaultConstRangeString = "0..1";
             paramobj94.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj94.defaultConstID = 202637315;
@@ -1503,7 +1503,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param94.Add(paramid94, paramobj94);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param95 = m_parameters;
             int paramid95 = 202637316;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj95 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj95 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             // The range string holds two disjoint spans, 0..9 and 3000..3009. Values between them,
             // such as 10 through 2999, fall outside the accepted range.
             paramobj95.defaultConstRangeString = "0..9;3000..3009";
@@ -1517,7 +1517,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param95.Add(paramid95, paramobj95);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param96 = m_parameters;
             int paramid96 = 202637317;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj96 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj96 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj96.defaultConstRangeString = "0..1";
             paramobj96.defaultConstLinkedTableName = "Activity_Parameter";
             paramobj96.defaultConstID = 202637317;
@@ -1529,7 +1529,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param96.Add(paramid96, paramobj96);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param97 = m_parameters;
             int paramid97 = 202637318;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter paramobj97 = new IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter paramobj97 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter(this);
             paramobj97.defaultConstRangeString = "0..1";
             paramobj97.defaultConstLinkedTableName = "ValveSignature_Status";
             paramobj97.defaultConstID = 202637318;
@@ -1541,7 +1541,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param97.Add(paramid97, paramobj97);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param98 = m_parameters;
             int paramid98 = 202637392;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj98 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj98 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj98.defaultConstMinValue = 0;
             paramobj98.defaultConstMaxValue = 100000;
             // The raw range is 0..100000. If the raw value is multiplied by the factor 0.1, it
@@ -1558,7 +1558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
             param98.Add(paramid98, paramobj98);
             System.Collections.Generic.Dictionary<int, IXRIRIO.CoreObjects.IBaseParameter> param99 = m_parameters;
             int paramid99 = 202637393;
-            IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter paramobj99 = new IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter(this);
+            IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter paramobj99 = new IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter(this);
             paramobj99.defaultConstMinValue = 0;
             paramobj99.defaultConstMaxValue = 100000;
             paramobj99.defaultConstConversionFactor = 0.1;

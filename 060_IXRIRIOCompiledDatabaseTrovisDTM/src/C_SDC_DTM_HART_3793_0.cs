@@ -102,6 +102,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		/// <summary>
 		/// This table is SDC number 0.
 		/// </summary>
+		public override bool addressInfobar { get { return false; } }
 		public override int sdcNr { get { return 0 ; } }
 		public C_SDC_DTM_HART_3793_0(CBaseDatabase a_database) : base(a_database)
 		{}

@@ -1,10 +1,7 @@
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Udo.Fdt.Kernel.HART;
-using IXRIRIO.Udo.Fdt.UserInterface;
 using IXRIRIO.Udo.Kernel.DataModel;
 using System;
-using OneDimTable_0 = IXRIRIO.Udo.Kernel.DataModel.EnumerableUdoElementSet; 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
   public partial class C_TREE_3010000 : CUdoTreeTable {
     #region Permission Methods

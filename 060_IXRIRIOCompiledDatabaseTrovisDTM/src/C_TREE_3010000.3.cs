@@ -4,13 +4,8 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.ApiModel;
-using IXRIRIO.Udo.Kernel.ClassBase;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Kernel.UserInterface;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.Kernel;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
     /// <summary>

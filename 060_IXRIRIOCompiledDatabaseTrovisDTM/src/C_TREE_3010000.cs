@@ -2,7 +2,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
 	using System;
 	using IXRIRIO.CoreObjects;
-	using IXRIRIO.CoreObjects.Tables;
 	using IXRIRIO.Udo.Kernel;
 	using IXRIRIO.Udo.Kernel.DataModel;
 

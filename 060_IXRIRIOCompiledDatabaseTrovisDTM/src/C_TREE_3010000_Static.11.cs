@@ -2,7 +2,6 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
 

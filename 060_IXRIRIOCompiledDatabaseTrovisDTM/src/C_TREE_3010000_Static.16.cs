@@ -6,7 +6,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {
     using IXRIRIO.CoreDatabaseLogic;
     using IXRIRIO.CoreDatabaseLogic.LinkResolver;
     using IXRIRIO.CoreObjects;
-    using TrovisCommonPositioner;
     using SD = System.Drawing;
     
     

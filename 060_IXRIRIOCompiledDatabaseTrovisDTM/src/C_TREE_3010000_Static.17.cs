@@ -1,6 +1,5 @@
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.TrovisCommonTools3.CompileDBInterfaces;
 using IXRIRIO.Udo.Kernel.DataModel;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

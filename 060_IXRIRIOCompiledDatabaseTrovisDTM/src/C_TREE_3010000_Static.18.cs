@@ -1,37 +1,9 @@
-using IXRIRIO.DataDictionary;
-using IXRIRIO.Udo.Kernel.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Services;
-using IXRIRIO.Udo.Kernel.UdoUI;
-using IXRIRIO.Kernel.Compute.Interfaces;
-using Trovis379x_TV4.Controllers;
-using Trovis379x_TV4.BisubOutput;
-using Trovis379x_TV4.Controllers.CalibrationBasedOnReferenceSignal;
-using Trovis379x_TV4.Controllers.LeakageCorrection;
-using Trovis379x_TV4.Controllers.NonLinearPressureCorrection;
-using Trovis379x_TV4.Controllers.OutputValueMonitoring;
-using Trovis379x_TV4.Controllers.RangeCorrection;
-using Trovis379x_TV4.Controllers.SamplingAndAveragingOfTheProcessValue;
-using Trovis379x_TV4.OutputSignal;
-using Trovis379x_TV4.OutputValueCorrection;
-using Trovis379x_TV4.ProcessValueAdaptation;
-using Trovis379x_TV4.ProcessValueEvaluation;
-using Trovis379x_TV4.Status;
-using IXRIRIO.Udo.Kernel.DataDictionary;
-using IxririoConfigurationInterfaces;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Udo.Kernel.DataTypes;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.Kernel.DataModel;
-using IXRIRIO.Kernel.DataModel.Compute_Value_Access;
-using ID3793_0 = IXRIRIO.CompiledDatabase.TrovisDTM3793_0.ID3793_0.TEnum;
-using ID3793_0_00_0 = IXRIRIO.CompiledDatabase.TrovisDTM3793_0.ID3793_0_00_0.TEnum;
-using ID3793_0_1A_0 = IXRIRIO.CompiledDatabase.TrovisDTM3793_0.ID3793_0_1A_0.TEnum;
-using ID3793_0_F9_0 = IXRIRIO.CompiledDatabase.TrovisDTM3793_0.ID3793_0_F9_0.TEnum;
-using ID3793_0_F2_0 = IXRIRIO.CompiledDatabase.TrovisDTM3793_0.ID3793_0_F2_0.TEnum;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
     public partial class C_TREE_3010000_Static

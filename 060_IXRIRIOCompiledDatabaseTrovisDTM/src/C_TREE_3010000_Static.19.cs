@@ -1,35 +1,11 @@
 #pragma warning disable
 
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.Data.NodeFilter;
-using IXRIRIO.CoreObjects.MetaData;
-using IXRIRIO.CoreObjects.Rules;
-using IXRIRIO.CoreObjects.Rules.StringAccessRules;
-using IXRIRIO.Floats;
-using IXRIRIO.PersistenceManagement;
-using IXRIRIO.Containers;
-using IXRIRIO.CoreObjects.Data.Queries;
-using IXRIRIO.CoreObjects.PropertySelector;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.CoreObjectWrapper;
-using IXRIRIO.CoreDatabaseLogic.DatabaseAdapter;
-using IXRIRIO.CoreDatabaseLogic.DatabaseAdapter.Database;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreDatabaseLogic.LinkResolver.Spezialized;
-using IXRIRIO.CoreDatabaseLogic.Nodes;
-using IXRIRIO.CoreDatabaseLogic.PropertyAccessProfiles;
-using IXRIRIO.CoreDatabaseLogic.Properties;
-using IXRIRIO.CoreObjects.Primitives;
-using IXRIRIO.Udo.BaseInterfacesAndTypes.DataModel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.GUI;
-using IXRIRIO.Udo.Kernel.GUI.View;
-using IXRIRIO.Security.Cryptography;
 using System.Windows.Forms;
-using TruTempPositioner = Trovis379x_TV4User.TruTempPositioner;
-using CustomerParameterConfig = Trovis379x_TV4User.CustomerParameterConfig;
 using IXRIRIO;
-using IXRIRIO.TrovisCommonTools.Core;
 using IXRIRIO.Udo.Kernel;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0

@@ -1,16 +1,8 @@
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreDataTypes;
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.CoreDatabaseLogic.Cache;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.MessageCode;
-using IXRIRIO.Udo.Kernel.UIHints;
-using IXRIRIO.Udo.Kernel.CommunicationAdapter;
-using IXRIRIO.Udo.Fdt.Kernel;
-using IXRIRIO.Udo.Fdt.UserInterface;
-using IXRIRIO.Udo.Kernel.NetworkLayer;
 
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0

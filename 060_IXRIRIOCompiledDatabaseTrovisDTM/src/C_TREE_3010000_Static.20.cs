@@ -1,9 +1,6 @@
 using IXRIRIO.CoreDatabaseLogic;
-using IXRIRIO.Foundation.Logging;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.TrovisDTM3000.Fdt.UserInterface.TrovisCommonPositioner;
-using IXRIRIO.Udo.Fdt.Kernel.Helper;
 using IXRIRIO.CoreObjects;
 
 

@@ -3,11 +3,6 @@ using System.Xml.Serialization;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.BaseTypeDefinitions;
-using IXRIRIO.Udo.Fdt.StaticKernel;
-using IXRIRIO.Udo.Fdt.UserInterface;
-using Trovis379x_Tv4_Logic;
 using System.ComponentModel.Design.Serialization;
 
 

@@ -2,15 +2,9 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo;
-using IXRIRIO.Udo.DataModel;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CompiledDatabase;
-using IXRIRIO.Udo.DeclarationElements;
-using IXRIRIO.Udo.BaseTypes;
-using IXRIRIO.Udo.Fdt;
-using IXRIRIO.BackwardsCompatibility;
-using IXRIRIO.Udo.Fdt.UserInterface;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -3,7 +3,6 @@ using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.TrovisCommonTools;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

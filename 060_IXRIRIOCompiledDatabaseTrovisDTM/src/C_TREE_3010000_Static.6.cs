@@ -3,13 +3,9 @@ using System.Windows.Forms;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.Trovis379x;
-using IXRIRIO.Trovis379x.Parameters;
-using IXRIRIO.Trovis379x.Parameters.Intelligent;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.HART;
 
 
 

@@ -1,28 +1,12 @@
 #pragma warning disable 219 
 using System.Runtime;
 using IXRIRIO.CoreObjects;
-using IXRIRIO.CoreObjects.PID;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.BaseInterfacesAndTypes.Fdt_2_0;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Common.Tools.Uom;
-using TrovisCommonTools3.TSymbolStringProvider;
-using IXRIRIO.CoreDatabaseLogic.Desktop;
-using IXRIRIO.CoreDatabaseLogic.Desktop.Views;
-using IXRIRIO.Udo.DesktopModelObjects;
-using IXRIRIO.SymbolStringProviders;
-using Trovis379x_TV4.TCsvLogic;
-using IXRIRIO.Udo.Kernel.Database;
 using IXRIRIO.Common.Tools;
-using TrovisCommonTools3.TParameterConstraints;
-using TrovisCommonPositioner.Tools;
-using TrovisCommonTools3.TBaseTreeNodeStringEditors;
-using TrovisCommonTools3.TTableColumnElements;
-using TrovisCommonTools3.TTableElements;
-using IXRIRIO.Udo.Fdt.Kernel.HART.BaseImplementations;
-using IXRIRIO.Udo.Fdt.UserInterface.Base;
 
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0

@@ -6,9 +6,7 @@ using System.Xml.Schema;
 using IXRIRIO.CoreObjects;
 
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.Utils;
 
-using Message = IXRIRIO.Udo.Kernel.Utils.CStatusHelper.Status;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -4,7 +4,6 @@ using IXRIRIO.CoreDatabaseLogic;
 using System.Collections.Generic;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.CoreObjects.Conversion;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 
 {
@@ -14,7 +13,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         /// Value parameter whose raw device value is shown as a version number. The conversion goes
         /// both ways, so display and write-back stay consistent.
         /// </summary>
-        private class CParameter0x03011204 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x03011204 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -72,7 +71,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
         /// Timestamp parameter. The raw value goes through the Unix-time converters under function
         /// number 9. Its ID 50403584 is 0x03011900 in decimal.
         /// </summary>
-        private class CParameter0x03011900 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x03011900 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -114,7 +113,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.ConvertUnixTimeToTimeToProcessed(m_database.
         /// TrovisCommonTools3 one, under function number 100. Its ID 50403585 is 0x03011901, one
         /// above the timestamp entry.
         /// </summary>
-        private class CParameter0x03011901 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x03011901 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -155,7 +154,7 @@ IXRIRIO.TrovisCommonPositioner.CConvert.convertUniqueIDHighToProcessed(m_databas
         /// Same version conversion as 0x03011204, but for the 0x04 group. Its ID 67179012 =
         /// 0x04011204 = 67108864 + 70148.
         /// </summary>
-        private class CParameter0x04011204 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x04011204 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -196,7 +195,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
         /// Timestamp of the 0x04 group. Its ID 67180800 is 0x04011900, and it is converted like
         /// 0x03011900.
         /// </summary>
-        private class CParameter0x04011900 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x04011900 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -237,7 +236,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.ConvertUnixTimeToTimeToProcessed(m_database.
         /// Unique-ID high part of the 0x04 group. Its ID 67180801 is 0x04011901, and it is
         /// converted like 0x03011901.
         /// </summary>
-        private class CParameter0x04011901 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x04011901 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -278,7 +277,7 @@ IXRIRIO.TrovisCommonPositioner.CConvert.convertUniqueIDHighToProcessed(m_databas
         /// Version-number parameter of the 0x08 group. Its ID 134348832 is 0x08020020: 134217728 +
         /// 131072 + 32.
         /// </summary>
-        private class CParameter0x08020020 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020020 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -319,7 +318,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
         /// Parameter with a hook that runs before its value is written to the device. No
         /// raw/display conversion is overridden, so the base class handles that.
         /// </summary>
-        private class CParameter0x08020100 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020100 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -348,7 +347,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
             
         }
 
-        private class CParameter0x08020101 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020101 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -368,7 +367,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
             
         }
 
-        private class CParameter0x08020102 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020102 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -388,7 +387,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
             
         }
 
-        private class CParameter0x08020103 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020103 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -408,7 +407,7 @@ IXRIRIO.TrovisCommonTools3.CConvert.convertVersionNumberToProcessed(m_database.c
             
         }
 
-        private class CParameter0x08020104 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020104 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -434,7 +433,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020105 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020105 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -455,7 +454,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020107 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020107 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -475,7 +474,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020108 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020108 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -495,7 +494,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x0802010b : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x0802010b : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -515,7 +514,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x0802010c : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x0802010c : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -535,7 +534,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x0802010d : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x0802010d : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -555,7 +554,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x0802010e : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x0802010e : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -579,7 +578,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
         /// Combo (selection) parameter. Before writing, it shows a message through
         /// PostEditMessageEx instead of PostEditBeforeWrite.
         /// </summary>
-        private class CParameter0x0802010f : IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter
+        private class CParameter0x0802010f : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter
         {
 
 
@@ -601,7 +600,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020110 : IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter
+        private class CParameter0x08020110 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter
         {
 
 
@@ -621,7 +620,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020111 : IXRIRIO.Udo.Kernel.DataModel.CUdoComboParameter
+        private class CParameter0x08020111 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoComboParameter
         {
 
 
@@ -641,7 +640,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020112 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020112 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -662,7 +661,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08020113 : IXRIRIO.Udo.Kernel.DataModel.CUdoValueParameter
+        private class CParameter0x08020113 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoValueParameter
         {
 
 
@@ -687,7 +686,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
         /// Text parameter of the regular string type. The device field limits its length in bytes,
         /// not in characters.
         /// </summary>
-        private class CParameter0x08020200 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08020200 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -719,7 +718,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
         /// Text field limited to 32 bytes. The series 0x08021290 to 0x08021297 uses the same
         /// 32-byte regular-string limit, so a change to one usually belongs in all of them.
         /// </summary>
-        private class CParameter0x08021280 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021280 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -743,7 +742,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021290 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021290 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -767,7 +766,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021291 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021291 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -791,7 +790,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021292 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021292 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -815,7 +814,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021293 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021293 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -839,7 +838,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021294 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021294 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -863,7 +862,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021295 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021295 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -887,7 +886,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021296 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021296 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 
@@ -911,7 +910,7 @@ new TConstStringITreeItem( "Reset ausführen?")} , m_database, a_delayedOperatio
             
         }
 
-        private class CParameter0x08021297 : IXRIRIO.Udo.Kernel.DataModel.CUdoStringParameter
+        private class CParameter0x08021297 : IXRIRIO.Udo.Kernel.DataModel.Parameters.CUdoStringParameter
         {
 
 

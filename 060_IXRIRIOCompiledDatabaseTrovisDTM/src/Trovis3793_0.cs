@@ -1,20 +1,9 @@
 using System.Collections.Generic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.BaseInterfacesAndTypes;
-using IXRIRIO.CommonTypes;
-using IXRIRIO.CommonTypes.Procedures;
-using IXRIRIO.CoreObjects.Types;
-using IXRIRIO.Quavitra.Kernel;
-using IXRIRIO.Quavitra.Fdt.Kernel;
-using IXRIRIO.Quavitra.Fdt.Kernel.HART;
-using IXRIRIO.Quavitra.Fdt.UserInterface;
-using IXRIRIO.Quavitra.Fdt.Kernel.LowLevel;
 using IXRIRIO.CompiledDatabase;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.Quavitra.Common;
-using IXRIRIO.Quavitra.Trovis379x.Common;
-using IXRIRIO.Quavitra.Positioner.Common;
  
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

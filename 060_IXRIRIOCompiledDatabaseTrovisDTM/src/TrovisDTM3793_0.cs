@@ -11,18 +11,11 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 	using global::System.Reflection;
 	using global::IXRIRIO.CoreDatabaseLogic;
 	using global::IXRIRIO.CoreDatabaseLogic.LinkResolver;
-	using global::IXRIRIO.Core;
-	using global::IXRIRIO.Core.Device;
-	using global::IXRIRIO.Core.ExtensionMethods;
-	using global::IXRIRIO.Core.Dtm;
-	using global::IXRIRIO.Core.DatabaseCodeGenerator;
-	using global::IXRIRIO.DatabaseHelper;
 	using global::System.Drawing;
 	using global::System.Drawing.Imaging;
 	using global::System.Windows;
 	using global::System.Windows.Forms;
 	using global::System.IO;
-	using global::IXRIRIO.Core.XmlSerializer;
 
 	/// <summary>
 	/// This maps the test state values 0 to 4 to their display texts. Column "Value" is index 0 and

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 
-using IXRIRIO.Core;
-using IXRIRIO.Core.Database;
-using Enumerations;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 

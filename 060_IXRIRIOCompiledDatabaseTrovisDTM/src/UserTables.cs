@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
-using IXRIRIO.GUILogic;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -87,6 +87,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
 		/// <summary>
 		/// Implements property sdcNr.
 		/// </summary>
+		public override bool addressInfobar { get { return false; } }
 		public override int sdcNr
 		{
 			// This is the only SDC table shown, at number 0.

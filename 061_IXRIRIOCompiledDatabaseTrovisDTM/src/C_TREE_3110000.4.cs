@@ -6,18 +6,6 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
     using System.Security;
     using System.Security.Cryptography;
     using IXRIRIO.CoreObjects;
-    using IXRIRIO.Tunneling;
-    using Module = IXRIRIO.Tunneling.Module;
-    using IXRIRIO.Tunneling.Client;
-    using Client = IXRIRIO.Tunneling.Client.Client;
-    using TVT;
-    using TVT.Udo.DataModel;
-    using CoreDatabase;
-    using CoreDatabase.Dynamics;
-    using Database.Dynamics;
-    using IXRIRIO.CoreObjects.Database;
-    using IXRIRIO.CoreObjects.Units;
-    using IXRIRIO.CoreObjects.Views.ParameterView.DataSource;
     using IXRIRIO.Udo.Kernel.DataModel;
     
     public partial class C_TREE_3110000 : CUdoTreeTable

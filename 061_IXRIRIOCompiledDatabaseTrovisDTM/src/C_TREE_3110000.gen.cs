@@ -1,11 +1,4 @@
 using System.Windows;
-using IXRIRIO.Logger;
-using App;
-using App.Types.Equipment;
-using IXRIRIO.Udo.Fdt.UserInterface;
-using IXRIRIO.Udo.Fdt.Kernel;
-using IXRIRIO.CompiledDatabase.TrovisDTM3793_1.DataTypes;
-using UdoKernelCommonTools = IXRIRIO.Udo.Kernel.CommonTools;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
 {

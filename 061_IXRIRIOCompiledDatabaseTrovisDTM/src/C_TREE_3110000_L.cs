@@ -1,10 +1,7 @@
 using System;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.Kernel.UserInterface;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
-using IXRIRIO.Udo.Fdt.UserInterface;
-using IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes;
 using System.Windows.Forms;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1

@@ -4,10 +4,6 @@ using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Core.Authentication;
-using IXRIRIO.Core.Diagnostic;
-using IXRIRIO.Collections;
-using IXRIRIO.Udo.Kernel.Diagnostic;
 using IXRIRIO.Common;
 
 

@@ -145,7 +145,7 @@ namespace IXRIRIO.Udo.UserInterface
 
         public override EClientServerContexts clientServerContext
         {
-            get { return EClientServerContexts.CLIENT_ONLY; }
+            get { return EClientServerContexts.Client; }
         }
 
         public override CUdoDevice device
@@ -421,11 +421,11 @@ namespace IXRIRIO.Udo.UserInterface
             var modifiedParameters = new List<IBaseTreeNode>();
             foreach (IBaseTreeNode treeNode in a_treeNodes)
             {
-                if (treeNode.treeItemType == TTreeItemTypes.TREE_ITEM_TYPE_DIRECTORY)
+                if (treeNode.treeItemType == TTreeItemTypes.Directory)
                 {
                     foreach (IBaseTreeNode modifiedTreeNode in ((IBaseDirectoryTreeNode)treeNode).getAllTreeNodesInDirectory(a_bAreSubDirectoriesIncluded))
                     {
-                        if (modifiedTreeNode.treeItemType == TTreeItemTypes.TREE_ITEM_TYPE_PARAMETER)
+                        if (modifiedTreeNode.treeItemType == TTreeItemTypes.Parameter)
                         {
                             if ((modifiedTreeNode.treeItemParameter.modifiedFlag) && (!modifiedTreeNode.treeItemParameter.executeFlag))
                             {
@@ -536,7 +536,7 @@ namespace IXRIRIO.Udo.UserInterface
                     CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strErrorCaption"),
                     ProviderMessageBoxButtons.OK,
                     ProviderMessageBoxIcon.Error,
-                    ProviderMessageBoxDefaultButton.Button0);
+                    ProviderMessageBoxDefaultButton.Button1);
             }
             else
             {

@@ -550,7 +550,7 @@ namespace IXRIRIO.Udo.UserInterface
             if (a_directoryTreeNode.childNodes != null)
                 foreach (IBaseTreeNode childNode in a_directoryTreeNode.childNodes)
                 {
-                    if (childNode.treeItemType == TTreeItemTypes.UADirectory)
+                    if (childNode.treeItemType == TTreeItemTypes.Directory)
                         updateDirectory((CUdoDirectoryTreeNode)childNode);
                 }
         }

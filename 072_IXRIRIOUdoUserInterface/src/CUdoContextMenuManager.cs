@@ -8,7 +8,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Imaging;
-using Clr2WpfControls.Controls;
 using IXRIRIO.Common.Collections;
 using IXRIRIO.Common.TypeExtensions;
 using IXRIRIO.CoreObjects;
@@ -585,12 +584,12 @@ namespace IXRIRIO.Udo.UserInterface
                 Boolean bContainVisibleDirectoryNode = false;
                 foreach (IBaseTreeNode tn in a_treeNodes)
                 {
-                    if (tn.treeItemType == TTreeItemTypes.DIRECTORY &&
+                    if (tn.treeItemType == TTreeItemTypes.Directory &&
                         bContainVisibleDirectoryNode == false)
                     {
                         foreach (IBaseTreeNode childTn in tn.childNodes)
                         {
-                            if (childTn.treeItemType == TTreeItemTypes.DIRECTORY &&
+                            if (childTn.treeItemType == TTreeItemTypes.Directory &&
                                 childTn.isItemVisible)
                             {
                                 bContainVisibleDirectoryNode = true;
@@ -704,7 +703,7 @@ namespace IXRIRIO.Udo.UserInterface
                 #region Directory
 
                 // Tree node is a directory
-                if (tn.treeItemType == TTreeItemTypes.DIRECTORY)
+                if (tn.treeItemType == TTreeItemTypes.Directory)
                 {
                     // Read context menu for a directory selection
                     item = createMenuItemEntry(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strRead"),
@@ -725,18 +724,18 @@ namespace IXRIRIO.Udo.UserInterface
                                                writeDataToDeviceMenuItem_Click,
                                                (bIsWritable &&
                                                 applicationControlManager.isOnlineMode == false &&
-                                                ((IUdoDirectoryTreeNode)tn).checkFlagsOfParameters(TParameterFlags.PERSISTANT |
-                                                                                                   TParameterFlags.VOLATILE,
-                                                                                                   TParameterFlags.NONE,
+                                                ((IUdoDirectoryTreeNode)tn).checkFlagsOfParameters(TParameterFlags.Write |
+                                                                                                   TParameterFlags.Write,
+                                                                                                   TParameterFlags.None,
                                                                                                    true)));
                     a_ctrlContextMenu.Items.Add(item);
 
                     // This checks whether the directory holds parameters flagged persistent or
                     // volatile-changed, tested against NEW_DEVICE_VALUE_RECEIVED, so that "write
                     // modifications" is enabled only when there is something to send.
-                    Boolean bHasEligibleChildrenToWrite = ((IUdoDirectoryTreeNode)tn).checkFlagsOfParameters(TParameterFlags.PERSISTANT |
-                                                                                                             TParameterFlags.VOLATILE_CHANGED,
-                                                                                                             TParameterFlags.NEW_DEVICE_VALUE_RECEIVED,
+                    Boolean bHasEligibleChildrenToWrite = ((IUdoDirectoryTreeNode)tn).checkFlagsOfParameters(TParameterFlags.Write |
+                                                                                                             TParameterFlags.Modified,
+                                                                                                             TParameterFlags.Invalid,
                                                                                                              true);
 
                     // Write modified context menu for a directory selection
@@ -777,7 +776,7 @@ namespace IXRIRIO.Udo.UserInterface
                 #region Parameter
 
                 // Tree node is a parameter
-                else if (tn.treeItemType == TTreeItemTypes.PARAMETER)
+                else if (tn.treeItemType == TTreeItemTypes.Parameter)
                 {
                     #region Non executable parameter
 

@@ -231,7 +231,7 @@ namespace IXRIRIO.Udo.UserInterface
          {
             m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strNoTreeViewItemsFound"),
                                                                 CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("HintCaption"),
-                                                                ProviderMessageBoxButtons.Ok,
+                                                                ProviderMessageBoxButtons.OK,
                                                                 ProviderMessageBoxIcon.Information,
                                                                 ProviderMessageBoxDefaultButton.Button1);
             return;
@@ -254,7 +254,7 @@ namespace IXRIRIO.Udo.UserInterface
                {
                   m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strNoListViewItemsFound"),
                                                                       CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("HintCaption"),
-                                                                      ProviderMessageBoxButtons.Ok,
+                                                                      ProviderMessageBoxButtons.OK,
                                                                       ProviderMessageBoxIcon.Information,
                                                                       ProviderMessageBoxDefaultButton.Button1);
                   return;
@@ -386,7 +386,7 @@ namespace IXRIRIO.Udo.UserInterface
          // child or its deepest last descendant. That check keeps a subtree from being entered
          // twice.
          if (a_currentTreeNode.childNodes.Count > 0 &&
-            a_currentTreeNode.treeItemType == TTreeItemTypes.eTreeItemObject)
+            a_currentTreeNode.treeItemType == TTreeItemTypes.Parameter)
          {
             // getFirstChildElement if current tree node is not the last node of 
             // the children elements or the last node of its children elements.
@@ -510,7 +510,7 @@ namespace IXRIRIO.Udo.UserInterface
                {
                   m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strSearchReachEnd"),
                                                                       CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("HintCaption"),
-                                                                      ProviderMessageBoxButtons.Ok,
+                                                                      ProviderMessageBoxButtons.OK,
                                                                       ProviderMessageBoxIcon.Information,
                                                                       ProviderMessageBoxDefaultButton.Button1);
                }
@@ -521,7 +521,7 @@ namespace IXRIRIO.Udo.UserInterface
                {
                   m_applicationControlManager.messageBoxProvider.Show(CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strSearchReachTop"),
                                                                       CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("HintCaption"),
-                                                                      ProviderMessageBoxButtons.Ok,
+                                                                      ProviderMessageBoxButtons.OK,
                                                                       ProviderMessageBoxIcon.Information,
                                                                       ProviderMessageBoxDefaultButton.Button1);
                }
@@ -551,7 +551,7 @@ namespace IXRIRIO.Udo.UserInterface
          }
 
          // Parent node must also be visible to include child in search results.
-         if (a_treeNode.treeItemType == TTreeItemTypes.eTreeItemJoint)
+         if (a_treeNode.treeItemType == TTreeItemTypes.Directory)
          {
             return false;
          }
@@ -564,7 +564,7 @@ namespace IXRIRIO.Udo.UserInterface
          // Every call overwrites the stored search text, so isTextInResults replaces it with the
          // lowered text.
          m_strLastSearchText = a_strSearchText;
-         if (a_treeNode.treeItemType == TTreeItemTypes.eTreeItemObject)
+         if (a_treeNode.treeItemType == TTreeItemTypes.Parameter)
          {
             // The non-short-circuit | reads all three fields. Each field must be non-null, or
             // ToLowerInvariant throws.

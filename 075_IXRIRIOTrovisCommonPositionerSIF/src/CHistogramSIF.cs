@@ -145,7 +145,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
         {
             int i = 0;
 
-            a_ProgressDelegate.Invoke(0, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", this.title));
+            a_ProgressDelegate.Invoke(0, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", this.title));
 
             // Reads every set of every archive one by one; a failed read leaves that set unchanged
             // and is reported to the progress callback.
@@ -167,7 +167,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
 
                     // Progress counts classes, for example after 3 sets of 10 classes it is 30,
                     // matching getReadItemCount.
-                    a_ProgressDelegate.Invoke(i * HistogramData.classCount, !bReaded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", this.title));
+                    a_ProgressDelegate.Invoke(i * HistogramData.classCount, new TParameterErrorInfo() { errorEnum = !bReaded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", this.title));
 
                     if (bReaded)
                     {
@@ -184,7 +184,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
         protected override bool onWrite(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             // no writeable parameters
-            this.errorEnum = RWParameterErrorEnum.NoError;
+            this.errorEnum = RWParameterErrorEnum.NO_ERROR;
 
             return true;
         }
@@ -465,12 +465,12 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
 
             CExportOptions exportOptions = new CExportOptions()
             {
-                decimalSeparator = TExportDecimalSeparator.TExportDecimalSeparator_defaultFromExportType,
+                decimalSeparator = TExportDecimalSeparator.POINT,
                 hasInvisiblePoints = false,
                 hasMoreThanOneGraph = false,
                 hasTimeXAxe = false,
-                invisiblePoints = TExportInvisiblePoints.TExportInvisiblePoints_ignore,
-                XColumns = TExportXColumns.TExportXColumns_ignore
+                invisiblePoints = TExportInvisiblePoints.OMIT,
+                XColumns = TExportXColumns.EACH_X_COLUMN
             };
 
             CExporter exporter = new CExporter();
@@ -580,13 +580,13 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
             this.clientConnection.clearGroup(strGroup);
 
             // Data is returned even on error; the error is kept in errorEnum.
-            if (rwParameter.errorEnum != RWParameterErrorEnum.NoError)
+            if (rwParameter.errorEnum != RWParameterErrorEnum.NO_ERROR)
             {
                 this.errorEnum = rwParameter.errorEnum;
                 return false;
             }
 
-            this.errorEnum = RWParameterErrorEnum.NoError;
+            this.errorEnum = RWParameterErrorEnum.NO_ERROR;
 
             return true;
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
@@ -17,7 +18,7 @@ namespace IXRIRIO.AutoTest.Tests
         /// A host's remote control over a "device" that holds a value per tree id: connect, read
         /// (the node gets the device's value), write (the device takes the node's value), disconnect.
         /// </summary>
-        private static IApplicationRemoteControl MakeHost(Dictionary<int, string> a_device, List<string> a_calls)
+        private static IApplicationRemoteControl MakeHost(Dictionary<int, string> a_device, List<string> a_calls, AsyncCommResult a_connectResult = AsyncCommResult.complete)
         {
             var props = new Dictionary<string, object> { { "isDeviceConnectionOpen", false } };
             return FakeObject.Create<IApplicationRemoteControl>(props, (name, args) =>
@@ -38,12 +39,12 @@ namespace IXRIRIO.AutoTest.Tests
                             a_device[node.id] = node.treeItemParameter.Value;
                         break;
                 }
-                callback?.Invoke(AsyncCommResult.complete, false, tag);
+                callback?.Invoke(name == "beginConnectToDevice" ? a_connectResult : AsyncCommResult.complete, false, tag);
                 return null;
             });
         }
 
-        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue)
+        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue, AsyncCommResult a_connectResult = AsyncCommResult.complete, bool a_bByCommandLine = false)
         {
             var device = new Dictionary<int, string> { { 10, a_deviceValue } };
             var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "0") } });
@@ -56,11 +57,40 @@ namespace IXRIRIO.AutoTest.Tests
             watch.expectedValues = new List<string> { a_preValue };
             instr.OListWatchParam.Add(watch);
             instr.SaveDataInstance(null, true);
-            var loader = new CTestLoader { Database = db };
-            Assert.True(loader.LoadTest(instrPath));
-
+            // A test control that runs it.
+            string ctrlPath = Path.Combine(dir, "sequence.xml");
+            var wrapper = new CTestControl.CWrapperTestControl(new CTestLoader.RefDataContainer { Original = CTestControl.CreateNew(ctrlPath, null) });
+            wrapper.CreateWorkingCopyFromOriginal();
+            wrapper.ListTests.Insert(-1, 0, "", "Speed test", instrPath, ctrlPath);
+            wrapper.Ref.SaveDataInstance(null, true);
             var calls = new List<string>();
-            var unit = new CTestExecutionControlUnit(MakeHost(device, calls), db) { SaveLogs = true, LogRootFolder = Path.Combine(dir, "logs") };
+            var unit = new CTestExecutionControlUnit(MakeHost(device, calls, a_connectResult), db);
+            if (a_bByCommandLine)
+            {
+                // What the window's HandleStartAddOnsCompleted does with the command line: load each
+                // listed test and run them; the logs go below LogDirectory\yyyy-MM-dd\.
+                CCommandLineArgumentParser.ParseArguments(new[] { "/StartAutoTests=" + ctrlPath, "/LogDirectory=" + dir + Path.DirectorySeparatorChar }, CSingletonData.Instance.CommandLineOptions);
+                try
+                {
+                    var tests = new List<CTestBase>();
+                    foreach (string file in CSingletonData.Instance.CommandLineOptions.StartAutoTests)
+                    {
+                        var listed = new CTestLoader { Database = db };
+                        listed.LoadTest(file);
+                        tests.Add(listed.TestHierarchie.Test.RefOriginalBase);
+                    }
+                    unit.StartTests(tests).Wait();
+                }
+                finally
+                {
+                    CSingletonData.Instance.CommandLineOptions = new CCommandLineOptions();
+                }
+                return (unit, dir, calls);
+            }
+            var loader = new CTestLoader { Database = db };
+            Assert.True(loader.LoadTest(ctrlPath));
+            unit.SaveLogs = true;
+            unit.LogRootFolder = Path.Combine(dir, "logs");
             unit.StartTests(new List<CTestBase> { loader.TestHierarchie.Test.RefOriginalBase }).Wait();
             return (unit, unit.LogRootFolder, calls);
         }
@@ -76,6 +106,7 @@ namespace IXRIRIO.AutoTest.Tests
             var files = Directory.GetFiles(logDir, "*", SearchOption.AllDirectories);
             Assert.Contains(files, f => Path.GetFileName(f) == "_MainLog.log.xml");
             Assert.Contains(files, f => Path.GetFileName(f) == "main.log");
+            Assert.Contains(files, f => f.EndsWith(".tc_logs.xml"));
             // The test's result log holds the watch parameter with its result.
             var ds = new CTurboDataSet();
             ds.readXml(files.Single(f => f.EndsWith(".ts_logs.xml")));
@@ -88,6 +119,23 @@ namespace IXRIRIO.AutoTest.Tests
         {
             var (unit, _, _) = RunWatchTest("6", "5");
             Assert.Equal(EExecutionStatus.Error, unit.ExecutionContainersStatus);
+        }
+    
+        [Fact]
+        public void ConnectFails_RunIsCancelledWithoutReading()
+        {
+            var (unit, _, calls) = RunWatchTest("5", "5", AsyncCommResult.error);
+            Assert.Equal(EControlUnitRunningStatus.Cancelled, unit.ControlUnitRunningStatus);
+            Assert.DoesNotContain("beginReadTreeNodes", calls);
+        }
+    
+        [Fact]
+        public void CommandLineRun_RunsListedTestsAndWritesLogsBelowLogDirectory()
+        {
+            var (unit, dir, _) = RunWatchTest("5", "5", a_bByCommandLine: true);
+            Assert.Equal(EExecutionStatus.Success, unit.ExecutionContainersStatus);
+            string dayFolder = Path.Combine(dir, System.DateTime.Now.ToString("yyyy-MM-dd"));
+            Assert.NotEmpty(Directory.GetFiles(dayFolder, "_MainLog.log.xml", SearchOption.AllDirectories));
         }
     }
 }

@@ -122,7 +122,7 @@ namespace IXRIRIO.Udo.Tests
             using (ManualResetEvent finished = new ManualResetEvent(false))
             {
                 a_begin((a_result, a_bConverted, a_tag) => { result = a_result; finished.Set(); });
-                Assert.True(finished.WaitOne(120000), "communication did not end");
+                Assert.True(finished.WaitOne(60000), "communication did not end");
             }
             return result;
         }
@@ -164,10 +164,17 @@ namespace IXRIRIO.Udo.Tests
                 device.startEmulator(12);
                 CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
                 using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR12" }, { "standardcommandstimeout", "200" } }))
+                using (ManualResetEvent finished = new ManualResetEvent(false))
                 {
                     string strError = null;
+                    bool bIsFailed = false;
                     udo.server.communication.CommunicationError += (a_sender, a_args) => strError = a_args.errorText;
-                    Assert.Equal(AsyncCommResult.error, communicate(a_callback => udo.kernel.beginReadCompleteDevice(a_callback, null)));
+                    udo.server.communication.CommunicationCommandFinished += (a_sender, a_args) => { bIsFailed = a_args.communicationCommand.isFailed; finished.Set(); };
+
+                    Assert.True(udo.kernel.beginReadCompleteDevice());
+                    Assert.True(finished.WaitOne(60000), "communication did not end");
+                    Assert.True(bIsFailed);
+                    Assert.False(string.IsNullOrEmpty(strError));
                     Assert.Equal("50", parameter(udo, "Setpoint").Value);
                     Assert.False(udo.server.communication.isCommunicationInProgress);
                 }

@@ -46,7 +46,7 @@ namespace IXRIRIO.View4.LorraVia.Model
             return this.Show(a_strText,
                              a_strCaption,
                              a_buttons,
-                             ProviderMessageBoxIcon.NONE);
+                             ProviderMessageBoxIcon.None);
         }
 
         /// <inheritdoc/>
@@ -60,7 +60,7 @@ namespace IXRIRIO.View4.LorraVia.Model
                              a_strCaption,
                              a_buttons,
                              a_icon,
-                             ProviderMessageBoxDefaultButton.NONE);
+                             ProviderMessageBoxDefaultButton.Button1);
         }
 
         /// <inheritdoc/>

@@ -21,10 +21,10 @@ namespace IXRIRIO.View4.LorraVia.Model
             this.DataRecordsBySerialNumber = new Dictionary<int, IRenvirexExportDataRecord>();
             // The path is relative to the working directory; if the file is missing the mock
             // starts with no records and is not an error.
-            if (File.Exists(@"LorraVia\MockDatabase.xml"))
+            if (File.Exists(Path.Combine("LorraVia", "MockDatabase.xml")))
             {
                 IXRIRIO.TurboDataSet.CTurboDataSet mockDatabase = new IXRIRIO.TurboDataSet.CTurboDataSet();
-                mockDatabase.readXml(@"LorraVia\MockDatabase.xml");
+                mockDatabase.readXml(Path.Combine("LorraVia", "MockDatabase.xml"));
                 var renvirexExportTable = mockDatabase.getTable("RenvirexExport");
                 renvirexExportTable.foreachRowDo(dataRow =>
                 {

@@ -65,7 +65,7 @@ namespace IXRIRIO.View4.LorraVia.Model
                     //nun geht es los mit den Exportdateninformationen
                     String exportMappingFileName = Path.Combine(
                         Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
-                        @"LorraVia\MappingFiles\" + DeviceType + ".xml");
+                        "LorraVia", "MappingFiles", DeviceType + ".xml");
                     //Daten aus der Exportmapping-Datei ablesen ...
                     ApplyDataFromMappingFile(exportMappingFileName, a_databaseData);
                 }

@@ -112,11 +112,12 @@ namespace IXRIRIO.View4.LorraVia.Model {
         /// Flag changes on the TV4 parameter run validation on the user-interaction path, which
         /// ignores the Oracle value and any manipulated state.
         /// </summary>
-        private void m_trovisViewParameter_parameterFlagsChangedEvent(IBaseParameter a_sender, EventArgs a_args) {
+        private void m_trovisViewParameter_parameterFlagsChangedEvent(object a_sender, EventArgs a_args) {
             Validate(true);
         }
 
-        private void m_trovisViewParameter_parameterValueChangedEvent(IBaseParameter a_sender, EventArgs a_args) {
+        private void m_trovisViewParameter_parameterValueChangedEvent(object a_senderObject, EventArgs a_args) {
+            IBaseParameter a_sender = (IBaseParameter)a_senderObject;
             m_protocol?.LogUserInteraction("TV4 param '" + a_sender.name + "': value changed to '" + a_sender.Value + "' ('" + a_sender.getProcessed() + "')");
             Validate(true);
         }

@@ -12,7 +12,7 @@ namespace IXRIRIO.HARTMonitor
     /// <summary>
     /// the HART monitor provider
     /// </summary>
-    public class CHARTMonitor : IXRIRIO.HART.IHARTMonitor
+    public class CHARTMonitor : IHARTMonitor
     {
         #region member vars
 

@@ -326,6 +326,8 @@ namespace IXRIRIO.FLoad2Logic
                 switch (a_protocol)
                 {
                     case CBootloaderProtocol.Variants.Segger:
+                    case CBootloaderProtocol.Variants.SeggerHex:
+                    case CBootloaderProtocol.Variants.SeggerSrec:
                         currentDeviceManager = new CSeggerDeviceManagerExt
                         {
                             initialConnection = this.initialConnection,
@@ -339,6 +341,8 @@ namespace IXRIRIO.FLoad2Logic
                     case CBootloaderProtocol.Variants.SSP:
                     case CBootloaderProtocol.Variants.SSP2:
                     case CBootloaderProtocol.Variants.SSP3:
+                    case CBootloaderProtocol.Variants.SSP5_1_OutdatedHex:
+                    case CBootloaderProtocol.Variants.SSP5_2:
                         currentDeviceManager = new CSspBootloaderManagerExt
                         {
                             initialConnection = this.initialConnection,

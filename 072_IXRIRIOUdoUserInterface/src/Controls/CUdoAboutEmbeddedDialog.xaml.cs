@@ -24,7 +24,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
 
-            BaseDeviceInfo baseDeviceInfo = m_applicationControlManager.device.deviceInfo;
+            CUdoDeviceInfo baseDeviceInfo = m_applicationControlManager.device.deviceInfo;
 
             String productName = "TROVIS DTM";
 
@@ -56,7 +56,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
         {
             // dialogCallbacks must be assigned before the user can press OK, otherwise this call
             // throws.
-            dialogCallbacks.onClosed(ProviderMessageBoxResultEx.Ok);
+            dialogCallbacks.onClosed(ProviderMessageBoxResultEx.OK);
         }
 
         #region IUdoEmbeddedControl Members

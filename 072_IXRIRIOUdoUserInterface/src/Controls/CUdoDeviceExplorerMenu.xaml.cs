@@ -372,7 +372,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
             m_configurationDialog.init( m_applicationControlManager.settingsProvidersList);
 
-            if ( m_applicationControlManager.showEmbeddedDialog( m_configurationDialog ) == ProviderMessageBoxResultEx.Ok )
+            if ( m_applicationControlManager.showEmbeddedDialog( m_configurationDialog ) == ProviderMessageBoxResultEx.OK )
             {
                 // The list view is rebuilt only when the dialog returns Ok.
                 m_applicationControlManager.applicationViewManager.requestListViewRebuild();
@@ -394,7 +394,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                                                                        ProviderMessageBoxButtons.YesNo,
                                                                        ProviderMessageBoxIcon.Warning,
                                                                        ProviderMessageBoxDefaultButton.Button1
-                                                                     ) == ProviderMessageBoxResultEx.Ok
+                                                                     ) == ProviderMessageBoxResultEx.OK
                 )
             {
                 m_applicationControlManager.dataModel.loadDefaultSettings();
@@ -626,7 +626,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
                         m_userLevelDialog.setUserLevelName( i_userLevelName );
 
-                        if ( m_applicationControlManager.showEmbeddedDialog( m_userLevelDialog ) == ProviderMessageBoxResultEx.Ok )
+                        if ( m_applicationControlManager.showEmbeddedDialog( m_userLevelDialog ) == ProviderMessageBoxResultEx.OK )
                         {
                             m_ctrlSearchTextBox.searchText = string.Empty;
                         }
@@ -788,13 +788,13 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             bool areValuesOfTreeNodeWritable = CUdoTreeNodeAnalyzer.isWriteable( i_currentDirectory );
             // The write-modified checks also require Allow_Value_Modification and pass
             // Value_Is_Default where the plain write check passes None.
-            isWriteDirectoryPossible      = i_currentDirectory.checkFlagsOfParameters( TParameterFlags.Value_Is_Available | TParameterFlags.Allow_Value_Writing, TParameterFlags.None, true );
-            isWriteModifiedDirectoryPossible = i_currentDirectory.checkFlagsOfParameters( TParameterFlags.Value_Is_Available | TParameterFlags.Allow_Value_Writing | TParameterFlags.Allow_Value_Modification, TParameterFlags.Value_Is_Default, true );
+            isWriteDirectoryPossible      = i_currentDirectory.checkFlagsOfParameters( TParameterFlags.Visible | TParameterFlags.Write, TParameterFlags.None, true );
+            isWriteModifiedDirectoryPossible = i_currentDirectory.checkFlagsOfParameters( TParameterFlags.Visible | TParameterFlags.Write | TParameterFlags.Modified, TParameterFlags.Invalid, true );
             isCurrentDirectoryWritable    = CUdoTreeNodeAnalyzer.isWriteable( i_currentDirectory );
             // Root writability is recomputed on every change of the current directory or its
             // flags, not only during init.
             isRootDirectoryWritable       = CUdoTreeNodeAnalyzer.isWriteable( m_applicationControlManager.rootDirectory );
-            isWriteModifiedDevicePossible = m_applicationControlManager.rootDirectory.checkFlagsOfParameters( TParameterFlags.Value_Is_Available | TParameterFlags.Allow_Value_Writing | TParameterFlags.Allow_Value_Modification, TParameterFlags.Value_Is_Default, true );
+            isWriteModifiedDevicePossible = m_applicationControlManager.rootDirectory.checkFlagsOfParameters( TParameterFlags.Visible | TParameterFlags.Write | TParameterFlags.Modified, TParameterFlags.Invalid, true );
 
             // These calls come after all the properties above are set, so the split buttons work
             // from the final enabled states of their items.

@@ -43,7 +43,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             m_navigationFunctions = a_navigationFunctions;
             // Seeds the history with the starting directory so the first real change has an entry
             // to go back to.
-            m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>(m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
+            m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>((IUdoDirectoryTreeNode)m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
             // Applies only to later additions; the list is trimmed before each new entry, so it
             // never holds more than this many entries.
             maxVisitableDirectoriesCount = 10;
@@ -61,7 +61,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
             // Refreshes the current entry with the selection made there before leaving, so
             // returning to it restores the latest selection.
-            m_visitedDirectoryList[m_nCurrentDirectoryIndex] = new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>(m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView());
+            m_visitedDirectoryList[m_nCurrentDirectoryIndex] = new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>((IUdoDirectoryTreeNode)m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView());
         }
 
         private void m_applicationControlManager_currentDirectoryChangedEvent(object a_sender, EventArgs a_eventArgs)
@@ -87,7 +87,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                     }
                 }
 
-                m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>(m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
+                m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>((IUdoDirectoryTreeNode)m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
                 m_nCurrentDirectoryIndex = m_visitedDirectoryList.Count - 1;
                 refreshNavigationStates();
             }
@@ -101,7 +101,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             {
                 // Only refills the history after a reset left it empty; selecting the current
                 // directory again otherwise changes nothing.
-                m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>(m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
+                m_visitedDirectoryList.Add(new KeyValuePair<IUdoDirectoryTreeNode, IBaseTreeNode[]>((IUdoDirectoryTreeNode)m_applicationControlManager.currentDirectory, m_applicationControlManager.getSelectedTreeNodesInListView()));
             }
         }
 

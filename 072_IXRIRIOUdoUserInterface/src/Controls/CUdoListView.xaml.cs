@@ -27,6 +27,7 @@ using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using IXRIRIO.Udo.UserInterface.Properties;
 using IXRIRIO.Udo.UserInterface.ViewModels;
+using IXRIRIO.TV4Interfaces;
 
 
 
@@ -298,7 +299,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                         // Marked as modified while online before the value is written. The mark is
                         // removed again further down when the edit leaves the parameter neither
                         // invalid nor modified, for example when the stored value is chosen again.
-                        param.setOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        param.setOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                     param.doubleValue = param.getLinkedTable().getValueForIndex( param.id, param.getValueColumn(), ctrlComboBox.SelectedIndex );
                     param.onEdited();
@@ -307,7 +308,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                          param.managedInvalidFlag == false &&
                          param.modifiedFlag == false )
                     {
-                        param.removeOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        param.removeOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                     m_applicationViewManager.requestDirectoryUpdates( m_applicationControlManager.isOnlineMode );
                     m_applicationViewManager.requestListViewEntryUpdate( entry );
@@ -386,7 +387,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                          param.managedInvalidFlag == false &&
                          param.modifiedFlag == false )
                     {
-                        param.removeOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        param.removeOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                 }
             }
@@ -413,7 +414,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
                     if ( m_applicationControlManager.isOnlineMode )
                     {
-                        param.setOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        param.setOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                     param.validateManagedValue( embeddedControl.value );
                 }
@@ -483,7 +484,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                         // item is visible
                         nodeIsVisible = baseTreeNode.isItemVisible;
                         if ( m_applicationControlManager.isDebuggingEnabled &&
-                             baseTreeNode.treeItemType != TTreeItemTypes.SeparatorType )
+                             baseTreeNode.treeItemType != TTreeItemTypes.Separator )
                         {
                             nodeIsVisible = true;
                         }
@@ -564,12 +565,12 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                 // Return opens a directory. On a parameter that has an editor, it toggles focus
                 // between the editor and the row. An executable parameter without an editor
                 // element is written to the device, using the online path while online.
-                if ( entry.treeNode.treeItemType == TTreeItemTypes.DirectoryType )
+                if ( entry.treeNode.treeItemType == TTreeItemTypes.Directory )
                 {
                     m_applicationControlManager.openDirectory( (IBaseDirectoryTreeNode)entry.treeNode );
                     setFocusToFirstElement();
                 }
-                else if ( entry.treeNode.treeItemType == TTreeItemTypes.ParameterType &&
+                else if ( entry.treeNode.treeItemType == TTreeItemTypes.Parameter &&
                           entry.frameworkElement != null )
                 {
                     if ( entry.frameworkElement.IsFocused )
@@ -581,18 +582,18 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                         entry.frameworkElement.Focus();
                     }
                 }
-                else if ( entry.treeNode.treeItemType == TTreeItemTypes.ParameterType &&
+                else if ( entry.treeNode.treeItemType == TTreeItemTypes.Parameter &&
                           entry.treeNode.treeItemParameter.executeFlag )
                 {
                     if ( !m_applicationControlManager.isOnlineMode )
                     {
-                        m_applicationControlManager.beginWriteTreeNodes( new List< IBaseTreeNode >() { entry.treeNode }, showReports: false );
+                        m_applicationControlManager.beginWriteTreeNodes( new List< IBaseTreeNode >() { entry.treeNode }, false );
                     }
                     else
                     {
                         m_applicationControlManager.beginWriteParameterTreeNodesWhileBeingOnline(
                             new List< IBaseTreeNode >() { entry.treeNode },
-                            showReports: false );
+                            false );
                     }
                 }
             }
@@ -613,7 +614,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
         private void ListViewItem_MouseDoubleClick( Object a_sender, MouseButtonEventArgs a_mouseButtonEventArgs )
         {
             CUdoListViewItemViewModel entry = (CUdoListViewItemViewModel) ( a_sender as ListViewItem ).Tag;
-            if ( entry.treeNode.treeItemType == TTreeItemTypes.DirectoryType )
+            if ( entry.treeNode.treeItemType == TTreeItemTypes.Directory )
             {
                 m_applicationControlManager.openDirectory( (IBaseDirectoryTreeNode)entry.treeNode );
             }
@@ -865,7 +866,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             {
                 foreach ( CUdoListViewItemViewModel entry in m_listViewEntriesCollection )
                 {
-                    if ( entry.treeNode.treeItemType == TTreeItemTypes.ParameterType )
+                    if ( entry.treeNode.treeItemType == TTreeItemTypes.Parameter )
                     {
                         resetParamValueStateImageRotation( entry );
                         entry.checkForChangedProperties();    
@@ -884,11 +885,11 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             CUdoListViewItemViewModel entry = (CUdoListViewItemViewModel) ( (Button)a_sender ).Tag;
             if ( !m_applicationControlManager.isOnlineMode )
             {
-                m_applicationControlManager.beginWriteTreeNodes( new List< IBaseTreeNode >() { entry.treeNode }, showReports: false );
+                m_applicationControlManager.beginWriteTreeNodes( new List< IBaseTreeNode >() { entry.treeNode }, false );
             }
             else
             {
-                m_applicationControlManager.beginWriteParameterTreeNodesWhileBeingOnline( new List< IBaseTreeNode >() { entry.treeNode }, showReports: false );
+                m_applicationControlManager.beginWriteParameterTreeNodesWhileBeingOnline( new List< IBaseTreeNode >() { entry.treeNode }, false );
             }
         }
 
@@ -1128,7 +1129,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                          parameter.managedInvalidFlag == false &&
                          parameter.modifiedFlag == false )
                     {
-                        parameter.removeOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        parameter.removeOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                 }
             }
@@ -1157,7 +1158,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
                     if ( m_applicationControlManager.isOnlineMode )
                     {
-                        param.setOnlineState( EUdoParameterOnlineStates.ModifiedWhileOnline );
+                        param.setOnlineState( EUdoParameterOnlineStates.Modified );
                     }
                     String rawValue = param.getRawFromProcessed( textBox.Text );
                     entry.errorTextWhileBeingEdited = param.determineValueErrorText( rawValue );
@@ -1490,7 +1491,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                 {
                     switch ( entry.treeItemType )
                     {
-                        case TTreeItemTypes.DirectoryType:
+                        case TTreeItemTypes.Directory:
                             CUdoListViewItemViewModel entryDirectory = new CUdoListViewItemViewModel(
                                 m_applicationControlManager,
                                 (CUdoListViewViewModel)DataContext,
@@ -1504,7 +1505,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                                 m_visibleTreeNodes.Add( entry );
                             }
                             break;
-                        case TTreeItemTypes.SeparatorType:
+                        case TTreeItemTypes.Separator:
                             if ( entry.isItemVisible )
                             {
                                 // With advanced grouping on, a separator without a name is shown
@@ -1528,7 +1529,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                                 }
                             }
                             break;
-                        case TTreeItemTypes.ParameterType:
+                        case TTreeItemTypes.Parameter:
                             addParameterTreeNodeToListView( entry, listBoxGroupDescription, new List< Boolean >(), false );
                             break;
                         default:

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using IXRIRIO.Udo.UserInterface.ViewModels;
 using System.Windows.Controls.Primitives;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.CoreObjects.PropertyItems;
 using System.Windows.Data;
 using System.Reflection;
 using IXRIRIO.Common.TypeExtensions;
@@ -337,7 +336,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             // pushes them to the SIF. The cast requires the concrete CUdoInteractiveGraphic.
             m_currentInteractiveGraphic.lastReadDateTime = DateTime.Now;
 
-            ((CUdoInteractiveGraphic)m_currentInteractiveGraphic).dataSource = TParameterDataSource.dataSourceRtdUdo;
+            ((CUdoInteractiveGraphic)m_currentInteractiveGraphic).dataSource = TParameterDataSource.Device;
             m_currentInteractiveGraphic.updateToSIF();
         }
 
@@ -422,12 +421,12 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                 // the icon.
                 switch (m_currentInteractiveGraphic.dataSource)
                 {
-                    case TParameterDataSource.dataSourceRtdSif:
+                    case TParameterDataSource.IO:
                         dataSourceImage.Source = CUdoUserInterfaceResources.RESOURCE_DICTIONARY["DatabaseIcon"].CastTo<ImageSource>();
                         ctrlListViewGraphicPresenter.graphicStateToolTip = CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("strDatasetParamValueState");
                         break;
 
-                    case TParameterDataSource.dataSourceRtdUdo:
+                    case TParameterDataSource.Device:
                         if (m_currentInteractiveGraphic.isOnlineModeEnabled == true)
                         {
                             dataSourceImage.Source = CUdoUserInterfaceResources.RESOURCE_DICTIONARY["DynamicValueIcon"].CastTo<ImageSource>();

@@ -48,7 +48,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
         {
             get
             {
-                if (m_treeNode.treeItemType == TTreeItemTypes.TVNT_SEPARATOR)
+                if (m_treeNode.treeItemType == TTreeItemTypes.Separator)
                 {
                     return m_treeNode.treeItemSeparator.name;
                 }
@@ -62,7 +62,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             // empty name forces the group open.
             set
             {
-                if (m_treeNode.treeItemType == TTreeItemTypes.TVNT_SEPARATOR)
+                if (m_treeNode.treeItemType == TTreeItemTypes.Separator)
                 {
                     if (string.IsNullOrEmpty(value))
                     {

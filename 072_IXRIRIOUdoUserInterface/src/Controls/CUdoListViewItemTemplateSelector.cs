@@ -36,9 +36,9 @@ namespace IXRIRIO.Udo.UserInterface.Controls {
             // Assumes every item is a CUdoListViewItemViewModel; any other item, or null, throws
             // here.
             CUdoListViewItemViewModel item = a_item as CUdoListViewItemViewModel;
-            if (item.treeNode.treeItemType == TTreeItemTypes.eDirectory) {
+            if (item.treeNode.treeItemType == TTreeItemTypes.Directory) {
                 return directoryTemplate;
-            } else if(item.treeNode.treeItemType == TTreeItemTypes.eSeparator) {
+            } else if(item.treeNode.treeItemType == TTreeItemTypes.Separator) {
                 return separatorTemplate;
             } else {
                 return parameterTemplate;

@@ -16,7 +16,6 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
-using IXRIRIO.Udo.UserInterface.Tools;
 using IXRIRIO.Udo.UserInterface.ViewModels;
 
 namespace IXRIRIO.Udo.UserInterface.Controls
@@ -465,7 +464,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
       // Only directory nodes become items. Other child nodes are skipped, and so is anything below
       // them.
       foreach( IBaseTreeNode childNode in a_node.childNodes )
-        if( childNode.treeItemType == TTreeItemTypes.DirectoryTreeNode )
+        if( childNode.treeItemType == TTreeItemTypes.Directory )
           this.addTreeViewItems( (CUdoDirectoryTreeNode) childNode, parent, false );
       }
 

@@ -1,5 +1,4 @@
 using IXRIRIO.TV4Interfaces;
-using IXRIRIO.BaseResources;
 
 
 namespace IXRIRIO.Udo.UserInterface.Controls

@@ -180,7 +180,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 			isLocked = ((CUdoRemoteClient)applicationControlManager.client).isLocked;
 		}
 
-		private void condensedStateParam_parameterValueChangedEvent(IBaseParameter sender, EventArgs e)
+		private void condensedStateParam_parameterValueChangedEvent(object sender, EventArgs e)
 		{
 			if (applicationControlManager.invokeObject.isInvokeRequired)
 			{

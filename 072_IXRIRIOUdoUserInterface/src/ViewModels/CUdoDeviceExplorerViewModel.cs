@@ -2,7 +2,6 @@ using System;
 using System.Windows.Media.Animation;
 
 using IXRIRIO.Common.Languages;
-using IXRIRIO.Core.ViewModel;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
 

@@ -6,8 +6,8 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
 using IXRIRIO.Common.Languages;
-using IXRIRIO.Core.ViewModel;
 using IXRIRIO.Udo.Kernel;
+using IXRIRIO.Udo.Kernel.DataModel;
 
 
 namespace IXRIRIO.Udo.UserInterface.ViewModels
@@ -190,7 +190,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
       deviceName = applicationControlManager.dtmInfo.name;
 
       //#Icon laden.
-      String path = System.IO.Path.Combine(applicationControlManager.database.moduleDirectory, applicationControlManager.database.versionTable.deviceImage);
+      String path = System.IO.Path.Combine(applicationControlManager.database.moduleDirectory, ((CUdoVersionTable)applicationControlManager.database.versionTable).deviceImage);
       // RelativeOrAbsolute accepts the combined path whether or not the module directory is
       // rooted; if the image entry is itself absolute, Path.Combine returns it unchanged.
       deviceImage = new BitmapImage(new Uri(path, UriKind.RelativeOrAbsolute));

@@ -104,7 +104,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             {
             // Non-parameter rows return an empty string without a cache entry, so checkCache never
             // notifies them.
-            return treeNode.treeItemType == TTreeItemTypes.udoParameter
+            return treeNode.treeItemType == TTreeItemTypes.Parameter
                ? updatePropertyValueCache( "comment", treeNode.treeItemParameter.comment )
                : String.Empty;
             }
@@ -221,7 +221,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             {
             // Directory text precedence: error message, then invalid, then the read/write
             // combination. A directory that is neither readable nor writeable gets null.
-            if( treeNode.treeItemType == TTreeItemTypes.udoDirectory )
+            if( treeNode.treeItemType == TTreeItemTypes.Directory )
                {
                if( treeNode.hasErrorMessage )
                   {
@@ -321,7 +321,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          get
             {
             // Non-parameter rows return false without a cache entry.
-            return treeNode.treeItemType == TTreeItemTypes.udoParameter && updatePropertyValueCache( "hasParameterValueImage", treeNode.treeItemParameter.iconIndex >= 0 );
+            return treeNode.treeItemType == TTreeItemTypes.Parameter && updatePropertyValueCache( "hasParameterValueImage", treeNode.treeItemParameter.iconIndex >= 0 );
             }
          }
 
@@ -484,7 +484,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             var toolTip = String.Empty;
             // Modified parameters get no read or written tool tip. A DateTime.MinValue timestamp
             // also gives an empty text.
-            if( treeNode.treeItemType == TTreeItemTypes.udoParameter && !treeNode.treeItemParameter.modifiedFlag )
+            if( treeNode.treeItemType == TTreeItemTypes.Parameter && !treeNode.treeItemParameter.modifiedFlag )
                {
                var treeItemParameter = (IUdoParameter)treeNode.treeItemParameter;
                var lastReadDateTime = treeItemParameter.lastReadDateTime;
@@ -506,7 +506,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          get
             {
             var toolTip = String.Empty;
-            if( treeNode.treeItemType == TTreeItemTypes.udoParameter && !treeNode.treeItemParameter.modifiedFlag )
+            if( treeNode.treeItemType == TTreeItemTypes.Parameter && !treeNode.treeItemParameter.modifiedFlag )
                {
                var treeItemParameter = (IUdoParameter)treeNode.treeItemParameter;
                var lastWrittenDateTime = treeItemParameter.lastWrittenDateTime;
@@ -555,7 +555,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          get
             {
             string name;
-            if( treeNode.treeItemType == TTreeItemTypes.udoDirectory )
+            if( treeNode.treeItemType == TTreeItemTypes.Directory )
                {
                name = treeNode.treeItemDirectory.name;
                }
@@ -592,7 +592,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          {
          get
             {
-            if( treeNode.treeItemType != TTreeItemTypes.udoParameter ) { return String.Empty; }
+            if( treeNode.treeItemType != TTreeItemTypes.Parameter ) { return String.Empty; }
             return treeNode.treeItemParameter.id.ToString();
             }
          }
@@ -605,7 +605,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          {
          get
             {
-            if( treeNode.treeItemType != TTreeItemTypes.udoParameter ) { return String.Empty; }
+            if( treeNode.treeItemType != TTreeItemTypes.Parameter ) { return String.Empty; }
             // Hex with eight digits followed by the decimal id, for example id 255 gives
             // "0x000000FF (255)".
             return String.Format( "0x{0} ({1})", treeNode.treeItemParameter.id.ToString( "X8" ), treeNode.treeItemParameter.id );
@@ -630,7 +630,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          get
             {
             // Non-parameter rows return null without touching the cache.
-            if( treeNode.treeItemType != TTreeItemTypes.udoParameter ) { return null; }
+            if( treeNode.treeItemType != TTreeItemTypes.Parameter ) { return null; }
 
             treeNode.treeItemParameter.getProcessed(); //to ensure that icon index is set
 
@@ -669,7 +669,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
                // edit error text always makes the value invalid.
                valueState = EFdtParameterValueStates.InvalidValue;
                }
-            else if( isBeingEdited || udoParameter.modifiedFlag || udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.pendingWrite ) ) //modifiedFlag is set FALSE for all DELETED parameters (which can only happen in offline-mode)!
+            else if( isBeingEdited || udoParameter.modifiedFlag || udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.ModifiedByUser ) ) //modifiedFlag is set FALSE for all DELETED parameters (which can only happen in offline-mode)!
                {
                // Reached only when the value is not invalid. Editing, a modified flag or a pending
                // write all show as Modified.
@@ -682,10 +682,10 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             else if( CUdoTreeNodeAnalyzer.isDeviceValue( treeNode ) )
                {
                //This workaround detects, if the config flags are fast cyclic measurement values like in the EML device. There are no flags like this one otherwise.
-               var isFastCyclicMeasurement = ( udoParameter.database as CUdoDatabase ).isTV4ActionSet( new TTV4Action[] { TTV4Action.JueQuickChangeData } );
+               var isFastCyclicMeasurement = ( udoParameter.database as CUdoDatabase ).isTV4ActionSet( new TTV4Action[] { TTV4Action.STATUS_ONLINE } );
                // Cyclic refresh needs the database's fast-change action. It is not used while a
                // write is pending or for execute parameters.
-               var useCyclicalParameterRefresh = isFastCyclicMeasurement && !udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.pendingWrite ) && !udoParameter.executeFlag;
+               var useCyclicalParameterRefresh = isFastCyclicMeasurement && !udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.ModifiedByUser ) && !udoParameter.executeFlag;
                valueState = useCyclicalParameterRefresh
                   ? EFdtParameterValueStates.CyclicRefresh
                   : EFdtParameterValueStates.Device;
@@ -791,7 +791,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          {
          get
             {
-            return treeNode.treeItemType == TTreeItemTypes.udoParameter
+            return treeNode.treeItemType == TTreeItemTypes.Parameter
                ? updatePropertyValueCache( "rawValue", treeNode.treeItemParameter.Value )
                : "";
             }
@@ -818,7 +818,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          get
             {
             var showLock = treeNode.isItemLocked;
-            if( treeNode.treeItemType == TTreeItemTypes.udoParameter && CUdoTreeNodeAnalyzer.isInfoParameter( treeNode ) )
+            if( treeNode.treeItemType == TTreeItemTypes.Parameter && CUdoTreeNodeAnalyzer.isInfoParameter( treeNode ) )
                {
                showLock = false; //These are uneditable but still shown with valid values from the start (that's why an info image should be good enough)
                }
@@ -858,7 +858,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          {
          get
             {
-            return treeNode.treeItemType == TTreeItemTypes.udoParameter
+            return treeNode.treeItemType == TTreeItemTypes.Parameter
                ? updatePropertyValueCache( "unit", treeNode.treeItemParameter.unit )
                : String.Empty;
             }
@@ -986,7 +986,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 
 
          //Cyclic TV34 parameters have to be flashed after they are read from device to show their topicality.
-         if( treeNode.treeItemType == TTreeItemTypes.udoParameter )
+         if( treeNode.treeItemType == TTreeItemTypes.Parameter )
             {
             var udoParameter = (IUdoParameter)treeNode.treeItemParameter;
             udoParameter.CommunicationErrorMessageChanged += udoParameter_CommunicationErrorMessageChanged;
@@ -1028,7 +1028,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
       /// </summary>
       /// <param name="a_sender"></param>
       /// <param name="a_eventArgs"></param>
-      void treeNode_treeFlagsChangedEvent( IBaseTreeNode a_sender,EventArgs a_eventArgs )
+      void treeNode_treeFlagsChangedEvent( object a_sender,EventArgs a_eventArgs )
          {
          // Tree flag changes allow a whole list view update, subject to the conditions in
          // initiateEntryUpdate.
@@ -1076,7 +1076,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
       /// </summary>
       /// <param name="a_sender">the tree node</param>
       /// <param name="a_eventArgs">event arguments</param>
-      private void udoParameter_parameterFlagsChangedEvent( IBaseParameter a_sender, EventArgs a_eventArgs )
+      private void udoParameter_parameterFlagsChangedEvent( object a_sender, EventArgs a_eventArgs )
          {
          // While a postponement is pending, further flag changes are dropped. The single
          // handleChangedParameterFlags call after validation covers all of them, and the handler
@@ -1085,7 +1085,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 
          // While the data model is in the toolTipUnsafe state, the row is not refreshed. The work
          // waits for GlobalValidated.
-         if( m_applicationControlManager.dataModel.isStateSet(EUdoDataModelStates.toolTipUnsafe) )
+         if( m_applicationControlManager.dataModel.isStateSet(EUdoDataModelStates.Synchronizing) )
             {
             m_bIsHandleChangedParamFlagsPostponed = true;
             m_applicationControlManager.dataModel.GlobalValidated += dataModel_GlobalValidated;
@@ -1110,7 +1110,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
       /// <summary>
       /// Event handler: The parameter value changed and as a result the filtering is run.
       /// </summary>
-      private void udoParameter_parameterValueChangedEvent( IBaseParameter a_sender, EventArgs a_eventArgs )
+      private void udoParameter_parameterValueChangedEvent( object a_sender, EventArgs a_eventArgs )
          {
          //Do not update the ui twice.
          if( parameterValueChangedSource != EUdoParameterValueChangedSource.ComboBoxSelectionChanged &&
@@ -1158,7 +1158,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          // Must mirror the constructor: the tree flag handler for every row, the parameter
          // handlers only for parameter rows.
          treeNode.treeFlagsChangedEvent -= treeNode_treeFlagsChangedEvent;
-         if(treeNode.treeItemType == TTreeItemTypes.udoParameter)
+         if(treeNode.treeItemType == TTreeItemTypes.Parameter)
             {
             var udoparameter = (IUdoParameter)treeNode.treeItemParameter;
 		    udoparameter.CommunicationErrorMessageChanged -= udoParameter_CommunicationErrorMessageChanged;
@@ -1236,14 +1236,14 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             try
                {
                m_bIsPropertyValueCacheCheckActive = true;
-               if( treeNode.treeItemType == TTreeItemTypes.udoParameter )
+               if( treeNode.treeItemType == TTreeItemTypes.Parameter )
                   {
                   var udoParameter = (IUdoParameter)treeNode.treeItemParameter;
                   // Value-related properties are skipped while a read is pending and has not yet
                   // produced a valid value. The row keeps showing the previous value until the
                   // read completes.
-                  if( !udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.pendingRead ) || 
-                      udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.readValid ) )
+                  if( !udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.ModifiedByDataModelAction ) || 
+                      udoParameter.isOnlineStateSet( EUdoParameterOnlineStates.None ) )
                      {
                      //Influences: others "rotate method" etc, show/hide implementation
                      if( (m_updateRequestSources & EUpdateRequestSources.ParameterValue) == EUpdateRequestSources.ParameterValue || 
@@ -1320,12 +1320,12 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
          {
          // Order matters: separators and non-parameters first, then read-only rows without an
          // embedded control, then embedded controls, which beat all class-based templates.
-         if( treeNode.treeItemType == TTreeItemTypes.udoSeparator )
+         if( treeNode.treeItemType == TTreeItemTypes.Separator )
             {
             return EUdoListViewEntryCellTemplateType.Separator;
             }
 
-         if( treeNode.treeItemType != TTreeItemTypes.udoParameter )
+         if( treeNode.treeItemType != TTreeItemTypes.Parameter )
             {
             return EUdoListViewEntryCellTemplateType.Empty;
             }

@@ -1,4 +1,3 @@
-using IXRIRIO.Core.ViewModel;
 using IXRIRIO.Udo.Kernel;
 
 namespace IXRIRIO.Udo.UserInterface.ViewModels

@@ -545,7 +545,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 					connectionStateImage = DISTURBED_IMAGE;
 					break;
 
-				case EUdoFdtConnectionStates.StandBy:
+				case EUdoFdtConnectionStates.Standby:
 					connectionStateImage = STAND_BY_IMAGE;
 					break;
 

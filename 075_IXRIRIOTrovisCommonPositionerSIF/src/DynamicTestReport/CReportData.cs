@@ -1,8 +1,6 @@
 using System;
 using IXRIRIO.BaseResourceManager;
-using IXRIRIO.TrovisCommonSIF.SubtaskPanel;
 using System.ComponentModel;
-using IXRIRIO.TrovisCommonTools.Tools;
 
 namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
 {

@@ -124,11 +124,11 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
 
         public Single extractDataToFLOAT32(String a_strData, bool a_bSwap)
         {
-            // The text is parsed as a decimal number, not as hex.
+            // The 32 bits of the hex text are the IEEE 754 single.
             if (a_bSwap)
-                return Convert.ToSingle(a_strData.Substring(6, 2) + a_strData.Substring(4, 2) + a_strData.Substring(2, 2) + a_strData.Substring(0, 2));
+                return BitConverter.ToSingle(BitConverter.GetBytes(Convert.ToUInt32(a_strData.Substring(6, 2) + a_strData.Substring(4, 2) + a_strData.Substring(2, 2) + a_strData.Substring(0, 2), 16)), 0);
             else
-                return Convert.ToSingle(a_strData);
+                return BitConverter.ToSingle(BitConverter.GetBytes(Convert.ToUInt32(a_strData, 16)), 0);
         }
 
         public string extractData(String a_strData)

@@ -50,18 +50,18 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             TGraphViewFlags graphViewFlags = m_dataCore.DiagramViewGraphViewFlags;
             // A 1:1 aspect ratio only makes sense with equal scaling on both axes, so it forces
             // strict isotropy as well.
-            if ((graphViewFlags & TGraphViewFlags.GRAPH_ASPECT_RATIO_1_1) == TGraphViewFlags.GRAPH_ASPECT_RATIO_1_1)
+            if ((graphViewFlags & TGraphViewFlags.squareSize) == TGraphViewFlags.squareSize)
             {
                 m_ctrlDraveNiaWPF.graphAspectRatio = 1.0;
-                graphViewFlags |= TGraphViewFlags.STRICT_ISOTROPY;
+                graphViewFlags |= TGraphViewFlags.Isotrope;
             }
-            if ((graphViewFlags & TGraphViewFlags.LEGEND_AREA_VISIBLE) == TGraphViewFlags.LEGEND_AREA_VISIBLE)
+            if ((graphViewFlags & TGraphViewFlags.ShowLegend) == TGraphViewFlags.ShowLegend)
             {
                 m_ctrlDraveNiaWPF.legendAreaWidth = GridLength.Auto;
             }
-            m_ctrlDraveNiaWPF.isIsotrope = (graphViewFlags & TGraphViewFlags.STRICT_ISOTROPY) == TGraphViewFlags.STRICT_ISOTROPY;
+            m_ctrlDraveNiaWPF.isIsotrope = (graphViewFlags & TGraphViewFlags.Isotrope) == TGraphViewFlags.Isotrope;
 
-            if ((graphViewFlags & TGraphViewFlags.TITLE_VISIBLE) == TGraphViewFlags.TITLE_VISIBLE)
+            if ((graphViewFlags & TGraphViewFlags.ShowName) == TGraphViewFlags.ShowName)
             {
                 m_ctrlDraveNiaWPF.titleElement = new TextBlock() { Text = m_dataCore.DiagramViewTitle, FontSize = 14, Margin = new Thickness(5), TextAlignment = TextAlignment.Center };
             }
@@ -79,13 +79,13 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             xAxe.defaultRange = xAxe.absoluteRange;
             xAxe.currentMin = xAxe.absoluteMin;
             xAxe.currentRange = xAxe.absoluteRange;
-            xAxe.isArrowVisible = (graphViewFlags & TGraphViewFlags.AXES_ARROWS) == TGraphViewFlags.AXES_ARROWS;
-            xAxe.axeCore.absoluteScaleValues = (graphViewFlags & TGraphViewFlags.ABSOLUTE_SCALE_VALUES_X) == TGraphViewFlags.ABSOLUTE_SCALE_VALUES_X;
-            if ((graphPresentationFlags & TGraphPresentationFlags.SHOW_X_AXE) != TGraphPresentationFlags.SHOW_X_AXE)
+            xAxe.isArrowVisible = (graphViewFlags & TGraphViewFlags.ShowArrows) == TGraphViewFlags.ShowArrows;
+            xAxe.axeCore.absoluteScaleValues = (graphViewFlags & TGraphViewFlags.AbsoluteXValues) == TGraphViewFlags.AbsoluteXValues;
+            if ((graphPresentationFlags & TGraphPresentationFlags.ShowAxis) != TGraphPresentationFlags.ShowAxis)
             {
                 xAxe.Visibility = Visibility.Hidden;
             }
-            xAxe.axeScrollMode = TAxeScrollMode.BUTTON1;
+            xAxe.axeScrollMode = TAxeScrollMode.Scrollbar;
             m_ctrlDraveNiaWPF.XAxes.Add(xAxe);
 
             TYAxePlacement yAxePlacement = TYAxePlacement.Left;
@@ -102,8 +102,8 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 yAxe.currentMin = yAxe.absoluteMin;
                 yAxe.currentRange = yAxe.absoluteRange;
                 yAxe.Foreground = new SolidColorBrush(Color.FromArgb(0xFF, 0x00, 0x00, 0x00));
-                yAxe.isArrowVisible = (graphViewFlags & TGraphViewFlags.AXES_ARROWS) == TGraphViewFlags.AXES_ARROWS;
-                yAxe.axeCore.absoluteScaleValues = (graphViewFlags & TGraphViewFlags.ABSOLUTE_SCALE_VALUES_Y) == TGraphViewFlags.ABSOLUTE_SCALE_VALUES_Y;
+                yAxe.isArrowVisible = (graphViewFlags & TGraphViewFlags.ShowArrows) == TGraphViewFlags.ShowArrows;
+                yAxe.axeCore.absoluteScaleValues = (graphViewFlags & TGraphViewFlags.AbsoluteYValues) == TGraphViewFlags.AbsoluteYValues;
 
                 //add the first axis to the diagram and hide the rest
                 if (m_ctrlDraveNiaWPF.YAxes.Count == 0)
@@ -128,13 +128,8 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 xAxeCore = xAxe.axeCore,
                 yAxeCore = m_ctrlDraveNiaWPF.YAxes[0].axeCore
             };
-            grid.showXGrid = (graphPresentationFlags & TGraphPresentationFlags.SHOW_X_GRID) == TGraphPresentationFlags.SHOW_X_GRID;
-            grid.showYGrid = (graphPresentationFlags & TGraphPresentationFlags.SHOW_Y_GRID) == TGraphPresentationFlags.SHOW_Y_GRID;
-            if ((graphPresentationFlags & TGraphPresentationFlags.SHOW_1_1_LINE) == TGraphPresentationFlags.SHOW_1_1_LINE)
-            {
-                // A 1:1 reference line is rejected as a configuration this view cannot draw.
-                throw new NotSupportedException();
-            }
+            grid.showXGrid = (graphPresentationFlags & TGraphPresentationFlags.ShowGridX) == TGraphPresentationFlags.ShowGridX;
+            grid.showYGrid = (graphPresentationFlags & TGraphPresentationFlags.ShowGridY) == TGraphPresentationFlags.ShowGridY;
             m_ctrlDraveNiaWPF.backgroundMainGraphPanel.Children.Add(grid);
 
             //initialize the list
@@ -155,13 +150,13 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         xAxeCore = xAxe.axeCore,
                         yAxeCore = m_ctrlDraveNiaWPF.YAxes[0].axeCore,
                         legendItemType = typeof(CPointLineGraphLegendItem),
-                        drawPointStyle = TDrawPointStyles.NO_POINTS,
+                        drawPointStyle = TDrawPointStyles.none,
                         graphShortName = "---"
                     };
                     m_ctrlDraveNiaWPF.foregroundMainGraphPanel.Children.Add(graph);
                     graph.foreground = createFrozenBrush(param.Color);
                     graph.drawPointColor = ((SolidColorBrush)graph.foreground).Color;
-                    graph.dashStyle = (IXRIRIO.DraveNiaAllBase.DashStyle)m_dataCore.ActiveReportsDashStyle[i];
+                    graph.dashStyle = (IXRIRIO.GARNOTEC.DashStyle)m_dataCore.ActiveReportsDashStyle[i];
                     graph.drawPointStyle = (TDrawPointStyles)m_dataCore.ActiveReportsDrawPointStyle[i];
                     m_listOfGraphs[i].Add(graph);
                 }
@@ -231,7 +226,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
 
                         graph.foreground = createFrozenBrush(diagramParameter.Color);
                         graph.drawPointColor = ((SolidColorBrush)graph.foreground).Color;
-                        graph.dashStyle = (IXRIRIO.DraveNiaAllBase.DashStyle)m_dataCore.ActiveReportsDashStyle[a_nActiveReportIndex];
+                        graph.dashStyle = (IXRIRIO.GARNOTEC.DashStyle)m_dataCore.ActiveReportsDashStyle[a_nActiveReportIndex];
                         graph.drawPointStyle = (TDrawPointStyles)m_dataCore.ActiveReportsDrawPointStyle[a_nActiveReportIndex];
 
                         for (int j = 0; j < a_report.Diagram.CourseSize; j++)

@@ -58,7 +58,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         {
                             // A non-zero timeStamp marks a new successful read; resetting it keeps
                             // the same value from being applied twice.
-                            if ((rwParameter.timeStamp != 0) && (rwParameter.errorEnum == RWParameterErrorEnum.NO_ERRORS))
+                            if ((rwParameter.timeStamp != 0) && (rwParameter.errorEnum == RWParameterErrorEnum.NO_ERROR))
                             {
                                 rwParameter.timeStamp = 0;
                                 // nIndex is the parameter's position in the list returned by
@@ -69,7 +69,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         }
 
                         if ((m_rwParameterRelatedReports.timeStamp != 0) &&
-                            (m_rwParameterRelatedReports.errorEnum == RWParameterErrorEnum.NO_ERRORS))
+                            (m_rwParameterRelatedReports.errorEnum == RWParameterErrorEnum.NO_ERROR))
                         {
                             m_rwParameterRelatedReports.timeStamp = 0;
                             m_parentSif.setRelatedReportsData(m_rwParameterRelatedReports.data);

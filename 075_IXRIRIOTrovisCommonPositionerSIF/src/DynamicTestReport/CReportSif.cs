@@ -591,7 +591,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 {
                     var pressureParameter = a_params[nParam] as IBaseParameter;
                     ++nParam;
-                    int pColor = pressureParameter.defaultColor;
+                    int pColor = ((IParameterLayout)pressureParameter).defaultColor;
                     CReportDataDescriptor.ReportDataType type = (CReportDataDescriptor.ReportDataType)Enum.Parse(typeof(CReportDataDescriptor.ReportDataType), a_params[nParam].Value);
                     ++nParam;
                     int parameters = a_params[nParam].intValue;
@@ -617,7 +617,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             try
             {
                 int nCurrentStep = 0;
-                a_ProgressDelegate(nCurrentStep, false, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                a_ProgressDelegate(nCurrentStep, TParameterErrorInfo.NO_ERROR, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
                 // The telegram size limit is refreshed before any chunked diagram read, because it
                 // caps how many values fit in one read.
                 updateMaxTelegramSize();
@@ -660,7 +660,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     // bSucceeded still holds the last flag-read result, because readReportData's
                     // return value is discarded. The error indicator here therefore does not
                     // reflect report reads.
-                    a_ProgressDelegate(nCurrentStep, !bSucceeded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                    a_ProgressDelegate(nCurrentStep, new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
                 }
 
                 // The placeholder diagrams are dropped and rebuilt from device data. If the loop
@@ -711,7 +711,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         }
 
                         ++nCurrentStep;
-                        a_ProgressDelegate(nCurrentStep, !bSucceeded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                        a_ProgressDelegate(nCurrentStep, new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
                         if (bSucceeded)
                         {
                             // The data arrives as hex text, two characters per byte. A course of
@@ -748,7 +748,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     setRelatedReportsData(strRelatedReports);
                 }
                 ++nCurrentStep;
-                a_ProgressDelegate(nCurrentStep, !bSucceeded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                a_ProgressDelegate(nCurrentStep, new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
 
                 string strSamplingRates;
                 bSucceeded = readItem(this.createDiagramSamplingRateReadString(), out strSamplingRates);
@@ -757,11 +757,11 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     setSamplingRatesData(strSamplingRates);
                 }
                 ++nCurrentStep;
-                a_ProgressDelegate(nCurrentStep, !bSucceeded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                a_ProgressDelegate(nCurrentStep, new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
 
                 // The progress is forced to the declared total, so the bar always ends full even
                 // if individual steps were skipped.
-                a_ProgressDelegate(this.getReadItemCount(), !bSucceeded, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
+                a_ProgressDelegate(this.getReadItemCount(), new TParameterErrorInfo() { errorEnum = !bSucceeded ? RWParameterErrorEnum.GENERIC_ERROR : RWParameterErrorEnum.NO_ERROR }, CStaticLanguage.rm.getString("strReadingSIF").Replace("$SIF_NAME$", DiagramViewTitle));
 
                 WM_UpdateEvent(EventArgs.Empty, this);
                 return true;
@@ -800,7 +800,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
         /// <returns>Always true; this SIF does not write process data.</returns>
         protected override bool onWrite(IList< ITreeItem > a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
-            errorEnum = RWParameterErrorEnum.SUCCESS;
+            errorEnum = RWParameterErrorEnum.NO_ERROR;
 
             return true;
         }
@@ -1192,7 +1192,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
         {
             if (posRWParameter.MoveNext())
             {
-                if (posRWParameter.Current.errorEnum == RWParameterErrorEnum.SUCCESS)
+                if (posRWParameter.Current.errorEnum == RWParameterErrorEnum.NO_ERROR)
                 {
                     return true;
                 }
@@ -1217,7 +1217,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             }
 
             int nIndex = nReportNumber - 1;
-            if (RequestedRWParameterWriteProtection.errorEnum == RWParameterErrorEnum.SUCCESS)
+            if (RequestedRWParameterWriteProtection.errorEnum == RWParameterErrorEnum.NO_ERROR)
             {
                 m_reports[nIndex].STRErrorText = "";
                 // The local flag is toggled rather than read back. This assumes the device applied
@@ -1405,12 +1405,12 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 // success and device error.
                 clientConnection.clearGroup(strGroupGUID);
 
-                if (RWParameter.errorEnum != RWParameterErrorEnum.SUCCESS)
+                if (RWParameter.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     this.errorEnum = RWParameter.errorEnum;
                     return false;
                 }
-                this.errorEnum = RWParameterErrorEnum.SUCCESS;
+                this.errorEnum = RWParameterErrorEnum.NO_ERROR;
                 return true;
             }
             catch (Exception)
@@ -1443,12 +1443,12 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     System.Threading.Thread.Sleep(20);
                 }
                 clientConnection.clearGroup(strGroupGUID);
-                if (a_RWParameter.errorEnum != RWParameterErrorEnum.SUCCESS)
+                if (a_RWParameter.errorEnum != RWParameterErrorEnum.NO_ERROR)
                 {
                     this.errorEnum = a_RWParameter.errorEnum;
                     return false;
                 }
-                this.errorEnum = RWParameterErrorEnum.SUCCESS;
+                this.errorEnum = RWParameterErrorEnum.NO_ERROR;
                 return true;
             }
             catch (Exception)

@@ -59,7 +59,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.Histogram
                             {
                                 // A non-zero time stamp marks a fresh read; clearing it makes the
                                 // next pass fall back to the cache unless another value arrives.
-                                if ((rwParameter.timeStamp != 0) && (rwParameter.errorEnum == RWParameterErrorEnum.NoError))
+                                if ((rwParameter.timeStamp != 0) && (rwParameter.errorEnum == RWParameterErrorEnum.NO_ERROR))
                                 {
                                     rwParameter.timeStamp = 0;
                                     strNewValue += rwParameter.data;

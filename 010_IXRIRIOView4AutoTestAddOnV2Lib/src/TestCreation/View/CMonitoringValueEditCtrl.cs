@@ -230,20 +230,20 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View
                 
                 StackPanel1.Children.Clear();
 
-                string xmlFilePath = "\\..\\..\\Projekte\\AutoTestAddonV2\\src\\AutoTestAddOnV2Lib\\TestCreation\\Controls\\UserEvents.xml";
+                string xmlFilePath = IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.AppHelper.GetSettingPath("UserEventsFile", "UserEvents.xml");
 
                 List<string> UserEvents_Names = new List<string>();
 
                 if (CPageBase.isProtocolEventSelected)
                 {
-                    xmlFilePath = "\\..\\..\\Projekte\\AutoTestAddonV2\\src\\AutoTestAddOnV2Lib\\TestCreation\\Controls\\UserEvents.xml";
+                    xmlFilePath = IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.AppHelper.GetSettingPath("UserEventsFile", "UserEvents.xml");
                 }
 
                 // This test runs after the event check, so when both flags are set, the types file
                 // is used.
                 if (CPageBase.isProtocolTypeSelected)
                 {
-                    xmlFilePath = "\\..\\..\\Projekte\\AutoTestAddonV2\\src\\AutoTestAddOnV2Lib\\TestCreation\\Controls\\UserEventTypes.xml";
+                    xmlFilePath = IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.AppHelper.GetSettingPath("UserEventTypesFile", "UserEventTypes.xml");
                 }
 
                 // Every element named "NameD", in document order, becomes one checkbox. Duplicate

@@ -113,7 +113,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 {
                     // Address as little-endian hex bytes followed by the length as hex text; 120
                     // is sent as "78".
-                    readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_08_START_READ_FIRMWARE_DATA", data = CHexEncoding.getString(BitConverter.GetBytes(currentReadAddress)) + currentBytesToRead.ToString("X") };
+                    readWriteParameter = new CReadWriteParameter { id = "$$BOOTLOADER_08_START_READ_FIRMWARE_DATA", data = CHexEncoding.getString(BitConverter.GetBytes(currentReadAddress)) + currentBytesToRead.ToString("X2") };
                     this.writeParams(new List<CReadWriteParameter> { readWriteParameter });
 
                     if (readWriteParameter.error.errorEnum == RWParameterErrorEnum.NO_ERROR)

@@ -157,7 +157,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                     if (rwVariable.error.errorEnum != RWParameterErrorEnum.NO_ERROR)
                     {
-                        // Every error other than NoResponse is reported as Nack.
+                        // Every error other than a timeout is reported as a communication error.
                         statusInfo.errorEnum = (rwVariable.error.errorEnum == RWParameterErrorEnum.TIMEOUT)?
                                                     EDeviceFunctionErrorEnum.Timeout :
                                                     EDeviceFunctionErrorEnum.CommunicationError;

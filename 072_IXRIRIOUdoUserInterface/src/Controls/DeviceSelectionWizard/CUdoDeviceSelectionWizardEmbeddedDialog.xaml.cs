@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using IXRIRIO.BaseResources;
 using IXRIRIO.Common.Languages;
 using IXRIRIO.CommonWPFControls.Wizard;
 using IXRIRIO.TV4Interfaces;

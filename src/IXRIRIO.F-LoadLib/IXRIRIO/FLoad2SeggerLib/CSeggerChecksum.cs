@@ -13,15 +13,4 @@ namespace IXRIRIO.FLoad2SeggerLib
 			return CCrc16.calculateCrc(a_data);
 		}
 	}
-
-	/// <summary>
-	/// Firmware version text as the F-Load programs show it: "major.minor", minor with two digits.
-	/// </summary>
-	public static class CVersionFormatter
-	{
-		public static string getVersionText(int a_nMajorVersion, int a_nMinorVersion)
-		{
-			return a_nMajorVersion + "." + a_nMinorVersion.ToString("00");
-		}
-	}
 }

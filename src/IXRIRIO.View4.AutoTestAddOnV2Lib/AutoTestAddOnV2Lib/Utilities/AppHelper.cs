@@ -85,6 +85,17 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
             }
         }
 
+        /// <summary>
+        /// A data file of the add-on: the path the host's add-on settings give under a_strKey, else
+        /// a_strDefaultFileName in the "AutoTestAddOnV2" folder beside the add-on.
+        /// </summary>
+        public static string GetSettingPath(string a_strKey, string a_strDefaultFileName)
+        {
+            if (SETTINGS.DATA.OtherSettings != null && SETTINGS.DATA.OtherSettings.TryGetValue(a_strKey, out string path) && !string.IsNullOrEmpty(path))
+                return path;
+            return Path.Combine(Path.GetDirectoryName(typeof(AppHelper).Assembly.Location), "AutoTestAddOnV2", a_strDefaultFileName);
+        }
+
         /// <summary>A named folder below the settings folder ("Layout", "ErrorLogs", ...), created when missing.</summary>
         public static string GetSpecialPaths(string a_strName)
         {

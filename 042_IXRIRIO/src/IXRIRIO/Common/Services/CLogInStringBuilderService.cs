@@ -6,7 +6,7 @@ namespace IXRIRIO.Common.Services
     /// The <see cref="CLogInStringBuilderService"/> class implements the <see cref="ILoggingService"/> interface
     /// and prints all log information in a string.
     /// </summary>
-    public class CLogInStringBuilderService : ILoggingService
+    public partial class CLogInStringBuilderService : ILoggingService
     {
         private StringBuilder m_stringBuilder = new StringBuilder();
 
@@ -33,7 +33,7 @@ namespace IXRIRIO.Common.Services
         /// <param name="a_logMessage">The message that should be logged.</param>
         public void logLine(string a_logMessage)
         {
-            m_stringBuilder.AppendLine(a_logMessage);
+            m_stringBuilder.AppendLine(timestampPrefix + a_logMessage);
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace IXRIRIO.CommonWPFControls.Wizard
   }
 
   /// <summary>The page class the wizard pages' XAML derives from.</summary>
-  public class CWizardPage : CWizardBasePage
+  public partial class CWizardPage : CWizardBasePage
   {
   }
 

@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using IXRIRIO.BaseInterfacesAndTypes;
+using IXRIRIO.BasicSerialComm;
+using IXRIRIO.Common;
+using IXRIRIO.CoreObjects;
+using IXRIRIO.CoreSCS;
+using IXRIRIO.SSP;
+using IXRIRIO.TV4Interfaces;
+using SspDeviceStandIn;
+using Xunit;
+
+namespace IXRIRIO.Sif.Tests
+{
+    /// <summary>The SIF tests share the loopback emulator ports and the static SSP provider: one after another.</summary>
+    [CollectionDefinition("sif", DisableParallelization = true)]
+    public class CSifCollection
+    {
+    }
+
+    /// <summary>A SIF parameter as the database hands it over (an ITreeItem with a value).</summary>
+    internal class CSifParameter : ITreeItem
+    {
+        public CSifParameter(string a_strValue) { Value = a_strValue; }
+        public IBaseDatabase database { get { return null; } }
+        public string name { get { return ""; } }
+        public string shortName { get { return ""; } }
+        public string comment { get { return ""; } }
+        public string rangeString { get { return ""; } }
+        public string defaultValue { get { return ""; } }
+        public string unit { get { return ""; } }
+        public string communicationItem { get { return ""; } }
+        public int iconIndex { get; set; }
+        public string errorMessage { get; set; }
+        public string Value { get; set; }
+        public double doubleValue
+        {
+            get { double f; CMathHelper.tryParseDouble(Value, out f); return f; }
+            set { Value = value.ToString("r", CultureInfo.InvariantCulture); }
+        }
+        public int intValue
+        {
+            get { return (int)Math.Round(doubleValue); }
+            set { Value = value.ToString(CultureInfo.InvariantCulture); }
+        }
+        public TParameterFlags parameterFlags { get; set; }
+        public TDirectoryFlags directoryFlags { get; set; }
+        public TSeparatorFlags separatorFlags { get; set; }
+        public TTreeItemFlags treeItemFlags { get; set; }
+        public double minValue { get { return double.MinValue; } }
+        public double maxValue { get { return double.MaxValue; } }
+
+        public static IList<ITreeItem> list(params object[] a_values)
+        {
+            return a_values.Select(v => (ITreeItem)new CSifParameter(Convert.ToString(v, CultureInfo.InvariantCulture))).ToList();
+        }
+    }
+
+    /// <summary>The application info a host hands a SIF (the values CBaseSIFDataCore.create reads).</summary>
+    internal class CSifApplicationInfo : IApplicationInfo
+    {
+        private readonly Dictionary<string, object> m_values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+        public CSifApplicationInfo()
+        {
+            m_values["ClientServerContext"] = EClientServerContexts.Unknown;
+            m_values["ApplicationRemoteControl"] = host;
+        }
+
+        public readonly CSifHost host = new CSifHost();
+
+        public IBaseDatabase getDatabase() { return null; }
+        public string language { get { return "eng"; } }
+        public string applicationTitle { get { return "SIF tests"; } }
+        public object getAdditionalValue(string a_strTolken) { object v; return m_values.TryGetValue(a_strTolken, out v) ? v : null; }
+        public void setAdditionalValue(string a_strTolken, object a_object) { m_values[a_strTolken] = a_object; }
+    }
+
+    /// <summary>
+    /// The SSP device stand-in with a block read whose answer depends on index parameters written before it
+    /// (what histogram, report, logger, value table and event log reads do with "$[Write:index=n]$values").
+    /// The block function gets the last written index values and gives the answer's data (any length).
+    /// </summary>
+    internal class CIndexedSspDevice : CSspDeviceStandIn
+    {
+        private readonly byte[] m_blockReadCommand;
+        private readonly string[] m_strIndexWriteCommands;
+        private readonly Func<int[], byte[]> m_block;
+
+        public CIndexedSspDevice(string a_strBlockReadCommand, Func<int[], byte[]> a_block, params string[] a_strIndexWriteCommands)
+            : base(CSifTestTools.DEVICE_TYPE, 4711, 100)
+        {
+            m_blockReadCommand = a_strBlockReadCommand.Split(',').Select(byte.Parse).ToArray();
+            m_strIndexWriteCommands = a_strIndexWriteCommands;
+            m_block = a_block;
+            foreach (string strCommand in a_strIndexWriteCommands)
+                addParameter(strCommand, strCommand, word(0));
+        }
+
+        /// <summary>Number of block reads answered.</summary>
+        public int blockReads { get; private set; }
+
+        protected override byte[] answer(byte[] a_request)
+        {
+            byte[] answer = base.answer(a_request);
+            int nBodyStart = a_request.Length > 6 && a_request[6] == 0 ? 9 : 7;
+            if (answer == null || a_request.Length < nBodyStart + 3 || a_request[nBodyStart] != 0x01)
+                return answer;
+            byte[] command = a_request.Skip(nBodyStart + 1).Take(a_request.Length - nBodyStart - 3).ToArray();
+            if (!command.SequenceEqual(m_blockReadCommand))
+                return answer;
+            blockReads++;
+            int[] indexes = m_strIndexWriteCommands.Select(c => { byte[] v = getValue(c); return (v[0] << 8) | v[1]; }).ToArray();
+            return telegram(command[0], m_block(indexes));
+        }
+
+        /// <summary>A read answer as the stand-in frames it (see CSspDeviceStandIn), with this data.</summary>
+        private byte[] telegram(byte a_nCommand, byte[] a_data)
+        {
+            int nBodyLength = 2 + a_data.Length + 2;
+            List<byte> bytes = new List<byte>();
+            bytes.Add((byte)(deviceType >> 8));
+            bytes.Add((byte)deviceType);
+            bytes.AddRange(int4(serialNumber));
+            if (7 + nBodyLength > 0xFF)
+            {
+                bytes.Add(0x00);
+                bytes.Add((byte)(nBodyLength >> 8));
+            }
+            bytes.Add((byte)nBodyLength);
+            bytes.Add(0x01);
+            bytes.Add(a_nCommand);
+            bytes.AddRange(a_data);
+            ushort nCrc = 0xFFFF;
+            foreach (byte b in bytes)
+            {
+                nCrc ^= b;
+                for (int i = 0; i < 8; i++)
+                    nCrc = (ushort)((nCrc & 1) == 1 ? (nCrc >> 1) ^ 0xA001 : nCrc >> 1);
+            }
+            bytes.Add((byte)nCrc);
+            bytes.Add((byte)(nCrc >> 8));
+            return bytes.ToArray();
+        }
+    }
+
+    /// <summary>
+    /// The host's remote control as a SIF uses it (the UDO kernel's control manager in the program): commands registered
+    /// and executed by name, communication parameters by name; the rest is not used by the data cores.
+    /// </summary>
+    internal class CSifHost : IApplicationControlManagerBase
+    {
+        private readonly Dictionary<string, List<Delegate>> m_commands = new Dictionary<string, List<Delegate>>();
+        public readonly Dictionary<string, string> communicationParameters = new Dictionary<string, string>();
+
+        public void registerCommand(string a_strCommandName, Delegate a_ExecuteCallback)
+        {
+            if (!m_commands.ContainsKey(a_strCommandName))
+                m_commands[a_strCommandName] = new List<Delegate>();
+            m_commands[a_strCommandName].Add(a_ExecuteCallback);
+        }
+
+        public void executeCommand(string a_strCommandName, params object[] a_args)
+        {
+            if (m_commands.ContainsKey(a_strCommandName))
+                foreach (Delegate callback in m_commands[a_strCommandName])
+                    callback.DynamicInvoke(a_args);
+        }
+
+        public IList<string> getCommunicationParameterNames() { return communicationParameters.Keys.ToList(); }
+        public string getCommunicationParamameter(string a_strParameterName)
+        {
+            string strValue;
+            return communicationParameters.TryGetValue(a_strParameterName, out strValue) ? strValue : "";
+        }
+
+        public IXRIRIO.PureBaseTools.IInvokeObject invokeObject { get { return null; } }
+        public bool isOnlineMode { get { return false; } }
+        public bool isUserInterfaceKernel { get { return false; } }
+        public event EventHandler isOnlineModeChangedEvent { add { } remove { } }
+        public event EventHandler<COnlineProblemEventArgs> onlineModeProblemEvent { add { } remove { } }
+        public event EventHandler currentDirectoryChangedEvent { add { } remove { } }
+        public void beginWriteTreeNodes(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bShowProgress, bool a_bCheckStatus, bool a_bIgnoreCommExceptions, GUIModeHandling a_GUIModeHandling, asyncCommunicationDelegate a_callback, bool a_bCheckInvalidValues, bool a_bAlwaysConfirmCompleteWrite, bool a_bAbortOnFirstError, object a_tag) { throw new NotSupportedException(); }
+        public void beginReadTreeNodes(IList<IBaseTreeNode> a_treeNodes, bool a_bIncludeChildren, bool a_bShowProgress, bool a_bCheckStatus, bool a_bIgnoreCommExceptions, GUIModeHandling a_GUIModeHandling, asyncCommunicationDelegate a_callback, object a_tag) { throw new NotSupportedException(); }
+        public void setTreeNodesToMin(IList<IBaseTreeNode> a_treeNodes) { throw new NotSupportedException(); }
+        public void setTreeNodesToMax(IList<IBaseTreeNode> a_treeNodes) { throw new NotSupportedException(); }
+        public void setTreeNodesToDefault(IList<IBaseTreeNode> a_treeNodes) { throw new NotSupportedException(); }
+        public bool isModified() { return false; }
+        public void beginReadCompleteDevice(asyncCommunicationDelegate a_callback, object a_tag) { throw new NotSupportedException(); }
+        public void beginWriteCompleteDevice(asyncCommunicationDelegate a_callback, object a_tag, bool a_bAlwaysConfirmCompleteWrite) { throw new NotSupportedException(); }
+        public void saveFileAs(string a_strPath, IBaseDirectoryTreeNode a_directoryTreeNode) { throw new NotSupportedException(); }
+        public bool loadFile(string a_strPath) { throw new NotSupportedException(); }
+        public void printDirectory(IBaseDirectoryTreeNode a_directoryTreeNode) { throw new NotSupportedException(); }
+        public void goOffline() { }
+        public void goOnline() { }
+        public bool openDirectory(IBaseDirectoryTreeNode a_directory) { return false; }
+        public void addDirectoryToOnlineMode(IBaseDirectoryTreeNode a_directoryTreeNode) { }
+        public void removeDirectoryFromOnlineMode(IBaseDirectoryTreeNode a_directoryTreeNode) { }
+    }
+
+    internal static class CSifTestTools
+    {
+        public const ushort DEVICE_TYPE = 3730;
+
+        /// <summary>Writes the device's communication database (SSP) beside the tests and gives its path.</summary>
+        public static string writeDeviceDatabase(string a_strName, params string[] a_lines)
+        {
+            string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, a_strName + "_ssp.xml");
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
+            sb.AppendLine("<" + a_strName + ">");
+            foreach (string strLine in a_lines)
+                sb.AppendLine(strLine);
+            sb.AppendLine("</" + a_strName + ">");
+            File.WriteAllText(strFile, sb.ToString());
+            return strFile;
+        }
+
+        public static string parameter(string a_strID, string a_strType)
+        {
+            return "<PARAM_TYPE><ID>" + a_strID + "</ID><Type>" + a_strType + "</Type></PARAM_TYPE>";
+        }
+
+        public static string readCommand(string a_strParameter, string a_strCommand)
+        {
+            return "<COMMANDS><ID>CMD_" + a_strParameter + "</ID><CmdType>R</CmdType><CommandRead>" + a_strCommand + "</CommandRead><Details>" + a_strParameter
+                + "</Details><ReadTimeout>1000</ReadTimeout></COMMANDS>";
+        }
+
+        public static string writeCommand(string a_strParameter, string a_strCommand)
+        {
+            return "<COMMANDS><ID>CMD_" + a_strParameter + "</ID><CmdType>W</CmdType><CommandWrite>" + a_strCommand + "</CommandWrite><Details>" + a_strParameter
+                + "</Details><WriteTimeout>1000</WriteTimeout></COMMANDS>";
+        }
+
+        /// <summary>
+        /// The connection a SIF gets from its host: a client connection of the communication server (CoreSCS)
+        /// with the SSP module, on the emulator link to the stand-in.
+        /// </summary>
+        public static IClientConnection connect(int a_nEmulator, string a_strDatabaseFile)
+        {
+            CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
+            IClientConnection connection = new CCoreSCS().createNewClientConnection();
+            connection.setScmTypeName("SSP");
+            connection.connection = "EMULATOR" + a_nEmulator;
+            connection.setCommunicationParameters(new SortedList<string, string>
+            {
+                { "devicetype", DEVICE_TYPE.ToString() },
+                { "databasefilename", a_strDatabaseFile }
+            });
+            connection.connectToDevice();
+            return connection;
+        }
+
+        public static byte[] littleEndian(params int[] a_values)
+        {
+            return a_values.SelectMany(v => BitConverter.GetBytes(v)).ToArray();
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Threading;
+
+using Microsoft.Win32;
+using Xunit;
+
+using IXRIRIO.CoreObjects;
+using IXRIRIO.SSP;
+using IXRIRIO.TV4Interfaces;
+using IXRIRIO.TrovisView4Logic;
+using SspDeviceStandIn;
+
+namespace IXRIRIO.View4.Tests
+{
+    /// <summary>
+    /// Going online: the program started on the sample module talks to the SSP device stand-in on 127.0.0.1 through
+    /// the module's SSP protocol table, the communication plug-in it names and the in-process communication server.
+    /// </summary>
+    public class CView4OnlineTests : IDisposable
+    {
+        private const int EMULATOR = 31;
+
+        public CView4OnlineTests()
+        {
+            CApplicationConfig.settingsFile = "View4Settings.xml";
+            CApplicationConfig.language = null;
+            CApplicationConfig.moduleFullKey = null;
+            CApplicationConfig.fileToOpen = null;
+            CApplicationConfig.version = -1;
+        }
+
+        public void Dispose()
+        {
+            CProgramm.shutdown();
+        }
+
+        /// <summary>The user's choices the plug-in reads (as its server and connection dialogs save them).</summary>
+        private static void setUserValue(string a_strSection, string a_strName, string a_strValue)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\IXRIRIO AG\\" + a_strSection))
+            {
+                key.SetValue(a_strName, a_strValue);
+            }
+        }
+
+        private static AsyncCommResult communicate(Action<asyncCommunicationDelegate> a_begin)
+        {
+            AsyncCommResult result = AsyncCommResult.notStarted;
+            using (ManualResetEvent finished = new ManualResetEvent(false))
+            {
+                a_begin((a_result, a_bConverted, a_tag) => { result = a_result; finished.Set(); });
+                Assert.True(finished.WaitOne(60000), "communication did not end");
+            }
+            return result;
+        }
+
+        private static IBaseTreeNode parameterNode(int a_nParameterID)
+        {
+            return CProgramm.database.currentTreeTable.nodeList.First(node => node.treeItemType == TTreeItemTypes.Parameter && node.treeItemParameter.id == a_nParameterID);
+        }
+
+        [Fact]
+        public void connectsReadsWritesAndDisconnectsTheDevice()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(3730, 12345, 123))
+            {
+                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(42));
+                device.addParameter("100,2", "100,2", CSspDeviceStandIn.int4(2));
+                device.startEmulator(EMULATOR);
+                setUserValue("SdcBaseGUI", "ServerConnectionMethod", "local");
+                setUserValue("SdcSSP5GUI", "Connection", "EMULATOR" + EMULATOR);
+                CSSP_UDPDetection.detectionAddress = IPAddress.Loopback; // should anything look for devices: loopback only
+
+                // the events timer's ticks wait while the test works on the application
+                lock (CProgramm.syncRoot)
+                {
+                    CTV4ApplicationControlManager acm = CProgramm.start(settings => new CTV4LogicProvider(settings, false), new CNonGUIMessageBoxProvider());
+                    CProgramm.startAddOnsAndEvents();
+                    Guid connection = Guid.NewGuid();
+
+                    Assert.Equal(AsyncCommResult.complete, communicate(callback => acm.beginConnectToDevice(connection, callback, false, false, null)));
+                    Assert.True(acm.isDeviceConnectionOpen);
+
+                    Assert.Equal(AsyncCommResult.complete, communicate(callback => acm.beginReadCompleteDevice(callback, null)));
+                    Assert.Equal("42", parameterNode(1).treeItemParameter.Value);
+                    Assert.Equal("2", parameterNode(3).treeItemParameter.Value);
+
+                    IBaseTreeNode setpoint = parameterNode(1);
+                    setpoint.treeItemParameter.Value = "77";
+                    Assert.Equal(AsyncCommResult.complete, communicate(callback =>
+                        acm.beginWriteTreeNodes(new[] { setpoint }, false, false, false, false, GUIModeHandling.internally, callback, false, false, false, null)));
+                    Assert.Equal(CSspDeviceStandIn.int4(77), device.getValue("100,1"));
+
+                    Assert.Equal(AsyncCommResult.complete, communicate(callback => acm.beginDisconnectFromDevice(connection, callback, false, null)));
+                    Assert.False(acm.isDeviceConnectionOpen);
+                }
+            }
+        }
+    }
+}
