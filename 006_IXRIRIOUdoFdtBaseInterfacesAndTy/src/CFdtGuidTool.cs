@@ -31,13 +31,13 @@ namespace IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes
                 case EUdoSupportedProtocols.Hart:
                     retGuid = TFdtComponentCategories.FDT_HART_COMPONENT_CATEGORY_ITEM.guid;
                     break;
-                case EUdoSupportedProtocols.FoundationFieldbus:
+                case EUdoSupportedProtocols.FoundationFieldbusH1:
                     retGuid = TFdtComponentCategories.FDT_FOUNDATION_FIELDBUS_COMPONENT_CATEGORY_ITEM.guid;
                     break;
-                case EUdoSupportedProtocols.ProfibusDpV0:
+                case EUdoSupportedProtocols.ProfibusDpv0:
                     retGuid = TFdtComponentCategories.FDT_PROFIBUS_DPV0_COMPONENT_CATEGORY_ITEM.guid;
                     break;
-                case EUdoSupportedProtocols.ProfibusDpV1:
+                case EUdoSupportedProtocols.ProfibusDpv1:
                     retGuid = TFdtComponentCategories.FDT_PROFIBUS_DPV1_COMPONENT_CATEGORY_ITEM.guid;
                     break;
                 default:

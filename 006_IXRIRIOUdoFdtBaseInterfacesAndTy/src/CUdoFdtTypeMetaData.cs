@@ -113,7 +113,7 @@ namespace IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes
 
                     // Each flag is tested on its own rather than by equality, so combined flag
                     // values work; a value of zero adds no protocol category.
-                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.FoundationFieldbus ) == EUdoSupportedProtocols.FoundationFieldbus )
+                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.FoundationFieldbusH1 ) == EUdoSupportedProtocols.FoundationFieldbusH1 )
                     {
                         lstItems.Add( TFdtComponentCategories.FDT_FOUNDATION_FIELDBUS_COMPONENT_CATEGORY_ITEM );
                     }
@@ -123,12 +123,12 @@ namespace IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes
                         lstItems.Add( TFdtComponentCategories.FDT_HART_COMPONENT_CATEGORY_ITEM );
                     }
 
-                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.ProfibusDpV0 ) == EUdoSupportedProtocols.ProfibusDpV0 )
+                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.ProfibusDpv0 ) == EUdoSupportedProtocols.ProfibusDpv0 )
                     {
                         lstItems.Add( TFdtComponentCategories.FDT_PROFIBUS_DPV0_COMPONENT_CATEGORY_ITEM );
                     }
 
-                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.ProfibusDpV1 ) == EUdoSupportedProtocols.ProfibusDpV1 )
+                    if ( ( a_supportedProtocols & EUdoSupportedProtocols.ProfibusDpv1 ) == EUdoSupportedProtocols.ProfibusDpv1 )
                     {
                         lstItems.Add( TFdtComponentCategories.FDT_PROFIBUS_DPV1_COMPONENT_CATEGORY_ITEM );
                     }

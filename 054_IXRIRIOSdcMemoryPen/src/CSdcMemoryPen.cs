@@ -268,7 +268,7 @@ namespace IXRIRIO.SdcMemoryPen
         public void clearGroup(string a_strGroupName)
         {
             m_nCurrentProgress = 0;
-            m_currentErrorState = RWParameterErrorEnum.RW_NO_ERROR;
+            m_currentErrorState = RWParameterErrorEnum.NO_ERROR;
         }
 
         int m_nCurrentActionBytesCount;
@@ -298,7 +298,7 @@ namespace IXRIRIO.SdcMemoryPen
                 Thread.Sleep(20);
             }
             m_nCurrentProgress = 0;
-            m_currentErrorState = RWParameterErrorEnum.RW_NO_ERROR;
+            m_currentErrorState = RWParameterErrorEnum.NO_ERROR;
             m_bAbortCurrentAction = false;
 
             // A lone "isLargeMempen" request is answered synchronously with no block transfer.
@@ -313,7 +313,7 @@ namespace IXRIRIO.SdcMemoryPen
                 {
                     a_Parameters[0].error = new TParameterErrorInfo
                     {
-                        errorEnum = RWParameterErrorEnum.RW_READ_ERROR,
+                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                         errorText = ex.Message
                     };
                 }
@@ -400,10 +400,10 @@ namespace IXRIRIO.SdcMemoryPen
                             {
                                 foreach (var command in commandsInCurrentBlock)
                                 {
-                                    m_currentErrorState |= RWParameterErrorEnum.RW_READ_ERROR;
+                                    m_currentErrorState |= RWParameterErrorEnum.GENERIC_ERROR;
                                     command.rwParameter.error = new TParameterErrorInfo
                                     {
-                                        errorEnum = RWParameterErrorEnum.RW_READ_ERROR,
+                                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = ex.Message
                                     };
                                     command.rwParameter.timeStamp = PureBaseTools.CPerformanceCounter.getAbsoluteMS();
@@ -425,10 +425,10 @@ namespace IXRIRIO.SdcMemoryPen
                                 // that was never set.
                                 if (item.rwParameter.timeStamp == 0)
                                 {
-                                    m_currentErrorState |= RWParameterErrorEnum.RW_READ_ERROR;
+                                    m_currentErrorState |= RWParameterErrorEnum.GENERIC_ERROR;
                                     item.rwParameter.error = new TParameterErrorInfo
                                     {
-                                        errorEnum = RWParameterErrorEnum.RW_READ_ERROR,
+                                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = "Parameter is not part of any EEprom area!"
                                     };
                                     item.rwParameter.timeStamp = PureBaseTools.CPerformanceCounter.getAbsoluteMS();
@@ -468,7 +468,7 @@ namespace IXRIRIO.SdcMemoryPen
 
 
             m_nCurrentProgress = 0;
-            m_currentErrorState = RWParameterErrorEnum.RW_NO_ERROR;
+            m_currentErrorState = RWParameterErrorEnum.NO_ERROR;
             m_bAbortCurrentAction = false;
 
 
@@ -530,7 +530,7 @@ namespace IXRIRIO.SdcMemoryPen
                                     // A block that could not be read is never written, so its
                                     // unknown contents are not overwritten.
                                     faultedBlock.Add(blockToRead);
-                                    m_currentErrorState |= RWParameterErrorEnum.RW_READ_ERROR;
+                                    m_currentErrorState |= RWParameterErrorEnum.GENERIC_ERROR;
                                     var commandsInCurrentBlock = from command in commands
                                                                  where blockToRead.containsCommand(command)
                                                                  select command;
@@ -538,7 +538,7 @@ namespace IXRIRIO.SdcMemoryPen
                                     {
                                         command.rwParameter.error = new TParameterErrorInfo
                                         {
-                                            errorEnum = RWParameterErrorEnum.RW_READ_ERROR,
+                                            errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                             errorText = ex.Message
                                         };
                                         command.rwParameter.timeStamp = PureBaseTools.CPerformanceCounter.getAbsoluteMS();
@@ -606,12 +606,12 @@ namespace IXRIRIO.SdcMemoryPen
                             {
                                 // Write failures are reported with the read-error code, the same
                                 // as read failures.
-                                m_currentErrorState |= RWParameterErrorEnum.RW_READ_ERROR;
+                                m_currentErrorState |= RWParameterErrorEnum.GENERIC_ERROR;
                                 foreach (var command in commandsInCurrentBlock)
                                 {
                                     command.rwParameter.error = new TParameterErrorInfo
                                     {
-                                        errorEnum = RWParameterErrorEnum.RW_READ_ERROR,
+                                        errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = ex.Message
                                     };
                                     command.rwParameter.timeStamp = PureBaseTools.CPerformanceCounter.getAbsoluteMS();

@@ -17,8 +17,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             m_links =
                 new CBaseLinkResolver[] 
                 {
-new CParameterLinkLinkResolver((System.UInt32)203423748, "", m_database),
-new CParameterLinkLinkResolver((System.UInt32)203423748, "", m_database),
+new CParameterLinkLinkResolver((int)203423748, "", m_database),
+new CParameterLinkLinkResolver((int)203423748, "", m_database),
                 };
         }
     }

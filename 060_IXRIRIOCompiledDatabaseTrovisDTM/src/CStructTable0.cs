@@ -388,7 +388,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         {
             // This shows function 4100, which is the only id in functionIDs, with the first and
             // only function-call parameter set.
-            CView.viewParameter(m_database.currentFunctionTable.buildParamList(4100, functionCallParameters[0]), m_database);
+            CView.viewParameter(m_database.currentFunctionTable.buildParamList(4100, functionCallParameters[0], -1, null), m_database);
         }
         public override string[] helpFiles
         {

@@ -58,7 +58,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			this.m_defaultParams.Add(11, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[]{});
 			// Unlike the other entries, this binds to an instance member of the database passed to
 			// the constructor, so m_database must already be a CDatabase here or the cast throws.
-			this.m_editReturnMethods.Add(12, new CBaseFunctionTable.TEditReturnDelegate(((IXRIRIO.CoreDatabaseLogic.BusinessObject.CDatabase)(this.m_database))._CEdit.EditLineXY));
+			this.m_editReturnMethods.Add(12, new CBaseFunctionTable.TEditReturnDelegate(((IXRIRIO.CompiledDatabase.TrovisDTM3793_0.CDatabase)(this.m_database))._CEdit.EditLineXY));
 			this.m_defaultParams.Add(12, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[]{});
 			this.m_returnOneMethods.Add(13, new CBaseFunctionTable.TReturnOneDelegate(IXRIRIO.TrovisCommonTools3.CMath.getParameterValueWithOffsetAndMapping));
 			this.m_defaultParams.Add(13, new IXRIRIO.CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[]{});

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using CoreValueParameter = IXRIRIO.CoreDatabaseLogic.CValueParameter;
 using CoreTable_ = IXRIRIO.CoreDatabaseLogic.CBaseParameterTable;
 using CoreParameter_ = IXRIRIO.CoreDatabaseLogic.CBaseParameter;
@@ -16,7 +17,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // This parameter belongs to a different group from the regulator entries that follow.
             // Its ID prefix is 0x081F and it is tied to links[15]. Values are stored ×100: the
             // range 100..10000 shows as 1.0..100.0 %, and the default 1500 shows as 15.0 %.
-            m_parameters.Add(0x081F0023, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x081F0023, new CUdoValueParameter(this) {
                 defaultConstMinValue = 100D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -33,7 +34,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // gains from here to 0x09000005 form an aerate/deaerate pair of Kp, Ki and Kd sets.
             // They carry the same limits as the currently used gains at 0x09000050..55, so any
             // change to the limits must be made in both places.
-            m_parameters.Add(0x09000000, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000000, new CUdoValueParameter(this) {
                 defaultConstMinValue = 350D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -47,7 +48,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Ki is stored ×100: the range 10..300 shows as 0.1..3.0, and the default 80 shows as
             // 0.8.
-            m_parameters.Add(0x09000001, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000001, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 300D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -61,7 +62,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Kd is stored ×100: the range 50..10000 shows as 0.5..100.0, and the default 2000
             // shows as 20.0.
-            m_parameters.Add(0x09000002, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000002, new CUdoValueParameter(this) {
                 defaultConstMinValue = 50D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -73,7 +74,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PERSISTENT_AERATE_KD_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000003, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000003, new CUdoValueParameter(this) {
                 defaultConstMinValue = 350D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -85,7 +86,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PERSISTENT_DEAERATE_KP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000004, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000004, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 300D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -97,7 +98,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PERSISTENT_DEAERATE_KI_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000005, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000005, new CUdoValueParameter(this) {
                 defaultConstMinValue = 50D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -112,7 +113,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // The integral dead zone is stored ×100: the range 10..10000 shows as 0.1..100.0 %,
             // and the default 10 shows as 0.1 %. The currently used copy (0x09000046) and the
             // initialization copy (0x09010205) share this range and default.
-            m_parameters.Add(0x09000021, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000021, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -127,7 +128,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Switch-off time in whole milliseconds with no scaling. The upper limit of 32767 is
             // the largest signed 16-bit value. No default is set.
-            m_parameters.Add(0x09000022, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000022, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000022,
@@ -136,7 +137,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PERSISTENT_SWITCH_OFF_TIME_AERATE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000023, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000023, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000023,
@@ -148,7 +149,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // The lower-end-position limit for turning off the integral action is stored ×100. The
             // range 0..2500 shows as 0.0..25.0 %, and the default 100 shows as 1.0 %. The
             // upper-end counterpart is 0x0900002B.
-            m_parameters.Add(0x09000028, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000028, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 2500D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -160,7 +161,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_LOWER_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x0900002B, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x0900002B, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 2500D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -175,7 +176,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Setpoint w is stored ×100. The range -2500..12500 shows as -25.0..125.0 %, so it
             // allows travel beyond 0..100 %. The current valve position at 0x09010090 uses the
             // same span.
-            m_parameters.Add(0x09000040, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000040, new CUdoValueParameter(this) {
                 defaultConstMinValue = -2500D,
                 defaultConstMaxValue = 12500D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -190,7 +191,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Control deviation is stored ×100 and is symmetric: -12000..12000 shows as
             // -120.0..120.0 %.
-            m_parameters.Add(0x09000041, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000041, new CUdoValueParameter(this) {
                 defaultConstMinValue = -12000D,
                 defaultConstMaxValue = 12000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -205,7 +206,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Pneumatic setpoints use the full signed 16-bit span. Scaled by 0.01, -32768..32767
             // shows as -327.68..327.67 %.
-            m_parameters.Add(0x09000042, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000042, new CUdoValueParameter(this) {
                 defaultConstMinValue = -32768D,
                 defaultConstMaxValue = 32767D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -217,7 +218,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_SETPOINT_PRIMARY_SPP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000043, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000043, new CUdoValueParameter(this) {
                 defaultConstMinValue = -32768D,
                 defaultConstMaxValue = 32767D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -231,7 +232,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Currently used switch-off times mirror the persistent ones at 0x09000022/23. They
             // are whole milliseconds within 0..32767.
-            m_parameters.Add(0x09000044, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000044, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000044,
@@ -240,7 +241,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_SWITCH_OFF_TIME_AERATE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000045, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000045, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000045,
@@ -249,7 +250,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_SWITCH_OFF_TIME_DEAERATE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000046, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000046, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -263,7 +264,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Currently used gains carry the same raw limits and defaults as the persistent set
             // 0x09000000..05. For example, the default 350 shows as Kp 3.5.
-            m_parameters.Add(0x09000050, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000050, new CUdoValueParameter(this) {
                 defaultConstMinValue = 350D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -275,7 +276,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_AERATE_KP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000051, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000051, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 300D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -287,7 +288,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_AERATE_KI_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000052, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000052, new CUdoValueParameter(this) {
                 defaultConstMinValue = 50D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -299,7 +300,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_AERATE_KD_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000053, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000053, new CUdoValueParameter(this) {
                 defaultConstMinValue = 350D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -311,7 +312,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_DEAERATE_KP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000054, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000054, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 300D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -323,7 +324,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CURRENT_USED_DEAERATE_KI_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000055, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000055, new CUdoValueParameter(this) {
                 defaultConstMinValue = 50D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -337,7 +338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // The combo's values come from the linked table "Regulator_Enable_Function_Block",
             // limited to 0..1. Its default is 1.
-            m_parameters.Add(0x09000090, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000090, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
                 defaultConstID = 0x09000090,
@@ -347,7 +348,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_ENABLE_INTEGRAL_PART_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000091, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000091, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
                 defaultConstID = 0x09000091,
@@ -358,7 +359,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Pneumatic choke settings are limited to 25..100 in the linked table, with a default
             // of 100, the top of that range. The deaerate setting at 0x09000093 uses the same
             // table and limits.
-            m_parameters.Add(0x09000092, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000092, new CUdoComboParameter(this) {
                 defaultConstRangeString = "25..100",
                 defaultConstLinkedTableName = "Regulator_Pneumatic_Choke",
                 defaultConstID = 0x09000092,
@@ -368,7 +369,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PNEUMATIC_CHOKE_AERATE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000093, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000093, new CUdoComboParameter(this) {
                 defaultConstRangeString = "25..100",
                 defaultConstLinkedTableName = "Regulator_Pneumatic_Choke",
                 defaultConstID = 0x09000093,
@@ -378,7 +379,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_PNEUMATIC_CHOKE_DEAERATE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000094, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000094, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
                 defaultConstID = 0x09000094,
@@ -386,7 +387,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_FREEZE_INTEGRAL_PART_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000095, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000095, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Enable_Function_Block",
                 defaultConstID = 0x09000095,
@@ -396,7 +397,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // This combo uses the table "Enable_Function_Block", not
             // "Regulator_Enable_Function_Block" like the neighbouring 0..1 switches.
-            m_parameters.Add(0x09000096, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09000096, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Enable_Function_Block",
                 defaultConstID = 0x09000096,
@@ -407,7 +408,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Regulator_Main_ENABLE_SPEED_BASED_VALVE_LIMIT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Direction of setpoint change has three entries, 0..2, in "Moving_Direction".
-            m_parameters.Add(0x090000A0, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x090000A0, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..2",
                 defaultConstLinkedTableName = "Moving_Direction",
                 defaultConstID = 0x090000A0,
@@ -415,7 +416,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_MOVING_DIRECTION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x090000A1, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x090000A1, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Standstill",
                 defaultConstID = 0x090000A1,
@@ -424,7 +425,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Regulator_Main_STANDSTILL_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // The control loop mode defaults to 1 within 0..1.
-            m_parameters.Add(0x090000A2, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x090000A2, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Control_Loop_Mode",
                 defaultConstID = 0x090000A2,
@@ -433,7 +434,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_CONTROL_LOOP_MODE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x090000A3, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x090000A3, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Regulator_Movement",
                 defaultConstID = 0x090000A3,
@@ -443,7 +444,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // Resetting the integral action is a write-only trigger. Its range is fixed at 1..1
             // and it uses command flags 360.
-            m_parameters.Add(0x090000A4, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x090000A4, new CUdoValueParameter(this) {
                 defaultConstMinValue = 1D,
                 defaultConstMaxValue = 1D,
                 defaultConstID = 0x090000A4,
@@ -455,7 +456,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Valve limits in open-loop operation are unscaled raw values within 0..32767. The
             // lower limit sets no default. The upper limit defaults to 32767, the top of its
             // range.
-            m_parameters.Add(0x09000200, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000200, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000200,
@@ -463,7 +464,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Regulator_Main_LOWER_VALVE_LIMIT_CONTROL_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
-            m_parameters.Add(0x09000201, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09000201, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09000201,
@@ -474,7 +475,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[16]});
             // From here on, entries are tied to links[17] rather than links[16]. The ID prefix is
             // 0x0901.
-            m_parameters.Add(0x09010000, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010000, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010000,
@@ -502,7 +503,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 functionIDs = new int[] {10, 10}});
             // Initialization stop uses the same trigger pattern: only the value 1 can be written,
             // with flags 360.
-            m_parameters.Add(0x09010002, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010002, new CUdoValueParameter(this) {
                 defaultConstMinValue = 1D,
                 defaultConstMaxValue = 1D,
                 defaultConstID = 0x09010002,
@@ -512,7 +513,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_INITIALIZATION_STOP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Confirmation of valve position 1 is a trigger with the same 1..1 command pattern.
-            m_parameters.Add(0x09010003, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010003, new CUdoValueParameter(this) {
                 defaultConstMinValue = 1D,
                 defaultConstMaxValue = 1D,
                 defaultConstID = 0x09010003,
@@ -523,7 +524,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_CONFIRM_VALVE_POSITION_1_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Confirmation of valve position 2 is a trigger with the same 1..1 command pattern.
-            m_parameters.Add(0x09010004, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010004, new CUdoValueParameter(this) {
                 defaultConstMinValue = 1D,
                 defaultConstMaxValue = 1D,
                 defaultConstID = 0x09010004,
@@ -549,7 +550,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 functionCallParameters = new CBaseLinkResolver[][] {new CBaseLinkResolver[] {new CIntLinkResolver(1, m_database), new CIntLinkResolver(1, m_database), new CLStringLinkResolver(1452, m_database)}},
                 functionIDs = new int[] {10}});
             // Zero-point adjustment stop is a trigger with the same 1..1 command pattern.
-            m_parameters.Add(0x09010006, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010006, new CUdoValueParameter(this) {
                 defaultConstMinValue = 1D,
                 defaultConstMaxValue = 1D,
                 defaultConstID = 0x09010006,
@@ -558,7 +559,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(360U),
                 communicationColumns = new string[] {"Initialization_Main_ZERO_POINT_ADJUSTMENT_STOP_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010007, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010007, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010007,
@@ -566,7 +567,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_BATCH_INITIALIZATION_ACTIVITY_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010008, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010008, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010008,
@@ -574,7 +575,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_INITIALIZATION_ACTIVITY_ACTIVE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010009, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010009, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010009,
@@ -582,7 +583,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_INITIALIZATION_ACTIVITY_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010010, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010010, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010010,
@@ -590,7 +591,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_ZERO_POINT_ADJUSTMENT_ACTIVITY_ACTIVE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010011, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010011, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Activity_Parameter",
                 defaultConstID = 0x09010011,
@@ -602,7 +603,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // set shares a name language ID and a linked table, and the sets differ only by ID and
             // communication column. Keep the ranges of a set equal, so a value moved between the
             // sets stays valid.
-            m_parameters.Add(0x09010020, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010020, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Regulator_Initialized",
                 defaultConstID = 0x09010020,
@@ -611,7 +612,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_REGULATOR_INITIALIZED_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // The initialization mode has four entries, 0..3.
-            m_parameters.Add(0x09010021, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010021, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..3",
                 defaultConstLinkedTableName = "Initialization_Initialization_Mode",
                 defaultConstID = 0x09010021,
@@ -619,7 +620,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_INITIALIZATION_MODE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010022, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010022, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Fail_Safe_Position",
                 defaultConstID = 0x09010022,
@@ -627,7 +628,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_FAIL_SAFE_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010023, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010023, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..2",
                 defaultConstLinkedTableName = "Initialization_Valve_Type",
                 defaultConstID = 0x09010023,
@@ -635,7 +636,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_VALVE_TYPE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010024, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010024, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "JaNein",
                 defaultConstID = 0x09010024,
@@ -646,7 +647,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Pin position is chosen from nine table entries, 0..8. A user-defined pin position in
             // millimetres is kept separately at 0x09010070/71/130.
-            m_parameters.Add(0x09010025, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010025, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..8",
                 defaultConstLinkedTableName = "Initialization_Pin_Position_Distance",
                 defaultConstID = 0x09010025,
@@ -655,7 +656,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_PIN_POSITION_DISTANCE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010027, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010027, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..3",
                 defaultConstLinkedTableName = "Initialization_Initialization_Mode",
                 defaultConstID = 0x09010027,
@@ -664,7 +665,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_INITIALIZATION_MODE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010028, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010028, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Fail_Safe_Position",
                 defaultConstID = 0x09010028,
@@ -673,7 +674,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_FAIL_SAFE_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010029, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010029, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..2",
                 defaultConstLinkedTableName = "Initialization_Valve_Type",
                 defaultConstID = 0x09010029,
@@ -682,7 +683,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_VALVE_TYPE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x0901002A, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x0901002A, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..8",
                 defaultConstLinkedTableName = "Initialization_Pin_Position_Distance",
                 defaultConstID = 0x0901002A,
@@ -692,7 +693,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_PIN_POSITION_DISTANCE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x0901002C, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x0901002C, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Pin_Position_Angle",
                 defaultConstID = 0x0901002C,
@@ -701,7 +702,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_PIN_POSITION_ANGLE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x0901002D, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x0901002D, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Pin_Position_Angle",
                 defaultConstID = 0x0901002D,
@@ -711,7 +712,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_PIN_POSITION_ANGLE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x0901002E, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x0901002E, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_PrimaryPneumaticOutput",
                 defaultConstID = 0x0901002E,
@@ -719,7 +720,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_PRIMARY_PNEUMATIC_OUTPUT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x0901002F, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x0901002F, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_PrimaryPneumaticOutput",
                 defaultConstID = 0x0901002F,
@@ -729,7 +730,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Nominal travel is stored ×100. The range 0..99900 shows as 0.0..999.0 mm, and the
             // default 1500 shows as 15.0 mm.
-            m_parameters.Add(0x09010040, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010040, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 99900D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -741,7 +742,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_NOMINAL_RANGE_DISTANCE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010041, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010041, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 99900D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -756,7 +757,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Nominal angle is stored ×100. The range 900..17000 shows as 9.0..170.0 °, and the
             // default 9000 shows as 90.0 °.
-            m_parameters.Add(0x09010042, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010042, new CUdoValueParameter(this) {
                 defaultConstMinValue = 900D,
                 defaultConstMaxValue = 17000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -768,7 +769,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_NOMINAL_RANGE_ANGLE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010043, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010043, new CUdoValueParameter(this) {
                 defaultConstMinValue = 900D,
                 defaultConstMaxValue = 17000D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -782,7 +783,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_NOMINAL_RANGE_ANGLE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Progress values are unscaled whole percentages within 0..100.
-            m_parameters.Add(0x09010053, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010053, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 100D,
                 defaultConstID = 0x09010053,
@@ -791,7 +792,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_BATCH_INITIALIZATION_PROGRESS_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010054, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010054, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 100D,
                 defaultConstID = 0x09010054,
@@ -800,7 +801,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_ZERO_POINT_PROGRESS_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010055, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010055, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 100D,
                 defaultConstID = 0x09010055,
@@ -810,7 +811,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_INITIALIZATION_PROGRESS_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // The initialization step table starts at -1, and -1 is also the default.
-            m_parameters.Add(0x09010056, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010056, new CUdoComboParameter(this) {
                 defaultConstRangeString = "-1..1",
                 defaultConstLinkedTableName = "Initialization_Step",
                 defaultConstID = 0x09010056,
@@ -822,7 +823,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // The user-defined pin position is in whole millimetres with no conversion factor. The
             // range is 10..655, and the default 10 is the lowest allowed value.
-            m_parameters.Add(0x09010070, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010070, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 655D,
                 defaultConstID = 0x09010070,
@@ -833,7 +834,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_USER_DEFINED_PIN_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010071, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010071, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 655D,
                 defaultConstID = 0x09010071,
@@ -847,7 +848,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             // Follow-up time for zero-point detection is in whole seconds. The range is 30..65535,
             // the top being the largest unsigned 16-bit value, and the default 30 is the lowest
             // allowed value.
-            m_parameters.Add(0x09010072, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010072, new CUdoValueParameter(this) {
                 defaultConstMinValue = 30D,
                 defaultConstMaxValue = 65535D,
                 defaultConstID = 0x09010072,
@@ -858,7 +859,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 communicationColumns = new string[] {"Initialization_Main_FOLLOW_UP_TIME_ZERO_POINT_DETECTION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Counters use the unsigned 16-bit range 0..65535 and have no default.
-            m_parameters.Add(0x09010074, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010074, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 65535D,
                 defaultConstID = 0x09010074,
@@ -867,7 +868,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_ZERO_POINT_DETECTION_COUNT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010075, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010075, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 65535D,
                 defaultConstID = 0x09010075,
@@ -878,7 +879,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Pressure limit in whole millibar within 0..7000. The default 7000 is the highest
             // allowed value.
-            m_parameters.Add(0x09010076, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010076, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 7000D,
                 defaultConstID = 0x09010076,
@@ -889,7 +890,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_PRESSURE_LIMIT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010077, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010077, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 7000D,
                 defaultConstID = 0x09010077,
@@ -899,7 +900,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_VALID_INIT_PRESSURE_LIMIT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010090, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010090, new CUdoValueParameter(this) {
                 defaultConstMinValue = -2500D,
                 defaultConstMaxValue = 12500D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -911,7 +912,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_VALVE_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010100, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010100, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..3",
                 defaultConstLinkedTableName = "Initialization_Initialization_Mode",
                 defaultConstID = 0x09010100,
@@ -920,7 +921,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_DESIRED_INIT_INITIALIZATION_MODE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010101, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010101, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_Fail_Safe_Position",
                 defaultConstID = 0x09010101,
@@ -929,7 +930,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_DESIRED_INIT_FAIL_SAFE_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010102, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010102, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..2",
                 defaultConstLinkedTableName = "Initialization_Valve_Type",
                 defaultConstID = 0x09010102,
@@ -969,7 +970,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 functionCallParameters = new CBaseLinkResolver[][] {new CBaseLinkResolver[] {new CIntLinkResolver(1, m_database), new CIntLinkResolver(1, m_database), new CCallerLinkLinkResolver("ParameterDefault", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"PostEdit"}}}}, new CLocalParameterLinkLinkResolver(289, "", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"PostEdit"}}}}}},
                 functionIDs = new int[] {7},
                 directCommunicationDependentParameters = new int[][] {new int[] {0x09010121}}});
-            m_parameters.Add(0x09010106, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010106, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..1",
                 defaultConstLinkedTableName = "Initialization_PrimaryPneumaticOutput",
                 defaultConstID = 0x09010106,
@@ -991,7 +992,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17],
                 functionCallParameters = new CBaseLinkResolver[][] {new CBaseLinkResolver[] {new CParameterLinkLinkResolver(136184064, "", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"Default"}}}}, new CIntLinkResolver(1, m_database), new CParameterLinkLinkResolver(136184065, "", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"Default"}}}}, new CIntLinkResolver(1, m_database), new CIntLinkResolver(0, m_database), new CIntLinkResolver(1, m_database)}},
                 functionIDs = new int[] {21}});
-            m_parameters.Add(0x09010108, new Udo_ComboParameter_(this) {
+            m_parameters.Add(0x09010108, new CUdoComboParameter(this) {
                 defaultConstRangeString = "0..2",
                 defaultConstLinkedTableName = "SystemSettings_Peripheral_Device",
                 defaultConstID = 0x09010108,
@@ -1033,7 +1034,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 directDependencies = new CBaseLinkResolver[] {new CLocalParameterLinkLinkResolver(261, "ParameterDefault", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"Default"}}}}, new CLocalParameterLinkLinkResolver(261, "SetRangeMin", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"Range"}}}}, new CLocalParameterLinkLinkResolver(261, "SetRangeMax", m_database){linkSource = new SortedList<int, string[]>(1){{-1, new string[] {"Range"}}}}}});
             // User-defined nominal range is stored ×100. The range 360..99900 shows as 3.6..999.0
             // mm, and the default 360 shows as 3.6 mm.
-            m_parameters.Add(0x09010122, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010122, new CUdoValueParameter(this) {
                 defaultConstMinValue = 360D,
                 defaultConstMaxValue = 99900D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -1046,7 +1047,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_DESIRED_INIT_USER_DEFINED_NOMINAL_RANGE_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010130, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010130, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 655D,
                 defaultConstID = 0x09010130,
@@ -1057,7 +1058,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_DESIRED_INIT_USER_DEFINED_PIN_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010131, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010131, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 7000D,
                 defaultConstID = 0x09010131,
@@ -1068,7 +1069,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_DESIRED_INIT_PRESSURE_LIMIT_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010200, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010200, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09010200,
@@ -1076,7 +1077,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_LOWER_VALVE_POSITION_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010201, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010201, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09010201,
@@ -1086,7 +1087,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Noiseband is unscaled, with a range of 3..1000 and a default of 3, the lowest
             // allowed value.
-            m_parameters.Add(0x09010202, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010202, new CUdoValueParameter(this) {
                 defaultConstMinValue = 3D,
                 defaultConstMaxValue = 1000D,
                 defaultConstID = 0x09010202,
@@ -1095,7 +1096,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 defaultFlags = (TParameterFlags)(104U),
                 communicationColumns = new string[] {"Initialization_Main_CURRENT_INIT_NOISEBAND_ID"},
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
-            m_parameters.Add(0x09010203, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010203, new CUdoValueParameter(this) {
                 defaultConstMinValue = 0D,
                 defaultConstMaxValue = 32767D,
                 defaultConstID = 0x09010203,
@@ -1105,7 +1106,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // Temperature is stored ×100. The minimum -27315 shows as -273.15 °C, and the default
             // 2000 shows as 20.0 °C. The maximum 32767 shows as 327.67 °C.
-            m_parameters.Add(0x09010204, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010204, new CUdoValueParameter(this) {
                 defaultConstMinValue = -27315D,
                 defaultConstMaxValue = 32767D,
                 defaultConstFormatEditValue = "%.1lf",
@@ -1119,7 +1120,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 objectParameterLink = m_database.currentObjectParameterTable.links[17]});
             // The initialization copy of the integral dead zone uses the same scaling, range and
             // default as 0x09000021, where the default 10 shows as 0.1 %.
-            m_parameters.Add(0x09010205, new Udo_ValueParameter_(this) {
+            m_parameters.Add(0x09010205, new CUdoValueParameter(this) {
                 defaultConstMinValue = 10D,
                 defaultConstMaxValue = 10000D,
                 defaultConstFormatEditValue = "%.1lf",

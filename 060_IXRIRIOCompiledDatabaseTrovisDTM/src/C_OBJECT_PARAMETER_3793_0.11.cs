@@ -5,6 +5,7 @@ using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

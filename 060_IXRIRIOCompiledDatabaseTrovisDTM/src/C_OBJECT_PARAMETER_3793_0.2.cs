@@ -6,6 +6,7 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 
 using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
@@ -15,7 +16,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		#region private member functions
 		/// <summary>
 		/// Registers every parameter of the pneumatic module in one pass. Each entry is keyed by
-		/// its T_DTM3793_0 enum value cast to int. Two link slots are used: entries whose device
+		/// its parameter ID (defaultConstID). Two link slots are used: entries whose device
 		/// column starts with "PneumaticModulFactoryData_" point at
 		/// currentObjectParameterTable.links[0], and entries whose column starts with
 		/// "PneumaticModulData_" point at links[1]. Moving an entry to the other table means
@@ -29,7 +30,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// PRODUCTION_RELEASE reads from a PneumaticModulFactoryData_ column via links[0]. The
 			// raw range of ±16384 is kept without a conversion factor, so the edited value is the
 			// raw device number.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_SINUS_OFFSET_ID,
+			m_parameters.Add (50331648,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -16384.0,
@@ -45,7 +46,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This mirrors the sine offset above with the same ±16384 raw range; keep the two
 			// limits equal so both AMR channels accept the same span.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_COSINUS_OFFSET_ID,
+			m_parameters.Add (50331649,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -16384.0,
@@ -62,7 +63,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// The factory noise band. CURRENT_AMR_NOISEBAND further down uses the same 0..1000
 			// range and default "3", so editing one range without the other lets the factory and
 			// live values disagree on what is valid.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_NOISEBAND_ID,
+			m_parameters.Add (50331650,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -78,7 +79,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// A conversion factor of 0.01 with "%.1lf" means the device stores hundredths of a
 			// percent. A raw 10000 is shown as 100.0 %, and a raw 1234 as 12.3 % after one-decimal
 			// formatting. The range limits stay in raw units.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_IP_CONVERTER_OFFSET_ID,
+			m_parameters.Add (50331651,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -95,7 +96,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This one has no conversion factor, so 0..4095 is edited and shown as the raw count.
 			// The default "4095" equals the upper limit.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MAXIMUM_IP_CONVERTER_CURRENT_ID,
+			m_parameters.Add (50331652,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -113,7 +114,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// only in ID, name, column and default. The aerate defaults are positive (750, 500,
 			// 250, 100) and the deaerate defaults are their negatives, so the sign separates the
 			// two directions.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_75_ID,
+			m_parameters.Add (50331653,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -128,7 +129,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Same ±2000 raw range as the 75 entry; the default of 500 sits between the 75 and 25
 			// defaults.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_50_ID,
+			m_parameters.Add (50331654,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -142,7 +143,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same ±2000 raw range as the other aerate points; the default is 250.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_25_ID,
+			m_parameters.Add (50331655,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -156,7 +157,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The aerate zero point defaults to 100, the smallest of the positive aerate defaults.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AERATE_PNEUMATIC_CHOKE_STROKE_VALUE_ZERO_POINT_ID,
+			m_parameters.Add (50331656,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -171,7 +172,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The deaerate counterpart of the aerate 75 entry; the default -750 is the aerate
 			// default with its sign flipped.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_75_ID,
+			m_parameters.Add (50331657,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -185,7 +186,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate 50 point defaults to -500, mirroring the aerate 50 default.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_50_ID,
+			m_parameters.Add (50331658,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -199,7 +200,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate 25 point defaults to -250, mirroring the aerate 25 default.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_25_ID,
+			m_parameters.Add (50331659,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -213,7 +214,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate zero point defaults to -100, mirroring the aerate zero point.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAERATE_PNEUMATIC_CHOKE_STROKE_VALUE_ZERO_POINT_ID,
+			m_parameters.Add (50331660,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -230,7 +231,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// shows as -0.0 %, so the lower limit cannot be read in the display; it only matters
 			// as a raw value. The upper limit of 10000 shows as 100.0 %. These entries have no
 			// default value.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT1_ID,
+			m_parameters.Add (50331697,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -247,7 +248,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Same scaling and -1..10000 raw range as point 1; only the ID, name and column
 			// change.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT2_ID,
+			m_parameters.Add (50331698,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -263,7 +264,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same scaling and range as points 1 and 2.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT3_ID,
+			m_parameters.Add (50331699,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -280,7 +281,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Same scaling and range as the other characteristic points. The _GET_ variants below
 			// repeat all four with identical limits against the live table.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT4_ID,
+			m_parameters.Add (50331700,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -299,7 +300,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// "3000" and the maximum-stroke default below is "-3000", which means the defaults sit
 			// at opposite ends of the shared range. Both *_GET_ and CURRENT_USED_* copies further
 			// down repeat this pairing.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MIN_STROKE_ID,
+			m_parameters.Add (50331701,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -314,7 +315,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The maximum-stroke entry shares the ±3000 range with the minimum-stroke entry above;
 			// its default is the negative end, "-3000".
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MAX_STROKE_ID,
+			m_parameters.Add (50331702,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -329,7 +330,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Same -1..10000 raw range and 0.01 scaling as the characteristic points, shown in
 			// percent.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_HYSTERESIS_ID,
+			m_parameters.Add (50331703,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -347,7 +348,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// This slope entry shares the -1..10000 range with the hysteresis points, but it has
 			// no conversion factor, format or unit. It is therefore shown raw, unlike its
 			// neighbours.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SLOPE_POSITIVE_ID,
+			m_parameters.Add (50331704,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -361,7 +362,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The negative-slope entry is raw like the positive slope, with the same -1..10000
 			// range and no scaling.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SLOPE_NEGATIVE_ID,
+			m_parameters.Add (50331705,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -376,7 +377,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// Six gain entries use the 0.01 factor with no unit. Kp limits are 50..10000 raw,
 			// which displays as 0.5..100.0. The default "100" is the raw value and displays as
 			// 1.0.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_AERATE_KP_ID,
+			m_parameters.Add (50332160,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -393,7 +394,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Ki has the narrowest gain range: 10..300 raw, which displays as 0.1..3.0. The
 			// default of 100 raw shows as 1.0.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_AERATE_KI_ID,
+			m_parameters.Add (50332161,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 10.0,
@@ -409,7 +410,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Kd may go down to 0 raw, unlike Kp (50) and Ki (10). It displays as 0.0..100.0.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_AERATE_KD_ID,
+			m_parameters.Add (50332162,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -425,7 +426,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate Kp uses the same limits and default as the aerate Kp.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_DEAERATE_KP_ID,
+			m_parameters.Add (50332163,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -441,7 +442,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate Ki uses the same 10..300 raw limits as the aerate Ki.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_DEAERATE_KI_ID,
+			m_parameters.Add (50332164,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 10.0,
@@ -457,7 +458,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate Kd uses the same 0..10000 raw limits as the aerate Kd.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_DEAERATE_KD_ID,
+			m_parameters.Add (50332165,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -474,7 +475,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The closed-loop gain shares the Kp limits of 50..10000 raw and the raw default of
 			// 100, shown as 1.0.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_CLOSED_LOOP_GAIN_AERATE_ID,
+			m_parameters.Add (50332166,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -490,7 +491,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate closed-loop gain mirrors the aerate one above.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_CLOSED_LOOP_GAIN_DEAERATE_ID,
+			m_parameters.Add (50332167,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -509,7 +510,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// displays as -20.0..80.0 %, and the default of 5000 shows as 50.0 %.
 			// CURRENT_INIT_ZERO_POINT uses the same limits, whereas CURRENT_USED_ZERO_POINT allows
 			// 0..10000.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTING_ZERO_POINT_ID,
+			m_parameters.Add (50332168,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -527,7 +528,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The upper limit is the largest signed 32-bit integer, 2147483647. A value above that
 			// cannot be entered, even though the device column may hold it.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_REFERENCE_RADIUS_ID,
+			m_parameters.Add (50332672,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -542,7 +543,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// The eight timing entries (dead time plus T63/T86/T98 for both directions) are raw
 			// milliseconds from 0 to 30000, which is 30 s at most. They carry no conversion
 			// factor.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAD_TIME_AERATE_ID,
+			m_parameters.Add (50332673,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -557,7 +558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The short name "T63" is also used by the deaerate T63 entry and by both _GET_
 			// copies, so the short name alone does not tell the direction or the table apart.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T63_AERATE_ID,
+			m_parameters.Add (50332674,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -572,7 +573,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same 0..30000 ms range as T63; the short name "T86" is shared in the same way.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T86_AERATE_ID,
+			m_parameters.Add (50332675,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -587,7 +588,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same 0..30000 ms range; the short name "T98" is shared in the same way.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T98_AERATE_ID,
+			m_parameters.Add (50332676,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -602,7 +603,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate dead time uses the same 0..30000 ms raw range as the aerate dead time.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAD_TIME_DEAERATE_ID,
+			m_parameters.Add (50332677,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -617,7 +618,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The deaerate T63 entry has the same range and short name as the aerate T63; only the
 			// ID, name and column differ.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T63_DEAERATE_ID,
+			m_parameters.Add (50332678,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -632,7 +633,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate T86 entry mirrors the aerate T86 entry.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T86_DEAERATE_ID,
+			m_parameters.Add (50332679,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -647,7 +648,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate T98 entry mirrors the aerate T98 entry.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T98_DEAERATE_ID,
+			m_parameters.Add (50332680,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -663,7 +664,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// No range, unit or default is given, so the limits are whatever CUdoValueParameter
 			// uses when none is set.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SERIAL_NUMBER_PCB_ID,
+			m_parameters.Add (50333184,
 				new CUdoValueParameter(this)
 				{
 					defaultConstID = 50333184,
@@ -675,7 +676,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Like the PCB serial number, this entry has no range or format and is listed only by
 			// ID, name and column.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SERIAL_NUMBER_ID,
+			m_parameters.Add (50333185,
 				new CUdoValueParameter(this)
 				{
 					defaultConstID = 50333185,
@@ -688,7 +689,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// This is a combo parameter. The raw value 0..1 is looked up in the linked table
 			// "AMR_Sensor_Settings", so the range string and the number of rows in that table must
 			// agree.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_SENSOR_SETTINGS_ALIGNMENT_EXISTENT_ID,
+			m_parameters.Add (50333696,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..1",
@@ -703,7 +704,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// The linked table "PneumaticRegulator_Settings_Status" is shared with
 			// PISTON_VALVE_INITIALIZED below. Changing that table changes the labels for both
 			// parameters.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FACTORY_SETTINGS_EXISTENT_ID,
+			m_parameters.Add (50333697,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..1",
@@ -718,7 +719,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// This range of 0..3 is the only combo here with four values; the linked
 			// identification table must cover all of them. The name is given through a language ID
 			// instead of a literal string.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MODULE_IDENTIFICATION_ID,
+			m_parameters.Add (50333698,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..3",
@@ -733,7 +734,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// There is a conversion factor but no format or range, so the raw version number is
 			// scaled by 0.01 and then shown using the default format.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_HARDWARE_VERSION_ID,
+			m_parameters.Add (50333952,
 				new CUdoValueParameter(this)
 				{
 					defaultConstConversionFactor = 0.01,
@@ -746,7 +747,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This combo uses the generic "JaNein" table for its 0..1 range. It is the last entry
 			// that is read through the factory table, links[0].
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_PRODUCTION_RELEASE_ID,
+			m_parameters.Add (50335744,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..1",
@@ -761,7 +762,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// From here on, every entry reads a "PneumaticModulData_" column via links[1]. Several
 			// of them share a display name with a factory entry above and differ only in ID and
 			// column.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_AMR_NOISEBAND_ID,
+			m_parameters.Add (50397184,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -776,7 +777,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This live offset has the same scaling and 0..10000 range as the factory IP converter
 			// offset, so the two can be compared directly; 5000 raw shows as 50.0 % in either one.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_IP_CONVERTER_OFFSET_ID,
+			m_parameters.Add (50397185,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -793,7 +794,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This copies the limits and default of the factory zero point: -2000..8000 raw, shown
 			// as -20.0..80.0 %, with a default of 5000 shown as 50.0 %.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_ZERO_POINT_ID,
+			m_parameters.Add (50397186,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -2000.0,
@@ -811,7 +812,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// A raw range of 0..2000 displays as 0.0..20.0 %. The default of 10 raw shows as 0.1
 			// %.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAD_ZONE_INTEGRAL_PART_ID,
+			m_parameters.Add (50397187,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -830,7 +831,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// A raw range of 0..2500 displays as 0.0..25.0 %. The default of 500 shows as 5.0 %.
 			// The enable switch for this value is
 			// ENABLE_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION, further down.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID,
+			m_parameters.Add (50397188,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -848,7 +849,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The enum name carries _GET_ but the device column does not. The column keeps the
 			// factory column's suffix, and only the prefix moves to PneumaticModulData_.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT1_GET_ID,
+			m_parameters.Add (50397189,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -865,7 +866,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// Live copy of characteristic point 2, with the same -1..10000 raw range and 0.01
 			// scaling.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT2_GET_ID,
+			m_parameters.Add (50397190,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -881,7 +882,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live copy of characteristic point 3, using the same limits.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT3_GET_ID,
+			m_parameters.Add (50397191,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -897,7 +898,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live copy of characteristic point 4, using the same limits.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CHARACTERISTIC_POINT4_GET_ID,
+			m_parameters.Add (50397192,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -914,7 +915,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This keeps the inverted default pair of the factory stroke limits: the minimum
 			// defaults to 3000 and the maximum below defaults to -3000.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MIN_STROKE_GET_ID,
+			m_parameters.Add (50397193,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -928,7 +929,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The live maximum stroke defaults to -3000, mirroring the factory entry.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_MAX_STROKE_GET_ID,
+			m_parameters.Add (50397194,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -942,7 +943,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live hysteresis is shown in percent with the same scaling as the factory value.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_HYSTERESIS_GET_ID,
+			m_parameters.Add (50397195,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -958,7 +959,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Like its factory counterpart, the slope is shown raw with no conversion factor.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SLOPE_POSITIVE_GET_ID,
+			m_parameters.Add (50397196,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -971,7 +972,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The negative slope is raw, matching the positive slope above.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SLOPE_NEGATIVE_GET_ID,
+			m_parameters.Add (50397197,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -1.0,
@@ -984,7 +985,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// A raw range of 0..10000 displays as 0.0..100.0 %.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_PISTON_VALVE_FRICTION_ID,
+			m_parameters.Add (50397696,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1000,7 +1001,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The limit of 65535 is the largest unsigned 16-bit value, which caps this counter.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CONSTIPATION_COUNTER_ID,
+			m_parameters.Add (50397697,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1013,7 +1014,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// This uses the same unsigned 16-bit cap of 65535 as the counter above.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_COUGH_COUNTER_ID,
+			m_parameters.Add (50397698,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1028,7 +1029,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// These eight current-init gains repeat the factory gain limits and defaults exactly.
 			// Changing a factory limit without its matching current-init entry lets the two sets
 			// accept different values.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_AERATE_KP_ID,
+			m_parameters.Add (50397699,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -1044,7 +1045,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same 10..300 raw limits as the factory Ki, shown as 0.1..3.0.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_AERATE_KI_ID,
+			m_parameters.Add (50397700,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 10.0,
@@ -1060,7 +1061,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same 0..10000 raw limits as the factory Kd.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_AERATE_KD_ID,
+			m_parameters.Add (50397701,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1076,7 +1077,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same limits as the factory deaerate Kp.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_DEAERATE_KP_ID,
+			m_parameters.Add (50397702,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -1092,7 +1093,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same limits as the factory deaerate Ki.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_DEAERATE_KI_ID,
+			m_parameters.Add (50397703,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 10.0,
@@ -1108,7 +1109,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same limits as the factory deaerate Kd.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_DEAERATE_KD_ID,
+			m_parameters.Add (50397704,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1124,7 +1125,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same limits and raw default of 100 (shown as 1.0) as the factory closed-loop gain.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_CLOSED_LOOP_GAIN_AERATE_ID,
+			m_parameters.Add (50397705,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -1140,7 +1141,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The deaerate closed-loop gain mirrors the aerate entry above.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_INIT_CLOSED_LOOP_GAIN_DEAERATE_ID,
+			m_parameters.Add (50397706,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 50.0,
@@ -1157,7 +1158,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// These are live copies of the timing set: raw milliseconds from 0 to 30000, with
 			// column suffixes taken from the factory entries.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAD_TIME_AERATE_GET_ID,
+			m_parameters.Add (50398208,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1172,7 +1173,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The short name "T63" repeats across the factory and live entries, as described for
 			// the factory T63.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T63_AERATE_GET_ID,
+			m_parameters.Add (50398209,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1187,7 +1188,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live aerate T86, with the same 0..30000 ms range.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T86_AERATE_GET_ID,
+			m_parameters.Add (50398210,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1202,7 +1203,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live aerate T98, with the same 0..30000 ms range.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T98_AERATE_GET_ID,
+			m_parameters.Add (50398211,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1217,7 +1218,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live deaerate dead time, with the same 0..30000 ms range.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DEAD_TIME_DEAERATE_GET_ID,
+			m_parameters.Add (50398212,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1231,7 +1232,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live deaerate T63, with the same range and short name.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T63_DEAERATE_GET_ID,
+			m_parameters.Add (50398213,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1246,7 +1247,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live deaerate T86, with the same range and short name.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T86_DEAERATE_GET_ID,
+			m_parameters.Add (50398214,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1261,7 +1262,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Live deaerate T98, with the same range and short name.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_TRANSIT_TIME_T98_DEAERATE_GET_ID,
+			m_parameters.Add (50398215,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1277,7 +1278,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The limit of 4294967295 is the largest unsigned 32-bit value. It is wider than the
 			// 16-bit counters above.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_LOWER_END_POSITION_COUNTER_ID,
+			m_parameters.Add (50398720,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1290,7 +1291,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same unsigned 32-bit cap as the lower end-position counter.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_DOUBLE_STROKE_COUNTER_ID,
+			m_parameters.Add (50398721,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1303,7 +1304,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// Same unsigned 32-bit cap as the other end-position counter.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_UPPER_END_POSITION_COUNTER_ID,
+			m_parameters.Add (50398722,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1316,7 +1317,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// This 0..1 switch is looked up in "Regulator_Enable_Function_Block".
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_ENABLE_LIMIT_POSITION_INTEGRAL_PART_DEAKTIVATION_ID,
+			m_parameters.Add (50399232,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..1",
@@ -1330,7 +1331,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This shares the status table with FACTORY_SETTINGS_EXISTENT, so both show the same
 			// labels for 0 and 1.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_PISTON_VALVE_INITIALIZED_ID,
+			m_parameters.Add (50399233,
 				new CUdoComboParameter(this)
 				{
 					defaultConstRangeString = "0..1",
@@ -1344,7 +1345,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The enum name says SIGNAL, but the device column is CURRENT_AMR_SINUS_ANGLE_ID. The
 			// mapping is by column string, so renaming either side must keep this pairing.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_SINUS_SIGNAL_ID,
+			m_parameters.Add (50401280,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -16384.0,
@@ -1360,7 +1361,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This is paired with the sine signal above: it has the same ±16384 raw range and its
 			// device column also ends in _ANGLE_ID.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_AMR_COSINUS_SIGNAL_ID,
+			m_parameters.Add (50401281,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -16384.0,
@@ -1375,7 +1376,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// With the 0.01 factor, ±11500 raw displays as ±115.0 %, which allows a position
 			// beyond the 0..100 % span.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_PISTON_VALVE_POSITION_PV_SCALED_ID,
+			m_parameters.Add (50401282,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -11500.0,
@@ -1392,7 +1393,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The range of ±10000 raw displays as ±100.0 %.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_IP_MANIPULATED_VARIABLE_MV_ID,
+			m_parameters.Add (50401283,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -10000.0,
@@ -1412,7 +1413,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// This is the only entry with cDisplayWireless and cCanScale in its flags. It has the
 			// same ±115.0 % span as the piston position, so setpoint and position can be compared
 			// on one scale.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_SETPOINT_ID,
+			m_parameters.Add (50401285,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -11500.0,
@@ -1431,7 +1432,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The range of ±12000 raw displays as ±120.0 %. That is wider than the ±115.0 % of
 			// setpoint and position.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CONTROL_DEVIATION_CD_ID,
+			m_parameters.Add (50401286,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -12000.0,
@@ -1449,7 +1450,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This has the same limits and inverted default pair as the init stroke values. Per
 			// its comment, it may differ from them at run time.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_USED_MIN_STROKE_ID,
+			m_parameters.Add (50401287,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -1464,7 +1465,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The maximum-stroke partner of the entry above; it defaults to -3000.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_USED_MAX_STROKE_ID,
+			m_parameters.Add (50401288,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = -3000.0,
@@ -1480,7 +1481,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// There is no conversion factor, so the raw 0..100 is the displayed percentage, unlike
 			// the other % entries, which use a 0.01 factor.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_PISTONVALVE_INITIALIZATION_PROGRESS_ID,
+			m_parameters.Add (50401289,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1496,7 +1497,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// This range starts at 0 (0.0..100.0 %), whereas the factory and init zero points
 			// allow down to -20.0 %. The default of 5000 shows as 50.0 % in each.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_CURRENT_USED_ZERO_POINT_ID,
+			m_parameters.Add (50401290,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1514,7 +1515,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 
 			// The three EEPROM counters set no range or format, so only the defaults of
 			// CUdoValueParameter limit them.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_EEPROM_RETRIES_REQUIRED_COUNTER_ID,
+			m_parameters.Add (50401792,
 				new CUdoValueParameter(this)
 				{
 					defaultConstID = 50401792,
@@ -1524,7 +1525,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
 
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_EEPROM_TRANSACTION_ROLLBACK_COUNTER_ID,
+			m_parameters.Add (50401793,
 				new CUdoValueParameter(this)
 				{
 					defaultConstID = 50401793,
@@ -1534,7 +1535,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
 
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_EEPROM_BLOCK_REPAIRED_COUNTER_ID,
+			m_parameters.Add (50401794,
 				new CUdoValueParameter(this)
 				{
 					defaultConstID = 50401794,
@@ -1545,7 +1546,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				});
 
 			// The limit of 65535 caps this at an unsigned 16-bit value.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_HARDWARE_VARIANT_ID,
+			m_parameters.Add (50401795,
 				new CUdoValueParameter(this)
 				{
 					defaultConstMinValue = 0.0,
@@ -1560,7 +1561,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			// This is the only entry built as CParameter0x03011204 rather than a CUdo type. It
 			// adds two rows of link resolvers, one for each entry in functionIDs, so both arrays
 			// must keep the same length. Each row passes the integers 5, 2 and 2.
-			m_parameters.Add ((int)T_DTM3793_0.Parameter_FIRMWARE_VERSION_ID,
+			m_parameters.Add (50401796,
 				new CParameter0x03011204(this)
 				{
 					defaultConstMinValue = 0.0,

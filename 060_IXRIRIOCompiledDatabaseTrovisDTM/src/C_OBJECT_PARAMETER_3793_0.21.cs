@@ -4,6 +4,7 @@ using IXRIRIO.Udo.Kernel;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
  
  
  

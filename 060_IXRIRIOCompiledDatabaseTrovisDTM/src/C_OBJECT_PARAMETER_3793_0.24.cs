@@ -229,7 +229,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 // The parameter identifier passed to buildParamList must match the identifier in
                 // this class's name. The lookup runs against currentFunctionTable, so a mismatched
                 // identifier would silently convert through another parameter's entry.
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030300, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030300, r), base.m_database);
             }
 
             /// <summary>
@@ -255,7 +255,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030301, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030301, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -274,7 +274,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030302, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030302, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -293,7 +293,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030303, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030303, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -312,7 +312,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030304, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030304, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -331,7 +331,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030305, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030305, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -350,7 +350,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030306, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030306, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -369,7 +369,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030307, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08030307, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -392,7 +392,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031300, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031300, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -411,7 +411,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031301, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031301, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -430,7 +430,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031302, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031302, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -449,7 +449,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031303, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031303, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -468,7 +468,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031304, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031304, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -487,7 +487,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031305, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031305, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -506,7 +506,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override TConvertInResult getProcessedFromRaw(string a_strRawValue)
             {
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031306, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031306, r), base.m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)
@@ -527,7 +527,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 CBaseLinkResolver[] r = new CBaseLinkResolver[] { new CStringLinkResolver(a_strRawValue, this.m_database, false) };
                 // This uses the same seconds-to-time conversion as the other value parameters.
                 // Here too the identifier must match the class name.
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031307, r), base.m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(base.m_database.currentFunctionTable.buildParamList(8, null, 0x08031307, r), base.m_database);
             }
         }
     }

@@ -745,7 +745,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                         new CStringLinkResolver( a_strRawValue, m_database, false )
                     };
 
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed( m_database.currentFunctionTable.buildParamList((ushort)0x8, null, 0x081c0350, aResolvers), m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed( m_database.currentFunctionTable.buildParamList((ushort)0x8, null, 0x081c0350, aResolvers), m_database);
             }
 
             /// <summary>
@@ -784,7 +784,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                         new CStringLinkResolver( a_strRawValue, m_database, false )
                     };
 
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList((ushort)0x8, null, 0x081c0351, aResolvers), m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList((ushort)0x8, null, 0x081c0351, aResolvers), m_database);
             }
 
             public override string getRawFromProcessed(string a_strProcValue)

@@ -7,6 +7,7 @@ using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.TrovisCommonTools3;
 using IXRIRIO.Udo.Kernel.DataModel.Parameters;
+using IXRIRIO.Trovis379x_TV4;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
@@ -22,7 +23,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 int processedDelayedOperationsCount = 0;
                 
                 // PostEditBeforeWrite im KC 'out_control_value'
-                res = CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[0], 151060481), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[0], 151060481, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // Only Okay lets the next step run.
                 if (res.result != TResult.OK)
                 {
@@ -33,7 +34,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 processedDelayedOperationsCount += res.processedDelayedOperationsCount;
 
                 // PostEditBeforeWrite im KC 'out_control_break_command'
-                res = CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[1], 151060481), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[1], 151060481, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 if (res.result == TResult.Delayed)
                 {
                     // Only a delayed second step needs this: the operations consumed by the first
@@ -57,7 +58,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult preWrite (IList<IDelayedOperation> a_delayedOperations)
             {
                 // PostEditBeforeWrite im Valve Adjustment KC
-                return CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[0], 151060485), m_database, a_delayedOperations);  
+                return CEdit.PostEditBeforeWrite(this.m_database.currentFunctionTable.buildParamList(10, this.functionCallParameters[0], 151060485, null), m_database, a_delayedOperations);  
             }
         }
         private class CParameter0x09010103 : CUdoComboParameter
@@ -67,7 +68,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postEdit (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathSETEx im KC 'out_value_field'
-                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151060739), m_database, a_delayedOperations);
+                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151060739, null), m_database, a_delayedOperations);
             }
         }
         private class CParameter0x09010105 : CUdoComboParameter
@@ -77,7 +78,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postEdit (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathSETEx im KC 'out_value_pos'
-                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151060741), m_database, a_delayedOperations);  
+                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151060741, null), m_database, a_delayedOperations);  
             }
         }
         private class CParameter0x09010107 : CUdoComboParameter
@@ -95,7 +96,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 {
                     // The default is read through a helper each time, so it follows the state of
                     // the device instead of being a fixed value.
-                    return CMain.getDefaultRegulationModeSecondModule(this.m_database.currentFunctionTable.buildParamList(21, this.functionCallParameters[0], 151060743), m_database);
+                    return CMain.getDefaultRegulationModeSecondModule(this.m_database.currentFunctionTable.buildParamList(21, this.functionCallParameters[0], 151060743, null), m_database);
                 }
             }
         }
@@ -231,7 +232,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] objLinkResolvers = {new CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue, m_database, false)};
                 
                 // CConvert im KC 'StringToTime'
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(this.m_database.currentFunctionTable.buildParamList(8, null, 151061772, objLinkResolvers), m_database)); 
+                return CConvert.ConvertSecondsToTimeToProcessed(this.m_database.currentFunctionTable.buildParamList(8, null, 151061772, objLinkResolvers), m_database); 
             }
             
             ///<summary>
@@ -267,7 +268,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 CoreDatabaseLogic.LinkResolver.CBaseLinkResolver[] objLinkResolvers = { new CoreDatabaseLogic.LinkResolver.CStringLinkResolver(a_strRawValue, m_database, false) };
 
                 // CConvert im KC 'StringToTime'
-                return new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(this.m_database.currentFunctionTable.buildParamList(8, null, 151069964, objLinkResolvers), m_database));
+                return CConvert.ConvertSecondsToTimeToProcessed(this.m_database.currentFunctionTable.buildParamList(8, null, 151069964, objLinkResolvers), m_database);
             }
 
             ///<summary>
@@ -345,7 +346,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     // The upper limit is a subtraction on the first call parameter. Its lower
                     // bound is an addition in the paired parameter 0x0902001d, so the two limits
                     // can be kept apart from each other.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151126044), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151126044, null), m_database), out d);
                     return d;
                 }
             }
@@ -361,7 +362,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     // MathADD im KC 'stroke_min_value'
                     double d;
                     // This is the lower counterpart to the maximum of 0x0902001c.
-                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151126045), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151126045, null), m_database), out d);
                     return d;
                 }
             }
@@ -383,7 +384,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     double d;
                     // The upper limit is worked out with MathSUB again on every read, so it always
                     // follows the current values it depends on.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151191584), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151191584, null), m_database), out d);
                     return d;
                 }
             }
@@ -398,7 +399,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 int processedDelayedOperationsCount = 0;
 
                 // MathMUL im KC 'speed_control_direction_change_percent_readback'
-                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191585, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // The readback is set only after the multiply succeeds; a delayed or failed
                 // multiply is returned at once and the set is skipped.
                 if (res.result != TResult.OK)
@@ -408,7 +409,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 processedDelayedOperationsCount += res.processedDelayedOperationsCount;
                 
                 // MathSETEx im KC 'speed_control_direction_change_percent_readback_readback'
-                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[1], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[1], 151191585, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 if (res.result == TResult.Delayed)
                 {
                     // Same restore as in the write preparation above: the first step's delayed
@@ -434,7 +435,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 int processedDelayedOperationsCount = 0;
 
                 // MathMUL im KC 'speed_control_direction_change_percent'
-                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[2], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[2], 151191585, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 if (res.result != TResult.OK)
                 {
                     return res;
@@ -442,7 +443,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 processedDelayedOperationsCount += res.processedDelayedOperationsCount;
                 
                 // MathSETEx im KC 'speed_control_direction_change_percent_readback'
-                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[3], 151191585), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[3], 151191585, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 if (res.result == TResult.Delayed)
                 {
                     // A delayed set must hand back the multiply's delayed operations too, or the
@@ -470,7 +471,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postRead (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathMUL im KC 'control_offset_percent-Generic_ReadBack'
-                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191601), m_database, a_delayedOperations);      
+                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191601, null), m_database, a_delayedOperations);      
             }
 
             ///<summary>
@@ -483,7 +484,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postEdit (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathMUL im KC 'control_offset_percent'
-                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151191601), m_database, a_delayedOperations);      
+                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151191601, null), m_database, a_delayedOperations);      
             }
         }
         private class CParameter0x09030040 : CUdoValueParameter
@@ -504,7 +505,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 get
                 {
                     // verweist auf AppName '0x09030040_PositionCutoff'
-                    return CMath.MathLimit(this.m_database.currentFunctionTable.buildParamList(103, this.functionCallParameters[0], 151191616), m_database);
+                    return CMath.MathLimit(this.m_database.currentFunctionTable.buildParamList(103, this.functionCallParameters[0], 151191616, null), m_database);
                 }
             }
  
@@ -566,7 +567,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 get
                 {
                     // verweist auf AppName '0x09030041_SizeCharactCurveCorrBlock'
-                    return CMath.MathLimit(this.m_database.currentFunctionTable.buildParamList(103, this.functionCallParameters[0], 151191617), m_database);
+                    return CMath.MathLimit(this.m_database.currentFunctionTable.buildParamList(103, this.functionCallParameters[0], 151191617, null), m_database);
                 }
             }
  
@@ -617,7 +618,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postEdit (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathSETEx im KC 'CharactCurveGain_BlockNo'
-                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151191632), m_database, a_delayedOperations);
+                return CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151191632, null), m_database, a_delayedOperations);
             }
         }
         private class CParameter0x09030100 : CUdoValueParameter
@@ -632,7 +633,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postRead (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathMUL im KC 'PositionAlarmSensor_readback'
-                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191808), m_database, a_delayedOperations);      
+                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[0], 151191808, null), m_database, a_delayedOperations);      
             }
 
             ///<summary>
@@ -643,7 +644,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
             public override IActionResult postEdit (IList<IDelayedOperation> a_delayedOperations)
             {
                 // MathMUL im KC 'PositionAlarmSensor'
-                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151191808), m_database, a_delayedOperations);           
+                return CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151191808, null), m_database, a_delayedOperations);           
             }
         }
         private class CParameter0x09030301 : CUdoValueParameter
@@ -656,7 +657,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 int processedDelayedOperationsCount = 0;
                 
                 // MathSETEx im KC 'detail_alarm_limit_hi_hi_readback'
-                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151192321), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CMath.MathSETEx(this.m_database.currentFunctionTable.buildParamList(7, this.functionCallParameters[0], 151192321, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 // A delayed set stops here, so the multiply is not run with a readback that has
                 // not been set yet.
                 if (res.result != TResult.OK)
@@ -666,7 +667,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 processedDelayedOperationsCount += res.processedDelayedOperationsCount;
 
                 // MathMUL im KC 'AlarmLimitHiHi'
-                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151192321), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
+                res = CEdit.MathMUL(this.m_database.currentFunctionTable.buildParamList(15, this.functionCallParameters[1], 151192321, null), m_database, a_delayedOperations.Skip(processedDelayedOperationsCount).ToList().AsReadOnly());
                 if (res.result == TResult.Delayed)
                 {
                     // On a delayed multiply, the set's delayed operations go back in front so both
@@ -689,7 +690,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     // The range string is expected in the form "min..max", as in "0..100", where
                     // min is the part before "..". A string without ".." makes IndexOf return -1,
                     // and Substring then throws.
-                    string range = CRange.extendRangeToCurrentValue(this.m_database.currentFunctionTable.buildParamList(17, this.functionCallParameters[2], 151192321), m_database);
+                    string range = CRange.extendRangeToCurrentValue(this.m_database.currentFunctionTable.buildParamList(17, this.functionCallParameters[2], 151192321, null), m_database);
                     CMathHelper.tryParseDouble(range.Substring(0, range.IndexOf("..")), out d);
                     return d;
                 }
@@ -700,7 +701,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 get
                 {
                     // CRange im KC 'ValidRange_Slider'
-                    string range = CRange.extendRangeToCurrentValue(this.m_database.currentFunctionTable.buildParamList(17, this.functionCallParameters[3], 151192321), m_database);
+                    string range = CRange.extendRangeToCurrentValue(this.m_database.currentFunctionTable.buildParamList(17, this.functionCallParameters[3], 151192321, null), m_database);
                     // The maximum is everything after the first "..", so "0..100" gives 100. A
                     // missing ".." makes IndexOf return -1, so the whole string from index 1 is
                     // parsed.
@@ -730,7 +731,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     double d;
                     // The maximum of input 1 is worked out by MathSUB; its minimum is worked out
                     // by MathADD in 0x09050001.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151322624), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151322624, null), m_database), out d);
                     return d;
                 }
             }
@@ -745,7 +746,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 {
                     // MathADD im KC 'in_1_value_min_value'
                     double d;
-                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151322625), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151322625, null), m_database), out d);
                     return d;
                 }
             }
@@ -762,7 +763,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                     double d;
                     // The maximum of input 2 is worked out by MathSUB; its minimum is worked out
                     // by MathADD in 0x09050007.
-                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151322630), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathSUB(this.m_database.currentFunctionTable.buildParamList(5, this.functionCallParameters[0], 151322630, null), m_database), out d);
                     return d;
                 }
             }
@@ -775,7 +776,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 {
                     // MathADD im KC 'in_2_value_min_value'
                     double d;
-                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151322631), m_database), out d);
+                    CMathHelper.tryParseDouble(CMath.MathADD(this.m_database.currentFunctionTable.buildParamList(4, this.functionCallParameters[0], 151322631, null), m_database), out d);
                     return d;
                 }
             }

@@ -31,7 +31,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
           // change whenever the database state it depends on changes; callers should not cache it.
           // Only the maximum is overridden here, so the minimum comes from the base class. The
           // boolean return of tryParseDouble is not used; the out value is returned as it stands.
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050007 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050007 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -60,7 +60,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
           System.Double l_dblResult;
           // The lower bound comes from MathADD over list 4 with call parameter 0, and is
           // recomputed on every read.
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050008 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050008 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -76,7 +76,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
           // The upper bound comes from MathSUB over list 5 with call parameter 1. All the range
           // classes in this table follow this pairing: ADD, list 4 and parameter 0 give the
           // minimum; SUB, list 5 and parameter 1 give the maximum.
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050008 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050008 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -105,7 +105,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050009 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050009 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -119,7 +119,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050009 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x09050009 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -148,7 +148,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000a ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000a , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -162,7 +162,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000a ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000a , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -191,7 +191,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000b ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000b , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -205,7 +205,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000b ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000b , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -234,7 +234,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000c ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000c , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -248,7 +248,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000c ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000c , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -276,7 +276,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000d ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000d , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -290,7 +290,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000d ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000d , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -318,7 +318,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000e ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000e , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -332,7 +332,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000e ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000e , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -360,7 +360,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000f ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x0905000f , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -374,7 +374,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         get
         {
           System.Double l_dblResult;
-          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000f ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathSUB( m_database.currentFunctionTable.buildParamList( 5, functionCallParameters[ 1 ], 0x0905000f , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         {
           System.Double l_dblResult;
           // Lower bound from MathADD over list 4 and call parameter 0, recomputed on every read.
-          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050010 ), m_database ), out l_dblResult );
+          CMathHelper.tryParseDouble( CMath.MathADD( m_database.currentFunctionTable.buildParamList( 4, functionCallParameters[ 0 ], 0x09050010 , null), m_database ), out l_dblResult );
 
           return l_dblResult;
         }
@@ -493,7 +493,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         // type is. At run time it throws InvalidCastException unless the database really is a
         // CDatabase. EditLineXY is an instance call on that database's _CEdit member, not a static
         // CEdit call like the other edit and write helpers in this file.
-        IEditActionResult l_result = ( ( CDatabase )( object )m_database )._CEdit.EditLineXY( m_database.currentFunctionTable.buildParamList( 12, functionCallParameters[ 0 ], 0x09050210 ), m_database, a_delayedOperations );
+        IEditActionResult l_result = ( ( CDatabase )( object )m_database )._CEdit.EditLineXY( m_database.currentFunctionTable.buildParamList( 12, functionCallParameters[ 0 ], 0x09050210 , null), m_database, a_delayedOperations );
         // Only an R_OK result with no edit object counts as a finished change. Every other
         // outcome, including R_OK with a non-null edit object, is returned unchanged and leaves
         // the modified flag as it was.
@@ -533,7 +533,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       {
         // The delayed-operation list is passed through so the call can queue work against the same
         // batch as the write.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120015 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120015 , null), m_database, a_delayedOperations );
       }
     }
 
@@ -551,7 +551,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       /// </summary>
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120018 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120018 , null), m_database, a_delayedOperations );
       }
     }
 
@@ -640,7 +640,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       /// </summary>
       public override IEditActionResult doEdit( IBaseTreeNode a_treeNode, IList< IDelayedOperation > a_delayedOperations )
       {
-        IEditActionResult l_result = CEdit.EditTimeSpan( m_database.currentFunctionTable.buildParamList( 11, functionCallParameters[ 0 ], 0x0c120020 ), m_database, a_delayedOperations );
+        IEditActionResult l_result = CEdit.EditTimeSpan( m_database.currentFunctionTable.buildParamList( 11, functionCallParameters[ 0 ], 0x0c120020 , null), m_database, a_delayedOperations );
         // Same rule as the text edit: an R_OK result with a null edit object is the only case
         // treated as a completed change.
         if( l_result.result == TResult.OK && l_result.editObject == null )
@@ -683,7 +683,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Pre-write processing through list 10, as for the other command parameters in this table.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120031 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c120031 , null), m_database, a_delayedOperations );
       }
     }
 
@@ -730,7 +730,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Pre-write step with list 10 and call parameter 0; the result is passed back unchanged.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c13000c ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c13000c , null), m_database, a_delayedOperations );
       }
     }
 
@@ -746,7 +746,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Same pre-write handling as the other command parameters, keyed by this parameter's id.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c13000d ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c13000d , null), m_database, a_delayedOperations );
       }
     }
 
@@ -792,7 +792,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Pre-write step through list 10; a failure reported here is returned to the caller.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c130014 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c130014 , null), m_database, a_delayedOperations );
       }
     }
 
@@ -837,7 +837,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Same list and call parameter as the other pre-write overrides in this table.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c140001 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c140001 , null), m_database, a_delayedOperations );
       }
     }
 
@@ -853,7 +853,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
       public override IActionResult preWrite( IList< IDelayedOperation > a_delayedOperations )
       {
         // Pre-write step through list 10; the delayed-operation list is shared with the write.
-        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c140201 ), m_database, a_delayedOperations );
+        return CEdit.PostEditBeforeWrite( m_database.currentFunctionTable.buildParamList( 10, functionCallParameters[ 0 ], 0x0c140201 , null), m_database, a_delayedOperations );
       }
     }
 

@@ -238,7 +238,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				// functionCallParameters[0] assumes at least one call parameter is configured for
 				// this setting. The same holds for every postEdit and preWrite override in this
 				// table.
-				IActionResult result = CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(23, functionCallParameters[0], 0xE100001L, null), m_database,  a_delayedOperations);
+				IActionResult result = CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(23, functionCallParameters[0], 0xE100001, null), m_database,  a_delayedOperations);
 				return result;
 			}
 			public CParameter0x0e100001(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -253,7 +253,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult postEdit(IList<IDelayedOperation> a_delayedOperations)
 			{
-				IActionResult result = CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(23, functionCallParameters[0], 0xE110001L, null), m_database,  a_delayedOperations);
+				IActionResult result = CMath.MathSETEx(m_database.currentFunctionTable.buildParamList(23, functionCallParameters[0], 0xE110001, null), m_database,  a_delayedOperations);
 				return result;
 			}
 			public CParameter0x0e110001(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -276,7 +276,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 						// The base and offset are added as long literals. Keep the sum equal to
 						// the class id; the same base+offset pattern is repeated in the 0x0e21…,
 						// 0x0e22…, 0x0e25…, 0x0e26… and 0x0e27… groups.
-						return directDependencies[0].getCurrentValue(0xE200000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x3L);
 					}
 			}
 			public CParameter0x0e200003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -289,7 +289,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x5L);
 					}
 			}
 			public CParameter0x0e200005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -302,7 +302,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x7L);
 					}
 			}
 			public CParameter0x0e200007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x100L);
 					}
 			}
 			public CParameter0x0e200100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -338,7 +338,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				// The id literal 0xE20011B must match the class name. A copy-pasted id from a
 				// sibling class such as 0x…11c would run the check against the wrong setting.
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE20011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE20011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e20011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -348,7 +348,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE20011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE20011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e20011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -364,7 +364,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x3L);
 					}
 			}
 			public CParameter0x0e210003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -377,7 +377,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x5L);
 					}
 			}
 			public CParameter0x0e210005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -390,7 +390,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x7L);
 					}
 			}
 			public CParameter0x0e210007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x100L);
 					}
 			}
 			public CParameter0x0e210100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -418,7 +418,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE21011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE21011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e21011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -428,7 +428,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE21011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE21011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e21011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -440,7 +440,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x3L);
 					}
 			}
 			public CParameter0x0e220003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -453,7 +453,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x5L);
 					}
 			}
 			public CParameter0x0e220005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -466,7 +466,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x7L);
 					}
 			}
 			public CParameter0x0e220007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -479,7 +479,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x100L);
 					}
 			}
 			public CParameter0x0e220100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -490,7 +490,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE22011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE22011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e22011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -500,7 +500,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE22011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE22011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e22011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -516,7 +516,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x3L);
 					}
 			}
 			public CParameter0x0e250003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -529,7 +529,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x5L);
 					}
 			}
 			public CParameter0x0e250005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -542,7 +542,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x7L);
 					}
 			}
 			public CParameter0x0e250007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -555,7 +555,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x100L);
 					}
 			}
 			public CParameter0x0e250100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -566,7 +566,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE25011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE25011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e25011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -576,7 +576,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE25011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE25011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e25011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -588,7 +588,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x3L);
 					}
 			}
 			public CParameter0x0e260003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -601,7 +601,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x5L);
 					}
 			}
 			public CParameter0x0e260005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -614,7 +614,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x7L);
 					}
 			}
 			public CParameter0x0e260007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -627,7 +627,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x100L);
 					}
 			}
 			public CParameter0x0e260100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -638,7 +638,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE26011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE26011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e26011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -648,7 +648,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE26011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE26011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e26011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -663,7 +663,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000L + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x3L);
 					}
 			}
 			public CParameter0x0e270003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -676,7 +676,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000L + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x5L);
 					}
 			}
 			public CParameter0x0e270005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -689,7 +689,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000L + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x7L);
 					}
 			}
 			public CParameter0x0e270007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -702,7 +702,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000L + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x100L);
 					}
 			}
 			public CParameter0x0e270100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -713,7 +713,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE27011BL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE27011B, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e27011b(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -723,7 +723,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 		{
 			public override IActionResult preWrite(IList<IDelayedOperation> a_delayedOperations)
 			{
-				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE27011CL, null), m_database,  a_delayedOperations);
+				return CEdit.PostEditBeforeWrite(m_database.currentFunctionTable.buildParamList(10, functionCallParameters[0], 0xE27011C, null), m_database,  a_delayedOperations);
 			}
 			public CParameter0x0e27011c(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
 			{
@@ -862,7 +862,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				// The converted string is wrapped in a TConvertInResult because
 				// getProcessedFromRaw returns that type, while the reverse direction returns a
 				// plain string.
-				TConvertInResult result = new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002L, ls), m_database));
+				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002L, ls), m_database);
 				return result;
 			}
 			/// <summary>
@@ -873,7 +873,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				CBaseLinkResolver[] ls = new CBaseLinkResolver[1];
 				ls[0] = new CStringLinkResolver(a_strProcValue, m_database, false);
-				string result = CConvert.ConvertSecondsToTimeToRaw(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002L, ls), m_database);
+				string result = CConvert.ConvertSecondsToTimeToRaw(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002, ls), m_database);
 				return result;
 			}
 			public CParameter0x1f000002(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -890,14 +890,14 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				CBaseLinkResolver[] ls = new CBaseLinkResolver[1];
 				ls[0] = new CStringLinkResolver(a_strRawValue, m_database, false);
-				TConvertInResult result = new TConvertInResult(CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003L, ls), m_database));
+				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003L, ls), m_database);
 				return result;
 			}
 			public override string getRawFromProcessed(string a_strProcValue)
 			{
 				CBaseLinkResolver[] ls = new CBaseLinkResolver[1];
 				ls[0] = new CStringLinkResolver(a_strProcValue, m_database, false);
-				string result = CConvert.ConvertSecondsToTimeToRaw(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003L, ls), m_database);
+				string result = CConvert.ConvertSecondsToTimeToRaw(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003, ls), m_database);
 				return result;
 			}
 			public CParameter0x1f000003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)

@@ -37,7 +37,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                 // The third argument is this class's suffix in decimal: 0x1f000004 is 520093700,
                 // that is 520093696 plus 4. Every class in this table follows that pattern, so a
                 // renamed or copied class needs this number changed to match its new suffix.
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093700, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093700, functionCallParameters), m_database);
             }
             /// <summary>
             /// Turns the user's text back into the raw string written to the device. It is the
@@ -79,7 +79,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				};
 
                 // Both directions pass 520093701, the decimal form of this class's suffix.
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093701, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093701, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -109,7 +109,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093714, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093714, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -139,7 +139,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093968, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093968, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -169,7 +169,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093969, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093969, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -199,7 +199,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093970, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093970, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -229,7 +229,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093971, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093971, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -259,7 +259,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093973, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093973, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -289,7 +289,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093974, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093974, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093975, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093975, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -349,7 +349,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093976, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093976, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -379,7 +379,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093985, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093985, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -409,7 +409,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093986, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093986, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -439,7 +439,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093987, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093987, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -469,7 +469,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093988, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093988, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -499,7 +499,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093989, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520093989, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {
@@ -558,7 +558,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					new CStringLinkResolver(a_strRawValue, m_database, false),
 				};
 
-                return new TConvertInResult(IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520094546, functionCallParameters), m_database));
+                return IXRIRIO.TrovisCommonTools3.CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 520094546, functionCallParameters), m_database);
             }
             public override string getRawFromProcessed(string a_strProcValue)
             {

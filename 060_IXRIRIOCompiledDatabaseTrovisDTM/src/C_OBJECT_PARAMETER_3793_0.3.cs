@@ -10,6 +10,7 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -2,6 +2,7 @@ using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel.DataModel;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0{
    public partial class C_OBJECT_PARAMETER_3793_0 : CBaseParameterTable{
    /// <summary>

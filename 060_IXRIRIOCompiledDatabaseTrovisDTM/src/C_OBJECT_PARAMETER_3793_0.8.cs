@@ -1,3 +1,4 @@
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {
     #region Using directives

@@ -5,6 +5,7 @@ using IXRIRIO.CoreObjects;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 {

@@ -15,8 +15,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
                // a node means updating the Parent ID of every child. For example, 5575 through
                // 2100434559 all name 5579 as their parent.
                IXRIRIO.CoreDatabaseLogic.CBaseTreeNode s = new CUdoParameterTreeNode(
-					(uint)5579,			//Node ID
-					(uint)5635,			//Parent ID
+					(int)5579,			//Node ID
+					(int)5635,			//Parent ID
 					469762207,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -32,8 +32,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // parent entry being at least 1, and on the user level being at least 40. Changing
               // node 5579's PID without changing this delegate would break that link.
               s = new CUdoParameterTreeNode(
-					(uint)5575,			//Node ID
-					(uint)5579,			//Parent ID
+					(int)5575,			//Node ID
+					(int)5579,			//Parent ID
 					469770399,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -52,8 +52,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // Read and write rules are strings: a trailing dash means that level and above, and
               // a comma list names the exact levels.
               s = new CUdoParameterTreeNode(
-					(uint)5581,			//Node ID
-					(uint)5579,			//Parent ID
+					(int)5581,			//Node ID
+					(int)5579,			//Parent ID
 					469782687,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -65,8 +65,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5583,			//Node ID
-					(uint)5579,			//Parent ID
+					(int)5583,			//Node ID
+					(int)5579,			//Parent ID
 					469778591,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -78,8 +78,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5585,			//Node ID
-					(uint)5579,			//Parent ID
+					(int)5585,			//Node ID
+					(int)5579,			//Parent ID
 					469786783,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -94,8 +94,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // still cast to uint like the others, so it must stay within uint range and be
               // unique.
               s = new CUdoParameterTreeNode(
-					(uint)2100434559,			//Node ID
-					(uint)5579,			//Parent ID
+					(int)2100434559,			//Node ID
+					(int)5579,			//Parent ID
 					469790879,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -110,8 +110,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // by 0x38. For example, 469762263 - 469762207 = 56. Edits to one group's permissions
               // may need matching edits here.
               s = new CUdoParameterTreeNode(
-					(uint)6261,			//Node ID
-					(uint)5251,			//Parent ID
+					(int)6261,			//Node ID
+					(int)5251,			//Parent ID
 					469762263,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -126,8 +126,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // 5575 entry, this condition has no user-level term, so any level passes once that
               // value is at least 1.
               s = new CUdoParameterTreeNode(
-					(uint)6262,			//Node ID
-					(uint)6261,			//Parent ID
+					(int)6262,			//Node ID
+					(int)6261,			//Parent ID
 					469770455,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -143,8 +143,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6264,			//Node ID
-					(uint)6261,			//Parent ID
+					(int)6264,			//Node ID
+					(int)6261,			//Parent ID
 					469782743,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -156,8 +156,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6373,			//Node ID
-					(uint)6261,			//Parent ID
+					(int)6373,			//Node ID
+					(int)6261,			//Parent ID
 					469778647,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -169,8 +169,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6265,			//Node ID
-					(uint)6261,			//Parent ID
+					(int)6265,			//Node ID
+					(int)6261,			//Parent ID
 					469786839,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -182,8 +182,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6267,			//Node ID
-					(uint)6261,			//Parent ID
+					(int)6267,			//Node ID
+					(int)6261,			//Parent ID
 					469790935,			//PID
 					"",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -197,8 +197,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // This folder carries MaxLength 7. In this section, nonzero MaxLength appears on
               // folders and on entries that have children, while leaves use 0.
               s = new CUdoDirectoryTreeNode(
-					(uint)1045,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)1045,			//Node ID
+					(int)3300,			//Parent ID
 					1026,			//PID
 					"0-",       //Read Permission
 					"10-",       //SLM Read Permission
@@ -210,8 +210,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5790,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5790,			//Node ID
+					(int)1045,			//Parent ID
 					134349074,			//PID
 					"",       //Read Permission
 					"10-",       //SLM Read Permission
@@ -225,8 +225,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // These five entries use consecutive PIDs 134479872, 134479873, 134479888, 134479889
               // and 134479890. They differ only in PID and all require level 90 for SLM write.
               s = new CUdoParameterTreeNode(
-					(uint)5917,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5917,			//Node ID
+					(int)1045,			//Parent ID
 					134479872,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -238,8 +238,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5918,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5918,			//Node ID
+					(int)1045,			//Parent ID
 					134479873,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -251,8 +251,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5955,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5955,			//Node ID
+					(int)1045,			//Parent ID
 					134479888,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -264,8 +264,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5956,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5956,			//Node ID
+					(int)1045,			//Parent ID
 					134479889,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -277,8 +277,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6254,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)6254,			//Node ID
+					(int)1045,			//Parent ID
 					134479890,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -292,8 +292,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // PID 136053584 is also given to node 4508 under 3300, so a PID alone does not
               // identify a single entry in this list.
               s = new CUdoParameterTreeNode(
-					(uint)5961,			//Node ID
-					(uint)1045,			//Parent ID
+					(int)5961,			//Node ID
+					(int)1045,			//Parent ID
 					136053584,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -307,8 +307,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // Separators use small PIDs such as 245 and 248, or 0, and are given only an SLM
               // write rule.
               s = new CUdoSeparatorTreeNode(
-					(uint)6057,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6057,			//Node ID
+					(int)3300,			//Parent ID
 					245,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -323,8 +323,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // getPermissionPID_0x14000000 delegates on the entries that follow. Its write rules
               // are "0-", so any level may change it.
               s = new CUdoParameterTreeNode(
-					(uint)5450,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5450,			//Node ID
+					(int)3300,			//Parent ID
 					335544320,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -338,8 +338,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // This entry and the next two have no static write rules and take their permission
               // only from the delegate, which requires the value of node 5450 to equal 1.
               s = new CUdoParameterTreeNode(
-					(uint)6094,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6094,			//Node ID
+					(int)3300,			//Parent ID
 					335544360,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -355,8 +355,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6095,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6095,			//Node ID
+					(int)3300,			//Parent ID
 					335544361,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -372,8 +372,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6096,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6096,			//Node ID
+					(int)3300,			//Parent ID
 					335544362,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -391,8 +391,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // These five entries are gated on the value of node 5450 equaling 1 and the user
               // level being at least 10.
               s = new CUdoParameterTreeNode(
-					(uint)6163,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6163,			//Node ID
+					(int)3300,			//Parent ID
 					520093979,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -408,8 +408,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6164,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6164,			//Node ID
+					(int)3300,			//Parent ID
 					520093976,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -425,8 +425,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6162,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6162,			//Node ID
+					(int)3300,			//Parent ID
 					520093978,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -442,8 +442,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6165,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6165,			//Node ID
+					(int)3300,			//Parent ID
 					520093975,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -461,8 +461,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // Here the SLM read and write rules are explicit level lists without 0. The delegate
               // is still passed as the last argument, as it is on its four siblings.
               s = new CUdoParameterTreeNode(
-					(uint)6167,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6167,			//Node ID
+					(int)3300,			//Parent ID
 					520093977,			//PID
 					"0-",       //Read Permission
 					"10,20,30,35,40,90",       //SLM Read Permission
@@ -481,8 +481,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // rules require level 90 and its SLM write rule requires level 40. Its children all
               // take "0-" read and "40-" SLM write.
               s = new CUdoDirectoryTreeNode(
-					(uint)4,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4,			//Node ID
+					(int)3300,			//Parent ID
 					2,			//PID
 					"0-",       //Read Permission
 					"90-",       //SLM Read Permission
@@ -494,8 +494,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5462,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5462,			//Node ID
+					(int)4,			//Parent ID
 					335544321,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -507,8 +507,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5457,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5457,			//Node ID
+					(int)4,			//Parent ID
 					335544353,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -520,8 +520,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5461,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5461,			//Node ID
+					(int)4,			//Parent ID
 					335544322,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -533,8 +533,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5455,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5455,			//Node ID
+					(int)4,			//Parent ID
 					335544355,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -546,8 +546,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6093,			//Node ID
-					(uint)4,			//Parent ID
+					(int)6093,			//Node ID
+					(int)4,			//Parent ID
 					335544357,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -559,8 +559,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5460,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5460,			//Node ID
+					(int)4,			//Parent ID
 					335544323,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -572,8 +572,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5459,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5459,			//Node ID
+					(int)4,			//Parent ID
 					335544324,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -585,8 +585,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5451,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5451,			//Node ID
+					(int)4,			//Parent ID
 					335544359,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -598,8 +598,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)6159,			//Node ID
-					(uint)4,			//Parent ID
+					(int)6159,			//Node ID
+					(int)4,			//Parent ID
 					248,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -611,8 +611,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6174,			//Node ID
-					(uint)4,			//Parent ID
+					(int)6174,			//Node ID
+					(int)4,			//Parent ID
 					520094224,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -624,8 +624,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6160,			//Node ID
-					(uint)4,			//Parent ID
+					(int)6160,			//Node ID
+					(int)4,			//Parent ID
 					520093973,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -637,8 +637,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6161,			//Node ID
-					(uint)4,			//Parent ID
+					(int)6161,			//Node ID
+					(int)4,			//Parent ID
 					520093974,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -652,8 +652,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // This separator has PID 0, as does the separator 79731469 under 6158. The PID here
               // does not have to point to a parameter.
               s = new CUdoSeparatorTreeNode(
-					(uint)5463,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5463,			//Node ID
+					(int)4,			//Parent ID
 					0,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -665,8 +665,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5458,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5458,			//Node ID
+					(int)4,			//Parent ID
 					335544352,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -678,8 +678,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5456,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5456,			//Node ID
+					(int)4,			//Parent ID
 					335544354,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -691,8 +691,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5454,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5454,			//Node ID
+					(int)4,			//Parent ID
 					335544356,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -704,8 +704,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)5452,			//Node ID
-					(uint)4,			//Parent ID
+					(int)5452,			//Node ID
+					(int)4,			//Parent ID
 					335544358,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -717,8 +717,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5648,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5648,			//Node ID
+					(int)3300,			//Parent ID
 					226,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -730,8 +730,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4470,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4470,			//Node ID
+					(int)3300,			//Parent ID
 					520093848,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -743,8 +743,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4472,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4472,			//Node ID
+					(int)3300,			//Parent ID
 					520093703,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -756,8 +756,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4471,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4471,			//Node ID
+					(int)3300,			//Parent ID
 					520094223,			//PID
 					"0-",       //Read Permission
 					"10-",       //SLM Read Permission
@@ -773,8 +773,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // to equal 3 and the level to be at least 10. The third requires that value to equal
               // 3 and the level to be either exactly 10 or at least 20.
               s = new CUdoParameterTreeNode(
-					(uint)4473,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4473,			//Node ID
+					(int)3300,			//Parent ID
 					520093702,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -792,8 +792,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // Same three-delegate pattern with the selector value 1. The first two delegates
               // require level 20 or higher, not 10 as on node 4473.
               s = new CUdoParameterTreeNode(
-					(uint)4476,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4476,			//Node ID
+					(int)3300,			//Parent ID
 					520093706,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -812,8 +812,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // different value (3, 1, 0, 2), so at most one of them satisfies its conditions for
               // a given value.
               s = new CUdoParameterTreeNode(
-					(uint)4475,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4475,			//Node ID
+					(int)3300,			//Parent ID
 					520093705,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -829,8 +829,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4474,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4474,			//Node ID
+					(int)3300,			//Parent ID
 					520093704,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -846,8 +846,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5649,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5649,			//Node ID
+					(int)3300,			//Parent ID
 					227,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -859,8 +859,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4477,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4477,			//Node ID
+					(int)3300,			//Parent ID
 					520093696,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -874,8 +874,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // These rules list level 0 explicitly along with the higher levels, unlike the "0-"
               // range form.
               s = new CUdoParameterTreeNode(
-					(uint)4478,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4478,			//Node ID
+					(int)3300,			//Parent ID
 					520093697,			//PID
 					"0-",       //Read Permission
 					"0,10,20,30,35,40,90",       //SLM Read Permission
@@ -887,8 +887,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5650,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5650,			//Node ID
+					(int)3300,			//Parent ID
 					228,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -900,8 +900,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4480,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4480,			//Node ID
+					(int)3300,			//Parent ID
 					520093841,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -913,8 +913,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4481,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4481,			//Node ID
+					(int)3300,			//Parent ID
 					520093808,			//PID
 					"0-",       //Read Permission
 					"0,10,20,30,35,40,90",       //SLM Read Permission
@@ -926,8 +926,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)6366,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6366,			//Node ID
+					(int)3300,			//Parent ID
 					192,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -941,8 +941,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // "0-5" is a closed range of levels from 0 to 5. PIDs 520093953 and 520093954
               // reappear on nodes 4483 and 4484 under 6158.
               s = new CUdoParameterTreeNode(
-					(uint)6362,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6362,			//Node ID
+					(int)3300,			//Parent ID
 					520093953,			//PID
 					"0-5",       //Read Permission
 					"",       //SLM Read Permission
@@ -954,8 +954,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)6361,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6361,			//Node ID
+					(int)3300,			//Parent ID
 					520093954,			//PID
 					"0-5",       //Read Permission
 					"",       //SLM Read Permission
@@ -967,8 +967,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoDirectoryTreeNode(
-					(uint)6158,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)6158,			//Node ID
+					(int)3300,			//Parent ID
 					1258,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -980,8 +980,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4482,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)4482,			//Node ID
+					(int)6158,			//Parent ID
 					520093952,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -995,8 +995,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // This entry has MaxLength 1 and is itself the parent of node 4485. Entries 4483,
               // 4487 and 4488 follow the same parent-of-one-child shape.
               s = new CUdoParameterTreeNode(
-					(uint)4484,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)4484,			//Node ID
+					(int)6158,			//Parent ID
 					520093954,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1008,8 +1008,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4485,			//Node ID
-					(uint)4484,			//Parent ID
+					(int)4485,			//Node ID
+					(int)4484,			//Parent ID
 					520093969,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1021,8 +1021,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4483,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)4483,			//Node ID
+					(int)6158,			//Parent ID
 					520093953,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1034,8 +1034,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4486,			//Node ID
-					(uint)4483,			//Parent ID
+					(int)4486,			//Node ID
+					(int)4483,			//Parent ID
 					520093968,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1047,8 +1047,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4487,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)4487,			//Node ID
+					(int)6158,			//Parent ID
 					520093955,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1060,8 +1060,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4490,			//Node ID
-					(uint)4487,			//Parent ID
+					(int)4490,			//Node ID
+					(int)4487,			//Parent ID
 					520093971,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1073,8 +1073,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4488,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)4488,			//Node ID
+					(int)6158,			//Parent ID
 					520093956,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1086,8 +1086,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4489,			//Node ID
-					(uint)4488,			//Parent ID
+					(int)4489,			//Node ID
+					(int)4488,			//Parent ID
 					520093970,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1099,8 +1099,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)79731469,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)79731469,			//Node ID
+					(int)6158,			//Parent ID
 					0,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -1114,8 +1114,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // These seven entries use large Node IDs with consecutive PIDs 520093936 to
               // 520093942. Each must stay unique within uint range.
               s = new CUdoParameterTreeNode(
-					(uint)2083012687,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)2083012687,			//Node ID
+					(int)6158,			//Parent ID
 					520093936,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1127,8 +1127,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1663856650,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1663856650,			//Node ID
+					(int)6158,			//Parent ID
 					520093937,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1140,8 +1140,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1200088084,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1200088084,			//Node ID
+					(int)6158,			//Parent ID
 					520093938,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1153,8 +1153,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1738731729,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1738731729,			//Node ID
+					(int)6158,			//Parent ID
 					520093939,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1166,8 +1166,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1670947583,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1670947583,			//Node ID
+					(int)6158,			//Parent ID
 					520093940,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1179,8 +1179,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1858219337,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1858219337,			//Node ID
+					(int)6158,			//Parent ID
 					520093941,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1192,8 +1192,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)1207179017,			//Node ID
-					(uint)6158,			//Parent ID
+					(int)1207179017,			//Node ID
+					(int)6158,			//Parent ID
 					520093942,			//PID
 					"0-",       //Read Permission
 					"20-",       //SLM Read Permission
@@ -1205,8 +1205,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5644,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5644,			//Node ID
+					(int)3300,			//Parent ID
 					222,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -1218,8 +1218,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4508,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4508,			//Node ID
+					(int)3300,			//Parent ID
 					136053584,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1233,8 +1233,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
               // Read requires level 90 here, so lower levels cannot see this entry at all. Nodes
               // 4565 and 4570 are also restricted to level 90.
               s = new CUdoParameterTreeNode(
-					(uint)4507,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4507,			//Node ID
+					(int)3300,			//Parent ID
 					136053585,			//PID
 					"90-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1246,8 +1246,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4498,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4498,			//Node ID
+					(int)3300,			//Parent ID
 					520093698,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1259,8 +1259,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4499,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4499,			//Node ID
+					(int)3300,			//Parent ID
 					520093701,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1272,8 +1272,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4500,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4500,			//Node ID
+					(int)3300,			//Parent ID
 					520093699,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1285,8 +1285,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4501,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4501,			//Node ID
+					(int)3300,			//Parent ID
 					520093700,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1298,8 +1298,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5645,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5645,			//Node ID
+					(int)3300,			//Parent ID
 					223,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -1311,8 +1311,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)3650,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)3650,			//Node ID
+					(int)3300,			//Parent ID
 					151060597,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1324,8 +1324,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)3649,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)3649,			//Node ID
+					(int)3300,			//Parent ID
 					151060596,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1337,8 +1337,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4493,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4493,			//Node ID
+					(int)3300,			//Parent ID
 					520093842,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1350,8 +1350,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4494,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4494,			//Node ID
+					(int)3300,			//Parent ID
 					520093843,			//PID
 					"0-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1363,8 +1363,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4565,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4565,			//Node ID
+					(int)3300,			//Parent ID
 					520093846,			//PID
 					"90-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1376,8 +1376,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4570,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4570,			//Node ID
+					(int)3300,			//Parent ID
 					520093847,			//PID
 					"90-",       //Read Permission
 					"",       //SLM Read Permission
@@ -1389,8 +1389,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoSeparatorTreeNode(
-					(uint)5646,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)5646,			//Node ID
+					(int)3300,			//Parent ID
 					224,			//PID
 					"",       //Read Permission
 					"",       //SLM Read Permission
@@ -1402,8 +1402,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4492,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4492,			//Node ID
+					(int)3300,			//Parent ID
 					520094034,			//PID
 					"0-",       //Read Permission
 					"40-",       //SLM Read Permission
@@ -1415,8 +1415,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				a_list.Add(s);
 	
               s = new CUdoParameterTreeNode(
-					(uint)4503,			//Node ID
-					(uint)3300,			//Parent ID
+					(int)4503,			//Node ID
+					(int)3300,			//Parent ID
 					520093802,			//PID
 					"0-",       //Read Permission
 					"40-",       //SLM Read Permission

@@ -6,6 +6,7 @@ using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.BaseInterfacesAndTypes;
 using IXRIRIO.Udo.Kernel;
 using IXRIRIO.Udo.Kernel.DataModel;
+using IXRIRIO.CoreDatabaseLogic.LinkResolver;
 
 
 

@@ -3,7 +3,7 @@ using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 
 using SCV = IXRIRIO.CoreDatabaseLogic;
-using SUDK = IXRIRIO.Udo.Kernel.DataModel;
+using SUDK = IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using SCO = IXRIRIO.CoreObjects;
 
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0 {

@@ -25,7 +25,8 @@ namespace IXRIRIO.Udo.UserInterface
     /// </summary>
     public class CUdoApplicationControlManager :
         CUdoKernelControlManager,
-        IUdoApplicationControlManager
+        IUdoApplicationControlManager,
+        IUdoCommunicationProxySupport
     {
         #region Private Fields
         private CUdoApplicationViewManager m_applicationViewManager;

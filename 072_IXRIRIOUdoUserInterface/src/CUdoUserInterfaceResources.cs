@@ -16,7 +16,7 @@ namespace IXRIRIO.Udo.UserInterface
         /// </summary>
         internal static readonly ResourceDictionary RESOURCE_DICTIONARY = new ResourceDictionary
         {
-            Source = new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/UdoUserInterfaceResourceDictionary.xaml")
+            Source = new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/UdoUserInterfaceResourceDictionary.xaml")
         };
     }
 }

@@ -99,6 +99,7 @@ namespace IXRIRIO.Sif.Tests
             m_block = a_block;
             foreach (string strCommand in a_strIndexWriteCommands)
                 addParameter(strCommand, strCommand, word(0));
+            addParameter("99,1", null, word(1));
         }
 
         /// <summary>Number of block reads answered.</summary>
@@ -213,6 +214,9 @@ namespace IXRIRIO.Sif.Tests
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
             sb.AppendLine("<" + a_strName + ">");
+            // a fixed-size read for the connection check (CSSP.findFastestReadCommand); CIndexedSspDevice answers it
+            sb.AppendLine(parameter("DEVICE_STATE", "MOTOROLA WORD"));
+            sb.AppendLine(readCommand("DEVICE_STATE", "99,1"));
             foreach (string strLine in a_lines)
                 sb.AppendLine(strLine);
             sb.AppendLine("</" + a_strName + ">");

@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TroFileManager;
 using IXRIRIO.TrovisCommonSIF;
 using IXRIRIO.TurboDataSet;
-using IXRIRIO.Udo.BaseInterfacesAndTypes;
+using IXRIRIO.TV4Interfaces;
 using Xunit;
 
 namespace IXRIRIO.Sif.Tests
@@ -47,9 +48,9 @@ namespace IXRIRIO.Sif.Tests
             for (int n = nFirst; n <= nLast; n++)
             {
                 if (nFirst >= X_START)
-                    bytes.AddRange(BitConverter.GetBytes((n - X_START) * 86400).Reverse());
+                    bytes.AddRange(Enumerable.Reverse(BitConverter.GetBytes((n - X_START) * 86400)));
                 else
-                    bytes.AddRange(BitConverter.GetBytes((short)(-25 * (n - Y_START))).Reverse());
+                    bytes.AddRange(Enumerable.Reverse(BitConverter.GetBytes((short)(-25 * (n - Y_START)))));
             }
             return bytes.ToArray();
         }
@@ -113,31 +114,19 @@ namespace IXRIRIO.Sif.Tests
         }
 
         /// <summary>
-        /// A multi-SIF as database 059 creates it (two value tables, named by the database's "dll,Core;Gui" entries)
-        /// writes its children into one stream and reads them back into a new multi-SIF.
+        /// A multi-SIF with two value tables (as database 059 combines them) writes its children into one stream and
+        /// reads them back into a new multi-SIF. Under Mono, CMultiSIF.create cannot look its children up (it lists
+        /// all types of this WPF assembly), so the test hands it the two children as create would.
         /// </summary>
         [Fact]
         public void multiSifWritesItsChildrenToAStreamAndReadsThemBack()
         {
             CSifApplicationInfo appInfo = applicationInfo();
-            // the kernel's assemblies info (beside the kernel in the program) names the versioned SIF assembly
-            string strInfoFile = Path.Combine(Path.GetTempPath(), "SifTests_" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(strInfoFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?><StrongNamedAssembliesInfo><_AssembliesInfo><ShortName>TrovisCommonSIF</ShortName>"
-                + "<FullName>" + typeof(CMultiSIF).Assembly.FullName + "</FullName></_AssembliesInfo></StrongNamedAssembliesInfo>");
-            appInfo.setAdditionalValue("StrongNamedAssembliesInfoFile", CUdoStrongNamedAssembliesInfoFile.LoadFromXml(strInfoFile));
-            File.Delete(strInfoFile);
-
             Func<CMultiSIF> create = () =>
             {
-                var parameters = new List<ITreeItem>(CSifParameter.list(2, "TrovisCommonSIF.dll,CLineXYSelfReadSIF;CLineXYSIF_WPFGUI", "TrovisCommonSIF.dll,CLineXYSelfReadSIF;CLineXYSIF_WPFGUI"));
-                foreach (string strName in new[] { "DIN", "ISA" })
-                {
-                    IList<ITreeItem> childParameters = createParameters("DEAD_ZONE_" + strName);
-                    parameters.AddRange(CSifParameter.list(strName, childParameters.Count));
-                    parameters.AddRange(childParameters);
-                }
                 var multi = new CMultiSIF();
-                multi.create(parameters, appInfo);
+                typeof(CMultiSIF).GetProperty("sifs", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(multi, new List<IfSIF4Extended> { createSif(appInfo, "DEAD_ZONE_DIN"), createSif(appInfo, "DEAD_ZONE_ISA") });
                 return multi;
             };
 

@@ -257,16 +257,16 @@ namespace IXRIRIO.Udo.UserInterface.Controls
       switch(a_icon)
       {
         case ProviderMessageBoxIcon.Information:
-          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/information.png"));
+          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/information.png"));
           break;
         case ProviderMessageBoxIcon.Error:
-          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/error.png"));
+          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/error.png"));
           break;
         case ProviderMessageBoxIcon.Warning:
-          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/warning.png"));
+          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/warning.png"));
           break;
         case ProviderMessageBoxIcon.Question:
-          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/unknown.png"));
+          m_ctrlMessageBoxIcon.Source = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/unknown.png"));
           break;
         default:
           m_ctrlMessageBoxIcon.Source = null;

@@ -31,17 +31,17 @@ namespace IXRIRIO.Udo.UserInterface.Converters
 						// Each call builds a new BitmapImage from the resources assembly, so the
 						// assembly name, version and key in these pack URIs must match the
 						// referenced resources build.
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/DynamicValue.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/DynamicValue.ico" ) );
 					case EFdtParameterValueStates.DataSet:
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Database.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/Database.ico" ) );
 					case EFdtParameterValueStates.Device:
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/device.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/device.ico" ) );
 					case EFdtParameterValueStates.InsecureValue:
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/InsecureValue.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/InsecureValue.ico" ) );
 					case EFdtParameterValueStates.InvalidValue:
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/InvalidValue.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/InvalidValue.ico" ) );
 					case EFdtParameterValueStates.Modified:
-						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/UserChangedValue.ico" ) );
+						return new BitmapImage( new Uri( "pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/UserChangedValue.ico" ) );
 					// Any other state shows no icon.
 					default:
 						return null;

@@ -23,21 +23,21 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 		/// updateConnectionStateImageAndText picks one of these six by reference, so the property
 		/// setter's equality check works on the same objects.
 		/// </summary>
-		private static readonly ImageSource CONNECTED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Connected.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource CONNECTING_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Connecting.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource DISCONNECTED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Disconnected.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource DISCONNECTING_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Disconnecting.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource DISTURBED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/DisconnectedDisturbed.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource STAND_BY_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/stand by.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource CONNECTED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Connected.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource CONNECTING_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Connecting.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource DISCONNECTED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Disconnected.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource DISCONNECTING_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Disconnecting.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource DISTURBED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/DisconnectedDisturbed.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource STAND_BY_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/stand by.ico", UriKind.RelativeOrAbsolute));
 
 		/// <summary>
 		/// The database and device icons come from the resources assembly, unlike the other icons,
 		/// which come from this assembly.
 		/// </summary>
-		private static readonly ImageSource DATABASE_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Database.ico"));
-		private static readonly ImageSource DEVICE_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/device.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource LOCKED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Locked.ico", UriKind.RelativeOrAbsolute));
-		private static readonly ImageSource SYNCHRONIZED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;A26529767EDCB53E;component/Images/Synchronized.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource DATABASE_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/Database.ico"));
+		private static readonly ImageSource DEVICE_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.Resources.v1.3.0;v1.3.0.6855;component/Images/device.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource LOCKED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Locked.ico", UriKind.RelativeOrAbsolute));
+		private static readonly ImageSource SYNCHRONIZED_IMAGE = new BitmapImage(new Uri("pack://application:,,,/IXRIRIO.Udo.UserInterface.v1.3.0;v1.3.0.6855;component/Images/Synchronized.ico", UriKind.RelativeOrAbsolute));
 
 		#region m_bIsCommunicationInProgress
 

@@ -45,12 +45,18 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             public RefDataContainer RefData { get; set; } = new RefDataContainer();
             public List<ItemLoadedFile> List { get; } = new List<ItemLoadedFile>();
 
-            /// <summary>Adds another wrapper instance of this file (a_initHashValue: its hash, else a new one).</summary>
-            public ItemLoadedFile CreateAndAddNewInstance(int? a_initHashValue)
+            /// <summary>
+            /// Adds another wrapper instance of this file (a_initHashValue: its hash, else a new one). A
+            /// test control's instance takes over the test list of the first instance.
+            /// </summary>
+            public ItemLoadedFile CreateAndAddNewInstance(int? a_initHashValue) => createAndAddNewInstance(a_initHashValue, true);
+
+            /// <summary>a_bCopyTestList false: the loader fills the test list itself (with new child instances).</summary>
+            internal ItemLoadedFile createAndAddNewInstance(int? a_initHashValue, bool a_bCopyTestList)
             {
                 CWrapperTestBase wrapper;
                 if (RefData.Original is CTestControl)
-                    wrapper = new CTestControl.CWrapperTestControl(RefData, List.Select(i => i.Test).OfType<CTestControl.CWrapperTestControl>().FirstOrDefault(), a_initHashValue);
+                    wrapper = new CTestControl.CWrapperTestControl(RefData, a_bCopyTestList ? List.Select(i => i.Test).OfType<CTestControl.CWrapperTestControl>().FirstOrDefault() : null, a_initHashValue);
                 else
                     wrapper = new CWrapperTestInstruction(RefData, a_initHashValue);
                 var item = new ItemLoadedFile { Test = wrapper };
@@ -123,7 +129,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             }
             ItemLoadedFiles files = getOrLoadFile(a_strFullPath, a_bRoot);
             if (files == null) return null;
-            ItemLoadedFile instance = files.CreateAndAddNewInstance(null);
+            ItemLoadedFile instance = files.createAndAddNewInstance(null, false);
             var item = new CItemTestHierarchie { Test = instance.Test };
             if (files.RefData.Original is CTestControl control && instance.Test is CTestControl.CWrapperTestControl wrapperControl)
             {

@@ -5,7 +5,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
     /// <summary>
     /// Fills an options object from command-line arguments of the form "/Name", "/Name=value" or
     /// "/Name:value" (also with "-" or "--"), Name being a public property of the target (case is
-    /// ignored). A bool without value is set true; a list takes values separated by ';' or ','.
+    /// ignored). A bool without value is set true; a list takes values separated by ';'.
     /// Unknown arguments (the host's own) are skipped. With null args the process's arguments are used.
     /// If the target has a bool StartedByCommandLine, it is set when any option was found.
     /// </summary>
@@ -30,7 +30,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
                 else if (prop.PropertyType == typeof(string))
                     prop.SetValue(a_target, strValue ?? "");
                 else if (typeof(IList<string>).IsAssignableFrom(prop.PropertyType))
-                    prop.SetValue(a_target, (strValue ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList());
+                    prop.SetValue(a_target, (strValue ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList());
                 else
                     prop.SetValue(a_target, Convert.ChangeType(strValue, prop.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
                 bAnyFound = true;
