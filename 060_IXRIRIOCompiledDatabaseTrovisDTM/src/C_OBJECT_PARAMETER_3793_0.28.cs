@@ -273,10 +273,10 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						// The base and offset are added as long literals. Keep the sum equal to
+						// The base and offset are added as int literals. Keep the sum equal to
 						// the class id; the same base+offset pattern is repeated in the 0x0e21…,
 						// 0x0e22…, 0x0e25…, 0x0e26… and 0x0e27… groups.
-						return directDependencies[0].getCurrentValue(0xE200000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x3);
 					}
 			}
 			public CParameter0x0e200003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -289,7 +289,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x5);
 					}
 			}
 			public CParameter0x0e200005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -302,7 +302,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x7);
 					}
 			}
 			public CParameter0x0e200007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -319,7 +319,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE200000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE200000 + 0x100);
 					}
 			}
 			public CParameter0x0e200100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -364,7 +364,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x3);
 					}
 			}
 			public CParameter0x0e210003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -377,7 +377,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x5);
 					}
 			}
 			public CParameter0x0e210005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -390,7 +390,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x7);
 					}
 			}
 			public CParameter0x0e210007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -403,7 +403,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE210000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE210000 + 0x100);
 					}
 			}
 			public CParameter0x0e210100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -440,7 +440,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x3);
 					}
 			}
 			public CParameter0x0e220003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -453,7 +453,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x5);
 					}
 			}
 			public CParameter0x0e220005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -466,7 +466,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x7);
 					}
 			}
 			public CParameter0x0e220007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -479,7 +479,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE220000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE220000 + 0x100);
 					}
 			}
 			public CParameter0x0e220100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -516,7 +516,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x3);
 					}
 			}
 			public CParameter0x0e250003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -529,7 +529,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x5);
 					}
 			}
 			public CParameter0x0e250005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -542,7 +542,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x7);
 					}
 			}
 			public CParameter0x0e250007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -555,7 +555,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE250000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE250000 + 0x100);
 					}
 			}
 			public CParameter0x0e250100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -588,7 +588,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x3);
 					}
 			}
 			public CParameter0x0e260003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -601,7 +601,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x5);
 					}
 			}
 			public CParameter0x0e260005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -614,7 +614,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x7);
 					}
 			}
 			public CParameter0x0e260007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -627,7 +627,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE260000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE260000 + 0x100);
 					}
 			}
 			public CParameter0x0e260100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -663,7 +663,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000 + 0x3L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x3);
 					}
 			}
 			public CParameter0x0e270003(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -676,7 +676,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000 + 0x5L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x5);
 					}
 			}
 			public CParameter0x0e270005(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -689,7 +689,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000 + 0x7L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x7);
 					}
 			}
 			public CParameter0x0e270007(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -702,7 +702,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				get
 					{
-						return directDependencies[0].getCurrentValue(0xE270000 + 0x100L);
+						return directDependencies[0].getCurrentValue(0xE270000 + 0x100);
 					}
 			}
 			public CParameter0x0e270100(CBaseParameterTable a_parameterTable) : base(a_parameterTable)
@@ -862,7 +862,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 				// The converted string is wrapped in a TConvertInResult because
 				// getProcessedFromRaw returns that type, while the reverse direction returns a
 				// plain string.
-				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002L, ls), m_database);
+				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000002, ls), m_database);
 				return result;
 			}
 			/// <summary>
@@ -890,7 +890,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 			{
 				CBaseLinkResolver[] ls = new CBaseLinkResolver[1];
 				ls[0] = new CStringLinkResolver(a_strRawValue, m_database, false);
-				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003L, ls), m_database);
+				TConvertInResult result = CConvert.ConvertSecondsToTimeToProcessed(m_database.currentFunctionTable.buildParamList(8, null, 0x1F000003, ls), m_database);
 				return result;
 			}
 			public override string getRawFromProcessed(string a_strProcValue)

@@ -2,7 +2,6 @@ using IXRIRIO.Common;
 using IXRIRIO.Common.Diagnostics;
 
 using IXRIRIO.Udo.Kernel;
-using IXRIRIO.Udo.Kernel.Xml;
 
 namespace IXRIRIO.Udo.Fdt.Kernel
 {

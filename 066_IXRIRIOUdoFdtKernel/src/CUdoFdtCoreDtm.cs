@@ -99,6 +99,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel {
         protected CUdoFdtStateMachine                                dtmStateMachine                       { get; }
         protected String                                             executingAssemblyPath                 { get; }
         protected IFdtActiveX                                        fdtActiveX                            { get; private set; }
+        protected CUdoFdtChannelCollection                           fdtChannelCollection                  { get; }
         protected CUdoFdtContainerWrapper                            fdtContainer                          { get; private set; }
         protected Object                                             fdtInterfaceLock                      { get; }
         protected CUdoFdtMessageBoxProvider                          frameMessageBoxProvider               { get; private set; }
@@ -225,7 +226,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel {
         /// <param name="a_strMessageText"></param>
         /// <returns></returns>
         public override ProviderMessageBoxResultEx showErrorMessageViaFrameApplication (String a_strMessageText) {
-            return frameMessageBoxProvider.Show(a_strMessageText, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString("ErrorCaption"), ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Error, ProviderMessageBoxDefaultButton.Button1);
+            return frameMessageBoxProvider.Show(a_strMessageText, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString("ErrorCaption"), ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error, ProviderMessageBoxDefaultButton.Button1);
         }
 
         /// <summary>

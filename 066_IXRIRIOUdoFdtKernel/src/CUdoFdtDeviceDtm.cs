@@ -135,7 +135,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 
         protected virtual EUdoCharacterCasings characterCasing
         { 
-            get { return EUdoCharacterCasings.LOWER; }
+            get { return EUdoCharacterCasings.Lower; }
         }
 
         protected abstract CUdoDatabase database { get; }
@@ -318,7 +318,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                     // A function id that has no entry in nodeDictionary throws
                     // KeyNotFoundException. handleException then deals with it, and an empty
                     // string is returned.
-                    l_strContent = CUdoFdtPrintService.getDtmDocumentationXmlContentForDirectoryTreeNode(m_kernelControlManager.database.currentTreeTable.nodeDictionary[l_iFunctionId], m_kernelControlManager, this);
+                    l_strContent = CUdoFdtPrintService.getDtmDocumentationXmlContentForDirectoryTreeNode((IBaseDirectoryTreeNode)m_kernelControlManager.database.currentTreeTable.nodeDictionary[l_iFunctionId], m_kernelControlManager, this);
                 }
             }
             catch (Exception a_exc)
@@ -386,7 +386,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 
                 // The request must exist before the handlers are attached and the transfer starts,
                 // because the handlers write into it.
-                m_frameCommunicationRequest = new CFrameCommunicationRequest(a_strInvokeId, EUdoCommunicationTypes.DOWNLOAD);
+                m_frameCommunicationRequest = new CFrameCommunicationRequest(a_strInvokeId, EUdoCommunicationTypes.Writing);
 
                 // The as cast assumes the server's communication object is a CUdoCommunication.
                 // Any other type gives null, and the next line then throws.
@@ -425,7 +425,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                     return false;
                 }
 
-                m_frameCommunicationRequest = new CFrameCommunicationRequest(a_strInvokeId, EUdoCommunicationTypes.UPLOAD);
+                m_frameCommunicationRequest = new CFrameCommunicationRequest(a_strInvokeId, EUdoCommunicationTypes.Reading);
 
                 CUdoCommunication l_communication = this.m_server.communication as CUdoCommunication;
                 l_communication.CommunicationError        += new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
@@ -636,30 +636,30 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             this.m_kernelControlManager.messageBoxProvider = this.frameMessageBoxProvider;
 
             // OEM service and administrator users both get full rights. Any host user level not
-            // listed below becomes VIEWER.
+            // listed below becomes Observer.
             if (this.userInformationXmlNodeInfo.isOemService)
             {
-                this.m_kernelControlManager.userLevel = EUdoUserLevels.ADMINISTRATOR;
+                this.m_kernelControlManager.userLevel = EUdoUserLevels.Administrator;
             }
             else if (this.userInformationXmlNodeInfo.isAdministrator)
             {
-                this.m_kernelControlManager.userLevel = EUdoUserLevels.ADMINISTRATOR;
+                this.m_kernelControlManager.userLevel = EUdoUserLevels.Administrator;
             }
             else
             {
                 switch (this.userInformationXmlNodeInfo.userLevel)
                 {
-                    case EUdoFdtUserLevels.FIELD_SERVICE:
-                        this.m_kernelControlManager.userLevel = EUdoUserLevels.FIELD_SERVICE;
+                    case EUdoFdtUserLevels.PlanningEngineer:
+                        this.m_kernelControlManager.userLevel = EUdoUserLevels.PlanningEngineer;
                         break;
-                    case EUdoFdtUserLevels.MAINTAINER:
-                        this.m_kernelControlManager.userLevel = EUdoUserLevels.MAINTAINER;
+                    case EUdoFdtUserLevels.Maintenance:
+                        this.m_kernelControlManager.userLevel = EUdoUserLevels.Maintenance;
                         break;
-                    case EUdoFdtUserLevels.OPERATOR:
-                        this.m_kernelControlManager.userLevel = EUdoUserLevels.OPERATOR;
+                    case EUdoFdtUserLevels.Operator:
+                        this.m_kernelControlManager.userLevel = EUdoUserLevels.Operator;
                         break;
                     default:
-                        this.m_kernelControlManager.userLevel = EUdoUserLevels.VIEWER;
+                        this.m_kernelControlManager.userLevel = EUdoUserLevels.Observer;
                         break;
                 }
             }
@@ -713,7 +713,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             int l_iRetVal = this.m_server.useCommunicationProtocol(this.supportedProtocol, null, l_useProtocolParameter);
             // The device is set up with the protocol result from the line above, so the protocol
             // must be in use before init.
-            l_device.init(l_iRetVal, EClientServerContexts.SERVER);
+            l_device.init(l_iRetVal, EClientServerContexts.Server);
             
             // The device is taken from the server after the protocol was set up, not from
             // l_device.
@@ -944,7 +944,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             }
 
             // Viewer users cannot write parameters through the host.
-            if (this.userInformationXmlNodeInfo.userLevel == EUdoFdtUserLevels.VIEWER)
+            if (this.userInformationXmlNodeInfo.userLevel == EUdoFdtUserLevels.Observer)
             {
                 return false;
             }
@@ -1137,7 +1137,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                 }
 
                 // Notify the frame application ...
-                if (m_frameCommunicationRequest.communicationType == EUdoCommunicationTypes.DOWNLOAD)
+                if (m_frameCommunicationRequest.communicationType == EUdoCommunicationTypes.Writing)
                 {
                     // For a cancelled download no DownloadFinished event is sent. The success flag
                     // for a download checks only the error text, while the upload below uses the

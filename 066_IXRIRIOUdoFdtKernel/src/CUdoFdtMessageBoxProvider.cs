@@ -48,25 +48,25 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 		[DebuggerStepThrough]
 		public ProviderMessageBoxResultEx Show( string a_strText )
 		{
-			return Show( a_strText, string.Empty, ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Ok );
+			return Show( a_strText, string.Empty, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Button1 );
 		}
 
 		[DebuggerStepThrough]
 		public ProviderMessageBoxResultEx Show( string a_strText, string a_strCaption )
 		{
-			return Show( a_strText, a_strCaption, ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Ok );
+			return Show( a_strText, a_strCaption, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Button1 );
 		}
 
 		[DebuggerStepThrough]
 		public ProviderMessageBoxResultEx Show( string a_strText, string a_strCaption, ProviderMessageBoxButtons a_buttons )
 		{
-			return Show( a_strText, a_strCaption, a_buttons, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Ok );
+			return Show( a_strText, a_strCaption, a_buttons, ProviderMessageBoxIcon.Information, ProviderMessageBoxDefaultButton.Button1 );
 		}
 
 		[DebuggerStepThrough]
 		public ProviderMessageBoxResultEx Show( string a_strText, string a_strCaption, ProviderMessageBoxButtons a_buttons, ProviderMessageBoxIcon a_icon )
 		{
-			return Show( a_strText, a_strCaption, a_buttons, a_icon, ProviderMessageBoxDefaultButton.Ok );
+			return Show( a_strText, a_strCaption, a_buttons, a_icon, ProviderMessageBoxDefaultButton.Button1 );
 		}
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 				EUdoFdtMessageBoxButtons eButtons;
 				switch ( a_buttons )
 				{
-					case ProviderMessageBoxButtons.OkCancel:
+					case ProviderMessageBoxButtons.OKCancel:
 						eButtons = EUdoFdtMessageBoxButtons.OkCancel;
 						break;
 
@@ -125,10 +125,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 				// button is No and the third is Cancel.
 				switch ( a_defaultButton )
 				{
-					case ProviderMessageBoxDefaultButton.SecondButton:
+					case ProviderMessageBoxDefaultButton.Button2:
 						switch ( a_buttons )
 						{
-							case ProviderMessageBoxButtons.OkCancel:
+							case ProviderMessageBoxButtons.OKCancel:
 								eDefaultButton = EUdoFdtMessageBoxDefaultButton.Cancel;
 								break;
 
@@ -143,11 +143,11 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 						}
 						break;
 
-					case ProviderMessageBoxDefaultButton.ThirdButton:
+					case ProviderMessageBoxDefaultButton.Button3:
 						switch ( a_buttons )
 						{
 							// OkCancel has no third button, so the default falls back to Ok.
-							case ProviderMessageBoxButtons.OkCancel:
+							case ProviderMessageBoxButtons.OKCancel:
 								eDefaultButton = EUdoFdtMessageBoxDefaultButton.Ok;
 								break;
 
@@ -194,7 +194,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 					// Abort is treated like Cancel. Any result not listed here becomes Ok.
 					case EUdoFdtMessageBoxResult.Cancel:
 					case EUdoFdtMessageBoxResult.Abort:
-						return ProviderMessageBoxResultEx.CancelOrNo;
+						return ProviderMessageBoxResultEx.Cancel;
 
 					case EUdoFdtMessageBoxResult.No:
 						return ProviderMessageBoxResultEx.No;
@@ -203,7 +203,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 						return ProviderMessageBoxResultEx.Yes;
 
 					default:
-						return ProviderMessageBoxResultEx.Ok;
+						return ProviderMessageBoxResultEx.OK;
 				}
 			}
 			catch ( Exception exception )
@@ -211,7 +211,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 				CTracer.traceException( "CUdoFdtMessageBoxProvider.Show", exception );
 			}
 
-			return ProviderMessageBoxResultEx.Ok;
+			return ProviderMessageBoxResultEx.OK;
 		}
 
 		[DebuggerStepThrough]
@@ -227,13 +227,13 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 		public void Show( Exception a_exception )
 		{
 			// The caption comes from the language table in the current language.
-			Show( a_exception.Message, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString( "ErrorCaption" ), ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Error );
+			Show( a_exception.Message, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString( "ErrorCaption" ), ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error );
 		}
 
 		[DebuggerStepThrough]
 		public void Show( string a_strError, Exception a_exception )
 		{
-			Show( a_strError + Environment.NewLine + a_exception.Message, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString( "ErrorCaption" ), ProviderMessageBoxButtons.Ok, ProviderMessageBoxIcon.Error );
+			Show( a_strError + Environment.NewLine + a_exception.Message, CUdoFdtKernelResources.LANGUAGE_MANAGER.getString( "ErrorCaption" ), ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error );
 		}
 
 		public ProviderMessageBoxResultEx Show( string a_strText, string a_strDescText, string a_strCaption,

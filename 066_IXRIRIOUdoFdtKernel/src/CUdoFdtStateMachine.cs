@@ -148,8 +148,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                         }
                         break;
                     case EUdoFdtStateTransitions.IDtmInitNew:
-                        // Only NewEnabled is accepted, so an object that was loaded with
-                        // IPersistLoad never reaches Running this way.
+                        // Only NewEnabled is accepted; a DTM loaded with IPersistLoad goes on with
+                        // IDtmConfig from ExistingEnabled.
                         if (m_currentState == EUdoFdtStates.NewEnabled)
                         {
                             m_nextState = EUdoFdtStates.Running;
@@ -157,7 +157,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                         }
                         break;
                     case EUdoFdtStateTransitions.IDtmConfig:
-                        if (m_currentState == EUdoFdtStates.Running)
+                        // A loaded DTM (ExistingEnabled) holds its data set already and is configured like a running one.
+                        if (m_currentState == EUdoFdtStates.Running || m_currentState == EUdoFdtStates.ExistingEnabled)
                         {
                             m_nextState = EUdoFdtStates.Configured;
                             return;

@@ -86,7 +86,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 		Configured = 6,
 		CommunicationSet = 7,
 		Destroyed = 8,
-		Zombie = 9
+		Zombie = 9,
+		ExistingEnabled = 10
 	}
 
 	public enum EUdoFdtStorageStates

@@ -470,7 +470,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF
                 hasMoreThanOneGraph = false,
                 hasTimeXAxe = false,
                 invisiblePoints = TExportInvisiblePoints.OMIT,
-                XColumns = TExportXColumns.EACH_X_COLUMN
+                XColumns = TExportXColumns.ONE_X_COLUMN
             };
 
             CExporter exporter = new CExporter();

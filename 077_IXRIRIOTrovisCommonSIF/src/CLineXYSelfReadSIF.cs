@@ -252,7 +252,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 hasMoreThanOneGraph = true,
                 hasTimeXAxe = false,
                 invisiblePoints = TExportInvisiblePoints.OMIT,
-                XColumns = TExportXColumns.EACH_X_COLUMN
+                XColumns = TExportXColumns.ONE_X_COLUMN
             };
             CExporter exporter = new CExporter();
             bool bResult;

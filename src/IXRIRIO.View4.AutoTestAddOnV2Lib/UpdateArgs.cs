@@ -2,7 +2,7 @@ using IXRIRIO.BaseResourceManager;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib
 {
-    /// <summary>Data of an update event: who sent it and what changed.</summary>
+    /// <summary>Data of an update event: what changed (Src) and its data.</summary>
     public class UpdateArgs : EventArgs
     {
         /// <summary>What changed: the page's state or its document title.</summary>
@@ -12,7 +12,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
             docTitle
         }
 
-        public object Src { get; set; }
+        public tagUpdateTyp Src { get; set; }
         public object Data { get; set; }
     }
 

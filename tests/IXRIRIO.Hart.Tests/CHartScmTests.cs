@@ -36,5 +36,52 @@ namespace IXRIRIO.Hart.Tests
                 Assert.Equal(CHartDeviceStandIn.float32(77.5f), device.getValue(140));
             }
         }
+
+        [Fact]
+        public void busyDeviceIsAskedAgainAndReportedBusyWhenItStaysBusy()
+        {
+            using (CHartDeviceStandIn device = createDevice(24))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR24", "busywait", "20", "maxbusyretries", "3"))
+            {
+                Assert.Equal("42.5", CTestTools.read(scm, "SETPOINT")[0].data);
+
+                device.busyAnswers = 2;
+                int nBefore = device.commandsReceived.Length;
+                CReadWriteParameter setpoint = CTestTools.read(scm, "SETPOINT")[0];
+                Assert.False(setpoint.error.hasError, setpoint.error.ToString());
+                Assert.Equal("42.5", setpoint.data);
+                Assert.Equal(new byte[] { 140, 140, 140 }, device.commandsReceived.Skip(nBefore).ToArray());
+
+                device.busyAnswers = 100;
+                Assert.Equal(RWParameterErrorEnum.BUSY, CTestTools.read(scm, "SETPOINT")[0].error.errorEnum);
+            }
+        }
+
+        [Fact]
+        public void refusedWriteGetsTheTextOfTheResponseCode()
+        {
+            using (CHartDeviceStandIn device = createDevice(25))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR25"))
+            {
+                device.writeProtected = true;
+                CReadWriteParameter write = CTestTools.write(scm, "SETPOINT", "1");
+                Assert.Equal(RWParameterErrorEnum.GENERIC_ERROR, write.error.errorEnum);
+                Assert.Equal("Write protected", write.error.errorText);
+                Assert.Equal(CHartDeviceStandIn.float32(42.5f), device.getValue(140));
+            }
+        }
+
+        [Fact]
+        public void deviceThatDoesNotAnswerGivesTimeout()
+        {
+            using (CHartDeviceStandIn device = createDevice(26))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR26", "maxerrorretries", "0"))
+            {
+                device.silent = true;
+                CReadWriteParameter setpoint = CTestTools.read(scm, "SETPOINT")[0];
+                Assert.Equal(RWParameterErrorEnum.TIMEOUT, setpoint.error.errorEnum);
+                Assert.True(device.receivedTelegrams > 0);
+            }
+        }
     }
 }

@@ -30,11 +30,11 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Events
     }
     
     /// <summary>
-    /// The queuing mode for the event. This implementation returns EAsyncEventQueuingModes.QUEUE, i.e. events of this type will be queued.
+    /// The queuing mode for the event. This implementation returns EAsyncEventQueuingModes.Default, i.e. events of this type will be queued.
     /// </summary>
     public virtual EAsyncEventQueuingModes queuingMode
     {
-      get { return IXRIRIO.Common.Collections.EAsyncEventQueuingModes.QUEUE; }
+      get { return IXRIRIO.Common.Collections.EAsyncEventQueuingModes.Default; }
     }
   }
 }

@@ -58,7 +58,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Events
         {
             // Uses EnqueueWhileEmpty rather than the base default, unlike most of the other events
             // here.
-            get { return EAsyncEventQueuingModes.EnqueueWhileEmpty; }
+            get { return EAsyncEventQueuingModes.CancelAllPreviousEventsWithSameId; }
         }
 
         /// <summary>

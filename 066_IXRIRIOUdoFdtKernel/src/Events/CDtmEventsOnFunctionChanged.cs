@@ -51,7 +51,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Events
         {
             // AlwaysEnqueue is used so that each function change is queued and none is dropped or
             // merged.
-            get { return EAsyncEventQueuingModes.AlwaysEnqueue; }
+            get { return EAsyncEventQueuingModes.Default; }
         }
 
         /// <summary>

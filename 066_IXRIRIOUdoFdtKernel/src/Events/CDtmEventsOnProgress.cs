@@ -38,7 +38,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Events
     /// </summary>
     public override EAsyncEventQueuingModes queuingMode
     {
-      get { return IXRIRIO.Common.Collections.EAsyncEventQueuingModes.FIRE; }
+      get { return IXRIRIO.Common.Collections.EAsyncEventQueuingModes.CancelAllPreviousEventsWithSameId; }
     }
 
     /// <summary>

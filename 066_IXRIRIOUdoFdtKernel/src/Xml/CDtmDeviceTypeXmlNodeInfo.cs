@@ -187,7 +187,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
 		    string deviceTypeInfo = string.Empty;
 			switch(a_protocol)
 			{
-				case EUdoSupportedProtocols.HART:
+				case EUdoSupportedProtocols.Hart:
 				{
 				    busCategoriesXmlNodeInfo.
                         addBusCategoryXmlNodeInfo(new CBusCategoryXmlNodeInfo(a_xmlController,
@@ -199,7 +199,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
                         deviceTypeInfo = a_deviceInfo.versionInfo.deviceTypeInfo;
 				    break;
 				}
-				case EUdoSupportedProtocols.PROFIBUS:
+				case EUdoSupportedProtocols.ProfibusDpv1:
 				{
                     busCategoriesXmlNodeInfo.addBusCategoryXmlNodeInfo(
                         new CBusCategoryXmlNodeInfo(a_xmlController,
@@ -223,7 +223,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
 				    }
 				    break;
 				}
-				case EUdoSupportedProtocols.FOUNDATION_FIELDBUS:
+				case EUdoSupportedProtocols.FoundationFieldbusH1:
 				{
 				    busCategoriesXmlNodeInfo.
                         addBusCategoryXmlNodeInfo(new CBusCategoryXmlNodeInfo(a_xmlController,
@@ -235,8 +235,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
                         deviceTypeInfo = a_deviceInfo.versionInfo.deviceTypeInfo;
 				    break;
 				}
-				// NONE adds no bus category, so the check below returns null for it.
-				case EUdoSupportedProtocols.NONE:
+				// SdcSSP5GUI (no FDT bus) adds no bus category, so the check below returns null for it.
+				case EUdoSupportedProtocols.SdcSSP5GUI:
 				    break;
 				default:
 				    throw new ArgumentException(String.Format("Unknown Protocol type \"{0}\" in LIBRARY Entry!", a_protocol),

@@ -16,7 +16,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
             : base(a_xmlController)
         {
             // Only parameter tree nodes can be documented; any other item type throws.
-            if(a_treeNode.treeItemType != TTreeItemTypes.TT_Parameter)
+            if(a_treeNode.treeItemType != TTreeItemTypes.Parameter)
                 throw new ArgumentException();
             
             m_parameterTreeNode = a_treeNode;

@@ -43,13 +43,13 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
     public CDtmDocumentationVariablesSeparatorXmlNodeInfo( IUdoFdtXmlController a_xmlController, IBaseTreeNode a_treeNode )
       : base( a_xmlController )
     {
-      if ( TTreeItemTypes.SEPARATOR == a_treeNode.treeItemType )
+      if ( TTreeItemTypes.Separator == a_treeNode.treeItemType )
       {
         this.m_strName = ( ( ITreeItem )a_treeNode.treeItemSeparator ).name;
         return;
       }
 
-      if ( TTreeItemTypes.DIRECTORY == a_treeNode.treeItemType )
+      if ( TTreeItemTypes.Directory == a_treeNode.treeItemType )
       {
         this.m_strName = ( ( ITreeItem )a_treeNode.treeItemDirectory ).name;
       }

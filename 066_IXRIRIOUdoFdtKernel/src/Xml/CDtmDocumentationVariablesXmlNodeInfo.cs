@@ -80,7 +80,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
       : base( a_xmlController )
     {
       // Only directory items can become this node; anything else throws before any state is set.
-      if ( TTreeItemTypes.DIRECTORY != a_treeNode.treeItemType )
+      if ( TTreeItemTypes.Directory != a_treeNode.treeItemType )
       {
         throw new ArgumentException();
       }
@@ -97,11 +97,11 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
       foreach ( IBaseTreeNode node in a_treeNode.childNodes )
       {
         // Hidden items of any type are skipped entirely.
-        if ( TTreeItemTypes.CONTENT == node.treeItemType && ( node.isItemVisible ) )
+        if ( TTreeItemTypes.Parameter == node.treeItemType && ( node.isItemVisible ) )
         {
           separator.documentationVariables.Add( new CDtmDocumentationVariableXmlNodeInfo( a_xmlController, node ) );
         }
-        if ( TTreeItemTypes.SEPARATOR == node.treeItemType && ( node.isItemVisible ) )
+        if ( TTreeItemTypes.Separator == node.treeItemType && ( node.isItemVisible ) )
         {
           // The current group is closed and a new one is started under the separator's name.
           // Contains keeps a group from being added twice when a directory was met earlier in the
@@ -115,7 +115,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
 
         // Subdirectories get an empty image path and inherit this node's layer path plus " -> " as
         // their prefix, so nesting shows as a chain of names.
-        if ( TTreeItemTypes.DIRECTORY == node.treeItemType && ( node.isItemVisible ) )
+        if ( TTreeItemTypes.Directory == node.treeItemType && ( node.isItemVisible ) )
         {
           this.m_documentVariablesDirectory.Add( new CDtmDocumentationVariablesXmlNodeInfo( a_xmlController, node, layerPath + " -> ", string.Empty ) );
           if ( !this.m_documentVariablesSeparators.Contains( separator ) )

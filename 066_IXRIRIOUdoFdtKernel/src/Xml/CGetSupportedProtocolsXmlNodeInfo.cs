@@ -56,16 +56,16 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml {
             foreach (CBusCategoryXmlNodeInfo item in busCategoriesXmlNodeInfo.busCategoryXmlNodesList) {
                 EUdoSupportedProtocols protocol;
                 if (item.busCategoryGuid == TFdtComponentCategories.FDT_FOUNDATION_FIELDBUS_COMPONENT_CATEGORY_ITEM.guid) {
-                    protocol = EUdoSupportedProtocols.FOUNDATION;
+                    protocol = EUdoSupportedProtocols.FoundationFieldbusH1;
                 }
                 else if (item.busCategoryGuid == TFdtComponentCategories.FDT_HART_COMPONENT_CATEGORY_ITEM.guid) {
-                    protocol = EUdoSupportedProtocols.HART;
+                    protocol = EUdoSupportedProtocols.Hart;
                 }
                 else if (item.busCategoryGuid == TFdtComponentCategories.FDT_PROFIBUS_DPV0_COMPONENT_CATEGORY_ITEM.guid) {
-                    protocol = EUdoSupportedProtocols.PROFIBUS_DPV0;
+                    protocol = EUdoSupportedProtocols.ProfibusDpv0;
                 }
                 else if (item.busCategoryGuid == TFdtComponentCategories.FDT_PROFIBUS_DPV1_COMPONENT_CATEGORY_ITEM.guid) {
-                    protocol = EUdoSupportedProtocols.PROFIBUS_DPV1;
+                    protocol = EUdoSupportedProtocols.ProfibusDpv1;
                 }
                 else {
                     // An unknown category is only traced and then skipped, so one unsupported

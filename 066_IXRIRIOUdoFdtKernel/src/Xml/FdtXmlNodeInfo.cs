@@ -725,12 +725,12 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
 		#region Constructors and Destructors
 
 		/// <summary>
-		/// Offline stays the level until parse reads one.
+		/// Observer stays the level until parse reads one.
 		/// </summary>
 		public CUserInformationXmlNodeInfo(IUdoFdtXmlController a_xmlController)
 			: base(a_xmlController)
         {
-			userLevel = EUdoFdtUserLevels.Offline;
+			userLevel = EUdoFdtUserLevels.Observer;
         }
 
 		#endregion

@@ -1,5 +1,4 @@
 using System.Collections.ObjectModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
 {

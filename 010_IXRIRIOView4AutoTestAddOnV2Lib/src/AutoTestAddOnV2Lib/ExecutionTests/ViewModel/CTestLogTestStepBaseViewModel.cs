@@ -168,7 +168,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                     m_LogLevel = value;
                     // Any level above Info, such as a warning or an error, expands the node; a
                     // later drop in level never collapses it again.
-                    if (m_LogLevel > ELogLevel.Info)
+                    if (m_LogLevel > ELogLevel.INFO)
                     {
                         IsExpanded = true;
                     }

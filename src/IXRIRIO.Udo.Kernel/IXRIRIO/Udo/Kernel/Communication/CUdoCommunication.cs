@@ -33,9 +33,12 @@ namespace IXRIRIO.Udo.Kernel.Communication
             m_accessObject = new CUdoCommunicationAccessObject(this, () => a_asyncEventQueue);
         }
 
+        private bool m_bIsFrameCommunicationSet = true;
+
         public override bool isCommunicationSet
         {
-            get { return m_accessObject.isInitialized; }
+            get { return m_accessObject.isInitialized && m_bIsFrameCommunicationSet; }
+            set { m_bIsFrameCommunicationSet = value; }
         }
 
         public override IClientConnection clientConnection

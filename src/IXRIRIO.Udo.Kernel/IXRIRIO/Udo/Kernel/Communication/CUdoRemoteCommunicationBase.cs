@@ -14,8 +14,9 @@ namespace IXRIRIO.Udo.Kernel.Communication
     {
         private readonly List<CUdoRemoteCommunicationProxyBase> m_communicationProxies = new List<CUdoRemoteCommunicationProxyBase>();
 
-        /// <summary>true once the communication has been initialized with a device protocol.</summary>
-        public abstract bool isCommunicationSet { get; }
+        /// <summary>true once the communication has been initialized with a device protocol (and, for a DTM, while the
+        /// frame's communication offers that protocol: the DTM sets it on IDtm.SetCommunication).</summary>
+        public abstract bool isCommunicationSet { get; set; }
 
         /// <summary>The connection to the device; null while the communication is not set.</summary>
         public abstract IClientConnection clientConnection { get; }

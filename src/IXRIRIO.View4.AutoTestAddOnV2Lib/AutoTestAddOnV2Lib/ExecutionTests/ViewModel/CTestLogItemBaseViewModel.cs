@@ -1,6 +1,6 @@
 using System.Windows.Input;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Model;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.ViewModel
 {

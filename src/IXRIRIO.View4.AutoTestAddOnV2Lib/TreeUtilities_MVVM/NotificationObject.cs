@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
+namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
 {
     /// <summary>
     /// Base of the add-on's view models and log objects: raises PropertyChanged for a property name.
