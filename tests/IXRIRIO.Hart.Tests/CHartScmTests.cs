@@ -75,11 +75,12 @@ namespace IXRIRIO.Hart.Tests
         public void deviceThatDoesNotAnswerGivesTimeout()
         {
             using (CHartDeviceStandIn device = createDevice(26))
-            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR26", "maxerrorretries", "0"))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR26", "maxerrorretries", "0", "address", "0x12340a0b0c"))
             {
                 device.silent = true;
                 CReadWriteParameter setpoint = CTestTools.read(scm, "SETPOINT")[0];
                 Assert.Equal(RWParameterErrorEnum.TIMEOUT, setpoint.error.errorEnum);
+                Assert.Equal(RWParameterErrorEnum.TIMEOUT, CTestTools.write(scm, "SETPOINT", "1").error.errorEnum);
                 Assert.True(device.receivedTelegrams > 0);
             }
         }

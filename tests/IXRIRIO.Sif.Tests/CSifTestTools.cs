@@ -87,19 +87,23 @@ namespace IXRIRIO.Sif.Tests
     /// </summary>
     internal class CIndexedSspDevice : CSspDeviceStandIn
     {
-        private readonly byte[] m_blockReadCommand;
+        private readonly List<KeyValuePair<byte[], Func<int[], byte[]>>> m_blocks = new List<KeyValuePair<byte[], Func<int[], byte[]>>>();
         private readonly string[] m_strIndexWriteCommands;
-        private readonly Func<int[], byte[]> m_block;
 
         public CIndexedSspDevice(string a_strBlockReadCommand, Func<int[], byte[]> a_block, params string[] a_strIndexWriteCommands)
             : base(CSifTestTools.DEVICE_TYPE, 4711, 100)
         {
-            m_blockReadCommand = a_strBlockReadCommand.Split(',').Select(byte.Parse).ToArray();
             m_strIndexWriteCommands = a_strIndexWriteCommands;
-            m_block = a_block;
+            addBlockRead(a_strBlockReadCommand, a_block);
             foreach (string strCommand in a_strIndexWriteCommands)
                 addParameter(strCommand, strCommand, word(0));
             addParameter("99,1", null, word(1));
+        }
+
+        /// <summary>A further block read (same index parameters).</summary>
+        public void addBlockRead(string a_strBlockReadCommand, Func<int[], byte[]> a_block)
+        {
+            m_blocks.Add(new KeyValuePair<byte[], Func<int[], byte[]>>(a_strBlockReadCommand.Split(',').Select(byte.Parse).ToArray(), a_block));
         }
 
         /// <summary>Number of block reads answered.</summary>
@@ -112,11 +116,12 @@ namespace IXRIRIO.Sif.Tests
             if (answer == null || a_request.Length < nBodyStart + 3 || a_request[nBodyStart] != 0x01)
                 return answer;
             byte[] command = a_request.Skip(nBodyStart + 1).Take(a_request.Length - nBodyStart - 3).ToArray();
-            if (!command.SequenceEqual(m_blockReadCommand))
+            var block = m_blocks.FirstOrDefault(b => b.Key.SequenceEqual(command));
+            if (block.Value == null)
                 return answer;
             blockReads++;
             int[] indexes = m_strIndexWriteCommands.Select(c => { byte[] v = getValue(c); return (v[0] << 8) | v[1]; }).ToArray();
-            return telegram(command[0], m_block(indexes));
+            return telegram(command[0], block.Value(indexes));
         }
 
         /// <summary>A read answer as the stand-in frames it (see CSspDeviceStandIn), with this data.</summary>

@@ -1114,19 +1114,17 @@ namespace IXRIRIO.HART
                                         Thread.Sleep(ERROR_SLEEP_TIME);
                                     }
                                     nTimeStamp = X.getAbsoluteMS();
-                                    // Unlike the read path, the checksum and busy tests run even
-                                    // after a failed transfer, on a result that may be null.
                                     if (!CHartCommandBase.checkChecksum(result))
                                     {
                                         bGeneralRetry = true;
                                         bErrorOccured = true; 
                                     }
                                     //for delayed also possible for write
-                                    if (isBusyResponse(result))
+                                    if (!bErrorOccured && isBusyResponse(result))
                                     {
                                         bBusyRetry = true;
                                     }
-                                    else if (isErrorResponse(result))
+                                    else if (!bErrorOccured && isErrorResponse(result))
                                     {
                                         break;
                                     }
