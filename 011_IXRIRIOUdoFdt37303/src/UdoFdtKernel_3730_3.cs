@@ -16,7 +16,7 @@ namespace IXRIRIO.Udo.Fdt._3730_3
     [Guid("70AC0A7C-F95B-4F8D-A712-8C750390A8B0")]
     [ProgId("IXRIRIO.Udo.Fdt.Kernel_3730_3")]
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmType(EUdoDtmTypes.Both)]
+    [CUdoDtmType(EUdoDtmTypes.DeviceDtm)]
     [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [ComVisible(true)]
     public class CUdoFdtKernel_3730_3 : CUdoFdtHartDeviceDtm
@@ -91,7 +91,7 @@ namespace IXRIRIO.Udo.Fdt._3730_3
     [Guid("70FEC938-7A57-4092-A35D-01BAE2547000")]
     [ProgId("IXRIRIO.Udo.Fdt.UserInterface_3730_3")]
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmType(EUdoDtmTypes.GUI)]
+    [CUdoDtmType(EUdoDtmTypes.DeviceDtmGui)]
     [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [ComVisible(true)]
     public class CUdoFdtUserInterface_3730_3 : CUdoFdtContentHost
@@ -125,7 +125,7 @@ namespace IXRIRIO.Udo.Fdt._3730_3
         {
             get
             {
-                return EUdoCharacterCasings.UpperCaseEachWord;
+                return EUdoCharacterCasings.Normal;
             }
         }
 

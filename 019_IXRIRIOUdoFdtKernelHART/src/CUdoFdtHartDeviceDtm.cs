@@ -42,7 +42,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.HART
 			{
 				// Must match the casing of the ids in the device types file, because the default
 				// type id parameter is compared against those ids.
-				return EUdoCharacterCasings.UPPER;
+				return EUdoCharacterCasings.Upper;
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.HART
 			{
 				// Fixed for every subclass, so derived HART devices cannot report another
 				// protocol.
-				return EUdoSupportedProtocols.HART;
+				return EUdoSupportedProtocols.Hart;
 			}
 		}
 

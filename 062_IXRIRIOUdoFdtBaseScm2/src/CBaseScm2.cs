@@ -3,7 +3,6 @@ using Jigfdt.Fdt100;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.CommunicationDatabase;
 using IXRIRIO.Common.Collections;
-using IXRIRIO.Communication.Managers;
 using IXRIRIO.Communication.Modules;
 using IXRIRIO.Common.Diagnostics;
 using IXRIRIO.DeviceIntegration;

@@ -311,7 +311,7 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 		protected override void readCommand(CCommunicationCommand<TReadCommand, TWriteCommand> a_command, ProgressDelegate a_progessDelegate) {
 			if (a_command == null) {return;}
 			
-			communicateCommand(a_command, EUdoCommunicationTypes.FdtCommRead, a_progessDelegate);
+			communicateCommand(a_command, EUdoCommunicationTypes.Reading, a_progessDelegate);
 		}
 		
 		public override void setCommunicationParameter(string a_strParameterName, string a_strParameterValue) {
@@ -369,19 +369,19 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 		protected override void writeCommand(CCommunicationCommand<TReadCommand, TWriteCommand> a_command, ProgressDelegate a_progessDelegate) {
 			if (a_command == null) {return;}
 
-			communicateCommand(a_command, EUdoCommunicationTypes.FdtCommWrite, a_progessDelegate);
+			communicateCommand(a_command, EUdoCommunicationTypes.Writing, a_progessDelegate);
 		}
 		
 		private void communicateCommand(CCommunicationCommand<TReadCommand, TWriteCommand> a_command, EUdoCommunicationTypes a_commType, ProgressDelegate a_progessDelegate) {
-			if (a_commType == EUdoCommunicationTypes.Undefined) { throw new ArgumentException("The communication type may not be unknown!"); }
+			if (a_commType == EUdoCommunicationTypes.Unknown) { throw new ArgumentException("The communication type may not be unknown!"); }
 			var commandBase =  (CReadWriteCommandBase<TReadCommand, TWriteCommand>)a_command.readCommand;
-			if (a_commType == EUdoCommunicationTypes.FdtCommWrite) {
+			if (a_commType == EUdoCommunicationTypes.Writing) {
 				commandBase = (CReadWriteCommandBase<TReadCommand, TWriteCommand>)a_command.writeCommand;
 			}
 			
 			// An abort raised before this command started fails it without sending anything.
 			if (m_shouldCurrentCommunicationActionBeAborted) {
-				commandBase.errorEnum = RWParameterErrorEnum.CommunicationError;
+				commandBase.errorEnum = RWParameterErrorEnum.GENERIC_ERROR;
 				commandBase.errorText = CUdoBaseScm2LanguageManager.getString("CommDtmHasAbortedCommunicationAction");
 				return;
 			}
@@ -396,12 +396,12 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 					// A false from the progress callback is reported as not connected, which also
 					// ends the retry loop.
 					if ( ! onProgress(a_progessDelegate)) {
-						commandBase.errorEnum = RWParameterErrorEnum.NotConnected;
+						commandBase.errorEnum = RWParameterErrorEnum.NOT_CONNECTED;
 						commandBase.errorText = CUdoBaseScm2LanguageManager.getString("strDeviceNotConnected");
 						return;
 					}
 					
-					if (a_commType == EUdoCommunicationTypes.FdtCommRead) {
+					if (a_commType == EUdoCommunicationTypes.Reading) {
 						invokeTransactionRequest(createReadTransactionRequestXml(a_command.readCommand));
 					} else {
 						invokeTransactionRequest(createWriteTransactionRequestXml(a_command.writeCommand));
@@ -410,7 +410,7 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 					// The abort handler wakes the wait early, so an empty response here may be an
 					// abort rather than a timeout; checking first keeps it from being retried.
 					if (m_shouldCurrentCommunicationActionBeAborted) {
-						commandBase.errorEnum = RWParameterErrorEnum.CommunicationError;
+						commandBase.errorEnum = RWParameterErrorEnum.GENERIC_ERROR;
 						commandBase.errorText = CUdoBaseScm2LanguageManager.getString("CommDtmHasAbortedCommunicationAction");
 						return;
 					}
@@ -426,14 +426,14 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 							CTracer.traceWarning("CUdoBaseScm2.communicateTransactionRequest", string.Format("Timeout detected! Retry {0} / {1}", errorRetries, m_maxErrorRetries));
 							continue;
 						} else {
-							commandBase.errorEnum = RWParameterErrorEnum.Timeout;
+							commandBase.errorEnum = RWParameterErrorEnum.TIMEOUT;
 							commandBase.errorText = CUdoBaseScm2LanguageManager.getString("strTimeout");
 							return;
 						}
 					}
 					
 					TUdoCommunicatorResponseData responseData;
-					if (a_commType == EUdoCommunicationTypes.FdtCommRead) {
+					if (a_commType == EUdoCommunicationTypes.Reading) {
 						responseData = validateReadResponseXml(m_transactionRequest.responseXml, a_command.readCommand);
 					} else {
 						responseData = validateWriteResponseXml(m_transactionRequest.responseXml, a_command.writeCommand);
@@ -441,7 +441,7 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 					
 					if ( ! string.IsNullOrEmpty(responseData.commDtmErrorMessage)) {
 						string errorMessage = string.Empty;
-						if (a_commType == EUdoCommunicationTypes.FdtCommRead) {
+						if (a_commType == EUdoCommunicationTypes.Reading) {
 							errorMessage = string.Format(CUdoBaseScm2LanguageManager.getString("CommDtmErrorAtReadRequest"), responseData.commDtmErrorMessage);
 						} else {
 							errorMessage = string.Format(CUdoBaseScm2LanguageManager.getString("CommDtmErrorAtWriteRequest"), responseData.commDtmErrorMessage);
@@ -453,7 +453,7 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 							CTracer.traceWarning("CUdoBaseScm2.communicateTransactionRequest", errorMessage);
 							continue;								
 						} else {
-							commandBase.errorEnum = RWParameterErrorEnum.CommunicationError;
+							commandBase.errorEnum = RWParameterErrorEnum.GENERIC_ERROR;
 							commandBase.errorText = errorMessage;
 							return;
 						}
@@ -476,7 +476,7 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 							CTracer.traceWarning("CUdoBaseScm2.communicateTransactionRequest", string.Format("Busy detected! Retry {0} / {1}", busyRetries, m_maxBusyRetries));
 							continue;								
 						} else {
-							commandBase.errorEnum = RWParameterErrorEnum.Busy;
+							commandBase.errorEnum = RWParameterErrorEnum.BUSY;
 							commandBase.errorText = CUdoBaseScm2LanguageManager.getString("strBusy");
 							return;
 						}
@@ -494,12 +494,12 @@ namespace IXRIRIO.Udo.Fdt.BaseScm2 {
 							errorMessage = string.Format(CUdoBaseScm2LanguageManager.getString("UnknownResponseCodeFromDevice"), commandBase.responseCode);
 						}
 							
-						commandBase.errorEnum = RWParameterErrorEnum.CommunicationError;
+						commandBase.errorEnum = RWParameterErrorEnum.GENERIC_ERROR;
 						commandBase.errorText = errorMessage;
 						return;
 					}
 					
-					commandBase.errorEnum = RWParameterErrorEnum.NoError;
+					commandBase.errorEnum = RWParameterErrorEnum.NO_ERROR;
 					commandBase.errorText = string.Empty;
 					return;
 				}

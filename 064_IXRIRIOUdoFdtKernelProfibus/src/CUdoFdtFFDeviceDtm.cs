@@ -39,6 +39,6 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Profibus
         /// <summary>
         /// Fixed per class; subclasses cannot select another protocol.
         /// </summary>
-        protected override EUdoSupportedProtocols supportedProtocol { get { return EUdoSupportedProtocols.FOUNDATION_FIELDBUS; } }
+        protected override EUdoSupportedProtocols supportedProtocol { get { return EUdoSupportedProtocols.FoundationFieldbusH1; } }
     }
 }

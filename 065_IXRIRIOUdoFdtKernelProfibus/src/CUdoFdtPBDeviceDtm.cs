@@ -106,7 +106,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Profibus
 		/// </value>
 		protected override EUdoSupportedProtocols supportedProtocol
 		{
-			get { return EUdoSupportedProtocols.Profibus; }
+			get { return EUdoSupportedProtocols.ProfibusDpv1; }
 		}
 		#endregion
 	}

@@ -87,7 +87,7 @@ namespace IXRIRIO.Udo.Fdt.ProfibusScm2
 
         protected override string protocolGuidString
         {
-            get { return IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes.CFdtGuidTool.getProtocolGuidAsString(IXRIRIO.Udo.BaseInterfacesAndTypes.EUdoSupportedProtocols.eUdoSupportedProtocols_Profibus); }
+            get { return IXRIRIO.Udo.Fdt.BaseInterfacesAndTypes.CFdtGuidTool.getProtocolGuidAsString(IXRIRIO.Udo.BaseInterfacesAndTypes.EUdoSupportedProtocols.ProfibusDpv1); }
         }
 
         #region validation and parsing xml response code

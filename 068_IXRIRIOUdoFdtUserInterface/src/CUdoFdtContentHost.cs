@@ -94,7 +94,7 @@ namespace IXRIRIO.Udo.Fdt.UserInterface
                         }
 
                         m_ctrlUdoContentHost = new CUdoContentHost { DataContext = contentHostViewModel };
-                        m_ctrlUdoContentHost.init(applicationControlManager, EUdoApplicationType.Fdt, udoDirectoryTreeNode);
+                        m_ctrlUdoContentHost.init(applicationControlManager, EUdoApplicationType.Dtm, udoDirectoryTreeNode);
                         // Remoting support is on only when the DTM reference is a transparent
                         // proxy.
                         m_ctrlUdoContentHost.isRemotingEnabled = RemotingServices.IsTransparentProxy(dtm);

@@ -118,7 +118,7 @@ namespace IXRIRIO.Udo.Fdt.UserInterface
         /// <summary>
         /// Gets the character casing the DTM uses.
         /// </summary>
-        protected virtual EUdoCharacterCasings characterCasing { get { return EUdoCharacterCasings.upper; } }
+        protected virtual EUdoCharacterCasings characterCasing { get { return EUdoCharacterCasings.Upper; } }
 
         /// <summary>
         /// Gets the configuration file.

@@ -142,8 +142,9 @@ namespace IXRIRIO.TrovisCommonSIF
             // The abort flag is latched once set, so it is reset at the start of each read, write
             // or mode change; otherwise one abort would cancel every later operation.
             m_isCommunicationAborted = false;
-            onRead(a_params, a_applicationInfo, a_ProgressDelegate);
-            return new TParameterErrorInfo() { errorEnum = errorEnum };
+            // The result is the error the SIF noted; a failure it reported without one is a generic error.
+            bool bSucceeded = onRead(a_params, a_applicationInfo, a_ProgressDelegate);
+            return new TParameterErrorInfo() { errorEnum = !bSucceeded && errorEnum == RWParameterErrorEnum.NO_ERROR ? RWParameterErrorEnum.GENERIC_ERROR : errorEnum };
         }
 
         /// <summary>
@@ -187,8 +188,8 @@ namespace IXRIRIO.TrovisCommonSIF
         public TParameterErrorInfo write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
         {
             m_isCommunicationAborted = false;
-            onWrite(a_params, a_applicationInfo, a_ProgressDelegate);
-            return new TParameterErrorInfo() { errorEnum = errorEnum };
+            bool bSucceeded = onWrite(a_params, a_applicationInfo, a_ProgressDelegate);
+            return new TParameterErrorInfo() { errorEnum = !bSucceeded && errorEnum == RWParameterErrorEnum.NO_ERROR ? RWParameterErrorEnum.GENERIC_ERROR : errorEnum };
         }
         #endregion
         protected IClientConnection clientConnection

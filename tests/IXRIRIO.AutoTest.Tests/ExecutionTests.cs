@@ -12,8 +12,10 @@ using Xunit;
 
 namespace IXRIRIO.AutoTest.Tests
 {
-    public class ExecutionTests
+    public class ExecutionTests : System.IDisposable
     {
+        public void Dispose() => TestFixture.DeleteTempDirs();
+
         /// <summary>
         /// A host's remote control over a "device" that holds a value per tree id: connect, read
         /// (the node gets the device's value), write (the device takes the node's value), disconnect.

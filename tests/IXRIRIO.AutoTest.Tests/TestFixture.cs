@@ -46,11 +46,21 @@ namespace IXRIRIO.AutoTest.Tests
                 { "isItemVisible", true }, { "isItemReadable", true }, { "isItemWriteable", true } });
         }
 
+        private static readonly List<string> s_tempDirs = new List<string>();
+
         public static string NewTempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "autotest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            s_tempDirs.Add(dir);
             return dir;
+        }
+
+        public static void DeleteTempDirs()
+        {
+            foreach (string dir in s_tempDirs)
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+            s_tempDirs.Clear();
         }
     }
 }

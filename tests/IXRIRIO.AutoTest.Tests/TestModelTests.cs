@@ -8,8 +8,10 @@ using Xunit;
 
 namespace IXRIRIO.AutoTest.Tests
 {
-    public class TestModelTests
+    public class TestModelTests : System.IDisposable
     {
+        public void Dispose() => TestFixture.DeleteTempDirs();
+
         [Fact]
         public void TestInstructionAndControl_SaveAndLoadThroughLoader()
         {

@@ -108,16 +108,69 @@ namespace IXRIRIO.Sif.Tests
             return items;
         }
 
-        [Fact]
-        public void dataLoggerWordsAreReadFromTheDeviceAndDecoded()
+        private static CCELDataLoggerSIF createSif(CSifApplicationInfo a_appInfo, params ITreeItem[] a_parameters)
         {
-            string strDatabase = CSifTestTools.writeDeviceDatabase("DataLoggerDevice",
+            var sif = new CCELDataLoggerSIF();
+            var create = new List<ITreeItem>(CSifParameter.list("Data logger", "DATA_LOGGER"));
+            create.AddRange(loggerState(a_parameters));
+            create.AddRange(CSifParameter.list("DataLoggerReadFirstIndex", "DataLoggerReadLastIndex", "DataLoggerReadValues", INDEX_OFFSET));
+            sif.create(create, a_appInfo);
+            var update = loggerState(a_parameters);
+            update.AddRange(CSifParameter.list("DataLoggerMaxRead", "DataLoggerByteOrder"));
+            sif.updateToSIF(update, a_appInfo);
+            return sif;
+        }
+
+        private static string deviceDatabase()
+        {
+            return CSifTestTools.writeDeviceDatabase("DataLoggerDevice",
                 CSifTestTools.parameter("DataLoggerReadFirstIndex", "MOTOROLA WORD"),
                 CSifTestTools.parameter("DataLoggerReadLastIndex", "MOTOROLA WORD"),
                 CSifTestTools.parameter("DataLoggerReadValues", "BYTE ARRAY"),
                 CSifTestTools.writeCommand("DataLoggerReadFirstIndex", "64,1"),
                 CSifTestTools.writeCommand("DataLoggerReadLastIndex", "64,2"),
                 CSifTestTools.readCommand("DataLoggerReadValues", "65,1"));
+        }
+
+        private static CSifApplicationInfo applicationInfo()
+        {
+            var appInfo = new CSifApplicationInfo();
+            appInfo.host.communicationParameters["DataLoggerMaxRead"] = "3";
+            appInfo.host.communicationParameters["DataLoggerByteOrder"] = "Motorola";
+            return appInfo;
+        }
+
+        /// <summary>A logger read the device refuses (it holds no logger) fails the read: the SIF's failure becomes the read's error.</summary>
+        [Fact]
+        public void dataLoggerReadThatTheDeviceRefusesReportsAnError()
+        {
+            using (var device = new CIndexedSspDevice("65,9", idx => new byte[0], "64,1", "64,2"))
+            {
+                device.startEmulator(16);
+                IClientConnection connection = CSifTestTools.connect(16, deviceDatabase());
+                try
+                {
+                    CSifApplicationInfo appInfo = applicationInfo();
+                    var travel = new CLoggedParameter(101, "Travel", "%", 0.1);
+                    CCELDataLoggerSIF sif = createSif(appInfo, travel);
+                    sif.setCommunication(connection);
+
+                    TParameterErrorInfo result = sif.read(loggerState(travel), appInfo, (n, e, s) => { });
+
+                    Assert.True(result.hasError);
+                    Assert.Empty(sif.dataCoreDict[101].graphPoints);
+                }
+                finally
+                {
+                    connection.disconnectFromDevice();
+                }
+            }
+        }
+
+        [Fact]
+        public void dataLoggerWordsAreReadFromTheDeviceAndDecoded()
+        {
+            string strDatabase = deviceDatabase();
 
             // logger word w (32 bit, Motorola): travel samples (even words) hold 100 * w, pressure samples -7 * w
             Func<int[], byte[]> words = idx => Enumerable.Range(idx[0] - INDEX_OFFSET, idx[1] - idx[0] + 1)
@@ -128,20 +181,10 @@ namespace IXRIRIO.Sif.Tests
                 IClientConnection connection = CSifTestTools.connect(13, strDatabase);
                 try
                 {
-                    var appInfo = new CSifApplicationInfo();
-                    appInfo.host.communicationParameters["DataLoggerMaxRead"] = "3";
-                    appInfo.host.communicationParameters["DataLoggerByteOrder"] = "Motorola";
+                    CSifApplicationInfo appInfo = applicationInfo();
                     var travel = new CLoggedParameter(101, "Travel", "%", 0.1);
                     var pressure = new CLoggedParameter(102, "Pressure", "bar", 0.01);
-
-                    var sif = new CCELDataLoggerSIF();
-                    var create = new List<ITreeItem>(CSifParameter.list("Data logger", "DATA_LOGGER"));
-                    create.AddRange(loggerState(travel, pressure));
-                    create.AddRange(CSifParameter.list("DataLoggerReadFirstIndex", "DataLoggerReadLastIndex", "DataLoggerReadValues", INDEX_OFFSET));
-                    sif.create(create, appInfo);
-                    var update = loggerState(travel, pressure);
-                    update.AddRange(CSifParameter.list("DataLoggerMaxRead", "DataLoggerByteOrder"));
-                    sif.updateToSIF(update, appInfo);
+                    CCELDataLoggerSIF sif = createSif(appInfo, travel, pressure);
                     sif.setCommunication(connection);
 
                     TParameterErrorInfo result = sif.read(loggerState(travel, pressure), appInfo, (n, e, s) => Assert.False(e.hasError, e.ToString()));

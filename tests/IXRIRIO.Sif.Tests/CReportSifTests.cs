@@ -90,6 +90,14 @@ namespace IXRIRIO.Sif.Tests
         }
 
         [Fact]
+        public void float32ReportFieldsAreDecodedFromTheirBits()
+        {
+            var descriptor = new CReportDataDescriptor(CReportDataDescriptor.ReportDataType.FLOAT32, 0, "Friction");
+            Assert.Equal(1.5f, descriptor.extractDataToFLOAT32("0000C03F", true));
+            Assert.Equal(-2.25f, descriptor.extractDataToFLOAT32("C0100000", false));
+        }
+
+        [Fact]
         public void partialStrokeTestReportsAreReadParsedExportedSavedAndLoaded()
         {
             string strDatabase = CSifTestTools.writeDeviceDatabase("ReportDevice",
@@ -113,6 +121,8 @@ namespace IXRIRIO.Sif.Tests
             Directory.CreateDirectory(strModuleDirectory);
             File.WriteAllText(Path.Combine(strModuleDirectory, "DiagramReportsSIF_PST.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout>"
                 + "<_LANGUAGE><ID>strDeltaP</ID><eng>Delta p</eng></_LANGUAGE>"
+                + "<_LINKS><Variable>&amp;DeltaP</Variable></_LINKS>"
+                + "<Main><Type>LinkButton</Type><Value></Value><Properties>link=&amp;DeltaP</Properties><Condition></Condition></Main>"
                 + "<Main><Type>Text</Type><Value>{$strDeltaP}</Value><Properties></Properties><Condition></Condition></Main></Layout>");
 
             using (var device = new CIndexedSspDevice("67,1", report, "66,1", "66,2", "66,3"))
@@ -145,6 +155,8 @@ namespace IXRIRIO.Sif.Tests
                     Assert.Equal(Enumerable.Range(0, COURSE_SIZE).Select(i => 20 + i), Enumerable.Range(0, COURSE_SIZE).Select(i => report2.Diagram.Courses[1].getRawData(i)));
                     Assert.Equal(0x08010008, report2.Diagram.Courses[1].ParameterID);
                     Assert.Null(sif.Reports[0].Diagram);
+                    // the view's template with the diagram SIFs' own entry kinds
+                    Assert.Same(IXRIRIO.TrovisCommonSIF.CMultiGraphLayoutEntryType.LinkButton, sif.ReportViewDataModel.mainTable.layoutEntries[0].layoutEntryType);
 
                     var exported = new CTurboDataSet();
                     sif.exportToDataSet(exported);

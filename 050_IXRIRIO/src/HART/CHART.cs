@@ -1114,7 +1114,7 @@ namespace IXRIRIO.HART
                                         Thread.Sleep(ERROR_SLEEP_TIME);
                                     }
                                     nTimeStamp = X.getAbsoluteMS();
-                                    if (!CHartCommandBase.checkChecksum(result))
+                                    if (!bErrorOccured && !CHartCommandBase.checkChecksum(result))
                                     {
                                         bGeneralRetry = true;
                                         bErrorOccured = true; 

@@ -15,8 +15,8 @@ namespace IXRIRIO.Udo.Fdt._3793_0
     /// in the registry, so changing either breaks existing registrations.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmType(EUdoDtmTypes.DCTRL_DTM)]
-    [CUdoSupportedProtocol(EUdoSupportedProtocols.HART)]
+    [CUdoDtmType(EUdoDtmTypes.DeviceDtm)]
+    [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [Guid("768C7B33-DE83-4CE5-A610-BCD7E2A8E685")]
     [ProgId("IXRIRIO.Udo.Fdt.Kernel_3793_0")]
     [ComVisible(true)]

@@ -15,14 +15,14 @@ namespace IXRIRIO.Udo.Fdt._3793_0
     /// this interface by them.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmType(EUdoDtmTypes.DCTRL_GUI)]
-    [CUdoSupportedProtocol(EUdoSupportedProtocols.HART)]
+    [CUdoDtmType(EUdoDtmTypes.DeviceDtmGui)]
+    [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [Guid("7A400B72-6DB2-429F-8BF9-7746D6A30643")]
     [ProgId("IXRIRIO.Udo.Fdt.UserInterface_3793_0")]
     [ComVisible(true)]
     public class CUdoFdtUserInterface_3793_0 : CUdoFdtContentHost
     {
-        protected override EUdoCharacterCasings characterCasing => EUdoCharacterCasings.LOWER;
+        protected override EUdoCharacterCasings characterCasing => EUdoCharacterCasings.Lower;
         /// <summary>
         /// Files are looked up beside this assembly, not the host process's working directory.
         /// </summary>

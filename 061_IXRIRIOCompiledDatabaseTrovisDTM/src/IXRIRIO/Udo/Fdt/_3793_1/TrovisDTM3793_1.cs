@@ -23,7 +23,7 @@ namespace IXRIRIO.Udo.Fdt._3793_1
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmTypeAttribute(EUdoDtmTypes.Kernel)]
+    [CUdoDtmTypeAttribute(EUdoDtmTypes.DeviceDtm)]
     [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [Guid("7C0BB94C-2F2E-445C-9DBC-45B6753F5EA3")]
     [ProgId("IXRIRIO.Udo.Fdt.Kernel_3793_1")]
@@ -75,7 +75,7 @@ namespace IXRIRIO.Udo.Fdt._3793_1
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    [CUdoDtmTypeAttribute(EUdoDtmTypes.UserInterface)]
+    [CUdoDtmTypeAttribute(EUdoDtmTypes.DeviceDtmGui)]
     [CUdoSupportedProtocol(EUdoSupportedProtocols.Hart)]
     [Guid("7B025377-E121-41A2-8993-9029F6A91E41")]
     [ProgId("IXRIRIO.Udo.Fdt.UserInterface_3793_1")]
@@ -95,7 +95,7 @@ namespace IXRIRIO.Udo.Fdt._3793_1
             CTracer.traceInfo("CUdoFdtUserInterface_3793_1.CUdoFdtUserInterface_3793_1");
         }
 
-        protected override EUdoCharacterCasings characterCasing { get { return EUdoCharacterCasings.Unchanged; } }
+        protected override EUdoCharacterCasings characterCasing { get { return EUdoCharacterCasings.Normal; } }
 
         /// <summary>
         /// Location is the loaded file's path, so content is looked up beside this assembly and not

@@ -96,7 +96,7 @@ namespace IXRIRIO.Udo.Fdt.FoundationFieldbusScm2
             communicationReferenceStack.Push(fmsInitiateResponse.communicationReference);
         }
 
-        override protected string protocolGuidString { get { return CFdtGuidTool.getProtocolGuidAsString(EUdoSupportedProtocols.FoundationFieldbus); } }
+        override protected string protocolGuidString { get { return CFdtGuidTool.getProtocolGuidAsString(EUdoSupportedProtocols.FoundationFieldbusH1); } }
 
         override protected TUdoCommunicatorResponseData validateConnectResponseXml(string a_strConnectResponseXml)
         {
