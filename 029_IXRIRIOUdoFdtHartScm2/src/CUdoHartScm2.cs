@@ -39,7 +39,7 @@ namespace IXRIRIO.Udo.Fdt.HartScm2
 		/// <summary>
 		/// See <see cref="CUdoBaseScm2{TReadCommand,TWriteCommand}.communicationDatabaseManager"/> for details.
 		/// </summary>
-		protected override CCommunicationDatabaseManager<CHartReadCommand, CHartWriteCommand> communicationDatabaseManager { get { return m_communicationDatabaseManager; } }
+		protected override CCommunicationDatabaseManager<CHartReadCommand, CHartWriteCommand, CStruct<CHartReadCommand, CHartWriteCommand>> communicationDatabaseManager { get { return m_communicationDatabaseManager; } }
 
 		/// <summary>
 		/// After the base connect succeeds, sends HART command 0 with no data and validates the
@@ -216,7 +216,7 @@ namespace IXRIRIO.Udo.Fdt.HartScm2
 
 				// Int32.Parse throws on non-numeric text, leaving the base's setting applied but
 				// the manager unchanged.
-				m_communicationDatabaseManager.maxCommandSize = Int32.Parse(a_parameterValue);
+				m_communicationDatabaseManager.maxCELCommandSize = Int32.Parse(a_parameterValue);
 			}
 
 			if (a_parameterName == "maxcelreadstructsize")
@@ -224,7 +224,7 @@ namespace IXRIRIO.Udo.Fdt.HartScm2
 				CTracer.traceInfo("CUdoHartScm2.setCommunicationParameter",
 								  "Applying new CEL read struct size '" + a_parameterValue + "' ...");
 
-				m_communicationDatabaseManager.maxStructSize = Int32.Parse(a_parameterValue);
+				m_communicationDatabaseManager.maxCELStructSize = Int32.Parse(a_parameterValue);
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace IXRIRIO.Udo.Fdt.ProfibusScm2
         }
         #endregion // Protected methods and functions
 
-        protected override CCommunicationDatabaseManager<CProfibusCommand, CProfibusCommand> communicationDatabaseManager
+        protected override CCommunicationDatabaseManager<CProfibusCommand, CProfibusCommand, CStruct<CProfibusCommand, CProfibusCommand>> communicationDatabaseManager
         {
             get
             {

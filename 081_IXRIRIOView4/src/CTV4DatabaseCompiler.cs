@@ -49,7 +49,7 @@ namespace IXRIRIO.View4
             {
                 // Per-user cache folder for compiled databases; nightly builds get their own
                 // folder so they never load a cache written by a release build.
-                string strLocalApplicationDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"IXRIRIO AG\TROVIS-VIEW 4");
+                string strLocalApplicationDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "IXRIRIO AG", "TROVIS-VIEW 4");
 
                 if (BetaVersionAttribute.isNightlyBuildAppDomain()) strLocalApplicationDataFolder += " Nightly";
 

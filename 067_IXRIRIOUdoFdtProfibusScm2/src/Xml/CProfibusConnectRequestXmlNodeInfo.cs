@@ -18,8 +18,8 @@ namespace IXRIRIO.Udo.Fdt.ProfibusScm2.Xml
         {
             // Both values are looked up under the controller's dictionary guid, so each controller
             // keeps its own settings.
-            Api = CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "Api", "0");
-            busAddress = CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "BusAddress", 0);
+            Api = (string)CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "Api", "0");
+            busAddress = (int)CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "BusAddress", 0);
         }
         
         // ------------------------------------------------------------------------------------------------

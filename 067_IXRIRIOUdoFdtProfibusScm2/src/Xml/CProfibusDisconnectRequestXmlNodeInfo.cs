@@ -26,8 +26,8 @@ namespace IXRIRIO.Udo.Fdt.ProfibusScm2.Xml
         {
             // The reference is the one on top of the controller stack when the request is built.
             m_strCommunicationReference = a_strCommRef;
-            m_strApi = CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "Api", "0");
-            m_nBusAdress = CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "BusAddress", 0);
+            m_strApi = (string)CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "Api", "0");
+            m_nBusAdress = (int)CStaticObjectsDictionary.getObject(a_xmlController.commObjectsDicGuid, "BusAddress", 0);
         }
         
         // ------------------------------------------------------------------------------------------------

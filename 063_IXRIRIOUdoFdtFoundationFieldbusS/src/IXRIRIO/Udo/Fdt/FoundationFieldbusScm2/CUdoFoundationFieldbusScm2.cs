@@ -20,7 +20,7 @@ namespace IXRIRIO.Udo.Fdt.FoundationFieldbusScm2
             m_communicationDatabaseManager = new CCommunicationDatabaseManager<CFoundationFieldbusCommand, CFoundationFieldbusCommand>();
         override protected int busyResponseCode { get { return 8; } }
 
-        override protected CCommunicationDatabaseManager<CFoundationFieldbusCommand, CFoundationFieldbusCommand> communicationDatabaseManager
+        override protected CCommunicationDatabaseManager<CFoundationFieldbusCommand, CFoundationFieldbusCommand, CStruct<CFoundationFieldbusCommand, CFoundationFieldbusCommand>> communicationDatabaseManager
         {
             get
             {
