@@ -45,11 +45,9 @@ namespace IXRIRIO.Udo.Fdt.UserInterface
         /// </summary>
         public CUdoFdtUserControl()
         {
-            // executingAssembly and configFileName are overridable and are called from this
+            // executingAssembly, executingAssemblyPath and configFileName are overridable and are called from this
             // constructor, so overrides run before the derived constructor body. They must not
             // depend on fields that body sets.
-            executingAssemblyPath = Path.GetDirectoryName(executingAssembly.Location);
-
             // load config file
             configFile = Common.TurboDataSetFileBase<CUdoFdtConfigFile>.LoadFromXml(Path.Combine(executingAssemblyPath, configFileName));
 
@@ -92,7 +90,7 @@ namespace IXRIRIO.Udo.Fdt.UserInterface
         /// Gets the executing assembly.
         /// </summary>
         /// <value>The executing assembly.</value>
-        protected abstract Assembly executingAssembly { get; }
+        protected virtual Assembly executingAssembly { get { return GetType().Assembly; } }
 
         /// <summary>
         /// Callback method for user specific initializations.
@@ -147,7 +145,7 @@ namespace IXRIRIO.Udo.Fdt.UserInterface
         /// Gets the executing assembly path.
         /// </summary>
         /// <value>The executing assembly path.</value>
-        protected string executingAssemblyPath { get; private set; }
+        protected virtual string executingAssemblyPath { get { return Path.GetDirectoryName(executingAssembly.Location); } }
 
         /// <summary>
         /// Gets the function id.

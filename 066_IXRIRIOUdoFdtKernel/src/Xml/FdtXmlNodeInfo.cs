@@ -780,10 +780,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
             private set
             {
                 m_nBusAddress = value;
-                // Published under the exact key "BusAdress". Anything reading the dictionary must
+                // Published under the key "BusAddress", the key the Profibus DTM and SCM2 read. Anything reading the dictionary must
                 // use the same spelling.
                 CStaticObjectsDictionary.setObject(xmlController.commObjectsDicGuid,
-                                                   "BusAdress",
+                                                   "BusAddress",
                                                    m_nBusAddress);
             }
         }

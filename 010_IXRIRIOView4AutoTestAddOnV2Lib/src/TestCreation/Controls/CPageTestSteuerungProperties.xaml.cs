@@ -1,8 +1,6 @@
 using IXRIRIO.CommonWPFControls;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Controls;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DialogHelpers;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewExtension;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestData;
 using System;

@@ -10,7 +10,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
     /// </summary>
     public class CExecutionContainerControlViewModel : CExecutionContainerBaseViewModel
     {
-        public override CExecutionContainerControl ExecutionContainer => (CExecutionContainerControl) m_ExecutionContainer;
+        public new CExecutionContainerControl ExecutionContainer => (CExecutionContainerControl) m_ExecutionContainer;
 
         public CExecutionContainerControlViewModel(CTestTreeListViewModel a_TestTreeViewModel,
             CExecutionContainerControl a_tag, CExecutionContainerControlViewModel a_parentViewModel) : base(

@@ -9,7 +9,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
     /// </summary>
     public class CExecutionContainerTestViewModel : CExecutionContainerBaseViewModel
     {
-        public override CExecutionContainerTest ExecutionContainer => (CExecutionContainerTest) m_ExecutionContainer;
+        public new CExecutionContainerTest ExecutionContainer => (CExecutionContainerTest) m_ExecutionContainer;
 
         public CExecutionContainerTestViewModel(CTestTreeListViewModel a_TestTreeViewModel,
             CExecutionContainerTest a_tag, CExecutionContainerControlViewModel a_parentViewModel) : base(
