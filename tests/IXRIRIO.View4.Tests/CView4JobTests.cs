@@ -109,10 +109,12 @@ namespace IXRIRIO.View4.Tests
                 start();
                 IBaseTreeNode settingsDirectory = rootNode.childNodes.First(node => node.treeItemType == TTreeItemTypes.Directory);
                 Assert.Equal("Settings", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+                Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
 
                 CProgramm.database.language = "deu";
 
                 Assert.Equal("Einstellungen", ((ITreeItem)settingsDirectory.treeItemDirectory).name);
+                Assert.Equal("Sollwert", parameterNode(1).treeItemParameter.name);
             }
         }
 
