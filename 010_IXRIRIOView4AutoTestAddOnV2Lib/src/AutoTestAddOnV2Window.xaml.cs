@@ -133,8 +133,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
         #region IAddOnWindow interface
 
         public Guid guid => new Guid("B31B5DFF-A901-470C-97DA-25B846E418F6");
-        public TDockSituations defaultDock => TDockSituations.floating;
-        public TDockSituations allowedDocking => TDockSituations.LeftDock | TDockSituations.BottomDock | TDockSituations.RightDock | TDockSituations.TopDock | TDockSituations.floating | TDockSituations.heavyFloating;
+        public TDockSituations defaultDock => TDockSituations.Floating;
+        public TDockSituations allowedDocking => TDockSituations.Left | TDockSituations.Bottom | TDockSituations.Right | TDockSituations.Top | TDockSituations.Floating;
         public Guid mergeWithWindow => Guid.Empty;
         public int order => 0;
         public Object frameworkElement
@@ -1614,7 +1614,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
             {
                 ContextMenu contextMenu = a_CContextMenuPopupEventArgs.contextMenu as ContextMenu;
                 //MenuItem with context menu items to add parameters from the Trovis tree view to helper group boxes
-                if (a_CContextMenuPopupEventArgs.contextMenuPopupSource == TContextMenuPopupSource.treeView)
+                if (a_CContextMenuPopupEventArgs.contextMenuPopupSource == TContextMenuPopupSource.MainAppListView)
                 {
                     MenuItem parametertable = new MenuItem
                     {

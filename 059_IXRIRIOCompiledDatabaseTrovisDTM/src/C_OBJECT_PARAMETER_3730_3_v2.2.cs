@@ -22,8 +22,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
         /// object-parameter link. IDs 0x0801xxxx (134283266..134283521) use links[0]. IDs
         /// 0x0802xxxx (134348801..134353921) use links[1]. IDs 0x0803xxxx (134414336 onward) use
         /// links[2]. links must therefore hold at least three entries before this method runs.
-        /// Every entry here carries READBIN, READUI and READONLY. The reset buttons add
-        /// READ_ON_LOAD on top of these.
+        /// Every entry here carries Visible | Read | Write (104). The reset buttons add
+        /// Execute on top of these (360).
         /// </summary>
         private void initParameters0()
         {

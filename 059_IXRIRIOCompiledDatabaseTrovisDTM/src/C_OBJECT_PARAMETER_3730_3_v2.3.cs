@@ -1335,8 +1335,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			        //IBaseParameter_Impl Attributes
 			        objectParameterLink=m_database.currentObjectParameterTable.links[2],
 				});
-			// The two reset entries are the only ones in this method flagged PF_READ_WRITE_VIS;
-			// every other entry uses PF_READ_VIS. 134438912 is 0x08036000. Both resets carry the
+			// The two reset entries are the only ones in this method with their own flag set;
+			// every other entry uses the common one. 134438912 is 0x08036000. Both resets carry the
 			// default "1" and set no minimum or maximum.
 			m_parameters.Add ( 134438912, new CParameter0x08036000(this)													//order=74
 				{

@@ -40,7 +40,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
       newParameter1349.dimension = 12;
       newParameter1349.dimensionIDInc = 1;
       // Every entry in this method, including the scalars that set no dimension, carries the same
-      // TPF_USE_INDEX | TPF_DIMENSION_FIXED pair.
+      // flags, Visible | Read | Write (104).
       newParameter1349.defaultFlags = (TParameterFlags)104;
       // Each parameter maps to a single communication column. Data slot names follow
       // <Histogram>_Main_HISTOGRAM_DATA_START_<PERIOD>_ID with the period in capitals. Day, week

@@ -1410,7 +1410,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
 					objectParameterLink = m_database.currentObjectParameterTable.links[1] // parameter-object link for pneumatic table
 				});
 
-			// This is the only entry with cDisplayWireless and cCanScale in its flags. It has the
+			// This entry has the
 			// same ±115.0 % span as the piston position, so setpoint and position can be compared
 			// on one scale.
 			m_parameters.Add (50401285,

@@ -26,8 +26,8 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_0
         /// this table. Each entry's key is repeated as its defaultConstID, and the number in each
         /// CParameter0x… class name is that same ID in hex; for example, 134353557 is 0x08021295.
         /// Changing an ID therefore means changing the key, the defaultConstID, the class name and
-        /// everything that looks it up. All entries here carry PF_VISIBLE, PF_VISIBLEREADONLY and
-        /// PF_ONLINEPARAMETER.
+        /// everything that looks it up. All entries here carry Visible | Read |
+        /// Write (104).
         /// </summary>
         private void initParameters8()
         {

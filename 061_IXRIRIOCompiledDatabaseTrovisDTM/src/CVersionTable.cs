@@ -68,9 +68,9 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
 			m_userColumns[0, 13] = new CIntLinkResolver(12, m_database);
 			// Default values come from parameter 0x0906001F, which falls in the PreFilterOpenClose
 			// area 0x09060000; the key -1 in linkSource carries the column name.
-			m_userColumns[0, 14] = new CParameterLinkLinkResolver(0x0906001FU, "Default", m_database) { linkSource = new SortedList<int, string[]>(1) { { -1, new string[] { "TightCloseLowerLimitDefault" } } } };
+			m_userColumns[0, 14] = new CParameterLinkLinkResolver(0x0906001F, "Default", m_database) { linkSource = new SortedList<int, string[]>(1) { { -1, new string[] { "TightCloseLowerLimitDefault" } } } };
 			// Same as column 14, but linked to parameter 0x0906001E for the upper limit.
-			m_userColumns[0, 15] = new CParameterLinkLinkResolver(0x0906001EU, "Default", m_database) { linkSource = new SortedList<int, string[]>(1) { { -1, new string[] { "TightCloseUpperLimitDefault" } } } };
+			m_userColumns[0, 15] = new CParameterLinkLinkResolver(0x0906001E, "Default", m_database) { linkSource = new SortedList<int, string[]>(1) { { -1, new string[] { "TightCloseUpperLimitDefault" } } } };
             m_userColumns[0, 16] = new CIntLinkResolver(3110000, m_database);
 			// V3.110000
 

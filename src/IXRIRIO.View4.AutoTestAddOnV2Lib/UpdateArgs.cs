@@ -1,4 +1,4 @@
-using IXRIRIO.BaseResourceManager;
+using IXRIRIO.CommonWPFControls;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib
 {
@@ -19,7 +19,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
     /// <summary>Data of a language change: the manager and the new language.</summary>
     public class UpdateLanguageArgs : EventArgs
     {
-        public CBaseLanguageResourceManager LangManager { get; set; }
+        public CWPFLanguageResourceManager LangManager { get; set; }
         public string Language { get; set; }
     }
 }

@@ -88,7 +88,7 @@ namespace AvalonDock.Layout
     public class LayoutPanel : LayoutOrientableGroup<ILayoutElement> { }
 
     [ContentProperty(nameof(Children))]
-    public class LayoutDocumentPaneGroup : LayoutOrientableGroup<ILayoutDocumentPane> { }
+    public class LayoutDocumentPaneGroup : LayoutOrientableGroup<ILayoutDocumentPane>, ILayoutDocumentPane { }
 
     [ContentProperty(nameof(Children))]
     public class LayoutAnchorablePaneGroup : LayoutOrientableGroup<ILayoutElement> { }
@@ -216,7 +216,11 @@ namespace AvalonDock.Layout
         }
     }
 
-    public class LayoutDocument : LayoutContent { }
+    public class LayoutDocument : LayoutContent
+    {
+        /// <summary>Whether the user may drag the document to another pane (a flag the docking manager reads).</summary>
+        public bool CanMove { get; set; } = true;
+    }
 
     public class LayoutAnchorable : LayoutContent
     {

@@ -45,11 +45,6 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             public RefDataContainer RefData { get; set; } = new RefDataContainer();
             public List<ItemLoadedFile> List { get; } = new List<ItemLoadedFile>();
 
-            /// <summary>
-            /// Adds another wrapper instance of this file (a_initHashValue: its hash, else a new one). A
-            /// test control's instance takes over the test list of the first instance.
-            /// </summary>
-            public ItemLoadedFile CreateAndAddNewInstance(int? a_initHashValue) => createAndAddNewInstance(a_initHashValue, true);
 
             /// <summary>a_bCopyTestList false: the loader fills the test list itself (with new child instances).</summary>
             internal ItemLoadedFile createAndAddNewInstance(int? a_initHashValue, bool a_bCopyTestList)
@@ -62,6 +57,48 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                 var item = new ItemLoadedFile { Test = wrapper };
                 List.Add(item);
                 return item;
+            }
+
+            /// <summary>
+            /// Adds another wrapper instance of this file. a_source null: a new use (new hash; a test control takes
+            /// over the test list of the first instance); else the instance stands for the use a_source stands for
+            /// (same hash; a test control copies a_source's list).
+            /// </summary>
+            public ItemLoadedFile CreateAndAddNewInstance(CWrapperTestBase a_source)
+            {
+                if (a_source == null) return createAndAddNewInstance(null, true);
+                CWrapperTestBase wrapper;
+                if (RefData.Original is CTestControl)
+                    wrapper = new CTestControl.CWrapperTestControl(RefData, a_source as CTestControl.CWrapperTestControl, a_source.HashTestBase);
+                else
+                    wrapper = new CWrapperTestInstruction(RefData, a_source.HashTestBase);
+                var item = new ItemLoadedFile { Test = wrapper };
+                List.Add(item);
+                return item;
+            }
+
+            /// <summary>How many uses (instances) of the file there are.</summary>
+            public int CountUsedFiles => List.Count;
+
+            /// <summary>Sets the file's original and working copy (shared by all instances).</summary>
+            public void SetTestReference((CTestBase original, CTestBase working) a_refs)
+            {
+                RefData.Original = a_refs.original;
+                RefData.Working = a_refs.working;
+            }
+
+            /// <summary>Removes the instance with this identifier; false when there is none.</summary>
+            public bool Delete(string a_strIdentTestExt)
+            {
+                ItemLoadedFile item = List.FirstOrDefault(i => i.Test.IdentTestExt == a_strIdentTestExt);
+                return item != null && List.Remove(item);
+            }
+
+            /// <summary>-1: no working copy; 0: working copy equals the original; 1: it differs.</summary>
+            public int IsOriginalAndWorkingEqual()
+            {
+                if (RefData.Original == null || RefData.Working == null) return -1;
+                return RefData.Original.IsEqual(RefData.Working) ? 0 : 1;
             }
         }
 

@@ -14,5 +14,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        /// <summary>Raises PropertyChanged for a property whose new value is a_value.</summary>
+        public virtual void OnPropertyValueChanged<T>(T a_value, [CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+        }
     }
 }

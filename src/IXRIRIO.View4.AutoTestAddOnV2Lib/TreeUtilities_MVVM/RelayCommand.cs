@@ -23,6 +23,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
         public bool CanExecute(object parameter) => m_canExecute == null || m_canExecute(parameter);
 
         public void Execute(object parameter) => m_execute(parameter);
+
+        /// <summary>Asks the bound controls to query CanExecute again.</summary>
+        public void RaiseCanExecuteChanged() => CommandManager.InvalidateRequerySuggested();
     }
 
     /// <summary>An ICommand that runs a parameterless action (the tree's expand/collapse commands).</summary>

@@ -81,11 +81,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
             }
         }
 
-        /// <summary>Expands every item above this one, so it can be seen.</summary>
-        public void ExpandAncestors()
+        /// <summary>Expands (a_bExpand false: collapses) every item above this one, so it can be seen.</summary>
+        public void ExpandAncestors(bool a_bExpand = true)
         {
             for (TreeItem parent = Parent; parent != null; parent = parent.Parent)
-                parent.IsExpanded = true;
+                parent.IsExpanded = a_bExpand;
         }
 
         /// <summary>Adds the items above this one to a_list, the nearest first.</summary>
@@ -108,9 +108,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM
         }
 
         /// <summary>True when a_item is this item or one of its descendants.</summary>
-        public bool IsAncestorOfOrEqualTo(TreeItem a_item)
+        public bool IsAncestorOfOrEqualTo(object a_item)
         {
-            for (TreeItem item = a_item; item != null; item = item.Parent)
+            for (TreeItem item = a_item as TreeItem; item != null; item = item.Parent)
                 if (item == this) return true;
             return false;
         }

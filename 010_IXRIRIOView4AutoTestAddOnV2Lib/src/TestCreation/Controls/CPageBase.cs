@@ -278,7 +278,7 @@ public class CPageBase : UserControl, IPageControls
                 // nodes are dropped with a_ignoreParameterChildren set, nodes whose parent is a
                 // parameter are skipped, so a parameter and its own children are not both added; a
                 // single node is always taken.
-                if ((isForLogic || item.isItemVisible) && item.treeItemType != TTreeItemTypes.Directory && item.treeItemType != TTreeItemTypes.process && (!(lstTreeNode.Count != 1 & a_ignoreParameterChildren) || item.parentTreeNode.treeItemType != TTreeItemTypes.Parameter))
+                if ((isForLogic || item.isItemVisible) && item.treeItemType != TTreeItemTypes.Directory && item.treeItemType != TTreeItemTypes.Separator && (!(lstTreeNode.Count != 1 & a_ignoreParameterChildren) || item.parentTreeNode.treeItemType != TTreeItemTypes.Parameter))
                 {
                     switch (a_parameterType)
                     {
@@ -591,9 +591,9 @@ public class CPageBase : UserControl, IPageControls
             // combined with the process directory.
             foreach (string path in possiblePath)
             {
-                if (!string.IsNullOrEmpty(System.Environment.ProcessPath))
+                if (!string.IsNullOrEmpty(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName))
                 {
-                    testFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Environment.ProcessPath), path);
+                    testFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), path);
                     if (System.IO.File.Exists(testFilePath))
                         break;
                 }

@@ -164,7 +164,7 @@ public partial class CPageTestMonitoring : CPageBase
         if (a_ParaTyp == EAutoTestAddonParameterType.MonitoringParameter)
         {
             // Duplicates are not skipped, so the same parameter can be watched more than once.
-            InsertTreeNodeList(m_ctrlMonitoringListView, m_testInstruction.OListWatchParam, a_ParaTyp, a_listTreeNode, skipDuplicates: false);
+            InsertTreeNodeList(m_ctrlMonitoringListView, m_testInstruction.OListWatchParam, a_ParaTyp, a_listTreeNode);
         }
     }
     protected override void UpdateLanguageListView()

@@ -132,6 +132,17 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewModel
             }
         }
 
+        public bool IsEnabled
+        {
+            get { return isEnabled; }
+            set
+            {
+                isEnabled = value;
+                OnPropertyChanged("IsEnabled");
+            }
+        }
+        private bool isEnabled = true;
+
         public uint Count
         {
             get { return count; }

@@ -26,7 +26,6 @@ using static IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData.CMessa
 using System.ComponentModel.Design;
 using System.Data.Common;
 using System.Threading;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestData.Utilities;
 
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 {
@@ -981,7 +980,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
             {
                 if (AppHelper.SETTINGS.DATA.Option.IsDevelopMode != newOptions.IsDevelopMode)
                 {
-                    DoSendCommand(newOptions.IsDevelopMode ? IProcessCommand.tagCommand.DevelopModeOn : IProcessCommand.tagCommand.DevelopModeOff);
+                    DoSendCommand(newOptions.IsDevelopMode ? IProcessCommand.tagCommand.DevelopMode : IProcessCommand.tagCommand.NormalMode);
                 }
                 AppHelper.SETTINGS.DATA.Option = newOptions;
                 AppHelper.WriteOptionCfg(AppHelper.SETTINGS.DATA.Option);

@@ -8,7 +8,9 @@ namespace IXRIRIO.CoreSCS
     /// Creates the communication modules (SCMs) on Linux/Mono, as CWindowsCoreSCSProvider does on
     /// Windows: "SSP" gets a CSSPSCM2 on the Linux serial provider (emulator, COM, tty, BLE when a
     /// scanner is set); its monitor starts when HKCU\Software\IXRIRIO AG\SSPSCM2\Monitor is an
-    /// integer above zero and records to the file named by "ssp-monitor-filename". Any other name
+    /// integer above zero and records to the file named by "ssp-monitor-filename". "HART" gets a
+    /// CHARTSCM2 on the Linux serial provider (emulator, COM, tty); its monitor window (WinForms)
+    /// starts when HKCU\Software\IXRIRIO AG\HARTSCM2\Monitor is an integer above zero. Any other name
     /// must be a loadable type name implementing ISCM.
     /// </summary>
     public class CLinuxCoreSCSProvider : ICoreSCSPlatformProvider
@@ -16,6 +18,7 @@ namespace IXRIRIO.CoreSCS
         public ISCM createNewSCMInstance(String a_strTypeName)
         {
             if (a_strTypeName.ToUpperInvariant() == "SSP") return createSSPSCM();
+            if (a_strTypeName.ToUpperInvariant() == "HART") return createHARTSCM();
 
             Type scmType = Type.GetType(a_strTypeName, false);
             if (scmType == null)
@@ -23,6 +26,31 @@ namespace IXRIRIO.CoreSCS
                 throw new System.ArgumentException("Could not find/load the communication module type (scmTypeName) :\"" + a_strTypeName + "\"");
             }
             return (ISCM)Activator.CreateInstance(scmType);
+        }
+
+        private static ISCM createHARTSCM()
+        {
+            HART.CHART.provider = new CLinuxBasicSerialCommProvider(new string[] { "EMULATOR", "COM", "/dev/tty" });
+            HARTSCM2.CHARTSCM2 scm = new HARTSCM2.CHARTSCM2();
+            try
+            {
+                var openKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\IXRIRIO AG\\HARTSCM2");
+                if (openKey != null)
+                {
+                    Object monitorReg = openKey.GetValue("Monitor");
+                    if (monitorReg != null && monitorReg is int && ((int)monitorReg) > 0)
+                    {
+                        HART.CHART.hartMonitorProvider = new HART.CWindowsHARTMonitorProvider();
+                        scm.startHARTMonitor();
+                    }
+                    openKey.Close();
+                }
+            }
+            catch (Exception)
+            {
+                // a registry that cannot be read leaves the monitor off
+            }
+            return scm;
         }
 
         private static ISCM createSSPSCM()

@@ -15,6 +15,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
         {
             private readonly Dictionary<string, List<TimeSpan>> m_dicSpans = new Dictionary<string, List<TimeSpan>>();
             private readonly Dictionary<string, DateTime> m_dicStarts = new Dictionary<string, DateTime>();
+            private readonly Dictionary<string, TypeStatisticItem> m_dicTypes = new Dictionary<string, TypeStatisticItem>();
 
             /// <summary>a_bActive false: nothing is recorded.</summary>
             public Statistics(string a_strName, bool a_bActive = true)
@@ -45,12 +46,19 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
                     m_dicSpans[strKey] = list = new List<TimeSpan>();
                 if (a_type == TypeStatisticItem.Single) list.Clear();
                 list.Add(a_span);
+                m_dicTypes[strKey] = a_type;
             }
 
             /// <summary>Each key with its time in ms (the mean for Average items).</summary>
             public Dictionary<string, double> GetAllSpanInMS()
             {
                 return m_dicSpans.ToDictionary(kv => kv.Key, kv => kv.Value.Average(s => s.TotalMilliseconds));
+            }
+
+            /// <summary>The items of one kind (Single or Average), each key with its time in ms.</summary>
+            public Dictionary<string, double> GetAllSpanInMS(TypeStatisticItem a_type)
+            {
+                return m_dicSpans.Where(kv => m_dicTypes[kv.Key] == a_type).ToDictionary(kv => kv.Key, kv => kv.Value.Average(s => s.TotalMilliseconds));
             }
         }
     }

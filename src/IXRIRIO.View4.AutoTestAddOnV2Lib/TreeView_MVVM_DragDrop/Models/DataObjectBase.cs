@@ -32,6 +32,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 
         public string IdentTestExt => DataBase?.IdentTestExt;
 
+        /// <summary>The identification (Guid) of the test file; all uses of one file share it.</summary>
+        public Guid Identification => DataBase?.Identification ?? Guid.Empty;
+
+        /// <summary>A placeholder test control (shown, not edited or moved).</summary>
+        public bool IsDummy => (DataRoot as CTestControl)?.IsDummy ?? false;
+
         public string Caption
         {
             get => m_strCaption;

@@ -77,10 +77,33 @@ namespace IXRIRIO.View4
                                        moduleVersion.ToString(), moduleVersion, false, false);
         }
 
+        /// <summary>
+        /// A module's directory names its SIF by the file ("TrovisCommonSIF.v1.3.0.dll") and "Core" or "Core;Gui" by
+        /// class name; the data core is the first of them.
+        /// </summary>
         public IfSIF4DataCore createSIFDataCore(string a_strCoreTypeName, string a_strAssemblyName)
         {
-            Assembly asm = Assembly.Load(a_strAssemblyName);
-            return (IfSIF4DataCore)Activator.CreateInstance(asm.GetType(a_strCoreTypeName, true));
+            Assembly asm = Assembly.Load(Path.GetFileNameWithoutExtension(a_strAssemblyName));
+            return (IfSIF4DataCore)Activator.CreateInstance(findSIFType(asm, a_strCoreTypeName.Split(';')[0]));
+        }
+
+        /// <summary>
+        /// A SIF class by its name, in any namespace of the SIF assembly. Where WPF is missing (Mono) the SIFs' view
+        /// classes do not load; the other classes are still searched.
+        /// </summary>
+        internal static Type findSIFType(Assembly a_asm, string a_strClassName)
+        {
+            Type[] types;
+            try
+            {
+                types = a_asm.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                types = e.Types;
+            }
+            string strName = a_strClassName.Trim();
+            return types.First(t => t != null && t.IsClass && (t.Name == strName || t.FullName == strName));
         }
 
         /// <summary>

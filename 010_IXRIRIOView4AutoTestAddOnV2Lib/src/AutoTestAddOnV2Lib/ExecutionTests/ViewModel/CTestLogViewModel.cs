@@ -22,6 +22,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
     using System.Windows;
     using ExecutionTests.Model;
     using ExecutionTests.View;
+    using ExecutionTests.ViewModel.TestLogViewModels;
 
     public class CTestLogViewModel : NotificationObject
     {
@@ -273,7 +274,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         /// Saving needs a control unit that is not STOPPED, existing containers, and no save
         /// already in progress.
         /// </summary>
-        public bool CanSaveLogs(object o) { return !SavingInProgress && m_TestExecutionControlUnit.ControlUnitRunningStatus != ETestExecutionControlUnitRunningStatus.STOPPED && m_TestExecutionControlUnit.ExecutionContainers != null; }
+        public bool CanSaveLogs(object o) { return !SavingInProgress && m_TestExecutionControlUnit.ControlUnitRunningStatus != EControlUnitRunningStatus.NotRunning && m_TestExecutionControlUnit.ExecutionContainers != null; }
 
         public void SaveLogs(object a_includeTestData)
         {
@@ -387,7 +388,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                             {
                                 // Loading into the current tab keeps the existing execution
                                 // container control instead of resetting it.
-                                m_TestExecutionViewModel.SetTests(loadedContainers, resetExecutionContainerControl: false);
+                                m_TestExecutionViewModel.SetTests(loadedContainers);
                             }
                             
 

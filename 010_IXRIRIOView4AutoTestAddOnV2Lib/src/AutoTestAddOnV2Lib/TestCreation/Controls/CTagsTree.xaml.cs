@@ -20,9 +20,7 @@ using System.Windows.Threading;
 using Microsoft.Win32;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Api;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Api.DataModel;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.DataModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
-using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.TestData;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.ViewModel;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TreeUtilities_MVVM;
 

@@ -18,7 +18,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         private bool m_bHasChildren;
         private bool m_bIsSelected;
 
-        public TreeNode(TreeList a_tree, object a_tag)
+        public TreeNode(TreeList a_tree, INotifyPropertyChanged a_tag)
         {
             m_tree = a_tree;
             Tag = a_tag;
@@ -38,7 +38,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
             HasChildren = Children.Count > 0 || m_bHasChildren;
         }
 
-        public object Tag { get; }
+        /// <summary>The view model of the row (null for the invisible root).</summary>
+        public INotifyPropertyChanged Tag { get; }
         public TreeList Tree => m_tree;
         public TreeNode Parent { get; private set; }
 

@@ -65,6 +65,12 @@ namespace IXRIRIO.View4.GUI
 
         public CWPFSIFWrapper(IXRIRIO.CoreObjects.IBaseDirectory a_Directory, IXRIRIO.CoreObjects.IApplicationInfo a_AppInfo) : base(a_Directory, a_AppInfo)
         {
+            // "Core;Gui": the view is the SIF's own GUI class; a SIF named without one is its own view
+            string[] strClassNames = a_Directory.SIFClassName.Split(';');
+            if (m_IfSIFDataCore != null && strClassNames.Length > 1)
+            {
+                m_guiType = CTV4LogicProvider.findSIFType(m_IfSIFDataCore.GetType().Assembly, strClassNames[1]);
+            }
         }
 
         public override void show(object a_ParentControl)
