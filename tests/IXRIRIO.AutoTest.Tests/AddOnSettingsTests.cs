@@ -24,7 +24,7 @@ namespace IXRIRIO.AutoTest.Tests
             System.Type type = Assembly.Load(desc.assembly).GetType(desc.type);
 
             Assert.NotNull(type);
-            Assert.True(typeof(ITV4AddOn).IsAssignableFrom(type));
+            Assert.Contains(typeof(ITV4AddOn), type.GetInterfaces());
         }
     }
 }

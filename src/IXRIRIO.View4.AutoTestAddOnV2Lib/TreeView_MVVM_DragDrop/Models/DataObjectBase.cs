@@ -38,9 +38,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
         /// <summary>A placeholder test control (shown, not edited or moved).</summary>
         public bool IsDummy => (DataRoot as CTestControl)?.IsDummy ?? false;
 
+        /// <summary>The caption set for the node, else the name in the test's header.</summary>
         public string Caption
         {
-            get => m_strCaption;
+            get => m_strCaption ?? DataRoot?.Header?.Name;
             set { m_strCaption = value; OnPropertyChanged(nameof(Caption)); }
         }
 
@@ -67,6 +68,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
         /// <summary>Compares working copy and original and sets IsChanged; returns it.</summary>
         public bool CheckChanged()
         {
+            // The working copy may have been made after Data was set (when the node is first edited).
+            if (m_observed != WorkingCopy) AddToChangeHandler();
             IsChanged = !IsWorkingAndOriginalEqual();
             return IsChanged;
         }

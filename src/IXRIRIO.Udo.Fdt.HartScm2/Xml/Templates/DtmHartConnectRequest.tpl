@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FDTHARTCommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><ConnectRequest fdt:tag="$fdttag$" preambleCount="5" primaryMaster="1"><ShortAddress shortAddress="$shortaddress$"/></ConnectRequest></FDT>

@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FDTHARTCommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><DisconnectRequest communicationReference="$communicationreference$"/></FDT>

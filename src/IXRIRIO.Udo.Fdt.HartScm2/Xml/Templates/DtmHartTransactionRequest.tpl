@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FDTHARTCommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><DataExchangeRequest communicationReference="$communicationreference$" commandNumber="$commandnumber$">$communicationdata$</DataExchangeRequest></FDT>

@@ -1,0 +1,1 @@
+<fdt:CommunicationData byteArray="$bytearray$"/>
