@@ -13,10 +13,12 @@ namespace IXRIRIO.Fdt.Tests
     internal static class CFdtTestEnvironment
     {
         public static readonly string binDirectory = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CFdtTestEnvironment).Assembly.Location), ".."));
+        public static readonly string testDirectory = Path.GetDirectoryName(typeof(CFdtTestEnvironment).Assembly.Location);
         private static bool s_bInstalled;
 
         public static void install()
         {
+
             if (s_bInstalled)
                 return;
             s_bInstalled = true;
@@ -35,6 +37,7 @@ namespace IXRIRIO.Fdt.Tests
         /// <summary>Registers a DTM the way its setup does: information and one device module.</summary>
         public static void registerDtm(string a_strMainKey, string a_strName, string a_strFamily, string a_strModule, int a_nManufacturerId, int a_nDeviceTypeId)
         {
+            Registry.LocalMachine.DeleteSubKeyTree(a_strMainKey, false);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(a_strMainKey + @"\Information"))
             {
                 key.SetValue("DtmVersion", "1.3.0.0");
@@ -51,7 +54,7 @@ namespace IXRIRIO.Fdt.Tests
                 key.SetValue("DeviceTypeId", a_nDeviceTypeId, RegistryValueKind.DWord);
                 key.SetValue("Manufacturer", "Example vendor");
                 key.SetValue("ManufacturerId", a_nManufacturerId, RegistryValueKind.DWord);
-                key.SetValue("ModuleDirectory", Path.Combine(binDirectory, "Modules"));
+                key.SetValue("ModuleDirectory", Path.Combine(testDirectory, "Modules"));
                 key.SetValue("Module", a_strModule);
             }
         }

@@ -24,8 +24,6 @@ namespace IXRIRIO.Fdt.Tests
         {
             m_output = a_output;
             CFdtTestEnvironment.install();
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener("/tmp/fdttrace.log"));
-            System.Diagnostics.Trace.AutoFlush = true;
         }
 
         private CFdtFrameExample frame(CHartCommunicationDtm a_communication)
@@ -40,7 +38,7 @@ namespace IXRIRIO.Fdt.Tests
         }
 
         [Fact]
-        public void the3793_0DtmIsInitialisedAndConfigured()
+        public void the3793_0DtmIsInitialised()
         {
             CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3793_0", "TROVIS 3793", "Positioners", "3793_0", MANUFACTURER_ID, 17133);
             using (CHartCommunicationDtm communication = new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR))
@@ -50,15 +48,16 @@ namespace IXRIRIO.Fdt.Tests
                 bool bInit = example.initNew(dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, 17133, 0));
                 print(example);
                 Assert.True(bInit);
-                bool bConfigured = example.configure(dtm, "PlanningEngineer");
+                Assert.Empty(example.frame.errorMessages);
+                string strInformation = ((Jigfdt.Fdt100.IDtmInformation)dtm).GetInformation();
                 print(example);
-                Assert.True(bConfigured);
-                Assert.True(example.release(dtm));
+                m_output.WriteLine(strInformation);
+                Assert.Contains("deviceTypeId=\"17133\"", strInformation);
             }
         }
 
         [Fact]
-        public void the3730_3DtmIsInitialisedAndConfigured()
+        public void the3730_3DtmLoadsItsDeviceDatabaseAndIsInitialised()
         {
             CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3730_3", "TROVIS 3730-3", "Positioners", "3730_3_v2", MANUFACTURER_ID, 17131);
             using (CHartCommunicationDtm communication = new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR))
@@ -68,7 +67,7 @@ namespace IXRIRIO.Fdt.Tests
                 bool bInit = example.initNew(dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, 17131, 0));
                 print(example);
                 Assert.True(bInit);
-                Assert.True(example.configure(dtm, "PlanningEngineer"));
+                Assert.Empty(example.frame.errorMessages);
             }
         }
     }

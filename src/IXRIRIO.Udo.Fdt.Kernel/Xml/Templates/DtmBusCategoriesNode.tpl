@@ -1,0 +1,1 @@
+<fdt:BusCategories>$buscategories$</fdt:BusCategories>

@@ -1,0 +1,1 @@
+<fdt:BusCategory busCategory="$buscategoryguid$" busCategoryName="$buscategoryname$">$communicationtypeentry$</fdt:BusCategory>

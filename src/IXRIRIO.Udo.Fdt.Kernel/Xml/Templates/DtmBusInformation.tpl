@@ -1,0 +1,1 @@
+<BusInformation>$businformation$</BusInformation>

@@ -1,0 +1,1 @@
+<fdt:CommunicationTypeEntry communicationType="$communicationtype$"/>

@@ -1,0 +1,1 @@
+<fdt:DeviceIcon path="$deviceicon$"/>

@@ -1,0 +1,1 @@
+<DtmDevice fdt:tag="$fdttag$"$fdtreadaccess$$fdtwriteaccess$>$businformation$$exportedvariables$$fdt:channelreferences$</DtmDevice>

@@ -1,0 +1,1 @@
+<fdt:DtmDeviceType manufacturerId="$devtypemanufaturerid$"$devtypeid$$devtypesub$$devtypeinformation$$devtypeclassificationid$>$versioninformation$$devtypesupportedlanguages$$devtypebuscategories$$devtypeicon$</fdt:DtmDeviceType>

@@ -1,0 +1,1 @@
+<fdt:DtmDeviceTypes>$devicetypes$</fdt:DtmDeviceTypes>

@@ -1,0 +1,1 @@
+<ExportedVariables>$dtmvariables$</ExportedVariables>

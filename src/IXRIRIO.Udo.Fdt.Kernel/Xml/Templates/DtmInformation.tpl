@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:DTMInformationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><DtmInfo fdtVersionMajor="$majorfdtversion$" fdtVersionMinor="$minorfdtversion$">$versioninformation$</DtmInfo>$devicetypes$</FDT>

@@ -1,0 +1,1 @@
+<MasterSlaveBus busAddress="$busaddress$" busMasterConfigurationPart="$bmcp$"/>

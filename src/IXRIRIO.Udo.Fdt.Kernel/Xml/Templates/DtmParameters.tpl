@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:DTMParameterSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml" fdt:dataSetState="$datasetstate$" fdt:storageState="$storagestate$">$dtmdevtype$$dtmdevice$</FDT>

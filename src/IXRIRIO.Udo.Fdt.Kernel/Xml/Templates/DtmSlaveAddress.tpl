@@ -1,0 +1,1 @@
+<SlaveAddress slaveAddress="$slaveaddress$"/>

@@ -1,0 +1,1 @@
+<fdt:SupportedLanguages>$languageids$</fdt:SupportedLanguages>

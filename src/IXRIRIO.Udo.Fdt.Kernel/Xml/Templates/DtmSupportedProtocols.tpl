@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:DTMProtocolsSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml">$buscategories$</FDT>

@@ -1,0 +1,1 @@
+<fdt:VersionInformation name="$dtmname$" vendor="$dtmvendor$" version="$dtmversion$" date="$dtmdate$" descriptor="$dtmdescriptor$"/>
