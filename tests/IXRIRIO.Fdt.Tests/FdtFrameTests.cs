@@ -1,17 +1,15 @@
 using System;
-using System.IO;
 using FdtFrame;
 using HartDeviceStandIn;
-using IXRIRIO.Udo.Fdt._3730_3;
-using IXRIRIO.Udo.Fdt._3793_0;
+using Jigfdt.Fdt100;
 using Xunit;
 using Xunit.Abstractions;
 
 namespace IXRIRIO.Fdt.Tests
 {
     /// <summary>
-    /// The DTMs as the example frame (stubs/FdtFrame) drives them, with the communication DTM stand-in carrying the
-    /// HART frames to the HART device stand-in on 127.0.0.1.
+    /// The DTMs as the example frame (stubs/FdtFrame) drives them: persistence InitNew, Environment, InitNew with the
+    /// device type, SetLanguage; the communication DTM stand-in carries HART frames to the HART device stand-in.
     /// </summary>
     [Collection("fdt")]
     public class FdtFrameTests
@@ -26,49 +24,82 @@ namespace IXRIRIO.Fdt.Tests
             CFdtTestEnvironment.install();
         }
 
-        private CFdtFrameExample frame(CHartCommunicationDtm a_communication)
+        /// <summary>Registers the DTM, creates it and initialises it through the example frame.</summary>
+        private CFdtFrameExample initialise(Func<object> a_createDtm, string a_strKey, string a_strModule, int a_nDeviceTypeId, int a_nSubDeviceType, out object a_dtm)
         {
-            return new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory), a_communication);
-        }
-
-        private void print(CFdtFrameExample a_example)
-        {
-            System.Threading.Thread.Sleep(300);
-            foreach (string s in a_example.frame.errorMessages) m_output.WriteLine(s);
+            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\" + a_strKey, a_strModule, "Positioners", a_strModule, MANUFACTURER_ID, a_nDeviceTypeId);
+            CFdtFrameExample example = new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory),
+                new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR));
+            a_dtm = a_createDtm();
+            bool bInitialised = example.initNew(a_dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, a_nDeviceTypeId, a_nSubDeviceType));
+            System.Threading.Thread.Sleep(200);    // error events reach the frame asynchronously
+            foreach (string s in example.frame.errorMessages) m_output.WriteLine(s);
+            Assert.True(bInitialised);
+            Assert.Empty(example.frame.errorMessages);
+            return example;
         }
 
         [Fact]
-        public void the3793_0DtmIsInitialised()
+        public void the3793_0DtmIsInitialisedAndDescribesItsDeviceType()
         {
-            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3793_0", "TROVIS 3793", "Positioners", "3793_0", MANUFACTURER_ID, 17133);
-            using (CHartCommunicationDtm communication = new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR))
+            object dtm;
+            initialise(() => new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0(), "3793_0", "3793_0", 17133, 0, out dtm);
+            Assert.Contains("deviceTypeId=\"17133\"", ((IDtmInformation)dtm).GetInformation());
+        }
+
+        [Fact]
+        public void the3793_1DtmIsInitialised()
+        {
+            object dtm;
+            initialise(() => new IXRIRIO.Udo.Fdt._3793_1.CUdoFdtKernel_3793_1(), "3793_1", "3793_1", 17132, 1, out dtm);
+        }
+
+        [Fact]
+        public void the3730_3DtmLoadsItsDeviceDatabaseByFileNameAndIsInitialised()
+        {
+            object dtm;
+            initialise(() => new IXRIRIO.Udo.Fdt._3730_3.CUdoFdtKernel_3730_3(), "3730_3", "3730_3_v2", 17131, 0, out dtm);
+        }
+
+        [Fact]
+        public void configBeforeEnvironmentIsRefusedByTheStateMachine()
+        {
+            CFdtFrame frame = new CFdtFrame(CFdtTestEnvironment.binDirectory);
+            IDtm dtm = new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0();
+            ((Jigfdt.COMInterop.UCOMIPersistStreamInit)dtm).InitNew();
+            Assert.False(dtm.Config(CFdtFrameExample.userInformationXml("PlanningEngineer")));
+            // the refused call left no pending transition: the regular sequence still works
+            Assert.True(dtm.Environment(frame.systemTag, frame));
+        }
+        /// <summary>A DTM's state as a frame stores it: the DTM's persistence text (parameter document, DTM information,
+        /// no additional values, no data model) in the binary stream of IPersistStreamInit.Save.</summary>
+        private static byte[] storedState(int a_nDeviceTypeId)
+        {
+            string strState =
+                "<FDT xmlns=\"x-schema:DTMParameterSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\" fdt:dataSetState=\"allDataLoaded\" fdt:storageState=\"persistent\">" +
+                "<fdt:DtmDeviceType manufacturerId=\"" + MANUFACTURER_ID + "\" deviceTypeId=\"" + a_nDeviceTypeId + "\" subDeviceType=\"0\"/>" +
+                "<DtmDevice fdt:tag=\"TAG1\"><BusInformation><SlaveAddress slaveAddress=\"0\"/></BusInformation></DtmDevice></FDT>\r\n" +
+                "2026-12-13|TROVIS 3793|1.3.0.0|1.2.0.0|TROVIS 3793|Example vendor\r\n0\r\n\r\n";
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
             {
-                CFdtFrameExample example = frame(communication);
-                object dtm = new CUdoFdtKernel_3793_0();
-                bool bInit = example.initNew(dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, 17133, 0));
-                print(example);
-                Assert.True(bInit);
-                Assert.Empty(example.frame.errorMessages);
-                string strInformation = ((Jigfdt.Fdt100.IDtmInformation)dtm).GetInformation();
-                print(example);
-                m_output.WriteLine(strInformation);
-                Assert.Contains("deviceTypeId=\"17133\"", strInformation);
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, strState);
+                return stream.ToArray();
             }
         }
 
         [Fact]
-        public void the3730_3DtmLoadsItsDeviceDatabaseAndIsInitialised()
+        public void aLoadedDtmGoesOnToConfig()
         {
-            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3730_3", "TROVIS 3730-3", "Positioners", "3730_3_v2", MANUFACTURER_ID, 17131);
-            using (CHartCommunicationDtm communication = new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR))
-            {
-                CFdtFrameExample example = frame(communication);
-                object dtm = new CUdoFdtKernel_3730_3();
-                bool bInit = example.initNew(dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, 17131, 0));
-                print(example);
-                Assert.True(bInit);
-                Assert.Empty(example.frame.errorMessages);
-            }
+            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3793_0", "3793_0", "Positioners", "3793_0", MANUFACTURER_ID, 17133);
+            CFdtFrameExample example = new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory),
+                new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR));
+            object dtm = new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0();
+            Assert.True(example.load(dtm, storedState(17133)));
+            ((IDtm)dtm).Config(CFdtFrameExample.userInformationXml("PlanningEngineer"));
+            System.Threading.Thread.Sleep(200);
+            foreach (string s in example.frame.errorMessages) m_output.WriteLine(s);
+            // the state machine lets a loaded DTM be configured (before, Config after Load was always refused)
+            Assert.DoesNotContain(example.frame.errorMessages, m => m.Contains("is not allowed in the DTM state"));
         }
     }
 }
