@@ -158,7 +158,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                         break;
                     case EUdoFdtStateTransitions.IDtmConfig:
                         // A loaded DTM (ExistingEnabled) holds its data set already and is configured like a running one.
-                        if (m_currentState == EUdoFdtStates.Running)
+                        if (m_currentState == EUdoFdtStates.Running || m_currentState == EUdoFdtStates.ExistingEnabled)
                         {
                             m_nextState = EUdoFdtStates.Configured;
                             return;

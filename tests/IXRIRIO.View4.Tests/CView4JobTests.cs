@@ -69,7 +69,8 @@ namespace IXRIRIO.View4.Tests
                 Assert.Equal(100, CProgramm.database.versionTable.currentVersionNr);
                 Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => acm.communicationManager.communicationThread.isRunning, 5000)); // the thread sets it when it runs
-                Assert.Empty(acm.addOns); // the shipped add-on settings list the auto-test add-on as disabled
+                // the shipped add-on settings list the auto-test add-on as disabled and LorraVia as enabled
+                Assert.Equal(new[] { "LorraVia" }, acm.addOns.Select(addOn => addOn.GetType().Name));
             }
         }
 
