@@ -3,6 +3,8 @@
 // Config with the user information, SetCommunication with the communication DTM; then the data set offline
 // (GetParameters/SetParameters), online (UploadRequest/DownloadRequest), Save, Load and PrepareToRelease.
 using System;
+using System.Linq;
+using System.Xml;
 using Jigfdt.COMInterop;
 using Jigfdt.Fdt100;
 
@@ -33,6 +35,21 @@ namespace FdtFrame
         {
             return "<FDT xmlns=\"x-schema:DTMInitSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">" +
                    "<fdt:DtmDeviceType manufacturerId=\"" + a_nManufacturerId + "\" deviceTypeId=\"" + a_nDeviceTypeId + "\" subDeviceType=\"" + a_nSubDeviceType + "\"/></FDT>";
+        }
+
+        /// <summary>
+        /// The device type a frame offers its user from the DTM's information (IDtmInformation.GetInformation): the
+        /// first one listed, as IDtm.InitNew takes it. Null when the DTM lists none.
+        /// </summary>
+        public static string deviceTypeFromInformation(object a_dtm)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(((IDtmInformation)a_dtm).GetInformation());
+            XmlElement deviceType = doc.GetElementsByTagName("fdt:DtmDeviceType").OfType<XmlElement>().FirstOrDefault();
+            if (deviceType == null)
+                return null;
+            return deviceTypeXml(int.Parse(deviceType.GetAttribute("manufacturerId")), int.Parse(deviceType.GetAttribute("deviceTypeId")),
+                deviceType.HasAttribute("subDeviceType") ? int.Parse(deviceType.GetAttribute("subDeviceType")) : 0);
         }
 
         /// <summary>

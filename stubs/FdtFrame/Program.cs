@@ -11,7 +11,7 @@ namespace FdtFrame
         {
             if (a_args.Length < 2)
             {
-                Console.WriteLine("usage: FdtFrame <emulator number> <DTM type name> [<device type xml>] ...");
+                Console.WriteLine("usage: FdtFrame <emulator number> <DTM type name> ...");
                 return 2;
             }
             int nEmulator = int.Parse(a_args[0]);
@@ -25,10 +25,8 @@ namespace FdtFrame
                 {
                     Type type = Type.GetType(a_args[i], true);
                     object dtm = Activator.CreateInstance(type);
-                    string strDeviceType = File.Exists(Path.Combine(strDir, type.Name + "_DeviceType.xml"))
-                        ? File.ReadAllText(Path.Combine(strDir, type.Name + "_DeviceType.xml"))
-                        : CFdtFrameExample.deviceTypeXml(0, 0, 0);
-                    bool bOk = example.initNew(dtm, strDeviceType) && example.configure(dtm, "PlanningEngineer");
+                    string strDeviceType = CFdtFrameExample.deviceTypeFromInformation(dtm);
+                    bool bOk = strDeviceType != null && example.initNew(dtm, strDeviceType) && example.configure(dtm, "PlanningEngineer");
                     string strParameters = bOk ? ((Jigfdt.Fdt100.IDtmParameter)dtm).GetParameters("") : null;
                     bOk = bOk && strParameters != null && ((Jigfdt.Fdt100.IDtmParameter)dtm).SetParameters("", strParameters);
                     bOk = bOk && example.transfer(dtm, true, "upload", 60000) && example.transfer(dtm, false, "download", 60000);

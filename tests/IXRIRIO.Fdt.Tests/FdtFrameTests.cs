@@ -31,7 +31,10 @@ namespace IXRIRIO.Fdt.Tests
             CFdtFrameExample example = new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory),
                 new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR));
             a_dtm = a_createDtm();
-            bool bInitialised = example.initNew(a_dtm, CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, a_nDeviceTypeId, a_nSubDeviceType));
+            // the frame offers the device type the DTM lists in its information
+            string strDeviceType = CFdtFrameExample.deviceTypeFromInformation(a_dtm);
+            Assert.Equal(CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, a_nDeviceTypeId, a_nSubDeviceType), strDeviceType);
+            bool bInitialised = example.initNew(a_dtm, strDeviceType);
             System.Threading.Thread.Sleep(200);    // error events reach the frame asynchronously
             foreach (string s in example.frame.errorMessages) m_output.WriteLine(s);
             Assert.True(bInitialised);
@@ -40,11 +43,10 @@ namespace IXRIRIO.Fdt.Tests
         }
 
         [Fact]
-        public void the3793_0DtmIsInitialisedAndDescribesItsDeviceType()
+        public void the3793_0DtmIsInitialised()
         {
             object dtm;
             initialise(() => new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0(), "3793_0", "3793_0", 17133, 0, out dtm);
-            Assert.Contains("deviceTypeId=\"17133\"", ((IDtmInformation)dtm).GetInformation());
         }
 
         [Fact]
