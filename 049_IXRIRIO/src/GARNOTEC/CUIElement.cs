@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using IXRIRIO.DraveNiaAllBase;
-using IXRIRIO.DraveNiaCImplementation;
 
 namespace IXRIRIO.GARNOTEC
 {
@@ -1038,7 +1037,7 @@ namespace IXRIRIO.GARNOTEC
 		{
 			if (flowDirection == FlowDirection.LeftToRight)
 			{
-				return horizontalAlignment;
+				return this.horizontalAlignment;
 			}
 
 			var horizontalAlignment = this.horizontalAlignment;

@@ -120,7 +120,7 @@ namespace IXRIRIO.GarraRo
                 addChild(yaxe);
                 yaxe.parent = this;
                 yaxe.hostingGarraRo = this.hostingGarraRo;
-                if (yaxe.yAxePlacement == EYAxePlacement.Left)
+                if (yaxe.yAxePlacement == CYAxe.TYAxePlacement.Left)
                 {
                     yaxe.isInner = firstInner;
                     firstInner = false;
@@ -354,7 +354,7 @@ namespace IXRIRIO.GarraRo
 
             foreach (CYAxe yaxe in m_YAxes)
             {
-                if (yaxe.yAxePlacement == EYAxePlacement.Left)
+                if (yaxe.yAxePlacement == CYAxe.TYAxePlacement.Left)
                 {
                     if (firstOuterAxe)
                     {
@@ -457,7 +457,7 @@ namespace IXRIRIO.GarraRo
             bool firstRightYAxe = true;
             foreach (CYAxe yaxe in m_YAxes)
             {
-                if (yaxe.yAxePlacement == EYAxePlacement.Left)
+                if (yaxe.yAxePlacement == CYAxe.TYAxePlacement.Left)
                 {
                     if (firstLeftYAxe)
                     {

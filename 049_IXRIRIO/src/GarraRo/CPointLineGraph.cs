@@ -37,6 +37,8 @@ namespace IXRIRIO.GarraRo
             set { visibility = value ? Visibility.Visible : Visibility.Hidden; }
         }
 
+        bool IValueTableGraph.IsVisible => isVisible;
+
         /// <summary>
         /// The line style
         /// </summary>
@@ -215,7 +217,7 @@ namespace IXRIRIO.GarraRo
             // taller in all) so a marker centred on the edge is drawn whole instead of cut in
             // half.
             a_renderContext.pushClipping(new TRectangle(-1 * HALF_DRAW_POINT_SIZE, -1 * HALF_DRAW_POINT_SIZE, this.renderRect.width + DRAW_POINT_SIZE, this.renderRect.height + DRAW_POINT_SIZE));
-            if (this.pointLineGraphMetaData.drawPointStyle != TDrawPointStyles.None)
+            if (this.pointLineGraphMetaData.drawPointStyle != TDrawPointStyles.none)
             {
                 TColor _drawPointColorBrush = new TColor(this.pointLineGraphMetaData.drawPointColor);
                 IBrush _drawPointBrush = a_renderContext.factory.createSolidColorBrush(_drawPointColorBrush);
@@ -241,16 +243,16 @@ namespace IXRIRIO.GarraRo
         {
             switch (a_drawPointStyle)
             {
-                case TDrawPointStyles.Circle: return makeDrawPointCircle(false, a_pen, a_brush);
-                case TDrawPointStyles.FilledCircle: return makeDrawPointCircle(true, a_pen, a_brush);
-                case TDrawPointStyles.Cross: return makeDrawPointCross(a_pen);
-                case TDrawPointStyles.Square: return makeDrawPointSquare(false, a_pen, a_brush);
-                case TDrawPointStyles.FilledSquare: return makeDrawPointSquare(true, a_pen, a_brush);
-                case TDrawPointStyles.Triangle: return makeDrawPointTriangle(false, a_pen, a_brush);
-                case TDrawPointStyles.FilledTriangle: return makeDrawPointTriangle(true, a_pen, a_brush);
-                case TDrawPointStyles.DoubleTriangle: return makeDrawPointDoubleTriangle(false, a_pen, a_brush);
-                case TDrawPointStyles.FilledDoubleTriangle: return makeDrawPointDoubleTriangle(true, a_pen, a_brush);
-                case TDrawPointStyles.None: return null;
+                case TDrawPointStyles.circleLarge: return makeDrawPointCircle(false, a_pen, a_brush);
+                case TDrawPointStyles.circleLargeFilled: return makeDrawPointCircle(true, a_pen, a_brush);
+                case TDrawPointStyles.cross: return makeDrawPointCross(a_pen);
+                case TDrawPointStyles.squareLarge: return makeDrawPointSquare(false, a_pen, a_brush);
+                case TDrawPointStyles.squareLargeFilled: return makeDrawPointSquare(true, a_pen, a_brush);
+                case TDrawPointStyles.triangleLarge: return makeDrawPointTriangle(false, a_pen, a_brush);
+                case TDrawPointStyles.triangleLargeFilled: return makeDrawPointTriangle(true, a_pen, a_brush);
+                case TDrawPointStyles.doubleTriangleLarge: return makeDrawPointDoubleTriangle(false, a_pen, a_brush);
+                case TDrawPointStyles.doubleTriangleLargeFilled: return makeDrawPointDoubleTriangle(true, a_pen, a_brush);
+                case TDrawPointStyles.none: return null;
                 default: throw new ArgumentException();
             }
         }
