@@ -695,6 +695,7 @@ namespace IXRIRIO.Udo.Kernel
 
           switch (currentProducedProtcol)
           {
+            case EUdoSupportedProtocols.SdcHARTGUI:
             case EUdoSupportedProtocols.fdtHartScm2A:
             case EUdoSupportedProtocols.fdtHartScm2Serial:
               scmName = string.Format("IXRIRIO.Udo.Fdt.HartScm2.CUdoHartScm2, {0}",

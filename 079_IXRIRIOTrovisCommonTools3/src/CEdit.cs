@@ -780,9 +780,8 @@ namespace IXRIRIO.TrovisCommonTools3
                     }
                 }
 
-                // The default flag strings apply only if no range matched. When one did, the loop
-                // below is skipped and iIndex is not moved past them, so the next group starts
-                // misaligned.
+                // The default flag strings apply only if no range matched. When one did, iIndex is
+                // moved past them, so the next group starts at its own call value.
                 if (!bDefault)
                 {
                     for (int k = 0; k < n; k++)
@@ -824,6 +823,10 @@ namespace IXRIRIO.TrovisCommonTools3
                             }
                         }
                     }
+                }
+                else
+                {
+                    iIndex += n;
                 }
             }
 

@@ -9,8 +9,7 @@ using Xunit;
 namespace IXRIRIO.Layout.Tests
 {
     /// <summary>
-    /// The functions of TrovisCommonTools3 that run without WPF. (CEdit holds a field of the WPF curve
-    /// dialog's type, so Mono cannot load that class; its functions run on Windows only.)
+    /// The functions of TrovisCommonTools3 that run without WPF. (CEdit's functions are in CEditTests.)
     /// </summary>
     public class TrovisCommonTools3Tests
     {
