@@ -96,7 +96,12 @@ namespace IXRIRIO.SbcSCS
     public void close()
     {
       m_bClosing = true;
-      foreach (CTCPConnectionThread t in m_tcpConnectionThreads)
+      CTCPConnectionThread[] l_threads;
+      lock (this)
+      {
+        l_threads = m_tcpConnectionThreads.ToArray();
+      }
+      foreach (CTCPConnectionThread t in l_threads)
       {
         t.stopThread();
         t.waitForTerminate();
