@@ -22,37 +22,10 @@ namespace IXRIRIO.Sif.Tests
     {
     }
 
-    /// <summary>A SIF parameter as the database hands it over (an ITreeItem with a value).</summary>
-    internal class CSifParameter : ITreeItem
+    /// <summary>A SIF parameter as the database hands it over (an ITreeItem with a value; the Layout tests' CTestParameter).</summary>
+    internal class CSifParameter : IXRIRIO.Layout.Tests.CTestParameter
     {
-        public CSifParameter(string a_strValue) { Value = a_strValue; }
-        public IBaseDatabase database { get { return null; } }
-        public string name { get { return ""; } }
-        public string shortName { get { return ""; } }
-        public string comment { get { return ""; } }
-        public string rangeString { get { return ""; } }
-        public string defaultValue { get { return ""; } }
-        public string unit { get { return ""; } }
-        public string communicationItem { get { return ""; } }
-        public int iconIndex { get; set; }
-        public string errorMessage { get; set; }
-        public string Value { get; set; }
-        public double doubleValue
-        {
-            get { double f; CMathHelper.tryParseDouble(Value, out f); return f; }
-            set { Value = value.ToString("r", CultureInfo.InvariantCulture); }
-        }
-        public int intValue
-        {
-            get { return (int)Math.Round(doubleValue); }
-            set { Value = value.ToString(CultureInfo.InvariantCulture); }
-        }
-        public TParameterFlags parameterFlags { get; set; }
-        public TDirectoryFlags directoryFlags { get; set; }
-        public TSeparatorFlags separatorFlags { get; set; }
-        public TTreeItemFlags treeItemFlags { get; set; }
-        public double minValue { get { return double.MinValue; } }
-        public double maxValue { get { return double.MaxValue; } }
+        public CSifParameter(string a_strValue) : base(a_strValue) { }
 
         public static IList<ITreeItem> list(params object[] a_values)
         {
