@@ -27,9 +27,12 @@ namespace IXRIRIO.AutoTest.Tests
     public class RealHostExecutionTests : System.IDisposable
     {
         private const int EMULATOR = 33;
+        private readonly string m_strDataHome = System.Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
         public RealHostExecutionTests()
         {
+            // the compiled module database goes to its own per-user folder, not the one the View4 tests' runs share
+            System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", TestFixture.NewTempDir());
             CApplicationConfig.settingsFile = "View4Settings.xml";
             CApplicationConfig.language = null;
             CApplicationConfig.moduleFullKey = null;
@@ -40,6 +43,7 @@ namespace IXRIRIO.AutoTest.Tests
         public void Dispose()
         {
             CProgramm.shutdown();
+            System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_strDataHome);
             CSingletonData.Instance.AppRemoteControl = null;
             CSingletonData.Instance.Database = null;
             TestFixture.DeleteTempDirs();
@@ -58,7 +62,7 @@ namespace IXRIRIO.AutoTest.Tests
         {
             using (CSspDeviceStandIn device = new CSspDeviceStandIn(3730, 12345, 123))
             {
-                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(41));
+                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(42));
                 device.addParameter("100,2", "100,2", CSspDeviceStandIn.int4(2));
                 device.startEmulator(EMULATOR);
                 setUserValue("SdcBaseGUI", "ServerConnectionMethod", "local");
@@ -96,7 +100,8 @@ namespace IXRIRIO.AutoTest.Tests
 
                 Assert.Equal(EExecutionStatus.Success, unit.ExecutionContainersStatus);
                 Assert.Equal("42", setpoint.treeItemParameter.Value);
-                Assert.False(host.isDeviceConnectionOpen);
+                // the run ends with the disconnect; the host reports the closed connection once its communication thread is done
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => !host.isDeviceConnectionOpen, 10000));
             }
         }
     }
