@@ -1118,10 +1118,10 @@ namespace IXRIRIO.TrovisView4Logic
                     continue;
                 }
 
-                int nLinkedID = Int32.Parse(treeTable.getItem(COLUMN_TREE_NAME_LINKED_ID, nLineID));
+                Int32.TryParse(treeTable.getItem(COLUMN_TREE_NAME_LINKED_ID, nLineID), out int nLinkedID);
 
-                // Predefined-node type names match no case, so newTreeNode stays null and such
-                // rows are not recorded.
+                // Predefined nodes (saved with an empty LinkedID) have type names that match no case,
+                // so newTreeNode stays null and such rows are not recorded.
                 switch (treeTable.getItem(COLUMN_TREE_NAME_LINKED_TYPE, nLineID))
                 {
                     case "CVirtualDirectoryTreeNode":
