@@ -7,6 +7,7 @@ namespace IXRIRIO.View4
     /// The program's command line: -debug (debug-compiled module database, invisible items shown),
     /// -nogui (run without the window: the add-ons' non-GUI operations give the exit code),
     /// -module &lt;Family\Module&gt;, -language &lt;eng|deu|...&gt;, -settings &lt;file&gt;, -version &lt;nr&gt;, and an optional .tro file to open.
+    /// Other options are left for the add-ons.
     /// </summary>
     public static class CApplicationConfig
     {
@@ -40,7 +41,7 @@ namespace IXRIRIO.View4
                         case "language": language = a_strArgs[++i]; break;
                         case "settings": settingsFile = a_strArgs[++i]; break;
                         case "version": version = int.Parse(a_strArgs[++i]); break;
-                        default: throw new ArgumentException("Unknown option " + strArg);
+                        default: break; // an add-on's option (e.g. /CloseAfterTests): the add-ons read the process's command line
                     }
                 }
                 else
