@@ -78,8 +78,9 @@ namespace IXRIRIO.View4
                         Console.Error.WriteLine("Could not open " + CApplicationConfig.fileToOpen);
                         return 1;
                     }
-                    return applicationControlManager.executeAddOnsNonGUIOperations();
                 }
+                // the add-ons' own work runs without the lock: what they wait for comes with the events timer's ticks
+                return applicationControlManager.executeAddOnsNonGUIOperations();
             }
             finally
             {
