@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TV4Interfaces;
@@ -8,7 +9,7 @@ namespace IXRIRIO.View4.Tests
 {
     /// <summary>
     /// Test add-on named in TestAddOns.xml: records what the host does with it; its non-GUI operation returns the
-    /// "Result" setting; with a "FailOnStart" setting its start throws.
+    /// "Result" setting (and it records whether the host held CProgramm.syncRoot around it); with a "FailOnStart" setting its start throws.
     /// </summary>
     public class CRecordingAddOn : ITV4AddOn
     {
@@ -40,6 +41,11 @@ namespace IXRIRIO.View4.Tests
             started = true;
         }
         public void startAddOnsCompleted() => completed = true;
-        public int executeNonGUIOperations() => int.Parse(settings["Result"]);
+        public bool heldSyncRootWhileWorking { get; private set; }
+        public int executeNonGUIOperations()
+        {
+            heldSyncRootWhileWorking = Monitor.IsEntered(CProgramm.syncRoot);
+            return int.Parse(settings["Result"]);
+        }
     }
 }

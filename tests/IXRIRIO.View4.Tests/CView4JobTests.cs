@@ -6,6 +6,7 @@ using Xunit;
 
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TroFileManager;
+using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TrovisView4Logic;
 using IXRIRIO.TrovisView4SettingsManager;
@@ -137,6 +138,56 @@ namespace IXRIRIO.View4.Tests
                 Assert.Equal("Stroke", parameter.treeItemParameter.name);
                 Assert.Equal(15, parameter.treeItemParameter.doubleValue);
             }
+        }
+
+        [Fact]
+        public void savedVirtualTreeIsLoadedBack()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                ITV4DirectoryTreeNode directory = acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
+                acm.createVirtualValueParameter("Stroke", directory, TTreeItemFlags.Visible | TTreeItemFlags.Read | TTreeItemFlags.Write,
+                                                "STR", "virtual", "", "mm", 0, 30, 15, "");
+                CTurboDataSet dataset = new CTurboDataSet();
+                acm.saveVirtualTreeToDataset(dataset, CNormalDirectoryType.singelton);
+                CProgramm.shutdown();
+                acm = start();
+
+                acm.loadVirtualTreeFromDataset(dataset, CNormalDirectoryType.singelton);
+
+                IBaseTreeNode stroke = CProgramm.database.currentTreeTable.nodeList.Single(node => node.treeItemType == TTreeItemTypes.Parameter && node.treeItemParameter.name == "Stroke");
+                Assert.Contains(stroke.parentTreeNode, rootNode.childNodes);
+                Assert.Equal(15, stroke.treeItemParameter.doubleValue);
+            }
+        }
+
+        [Fact]
+        public void listViewOffersReadAndWriteForAParameterOfTheShippedModule()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+
+                var items = acm.createListViewContextMenuItems(new[] { parameterNode(1) }, false);
+
+                Assert.Contains(items, item => item.contextMenuType == CTV4ContextMenuItem.TContextMenuEntryType.Read && item.enabled);
+                Assert.Contains(items, item => item.contextMenuType == CTV4ContextMenuItem.TContextMenuEntryType.Write && item.enabled);
+            }
+        }
+
+        [Fact]
+        public void commandLineLeavesTheAddOnsOptionsAndTheirWorkRunsWithoutTheLock()
+        {
+            CRecordingAddOn.created.Clear();
+
+            int nExitCode = CProgramm.Main(new[] { "-nogui", "-settings", "TestView4Settings.xml", "/StartAutoTests=tests.xml", "/CloseAfterTests" });
+
+            Assert.Equal(7, nExitCode);
+            // without the window the events timer's ticks must get the lock while the add-on works
+            Assert.False(Assert.Single(CRecordingAddOn.created).heldSyncRootWhileWorking);
         }
 
         [Fact]
