@@ -271,7 +271,7 @@ namespace IXRIRIO.CeTECSCM2
           return;
         }
       }
-      CeTEC.readParametersFromDevice(a_ParameterList, false, a_progressDelegate);
+      CeTEC.readParametersFromDevice(a_ParameterList, false, a_progressDelegate, a_strActionName);
     }
 
     /// <summary>
@@ -300,11 +300,11 @@ namespace IXRIRIO.CeTECSCM2
       // determine if this was isCommunicationParameterWithCommandToUpdateSet or isCommunicationParameterWithCommandToUpdateSet - if so, use writeParametersToDevice, which does the update, otherwise take the optimzed one
       if (CeTEC.isCommandToUpdate(a_ParameterList))
       { 
-        CeTEC.writeParametersToDevice(a_ParameterList, a_progressDelegate);
+        CeTEC.writeParametersToDevice(a_ParameterList, a_progressDelegate, a_strActionName);
       }
       else
       {
-        CeTEC.writeParametersToDeviceWithOptimization(a_ParameterList, a_progressDelegate);
+        CeTEC.writeParametersToDeviceWithOptimization(a_ParameterList, a_progressDelegate, a_strActionName);
       }
     }
 

@@ -138,7 +138,7 @@ namespace IXRIRIO.CeTEC
         /// <summary>
         /// Reads every parameter; with a_bLoop again and again until the progress delegate cancels.
         /// </summary>
-        public void readParametersFromDevice(IList<CReadWriteParameter> a_ParameterList, bool a_bLoop, ProgressDelegate a_progressDelegate)
+        public void readParametersFromDevice(IList<CReadWriteParameter> a_ParameterList, bool a_bLoop, ProgressDelegate a_progressDelegate, string a_strActionName)
         {
             do
             {
@@ -160,7 +160,7 @@ namespace IXRIRIO.CeTEC
                         lock (this) m_deviceValues[parameter.id] = strValue;
                         setResult(parameter, strValue, TParameterErrorInfo.NO_ERROR);
                     }
-                    if (!onProgress(a_progressDelegate))
+                    if (!onProgress(a_progressDelegate, a_strActionName))
                         return;
                 }
             } while (a_bLoop);
@@ -169,7 +169,7 @@ namespace IXRIRIO.CeTEC
         /// <summary>
         /// Writes every parameter, then, if the list holds UPDATE_ID, the update.
         /// </summary>
-        public void writeParametersToDevice(IList<CReadWriteParameter> a_ParameterList, ProgressDelegate a_progressDelegate)
+        public void writeParametersToDevice(IList<CReadWriteParameter> a_ParameterList, ProgressDelegate a_progressDelegate, string a_strActionName)
         {
             foreach (CReadWriteParameter parameter in a_ParameterList.Where(p => p.id != UPDATE_ID))
             {
@@ -180,14 +180,14 @@ namespace IXRIRIO.CeTEC
                     lock (this) m_deviceValues[parameter.id] = parameter.data;
                 }
                 setResult(parameter, parameter.data, error);
-                if (!onProgress(a_progressDelegate))
+                if (!onProgress(a_progressDelegate, a_strActionName))
                     return;
             }
             foreach (CReadWriteParameter update in a_ParameterList.Where(p => p.id == UPDATE_ID))
             {
                 string[] answer;
                 setResult(update, update.data, transfer("U", "U", out answer));
-                onProgress(a_progressDelegate);
+                onProgress(a_progressDelegate, a_strActionName);
             }
         }
 
@@ -195,7 +195,7 @@ namespace IXRIRIO.CeTEC
         /// Writes only the parameters whose value the unit does not hold already (as last read or
         /// written on this connection); the others are done without a transfer.
         /// </summary>
-        public void writeParametersToDeviceWithOptimization(IList<CReadWriteParameter> a_ParameterList, ProgressDelegate a_progressDelegate)
+        public void writeParametersToDeviceWithOptimization(IList<CReadWriteParameter> a_ParameterList, ProgressDelegate a_progressDelegate, string a_strActionName)
         {
             List<CReadWriteParameter> toWrite = new List<CReadWriteParameter>();
             foreach (CReadWriteParameter parameter in a_ParameterList)
@@ -208,7 +208,7 @@ namespace IXRIRIO.CeTEC
                 else
                     toWrite.Add(parameter);
             }
-            writeParametersToDevice(toWrite, a_progressDelegate);
+            writeParametersToDevice(toWrite, a_progressDelegate, a_strActionName);
         }
 
         /// <summary>
@@ -226,11 +226,11 @@ namespace IXRIRIO.CeTEC
             a_parameter.timeStamp = CPerformanceCounter.getAbsoluteMS();
         }
 
-        private static bool onProgress(ProgressDelegate a_progressDelegate)
+        private static bool onProgress(ProgressDelegate a_progressDelegate, string a_strActionName)
         {
             if (a_progressDelegate == null)
                 return true;
-            CProgressEventArgs args = new CProgressEventArgs(true);
+            CProgressEventArgs args = new CProgressEventArgs(true) { actionName = a_strActionName };
             a_progressDelegate(null, args);
             return !args.cancel;
         }
