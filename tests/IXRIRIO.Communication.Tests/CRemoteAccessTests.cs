@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.SbcSCS;
 using IXRIRIO.SbcSCSClient;
+using IXRIRIO.SdcCeTECGUI;
+using CeTECDeviceStandIn;
+using Microsoft.Win32;
 using SspDeviceStandIn;
 using Xunit;
 
@@ -70,6 +73,57 @@ namespace IXRIRIO.Communication.Tests
             {
                 server.stopServer();
                 server.close();
+            }
+        }
+    
+        private static void setUserValue(string a_strSection, string a_strName, string a_strValue)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\IXRIRIO AG\\" + a_strSection))
+                key.SetValue(a_strName, a_strValue);
+        }
+
+        /// <summary>
+        /// The CeTEC plug-in, its server chosen as "tcpip", reaches the unit through the server program.
+        /// </summary>
+        [Fact]
+        public void ceTecPlugInReadsAndWritesThroughTheServerProgram()
+        {
+            using (CCeTECDeviceStandIn device = new CCeTECDeviceStandIn())
+            {
+                device.addParameter("PHONE", "+49 69 000");
+                device.startEmulator(50);
+                CTCPServer server = CSbcSCSServerProgram.start(55100, null, null, true);
+                try
+                {
+                    setUserValue("SdcBaseGUI", "ServerConnectionMethod", "tcpip");
+                    setUserValue("SdcBaseGUI", "ServerAddress", "127.0.0.1");
+                    setUserValue("SdcBaseGUI", "ServerPort", "55100");
+                    setUserValue("SdcCeTECGUI", "Connection", "EMULATOR50");
+                    using (CSdcCeTECGUI gui = new CSdcCeTECGUI())
+                    {
+                        gui.showServerDialog(false, null);
+                        IRemoteClientConnection connection = gui.remoteClientConnection;
+                        connection.connectToDevice();
+
+                        CReadWriteParameter phone = new CReadWriteParameter { id = "PHONE" };
+                        connection.readGroupAsync("read", new[] { phone });
+                        CTestTools.waitProcessed(new[] { phone });
+                        Assert.False(phone.error.hasError, phone.error.ToString());
+                        Assert.Equal("+49 69 000", phone.data);
+
+                        CReadWriteParameter write = new CReadWriteParameter { id = "PHONE", data = "+49 30 111" };
+                        connection.writeGroupAsync("write", new[] { write });
+                        CTestTools.waitProcessed(new[] { write });
+                        Assert.False(write.error.hasError, write.error.ToString());
+                        Assert.Equal("+49 30 111", device.getValue("PHONE"));
+                        connection.disconnectFromDevice();
+                    }
+                }
+                finally
+                {
+                    server.stopServer();
+                    server.close();
+                }
             }
         }
     }
