@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FdtFFH1CommunicationSchema.xml" xmlns:fms="x-schema:FdtFFH1CommunicationSchema.xml" xmlns:fftypes="x-schema:FdtFFH1CommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><ConnectRequest/></FDT>

@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FDTProfibusDPV1CommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><ConnectRequest api="$api$" busAddress="$busaddress$"/></FDT>

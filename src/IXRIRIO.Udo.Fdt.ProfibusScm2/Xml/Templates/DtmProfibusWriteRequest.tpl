@@ -1,0 +1,1 @@
+<FDT xmlns="x-schema:FDTProfibusDPV1CommunicationSchema.xml" xmlns:fdt="x-schema:FDTDataTypesSchema.xml"><WriteRequest communicationReference="$communicationreference$" slot="$slot$" index="$index$"><fdt:CommunicationData byteArray="$bytearray$"/></WriteRequest></FDT>
