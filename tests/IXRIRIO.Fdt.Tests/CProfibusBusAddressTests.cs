@@ -10,6 +10,7 @@ namespace IXRIRIO.Fdt.Tests
   /// The bus address the frame gives a Profibus DTM (FDT MasterSlaveBus node) reaches the Profibus SCM2's connect
   /// request through the DTM's objects dictionary.
   /// </summary>
+  [Collection("fdt")] // the objects dictionary is static and unsynchronised: the tests that fill it run one at a time
   public class CProfibusBusAddressTests
   {
     private class CXmlController : IUdoFdtXmlController
