@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Threading;
 using IXRIRIO.DeviceDetection;
@@ -46,6 +48,27 @@ namespace IXRIRIO.Communication.Tests
             {
                 Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\IXRIRIO AG\Modules\testfamily", false);
             }
+        }
+
+        [Fact]
+        public void theStartPrintsTheDeviceFoundOnUdp()
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(CTestTools.DEVICE_TYPE, 4712, 201))
+            {
+                device.startUdp(CSspDeviceStandIn.DEFAULT_UDP_PORT);
+                Console.SetOut(output);
+                try
+                {
+                    Assert.Equal(0, CProgramm.Main(new[] { "-language", "eng", "-address", "127.0.0.1" }));
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+            }
+            Assert.Contains("serial 4712, UDP:127.0.0.1", output.ToString());
         }
     }
 }
