@@ -1,7 +1,8 @@
 // Stand-in for an SSP field device, as a program: serves EMULATOR<n> (TCP 127.0.0.1:54330+n)
 // and UDP 127.0.0.1:<port> until Enter is pressed. With --ssp it also holds the parameters of a module's SSP table
-// (e.g. Modules/SampleDevice/SampleDevice_ssp.xml), each zero at the start.
-// Usage: SspDeviceStandIn [--emulator N] [--udp PORT] [--devicetype T] [--serial S] [--firmware F] [--ssp TABLE]
+// (e.g. Modules/SampleDevice/SampleDevice_ssp.xml), each zero at the start; with --bootloader its SSP or legacy
+// bootloader runs instead (firmware area 0x10000-0x1FFFF).
+// Usage: SspDeviceStandIn [--emulator N] [--udp PORT] [--devicetype T] [--serial S] [--firmware F] [--ssp TABLE] [--bootloader ssp|legacy]
 using System;
 using System.Linq;
 using System.Xml.Linq;
@@ -18,6 +19,7 @@ namespace SspDeviceStandIn
             int nSerial = 12345;
             ushort nFirmware = 100;
             string strSspTable = null;
+            string strBootloader = null;
             for (int i = 0; i + 1 < a_args.Length; i += 2)
             {
                 switch (a_args[i])
@@ -28,18 +30,21 @@ namespace SspDeviceStandIn
                     case "--serial": nSerial = int.Parse(a_args[i + 1]); break;
                     case "--firmware": nFirmware = ushort.Parse(a_args[i + 1]); break;
                     case "--ssp": strSspTable = a_args[i + 1]; break;
+                    case "--bootloader": strBootloader = a_args[i + 1]; break;
                     default:
                         Console.Error.WriteLine("unknown option " + a_args[i]);
                         return 1;
                 }
             }
-            using (CSspDeviceStandIn device = new CSspDeviceStandIn(nDeviceType, nSerial, nFirmware))
+            using (CDeviceStandIn device = strBootloader == "legacy" ? new CLegacyBootloaderStandIn(0x10000, 0x1FFFF)
+                : strBootloader == "ssp" ? new CSspBootloaderStandIn(nDeviceType, nSerial, 0x10000, 0x1FFFF)
+                : (CDeviceStandIn)new CSspDeviceStandIn(nDeviceType, nSerial, nFirmware))
             {
-                if (strSspTable != null)
-                    addTableParameters(device, strSspTable);
+                if (strSspTable != null && device is CSspDeviceStandIn sspDevice)
+                    addTableParameters(sspDevice, strSspTable);
                 device.startEmulator(nEmulator);
                 device.startUdp(nUdpPort);
-                Console.WriteLine("SSP device stand-in: type " + nDeviceType + ", serial " + nSerial
+                Console.WriteLine((strBootloader == null ? "SSP device" : strBootloader + " bootloader") + " stand-in: type " + nDeviceType + ", serial " + nSerial
                     + ", EMULATOR" + nEmulator + " (127.0.0.1:" + (CDeviceStandIn.EMULATOR_BASE_PORT + nEmulator) + "), UDP:127.0.0.1:" + nUdpPort
                     + ". Enter ends.");
                 Console.ReadLine();
