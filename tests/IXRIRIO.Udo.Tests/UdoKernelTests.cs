@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using IXRIRIO.BasicSerialComm;
 using IXRIRIO.SSP;
 using IXRIRIO.TV4Interfaces;
 using SspDeviceStandIn;
@@ -135,7 +134,8 @@ namespace IXRIRIO.Udo.Tests
                 device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(33));
                 device.addParameter("100,2", "100,2", CSspDeviceStandIn.int4(2));
                 device.startEmulator(11);
-                CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
+                // the platform provider of the communication server sets the SSP serial provider when it creates the SCM
+                CSSP.provider = null;
                 using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR11" } }))
                 {
                     Assert.True(udo.server.communication.isInitialized);
@@ -162,7 +162,6 @@ namespace IXRIRIO.Udo.Tests
             {
                 device.silent = true;
                 device.startEmulator(12);
-                CSSP.provider = new CLinuxBasicSerialCommProvider(new[] { "EMULATOR" });
                 using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR12" }, { "standardcommandstimeout", "200" } }))
                 using (ManualResetEvent finished = new ManualResetEvent(false))
                 {

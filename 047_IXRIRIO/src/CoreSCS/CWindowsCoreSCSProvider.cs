@@ -22,6 +22,7 @@ namespace IXRIRIO.CoreSCS
                 {
                     throw new System.ArgumentException("Could not find/load the communication module type (scmTypeName) :\"" + a_strTypeName + "\"");
                 }
+                if (scmType == typeof(SSPSCM2.CSSPSCM2)) return createSSPSCM();
                 return (ISCM)Activator.CreateInstance(scmType);
             }
 

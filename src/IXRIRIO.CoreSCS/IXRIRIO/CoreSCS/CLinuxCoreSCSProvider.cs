@@ -6,7 +6,7 @@ namespace IXRIRIO.CoreSCS
 {
     /// <summary>
     /// Creates the communication modules (SCMs) on Linux/Mono, as CWindowsCoreSCSProvider does on
-    /// Windows: "SSP" gets a CSSPSCM2 on the Linux serial provider (emulator, COM, tty, BLE when a
+    /// Windows: "SSP" (or CSSPSCM2's type name, as the UDO kernel names it) gets a CSSPSCM2 on the Linux serial provider (emulator, COM, tty, BLE when a
     /// scanner is set); its monitor starts when HKCU\Software\IXRIRIO AG\SSPSCM2\Monitor is an
     /// integer above zero and records to the file named by "ssp-monitor-filename". "HART" gets a
     /// CHARTSCM2 on the Linux serial provider (emulator, COM, tty); its monitor window (WinForms)
@@ -25,6 +25,7 @@ namespace IXRIRIO.CoreSCS
             {
                 throw new System.ArgumentException("Could not find/load the communication module type (scmTypeName) :\"" + a_strTypeName + "\"");
             }
+            if (scmType == typeof(SSPSCM2.CSSPSCM2)) return createSSPSCM();
             return (ISCM)Activator.CreateInstance(scmType);
         }
 
