@@ -33,5 +33,20 @@ namespace IXRIRIO.Modules.Tests
                 Assert.Equal("3", defaultMode.defaultValue);
             }
         }
+
+        [Fact]
+        public void moduleConversionCallsTheTimeConversionOfTrovisCommonTools3()
+        {
+            lock (CProgramm.syncRoot)
+            {
+                // FunctionModule.xml: _FUNCTION 30 = @IXRIRIO.TrovisCommonTools3 CConvert.ConvertSecondsToTime (ToProcessed
+                // returns TConvertInResult), parameter 8's Conversion = 30(), raw default 93784 s
+                CModuleProgram.start("Test\\FunctionModule");
+                IBaseParameter operatingTime = CModuleProgram.parameter(8);
+
+                Assert.Equal("1.02:03:04", operatingTime.getValue("proc"));
+                Assert.Equal("3725", operatingTime.getRawFromProcessed("1:02:05"));
+            }
+        }
     }
 }

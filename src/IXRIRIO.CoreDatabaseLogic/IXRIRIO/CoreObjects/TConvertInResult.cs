@@ -21,6 +21,15 @@ namespace IXRIRIO.CoreObjects
     }
 
     /// <summary>
+    /// A conversion's result handed on with its icon: the database compiler wraps every conversion call
+    /// in a new TConvertInResult, also those (and dispatchConvertInCall) that already return one.
+    /// </summary>
+    public TConvertInResult(TConvertInResult a_result)
+    {
+      this = a_result;
+    }
+
+    /// <summary>
     /// A number shown with the printf format of the parameter (e.g. "%1.2lf").
     /// </summary>
     public TConvertInResult(double a_fValue, string a_strFormat, int a_nIconIndex)
