@@ -1,5 +1,6 @@
 // Stand-in for an FDT frame application as a program: runs the example frame over the DTMs whose type names it is
-// given ("Namespace.Class, Assembly"), the 3793-0 DTM first, with the communication DTM stand-in on EMULATOR<n>.
+// given ("Namespace.Class, Assembly"), the 3793-0 DTM first, with the communication DTM stand-in on EMULATOR<n>; it
+// registers each DTM as its setup would (CDtmSetup) and hands Mono the WPF stand-in.
 using System;
 using System.IO;
 
@@ -16,6 +17,7 @@ namespace FdtFrame
             }
             int nEmulator = int.Parse(a_args[0]);
             string strDir = AppDomain.CurrentDomain.BaseDirectory;
+            CDtmSetup.install(strDir);
             CFdtFrame frame = new CFdtFrame(Path.Combine(strDir, "Xml", "Schemas"));
             using (CHartCommunicationDtm communication = new CHartCommunicationDtm(54330 + nEmulator))
             {
@@ -25,13 +27,14 @@ namespace FdtFrame
                 {
                     Type type = Type.GetType(a_args[i], true);
                     object dtm = Activator.CreateInstance(type);
+                    CDtmSetup.register(dtm);
                     string strDeviceType = CFdtFrameExample.deviceTypeFromInformation(dtm);
                     bool bOk = strDeviceType != null && example.initNew(dtm, strDeviceType) && example.configure(dtm, "PlanningEngineer");
                     string strParameters = bOk ? ((Jigfdt.Fdt100.IDtmParameter)dtm).GetParameters("") : null;
                     bOk = bOk && strParameters != null && ((Jigfdt.Fdt100.IDtmParameter)dtm).SetParameters("", strParameters);
                     bOk = bOk && example.transfer(dtm, true, "upload", 60000) && example.transfer(dtm, false, "download", 60000);
                     byte[] state = bOk ? example.save(dtm) : null;
-                    bOk = bOk && example.release(dtm);
+                    bOk = example.release(dtm) && bOk;    // the frame releases the DTM it holds also when a step failed
                     Console.WriteLine("{0}: {1} ({2} bytes saved)", type.FullName, bOk ? "ok" : "failed", state == null ? 0 : state.Length);
                     foreach (string message in frame.errorMessages) Console.WriteLine("  " + message);
                     if (!bOk) nFailures++;

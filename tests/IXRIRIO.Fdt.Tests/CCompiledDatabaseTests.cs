@@ -13,7 +13,7 @@ namespace IXRIRIO.Fdt.Tests
   {
     public CCompiledDatabaseTests()
     {
-      CMonoWpfForFdt.install();
+      CFdtTestEnvironment.install();
     }
 
     private static IEnumerable<IBaseTreeNode> walk(IBaseTreeNode a_node)

@@ -14,7 +14,7 @@ namespace IXRIRIO.Fdt.Tests
     [Collection("fdt")]
     public class FdtFrameTests
     {
-        private const int MANUFACTURER_ID = 0x4E;
+        private const int MANUFACTURER_ID = 0x42;
         private const int EMULATOR = 7;
         private readonly ITestOutputHelper m_output;
 
@@ -24,13 +24,13 @@ namespace IXRIRIO.Fdt.Tests
             CFdtTestEnvironment.install();
         }
 
-        /// <summary>Registers the DTM, creates it and initialises it through the example frame.</summary>
-        private CFdtFrameExample initialise(Func<object> a_createDtm, string a_strKey, string a_strModule, int a_nDeviceTypeId, int a_nSubDeviceType, out object a_dtm)
+        /// <summary>Creates the DTM, registers it as the frame does and initialises it through the example frame.</summary>
+        private CFdtFrameExample initialise(Func<object> a_createDtm, int a_nDeviceTypeId, int a_nSubDeviceType, out object a_dtm)
         {
-            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\" + a_strKey, a_strModule, "Positioners", a_strModule, MANUFACTURER_ID, a_nDeviceTypeId);
             CFdtFrameExample example = new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory),
                 new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR));
             a_dtm = a_createDtm();
+            CDtmSetup.register(a_dtm);
             // the frame offers the device type the DTM lists in its information
             string strDeviceType = CFdtFrameExample.deviceTypeFromInformation(a_dtm);
             Assert.Equal(CFdtFrameExample.deviceTypeXml(MANUFACTURER_ID, a_nDeviceTypeId, a_nSubDeviceType), strDeviceType);
@@ -46,21 +46,21 @@ namespace IXRIRIO.Fdt.Tests
         public void the3793_0DtmIsInitialised()
         {
             object dtm;
-            initialise(() => new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0(), "3793_0", "3793_0", 17133, 0, out dtm);
+            initialise(() => new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0(), 17133, 0, out dtm);
         }
 
         [Fact]
         public void the3793_1DtmIsInitialised()
         {
             object dtm;
-            initialise(() => new IXRIRIO.Udo.Fdt._3793_1.CUdoFdtKernel_3793_1(), "3793_1", "3793_1", 17132, 1, out dtm);
+            initialise(() => new IXRIRIO.Udo.Fdt._3793_1.CUdoFdtKernel_3793_1(), 17132, 1, out dtm);
         }
 
         [Fact]
         public void the3730_3DtmLoadsItsDeviceDatabaseByFileNameAndIsInitialised()
         {
             object dtm;
-            initialise(() => new IXRIRIO.Udo.Fdt._3730_3.CUdoFdtKernel_3730_3(), "3730_3", "3730_3_v2", 17131, 0, out dtm);
+            initialise(() => new IXRIRIO.Udo.Fdt._3730_3.CUdoFdtKernel_3730_3(), 17131, 0, out dtm);
         }
 
         [Fact]
@@ -92,10 +92,10 @@ namespace IXRIRIO.Fdt.Tests
         [Fact]
         public void aLoadedDtmGoesOnToConfig()
         {
-            CFdtTestEnvironment.registerDtm(@"Software\IXRIRIO AG\DTM\3793_0", "3793_0", "Positioners", "3793_0", MANUFACTURER_ID, 17133);
             CFdtFrameExample example = new CFdtFrameExample(new CFdtFrame(CFdtTestEnvironment.binDirectory),
                 new CHartCommunicationDtm(CHartDeviceStandIn.EMULATOR_BASE_PORT + EMULATOR));
             object dtm = new IXRIRIO.Udo.Fdt._3793_0.CUdoFdtKernel_3793_0();
+            CDtmSetup.register(dtm);
             Assert.True(example.load(dtm, storedState(17133)));
             ((IDtm)dtm).Config(CFdtFrameExample.userInformationXml("PlanningEngineer"));
             System.Threading.Thread.Sleep(200);

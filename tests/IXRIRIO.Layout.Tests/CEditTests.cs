@@ -27,7 +27,7 @@ namespace IXRIRIO.Layout.Tests
             if (s_bMonoWpfInstalled)
                 return;
             s_bMonoWpfInstalled = true;
-            string strDir = Path.Combine(Path.GetDirectoryName(typeof(CEditTests).Assembly.Location), "MonoWpfStandIn");
+            string strDir = Path.Combine(Path.GetDirectoryName(typeof(CEditTests).Assembly.Location), "..", "MonoWpfStandIn");
             AppDomain.CurrentDomain.AssemblyResolve += (a_sender, a_args) =>
             {
                 string strFile = Path.Combine(strDir, new AssemblyName(a_args.Name).Name + ".dll");

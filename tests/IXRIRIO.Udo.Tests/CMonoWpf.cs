@@ -17,7 +17,7 @@ namespace IXRIRIO.Udo.Tests
             if (s_bInstalled)
                 return;
             s_bInstalled = true;
-            string strDir = Path.Combine(Path.GetDirectoryName(typeof(CMonoWpf).Assembly.Location), "MonoWpfStandIn");
+            string strDir = Path.Combine(Path.GetDirectoryName(typeof(CMonoWpf).Assembly.Location), "..", "MonoWpfStandIn");
             AppDomain.CurrentDomain.AssemblyResolve += (a_sender, a_args) =>
             {
                 string strName = new AssemblyName(a_args.Name).Name;
