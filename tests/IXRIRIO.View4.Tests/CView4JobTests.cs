@@ -120,6 +120,24 @@ namespace IXRIRIO.View4.Tests
         }
 
         [Fact]
+        public void editWithoutTheWindowEndsNotEdited()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                IBaseParameter closingTime = parameterNode(2).treeItemParameter; // a value parameter the device does not hold
+                string strBefore = closingTime.Value;
+                acm.currentSelectedTreeNodes.Add(parameterNode(2));
+
+                acm.editCurrentSelectedTreeNodes(); // the list view's Edit
+
+                Assert.Empty(((CNonGUIMessageBoxProvider)CProgramm.messageBoxProvider).shownMessages); // no exception shown
+                Assert.Equal(strBefore, closingTime.Value);
+            }
+        }
+
+        [Fact]
         public void virtualDirectoryAndParameterAppearInTheTree()
         {
             // the events timer's ticks wait while the test works on the application

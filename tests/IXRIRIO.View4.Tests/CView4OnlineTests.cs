@@ -21,6 +21,7 @@ namespace IXRIRIO.View4.Tests
     public class CView4OnlineTests : IDisposable
     {
         private const int EMULATOR = 31;
+        private const int EMULATOR_REFUSING = 40;
 
         public CView4OnlineTests()
         {
@@ -95,6 +96,44 @@ namespace IXRIRIO.View4.Tests
 
                     Assert.Equal(AsyncCommResult.complete, communicate(callback => acm.beginDisconnectFromDevice(connection, callback, false, null)));
                     Assert.False(acm.isDeviceConnectionOpen);
+                }
+            }
+        }
+
+        [Fact]
+        public void writeTheDeviceRefusesIsReportedAsAnError()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(3730, 12345, 123))
+            {
+                device.addParameter("100,1", null, CSspDeviceStandIn.int4(42)); // the setpoint can be read, not written: unknown command
+                device.startEmulator(EMULATOR_REFUSING);
+                setUserValue("SdcBaseGUI", "ServerConnectionMethod", "local");
+                setUserValue("SdcSSP5GUI", "Connection", "EMULATOR" + EMULATOR_REFUSING);
+                CSSP_UDPDetection.detectionAddress = IPAddress.Loopback;
+
+                // the events timer's ticks wait while the test works on the application
+                lock (CProgramm.syncRoot)
+                {
+                    CTV4ApplicationControlManager acm = CProgramm.start(settings => new CTV4LogicProvider(settings, false), new CNonGUIMessageBoxProvider());
+                    CProgramm.startAddOnsAndEvents();
+                    string strError = null;
+                    acm.communicationManager.communicationCommandDoneEvent += (sender, args) =>
+                    {
+                        if (args.resultType == CommunicationResultType.ERROR)
+                        {
+                            strError = args.errorText; // what the window shows
+                        }
+                    };
+
+                    IBaseTreeNode setpoint = parameterNode(1);
+                    setpoint.treeItemParameter.Value = "77";
+                    Assert.Equal(AsyncCommResult.error, communicate(callback =>
+                        acm.beginWriteTreeNodes(new[] { setpoint }, false, false, false, false, GUIModeHandling.internally, callback, false, false, false, null)));
+
+                    Assert.False(string.IsNullOrEmpty(setpoint.treeItemParameter.errorMessage));
+                    Assert.True(SpinWait.SpinUntil(() => strError != null, 5000)); // the event follows the callback
+                    Assert.Equal(setpoint.treeItemParameter.errorMessage, strError);
+                    Assert.Equal(CSspDeviceStandIn.int4(42), device.getValue("100,1"));
                 }
             }
         }

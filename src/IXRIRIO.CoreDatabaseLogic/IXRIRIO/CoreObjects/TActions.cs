@@ -70,13 +70,13 @@ namespace IXRIRIO.CoreObjects
   }
 
   /// <summary>
-  /// A finished edit action; editObject (settable) is the editor the host shows.
+  /// A finished edit action; editObject (settable) is the editor the host shows; result is OK unless set (Failure: not edited).
   /// </summary>
   public class CSimpleEditActionResult : IEditActionResult
   {
     private readonly List<IDelayedOperation> m_delayedPropertyStore = new List<IDelayedOperation>();
 
-    public TResult result { get { return TResult.OK; } }
+    public TResult result { get; set; } = TResult.OK;
     public IList<IDelayedOperation> delayedPropertyStore { get { return m_delayedPropertyStore; } }
     public int processedDelayedOperationsCount { get { return 0; } }
     public object editObject { get; set; }

@@ -117,12 +117,18 @@ namespace IXRIRIO.SdcBaseGUI
       return new List<string>(m_communicationParameters.Keys);
     }
 
-    /// <summary>The text of a parameter's error; a generic error brings its own text.</summary>
+    /// <summary>
+    /// The text of a parameter's error; a generic error, and an error the plug-in has no text for (e.g. illegalArgument:
+    /// a command the device refused), bring their own text: an error never gives an empty text (the callers count by it).
+    /// </summary>
     public string getParameterErrorText(CReadWriteParameter a_readWriteParameter)
     {
       if (a_readWriteParameter.error.errorEnum == RWParameterErrorEnum.GENERIC_ERROR && !string.IsNullOrEmpty(a_readWriteParameter.error.errorText))
         return a_readWriteParameter.error.errorText;
-      return getParameterErrorEnumText(a_readWriteParameter.error.errorEnum);
+      string strText = getParameterErrorEnumText(a_readWriteParameter.error.errorEnum);
+      if (strText == "" && a_readWriteParameter.error.hasError)
+        return string.IsNullOrEmpty(a_readWriteParameter.error.errorText) ? a_readWriteParameter.error.errorEnum.ToString() : a_readWriteParameter.error.errorText;
+      return strText;
     }
 
     #endregion

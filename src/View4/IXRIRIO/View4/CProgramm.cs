@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 
+using IXRIRIO.CoreObjects;
 using IXRIRIO.PureBaseTools;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TrovisView4Logic;
@@ -142,6 +143,10 @@ namespace IXRIRIO.View4
                 acm.checkSaveRequiredCallback = () => true;
                 acm.checkReloadCallback = () => true;
                 acm.inconsistentSaveDatasetCallback = () => true;
+                // and nobody to edit a value: an edit ends "not edited"
+                CTV4ValueParameter.editDelegate = (parameter, node, delayedOperations) => notEdited();
+                CTV4StringParameter.editDelegate = (parameter, node, delayedOperations) => notEdited();
+                CTV4ComboParameter.editDelegate = (parameter, node, delayedOperations) => notEdited();
             }
             acm.fileOperationManager.loadFileSelectVersionEvent += loadFileSelectVersion;
             applicationControlManager = acm;
@@ -204,6 +209,12 @@ namespace IXRIRIO.View4
                 messageBoxProvider.Show(versionFile.loadFileMissmatchVersionMessage, a_args.database.applicationTitle,
                                         ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Warning);
             }
+        }
+
+        /// <summary>The result of an edit that changed nothing (the edit's postEdit and write do not follow).</summary>
+        public static IEditActionResult notEdited()
+        {
+            return new CSimpleEditActionResult { result = TResult.Failure };
         }
 
         private static void showHandledException(Exception a_exception)

@@ -2,19 +2,21 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
 
 using Microsoft.Win32;
 
 using IXRIRIO.CoreObjects;
+using IXRIRIO.TroFileManager;
 using IXRIRIO.TV4Interfaces;
 using IXRIRIO.TrovisView4Logic;
 
 namespace IXRIRIO.View4.GUI
 {
     /// <summary>
-    /// The main window: menu (file open / save as / export, and the add-ons' menu items), tool bar with the add-ons'
-    /// items, the directory tree on the left, the parameter list of the current directory (CTrovisViewListView) and
-    /// the add-ons' windows as tabs below it. It also answers the application control manager's GUI callbacks.
+    /// The main window: menu (file open / save as / export, the device's communication commands, and the add-ons' menu
+    /// items), tool bar with the add-ons' items, the directory tree on the left, the parameter list of the current
+    /// directory (CTrovisViewListView) and the add-ons' windows as tabs below it. It also answers the application control manager's GUI callbacks.
     /// </summary>
     internal class CMainWindow : Window
     {
@@ -25,6 +27,9 @@ namespace IXRIRIO.View4.GUI
         private readonly ToolBar m_ctrlToolBar = new ToolBar();
         private readonly TabControl m_ctrlAddOnTabs = new TabControl();
         private const string FILE_FILTER = "TRO files (*.tro)|*.tro|All files (*.*)|*.*";
+        /// <summary>The connection that the Device menu's Connect opens and its Disconnect closes.</summary>
+        private readonly Guid m_deviceConnection = Guid.NewGuid();
+        private string m_strCommunicationError;
 
         public CMainWindow()
         {
@@ -39,6 +44,36 @@ namespace IXRIRIO.View4.GUI
             fileMenu.Items.Add(new Separator());
             fileMenu.Items.Add(menuItem("E_xit", Close));
             m_ctrlMenu.Items.Add(fileMenu);
+
+            // the logic's communication commands; the plug-in's dialogs are reached only through them
+            MenuItem deviceMenu = new MenuItem { Header = "_Device", Name = "deviceMenuItem" };
+            MenuItem serverItem = menuItem("_Server...", () => m_acm.beginShowServerDialog(null, null));
+            MenuItem connectionItem = menuItem("C_onnection...", () => m_acm.beginShowConnectionDialog(null, null));
+            MenuItem addressingItem = menuItem("_Addressing...", () => m_acm.beginShowAddressingDialog(null, null));
+            MenuItem connectItem = menuItem("_Connect", () => m_acm.beginConnectToDevice(m_deviceConnection, null, true, true, null));
+            MenuItem disconnectItem = menuItem("_Disconnect", () => m_acm.beginDisconnectFromDevice(m_deviceConnection, null, true, null));
+            MenuItem goOnlineItem = menuItem("Go o_nline", m_acm.goOnline);
+            MenuItem goOfflineItem = menuItem("Go o_ffline", m_acm.goOffline);
+            MenuItem readItem = menuItem("_Read device", () => m_acm.beginReadCompleteDevice(null, null));
+            MenuItem writeItem = menuItem("_Write device", () => m_acm.beginWriteCompleteDevice(null, null, false));
+            foreach (MenuItem item in new[] { serverItem, connectionItem, addressingItem, connectItem, disconnectItem, goOnlineItem, goOfflineItem, readItem, writeItem })
+            {
+                deviceMenu.Items.Add(item);
+            }
+            deviceMenu.SubmenuOpened += (sender, args) =>
+            {
+                bool bOffline = !m_acm.isOnlineMode;
+                serverItem.IsEnabled = bOffline;
+                connectionItem.IsEnabled = bOffline && m_acm.communicationManager.hasConnectionDialog;
+                addressingItem.IsEnabled = bOffline && m_acm.communicationManager.hasAddressingDialog;
+                connectItem.IsEnabled = bOffline && !m_acm.isDeviceConnectionOpen;
+                disconnectItem.IsEnabled = bOffline && m_acm.isDeviceConnectionOpen;
+                goOnlineItem.IsEnabled = bOffline;
+                goOfflineItem.IsEnabled = !bOffline;
+                readItem.IsEnabled = bOffline;
+                writeItem.IsEnabled = bOffline;
+            };
+            m_ctrlMenu.Items.Add(deviceMenu);
 
             DockPanel dock = new DockPanel();
             DockPanel.SetDock(m_ctrlMenu, Dock.Top);
@@ -75,6 +110,21 @@ namespace IXRIRIO.View4.GUI
             m_acm.checkReloadCallback = () => MessageBox.Show(this, "Load the file again? All changes are lost.", Title, MessageBoxButton.YesNo) == MessageBoxResult.Yes;
             m_acm.inconsistentSaveDatasetCallback = () => MessageBox.Show(this, "The device data set is inconsistent. Save anyway?", Title, MessageBoxButton.YesNo) == MessageBoxResult.Yes;
             m_acm.allChangedEvent += (sender, args) => buildTree();
+            m_acm.printDirectoryCallback = printDirectory;
+            CTV4ValueParameter.editDelegate = (parameter, node, delayedOperations) => CEditParameterDialog.editText(parameter);
+            CTV4StringParameter.editDelegate = (parameter, node, delayedOperations) => CEditParameterDialog.editText(parameter);
+            CTV4ComboParameter.editDelegate = (parameter, node, delayedOperations) => CEditParameterDialog.editChoice(parameter);
+            // A command that ends in an error brings its text; the logic raises fatalCommunicationErrorEvent for it from
+            // its own handler of the same event (before this one), so the message is shown once that event is through.
+            m_acm.communicationManager.communicationCommandDoneEvent += (sender, args) =>
+            {
+                if (args.resultType == CommunicationResultType.ERROR)
+                {
+                    m_strCommunicationError = args.errorText;
+                }
+            };
+            m_acm.fatalCommunicationErrorEvent += (sender, args) => Dispatcher.BeginInvoke(new Action(() =>
+                CProgramm.messageBoxProvider.Show(m_strCommunicationError ?? "Communication error", Title, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error)));
 
             buildTree();
             m_ctrlTree.SelectedItemChanged += (sender, args) =>
@@ -158,6 +208,25 @@ namespace IXRIRIO.View4.GUI
         {
             m_acm.saveFileAs(a_strPath, a_directoryTreeNode);
             return true;
+        }
+
+        /// <summary>The list view's Print: the directory's rows (name, value, unit) on the printer chosen in the print dialog.</summary>
+        private void printDirectory(IBaseDirectoryTreeNode a_directoryTreeNode, CTroProjectData a_projectData)
+        {
+            PrintDialog dialog = new PrintDialog();
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+            string strTitle = ((ITreeItem)a_directoryTreeNode.treeItemDirectory).name;
+            FlowDocument document = new FlowDocument { PagePadding = new Thickness(48), ColumnWidth = dialog.PrintableAreaWidth, FontFamily = FontFamily, FontSize = 12 };
+            document.Blocks.Add(new Paragraph(new Run(Title + " - " + strTitle)) { FontWeight = FontWeights.Bold });
+            foreach (IBaseTreeNode node in a_directoryTreeNode.childNodes.Where(n => n.isItemVisible))
+            {
+                CListViewEntry entry = new CListViewEntry(m_acm) { treeNode = node };
+                document.Blocks.Add(new Paragraph(new Run(entry.name + "\t" + entry.value + " " + entry.unit)) { Margin = new Thickness(0) });
+            }
+            dialog.PrintDocument(((IDocumentPaginatorSource)document).DocumentPaginator, strTitle);
         }
 
         private string askExportFile()
