@@ -123,6 +123,9 @@ namespace IXRIRIO.Communication.Tests
                 {
                     server.stopServer();
                     server.close();
+                    // the plug-ins of later tests and runs take the server choice of a clean machine again
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\IXRIRIO AG\\SdcBaseGUI", true))
+                        key.DeleteValue("ServerConnectionMethod", false);
                 }
             }
         }
