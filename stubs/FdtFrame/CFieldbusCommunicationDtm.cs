@@ -5,7 +5,6 @@
 // IFdtCommunicationEvents from another thread, as a frame does.
 using System;
 using System.Collections.Generic;
-using System.Text;
 using System.Threading;
 using System.Xml;
 using Jigfdt.Fdt100;
@@ -104,7 +103,7 @@ namespace FdtFrame
                 case "ReadRequest":
                     byte[] value = this[strAddress];
                     return value == null ? error("No object at slot/index " + strAddress)
-                                         : response("<ReadResponse" + strAttributes + "><fdt:CommunicationData byteArray=\"" + hex(value) + "\"/></ReadResponse>");
+                                         : response("<ReadResponse" + strAttributes + "><fdt:CommunicationData byteArray=\"" + CHartCommunicationDtm.bytesToHex(value) + "\"/></ReadResponse>");
                 case "WriteRequest":
                     this[strAddress] = data(a_request);
                     return response("<WriteResponse" + strAttributes + "/>");
@@ -140,7 +139,7 @@ namespace FdtFrame
                     }
                     byte[] value = this[strIndex];
                     return value == null ? error("No object at index " + strIndex)
-                        : response("<fms:FmsReadResponse fftypes:communicationReference=\"" + a_strReference + "\"><fdt:CommunicationData byteArray=\"" + hex(value) + "\"/></fms:FmsReadResponse>");
+                        : response("<fms:FmsReadResponse fftypes:communicationReference=\"" + a_strReference + "\"><fdt:CommunicationData byteArray=\"" + CHartCommunicationDtm.bytesToHex(value) + "\"/></fms:FmsReadResponse>");
                 default:
                     return null;
             }
@@ -176,17 +175,7 @@ namespace FdtFrame
 
         private static byte[] data(XmlElement a_request)
         {
-            string strHex = ((XmlElement)a_request.GetElementsByTagName("fdt:CommunicationData")[0]).GetAttribute("byteArray");
-            byte[] bytes = new byte[strHex.Length / 2];
-            for (int i = 0; i < bytes.Length; i++) bytes[i] = Convert.ToByte(strHex.Substring(2 * i, 2), 16);
-            return bytes;
-        }
-
-        private static string hex(byte[] a_bytes)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in a_bytes) sb.Append(b.ToString("X2"));
-            return sb.ToString();
+            return CHartCommunicationDtm.hexToBytes(((XmlElement)a_request.GetElementsByTagName("fdt:CommunicationData")[0]).GetAttribute("byteArray"));
         }
     }
 }

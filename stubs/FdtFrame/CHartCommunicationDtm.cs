@@ -211,14 +211,14 @@ namespace FdtFrame
             return buffer;
         }
 
-        private static byte[] hexToBytes(string a_strHex)
+        internal static byte[] hexToBytes(string a_strHex)
         {
             byte[] bytes = new byte[a_strHex.Length / 2];
             for (int i = 0; i < bytes.Length; i++) bytes[i] = Convert.ToByte(a_strHex.Substring(2 * i, 2), 16);
             return bytes;
         }
 
-        private static string bytesToHex(byte[] a_bytes)
+        internal static string bytesToHex(byte[] a_bytes)
         {
             StringBuilder sb = new StringBuilder();
             foreach (byte b in a_bytes) sb.Append(b.ToString("X2"));
