@@ -70,7 +70,9 @@ namespace IXRIRIO.FLoad2
                 Console.WriteLine("{0}: not loaded ({1})", strName, ex.Message);
                 return false;
             }
-            Console.WriteLine("{0}: {1}, {2}", strName, a_manager.currentProtocol,
+            // the file's own protocol (the manager keeps currentProtocol when it switches between SSP variants)
+            CBootloaderProtocol.Variants protocol = CBootloaderProtocol.getProtocolTypeOfFile(a_manager.loadedFirmwareFiles.FirstOrDefault());
+            Console.WriteLine("{0}: {1}, {2}", strName, protocol == CBootloaderProtocol.Variants.None ? a_manager.currentProtocol : protocol,
                 string.Join(", ", a_manager.loadedFirmwareFiles.Select(f => string.Format("0x{0:X}-0x{1:X}", f.range.startAddress, f.range.endAddress))));
 
             IBaseDeviceManager device = a_manager.currentDeviceManager;

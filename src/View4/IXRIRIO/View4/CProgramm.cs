@@ -111,7 +111,8 @@ namespace IXRIRIO.View4
                                       ?? CSettingsManager.installedModulesKeys.First();
             if (!strModuleFullKey.Contains("\\"))
             {
-                strModuleFullKey = CTV4ApplicationControlManager.getFullModuleKey(strModuleFullKey);
+                // a short key that is not installed stays as typed, so that the error names it
+                strModuleFullKey = CTV4ApplicationControlManager.getFullModuleKey(strModuleFullKey) ?? strModuleFullKey;
             }
             CTV4BaseDatabase db = CTV4DatabaseCompiler.compile(strModuleFullKey, false);
             // the device version: the one asked for on the command line, else the newest

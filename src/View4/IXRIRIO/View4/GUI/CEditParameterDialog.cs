@@ -39,15 +39,15 @@ namespace IXRIRIO.View4.GUI
             Loaded += (sender, args) => a_ctrlInput.Focus();
         }
 
-        /// <summary>A value or a text parameter: its value in a text box.</summary>
+        /// <summary>A value or a text parameter: its processed value (as the list shows it) in a text box.</summary>
         internal static IEditActionResult editText(IBaseParameter a_parameter)
         {
-            TextBox ctrlText = new TextBox { Text = a_parameter.Value };
+            TextBox ctrlText = new TextBox { Text = a_parameter.getProcessed() };
             if (new CEditParameterDialog(a_parameter, ctrlText).ShowDialog() != true)
             {
                 return CProgramm.notEdited();
             }
-            a_parameter.Value = ctrlText.Text;
+            a_parameter.setProcessed(ctrlText.Text);
             return new CSimpleEditActionResult();
         }
 

@@ -123,6 +123,9 @@ namespace IXRIRIO.View4.GUI
                     m_strCommunicationError = args.errorText;
                 }
             };
+            // Write device with invalid values: the user decides whether to write anyway (the logic's default is not to).
+            m_acm.communicationManager.invalidWriteParametersEvent += (sender, args) => args.Cancel =
+                CProgramm.messageBoxProvider.Show("Some values are invalid. Write to the device anyway?", Title, ProviderMessageBoxButtons.YesNo, ProviderMessageBoxIcon.Warning) != ProviderMessageBoxResultEx.Yes;
             m_acm.fatalCommunicationErrorEvent += (sender, args) => Dispatcher.BeginInvoke(new Action(() =>
                 CProgramm.messageBoxProvider.Show(m_strCommunicationError ?? "Communication error", Title, ProviderMessageBoxButtons.OK, ProviderMessageBoxIcon.Error)));
 
