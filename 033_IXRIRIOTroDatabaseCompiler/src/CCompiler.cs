@@ -338,8 +338,14 @@ namespace IXRIRIO.TroDatabaseCompiler
             compiledTree = compiledTree.WithOptions(new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary, optimizationLevel: !a_bDebugInfo ? OptimizationLevel.Release : OptimizationLevel.Debug));
 
 
-            // The PDB is written only for debug builds and sits next to the DLL.
-            EmitResult res = compiledTree.Emit(m_strTargetPath + m_strTargetAssembly + ".dll", a_bDebugInfo ? m_strTargetPath + m_strTargetAssembly + ".pdb" : null);
+            // The PDB is written only for debug builds and sits next to the DLL; a portable PDB, which
+            // Windows and Mono both write and read.
+            EmitResult res;
+            using (FileStream peStream = File.Create(m_strTargetPath + m_strTargetAssembly + ".dll"))
+            using (FileStream pdbStream = a_bDebugInfo ? File.Create(m_strTargetPath + m_strTargetAssembly + ".pdb") : null)
+            {
+                res = compiledTree.Emit(peStream, pdbStream, options: new EmitOptions(debugInformationFormat: DebugInformationFormat.PortablePdb));
+            }
 
             if (!res.Success)
             {

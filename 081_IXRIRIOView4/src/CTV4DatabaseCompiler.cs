@@ -76,6 +76,10 @@ namespace IXRIRIO.View4
                     cCompiler.loadXml(strXMLPath);
                     try
                     {
+                        // The old .info file is removed before compiling and written again only after
+                        // compileToFile returns, so a failed or interrupted compile leaves no marker that
+                        // would let a stale .dll be loaded: the next start compiles again.
+                        File.Delete(strLocalApplicationDataFolder + ".info");
                         // The handler is added on every rebuild and never removed, so repeated
                         // compiles subscribe it again.
                         AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += new ResolveEventHandler(CurrentDomain_ReflectionOnlyAssemblyResolve);
@@ -89,9 +93,6 @@ namespace IXRIRIO.View4
                     }
                     cCompiler.compileToFile(CApplicationConfig.debug);
 
-
-                    // The .info file is written only after compileToFile returns, so a failed
-                    // compile leaves no marker that would let a stale .dll be loaded.
                     using (StreamWriter swInfo = File.CreateText(strLocalApplicationDataFolder + ".info"))
                     {
                         try

@@ -36,6 +36,7 @@ namespace IXRIRIO.View4.Tests
         public void Dispose()
         {
             CProgramm.shutdown();
+            CApplicationConfig.debug = false;
             Directory.Delete(m_strTempDir, true);
         }
 
@@ -72,6 +73,22 @@ namespace IXRIRIO.View4.Tests
                 Assert.True(System.Threading.SpinWait.SpinUntil(() => acm.communicationManager.communicationThread.isRunning, 5000)); // the thread sets it when it runs
                 // the shipped add-on settings list the auto-test add-on as disabled and LorraVia as enabled
                 Assert.Equal(new[] { "LorraVia" }, acm.addOns.Select(addOn => addOn.GetType().Name));
+            }
+        }
+
+        [Fact]
+        public void debugStartRunsTheDebugCompiledDatabase()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                copySampleModule("DebugDevice"); // a database of its own: the debug start compiles its module again
+                CApplicationConfig.parse(new[] { "-debug" });
+
+                start();
+
+                Assert.True(CProgramm.database.GetType().Assembly.GetCustomAttributes(false).OfType<System.Diagnostics.DebuggableAttribute>().Single().IsJITOptimizerDisabled);
+                Assert.Equal("Setpoint", parameterNode(1).treeItemParameter.name);
             }
         }
 
@@ -259,6 +276,26 @@ namespace IXRIRIO.View4.Tests
             }
         }
 
+        /// <summary>
+        /// A copy of the shipped module as a database of its own, selected in the settings: a copy compiled as SampleDevice
+        /// (its write time is not the shipped file's) would be compiled over the SampleDevice that the test process has loaded.
+        /// </summary>
+        private string copySampleModule(string a_strDatabase)
+        {
+            string strModuleDir = Path.Combine(m_strTempDir, a_strDatabase);
+            Directory.CreateDirectory(strModuleDir);
+            foreach (string strFile in Directory.GetFiles(Path.Combine(CProgramm.programDirectory, "Modules", "SampleDevice")))
+            {
+                File.WriteAllText(Path.Combine(strModuleDir, Path.GetFileName(strFile).Replace("SampleDevice", a_strDatabase)), File.ReadAllText(strFile).Replace("SampleDevice", a_strDatabase));
+            }
+            CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
+            File.WriteAllText(CApplicationConfig.settingsFile,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
+                "  <_MODULES><Key>Sample\\" + a_strDatabase + "</Key><Directory>" + strModuleDir + "</Directory><Database>" + a_strDatabase + "</Database></_MODULES>\n" +
+                "</View4Settings>\n");
+            return strModuleDir;
+        }
+
         private string saveFileOfOtherVersion(CTV4ApplicationControlManager a_acm)
         {
             string strTro = Path.Combine(m_strTempDir, "other.tro");
@@ -295,25 +332,13 @@ namespace IXRIRIO.View4.Tests
             lock (CProgramm.syncRoot)
             {
                 // a copy of the shipped module whose version file refuses files of other versions
-                string strModuleDir = Path.Combine(m_strTempDir, "SampleDevice");
-                Directory.CreateDirectory(strModuleDir);
-                foreach (string strFile in Directory.GetFiles(Path.Combine(CProgramm.programDirectory, "Modules", "SampleDevice")))
-                {
-                    string strCopy = Path.Combine(strModuleDir, Path.GetFileName(strFile));
-                    File.Copy(strFile, strCopy);
-                    File.SetLastWriteTime(strCopy, File.GetLastWriteTime(strFile)); // the compiled database stays valid
-                }
-                File.WriteAllText(Path.Combine(strModuleDir, "SampleDevice_version.xml"),
+                string strModuleDir = copySampleModule("RefusingDevice");
+                File.WriteAllText(Path.Combine(strModuleDir, "RefusingDevice_version.xml"),
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Version>\n" +
                     "  <_STATIC><Type>NAME</Type><Name>Sample device</Name></_STATIC>\n" +
                     "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION</Type><Name>false</Name></_STATIC>\n" +
                     "  <_STATIC><Type>LOAD_FILE_WITH_MISSMATCH_VERSION_MESSAGE</Type><Name>Other versions are not loaded.</Name></_STATIC>\n" +
                     "  <_VERSION><VER>100</VER><Name>1.00</Name><Range>100..199</Range></_VERSION>\n</Version>\n");
-                CApplicationConfig.settingsFile = Path.Combine(m_strTempDir, "settings.xml");
-                File.WriteAllText(CApplicationConfig.settingsFile,
-                    "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<View4Settings>\n" +
-                    "  <_MODULES><Key>Sample\\SampleDevice</Key><Directory>" + strModuleDir + "</Directory><Database>SampleDevice</Database></_MODULES>\n" +
-                    "</View4Settings>\n");
                 CTV4ApplicationControlManager acm = start();
                 IBaseParameter setpoint = parameterNode(1).treeItemParameter;
                 string strTro = saveFileOfOtherVersion(acm);
