@@ -26,17 +26,23 @@ namespace IXRIRIO.View4.Tests
         public CView4JobTests()
         {
             Directory.CreateDirectory(m_strTempDir);
+            resetOptions();
+        }
+
+        /// <summary>The start's options as a plain start has them (this assembly's test classes share CApplicationConfig).</summary>
+        internal static void resetOptions()
+        {
             CApplicationConfig.settingsFile = "View4Settings.xml";
             CApplicationConfig.language = null;
             CApplicationConfig.moduleFullKey = null;
             CApplicationConfig.fileToOpen = null;
             CApplicationConfig.version = -1;
+            CApplicationConfig.debug = false;
         }
 
         public void Dispose()
         {
             CProgramm.shutdown();
-            CApplicationConfig.debug = false;
             Directory.Delete(m_strTempDir, true);
         }
 

@@ -25,11 +25,7 @@ namespace IXRIRIO.View4.Tests
 
         public CView4OnlineTests()
         {
-            CApplicationConfig.settingsFile = "View4Settings.xml";
-            CApplicationConfig.language = null;
-            CApplicationConfig.moduleFullKey = null;
-            CApplicationConfig.fileToOpen = null;
-            CApplicationConfig.version = -1;
+            CView4JobTests.resetOptions();
         }
 
         public void Dispose()

@@ -46,16 +46,12 @@ namespace IXRIRIO.View4.Tests
         public CView4SifTests()
         {
             Directory.CreateDirectory(m_strTempDir);
-            CApplicationConfig.language = null;
-            CApplicationConfig.moduleFullKey = null;
-            CApplicationConfig.fileToOpen = null;
-            CApplicationConfig.version = -1;
+            CView4JobTests.resetOptions();
         }
 
         public void Dispose()
         {
             CProgramm.shutdown();
-            CApplicationConfig.settingsFile = "View4Settings.xml";
             Directory.Delete(m_strTempDir, true);
         }
 
