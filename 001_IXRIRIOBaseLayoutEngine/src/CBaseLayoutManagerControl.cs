@@ -1037,7 +1037,7 @@ namespace IXRIRIO.BaseLayoutEngine
             // Volatility is decided from the raw text before it is resolved, because the resolved
             // text no longer shows which terms it contained.
             a_bVolatile = m_valueResolver.isVolatile(a_strValue);
-            a_strValue = this.m_valueResolver.parseText(a_strValue, true);
+            a_strValue = this.m_valueResolver.parseText(a_strValue, true, a_lastPropertyValue);
             // Properties typed as object take the resolved string as it is. All other types go
             // through their TypeConverter with invariant culture, so numbers must use '.' as the
             // decimal separator.

@@ -1066,7 +1066,7 @@ namespace IXRIRIO.BaseLayoutEngine
             // Volatility is checked on the raw text before it is resolved. After resolving, the
             // variable references would no longer be visible.
             a_bVolatile = m_valueResolver.isVolatile(a_strValue);
-            a_strValue = m_valueResolver.parseText(a_strValue, true);
+            a_strValue = m_valueResolver.parseText(a_strValue, true, a_lastPropertyValue);
 
             if (a_type == typeof(object))
             {
