@@ -117,6 +117,7 @@ namespace IXRIRIO.BasicSerialComm
         /// </summary>
         public override bool clearCommunication()
         {
+            m_receiveQueue.Clear();
             while (m_tcpClient != null && m_tcpStream.DataAvailable)
                 m_tcpStream.ReadByte();
             return true;
@@ -165,6 +166,7 @@ namespace IXRIRIO.BasicSerialComm
             {
                 m_SerialProtocol.onMonitorTimeout();
                 m_SerialProtocol.addLogLine("receiveData from device FAILED !", 1);
+                m_receiveQueue.Clear();
                 closeTCPConnection();
                 return false;
             }

@@ -181,6 +181,7 @@ namespace IXRIRIO.BasicSerialComm
                 m_SerialProtocol.onMonitorTimeout();
                 m_SerialProtocol.addLogLine("receiveData from device FAILED !", 1);
                 // Dropping the link makes the next sendData reconnect.
+                m_receiveQueue.Clear();
                 closeTCPConnection();
                 return false;
             }
