@@ -160,6 +160,7 @@ namespace IXRIRIO.BasicSerialComm
 			try
 			{
 				// Any later throw leaves through the catch below, which ends the libusb context.
+				m_pHandle = IntPtr.Zero;
 				openUSBDeviceNr(deviceIndex);
 
 				if (CLibUsbPInvokes.lib.claim_interface(m_pHandle, 0) != 0)
@@ -183,6 +184,12 @@ namespace IXRIRIO.BasicSerialComm
 			}
 			catch(Exception)
 			{
+				if (m_pHandle != IntPtr.Zero)
+				{
+					CLibUsbPInvokes.lib.release_interface(m_pHandle, 0);
+					CLibUsbPInvokes.lib.close(m_pHandle);
+					m_pHandle = IntPtr.Zero;
+				}
 				CLibUsbPInvokes.lib.exit(m_pLibUSBContext);
 
 				throw;
