@@ -359,12 +359,14 @@ namespace IXRIRIO.CoreDatabaseLogic
                             if ((m_flags & TParameterFlags.sfInvalid) == TParameterFlags.sfInvalid)
                             {
                                 foreach (IBaseTreeNode node in lstNodes)
-                                    node.parentDirectoryTreeNode.removeInvalid();
+                                    if (node.parentTreeNode != null)
+                                        node.parentDirectoryTreeNode.removeInvalid();
                             }
                             else
                             {
                                 foreach (IBaseTreeNode node in lstNodes)
-                                    node.parentDirectoryTreeNode.addInvalid();
+                                    if (node.parentTreeNode != null)
+                                        node.parentDirectoryTreeNode.addInvalid();
                             }
                         }
                     }
