@@ -423,7 +423,12 @@ namespace IXRIRIO.CoreDatabaseLogic
 
             a_bVersionChanged = false;
 
-            // A null path, meaning no route exists, would throw here.
+            // A null path means no route exists.
+            if (convertPath == null)
+            {
+                return false;
+            }
+
             foreach (Int32 nIndex in convertPath)
             {
                 if (!directVersionConvert(nIndex))
