@@ -236,6 +236,11 @@ namespace IXRIRIO.CoreDatabaseLogic
                 var possibleTables = getPossibleTables();
                 foreach (var possibleTable in possibleTables)
                 {
+                    if (possibleTable == null)
+                    {
+                        continue;
+                    }
+
                     var possibleValues = ((CBaseUserTable)possibleTable).getPossibleValues(a_strSourceCol);
                     foreach (var blr in possibleValues)
                     {                   
@@ -279,7 +284,7 @@ namespace IXRIRIO.CoreDatabaseLogic
                 if (comboboxParameter != null)
                 {
                     HashSet<IBaseUserTable> result = new HashSet<IBaseUserTable>();
-                    foreach (var dependableTable in comboboxParameter.getPossibleTables())
+                    foreach (var dependableTable in comboboxParameter.getPossibleTables().Where(t => t != null))
                     {
                         var possibleDependableValues = ((CBaseUserTable)dependableTable).getPossibleValues(((CBaseParameterLinkLinkResolver)resolveTarget).getColumn());
                         foreach (var possibleValue in possibleDependableValues)
