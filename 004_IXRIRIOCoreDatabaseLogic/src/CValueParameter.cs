@@ -84,7 +84,7 @@ namespace IXRIRIO.CoreDatabaseLogic
 					// With no edit format set, the decimal count comes from the factor: a factor
 					// of 0.01 gives Log10(100) = 2, so the format is "%1.2lf"; a factor of 1 gives
 					// "%1.0lf".
-					return "%1." + Math.Ceiling(Math.Log10(1.0 / this.conversionFactor)) + "lf";
+					return "%1." + Math.Max(0.0, Math.Ceiling(Math.Log10(1.0 / Math.Abs(this.conversionFactor)))) + "lf";
 				}
 				else
 				{
@@ -244,24 +244,25 @@ namespace IXRIRIO.CoreDatabaseLogic
 			{
 				double epsilon = m_database.currentMainTable.precision;
 
-				// The string form is written before the change test, so Value always mirrors the
+				// The string form is written once the change is allowed, so Value always mirrors the
 				// double, even when no change is reported.
-				m_strValue = value.ToString("r", (IFormatProvider)NumberFormatInfo.InvariantInfo);
+				string strValue = value.ToString("r", (IFormatProvider)NumberFormatInfo.InvariantInfo);
 
 				if (value != m_fValue || !m_bIsFloat)
 				{
 					if (!this.onBeforeParameterValueChanged())
 						return;
+					m_strValue = strValue;
 					bool bValueChanged = !m_bIsFloat; // when already the value given as parameter is float we will 
 					// no take the value into account when our value is a string value and the difference of both, value and our internal value
 					// is less than epsilon.
 
 					if (m_database.isVersion42OrNewer)
 					{
-						// In newer databases a change counts only when the processed (shown)
-						// strings differ, so a difference hidden by the display format is no
-						// change.
-						bValueChanged = (string)this.getProcessedFromRaw(m_fValue.ToString("r", (IFormatProvider)NumberFormatInfo.InvariantInfo)) != (string)this.getProcessedFromRaw(m_strValue);
+						// In newer databases a change counts when the old value was a string or
+						// when the processed (shown) strings differ, so a difference hidden by the
+						// display format is no change.
+						bValueChanged |= (string)this.getProcessedFromRaw(m_fValue.ToString("r", (IFormatProvider)NumberFormatInfo.InvariantInfo)) != (string)this.getProcessedFromRaw(m_strValue);
 					}
 					else
 					{
@@ -283,6 +284,7 @@ namespace IXRIRIO.CoreDatabaseLogic
 				}
 				else
 				{
+					m_strValue = strValue;
 					this.checkValid();
 					onParameterValueNotChanged();
 				}
@@ -517,6 +519,8 @@ namespace IXRIRIO.CoreDatabaseLogic
 				{
 					++num1;
 				}
+				if (num1 == num0)
+					return 0;
 				int num2 = int.Parse(this.formatConversion.Substring(num0, num1 - num0));
 				return num2;
 			}
