@@ -107,7 +107,16 @@ namespace IXRIRIO.DeviceDetection
 										{
 											foundedDevices.Add(deviceInfo);
 
-											deviceDetectedEvent?.Invoke(this, new CDetectedDeviceInfoEventArgs(deviceInfo));
+											CDeviceDetection previousInstance = s_raisingInstance;
+											s_raisingInstance = this;
+											try
+											{
+												deviceDetectedEvent?.Invoke(this, new CDetectedDeviceInfoEventArgs(deviceInfo));
+											}
+											finally
+											{
+												s_raisingInstance = previousInstance;
+											}
 										}
 									}
 								}
@@ -137,7 +146,16 @@ namespace IXRIRIO.DeviceDetection
 				{
 					// A failure raises the completed event with the exception, and then the
 					// finally block raises it again with null.
-					detectionCompletedEvent?.Invoke(this, new CDetectionCompletedEventArgs(ex));
+					CDeviceDetection previousInstance = s_raisingInstance;
+					s_raisingInstance = this;
+					try
+					{
+						detectionCompletedEvent?.Invoke(this, new CDetectionCompletedEventArgs(ex));
+					}
+					finally
+					{
+						s_raisingInstance = previousInstance;
+					}
 				}
 				finally
 				{
@@ -156,6 +174,10 @@ namespace IXRIRIO.DeviceDetection
 
 		private volatile bool m_bRunning;
 
+		// The instance whose event is being raised on the current thread, if any.
+		[ThreadStatic]
+		private static CDeviceDetection s_raisingInstance;
+
 		#endregion //Data
 
 
@@ -173,8 +195,8 @@ namespace IXRIRIO.DeviceDetection
 			isDisposed = true;
 
 			// This blocks until the background run finishes. If it is called from an event
-			// handler, the wait never ends.
-			while(m_bRunning)
+			// handler of this instance, it returns without waiting.
+			while(m_bRunning && s_raisingInstance != this)
 			{
 				Thread.Sleep(10);
 			}
