@@ -84,7 +84,7 @@ namespace IXRIRIO.DeviceDetection
 			new TSSP4DeviceInfo
 			{
 				baud = 9600,
-				parameterID = "5725_7_6611",
+				parameterID = "5724_7_6611",
 				deviceType = 57247,
 				maxErrorRetries = 0,
 				openWaitTime = 0
