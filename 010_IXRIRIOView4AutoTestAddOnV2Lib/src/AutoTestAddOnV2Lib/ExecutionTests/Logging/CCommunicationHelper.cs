@@ -114,28 +114,31 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
             for (int i = 0; i < a_treeNodes.Length; i++)
             {
-              // preEditSuccess and postEditSuccess hold only the last node's outcome, and a failed
+              // preEditSuccess and postEditSuccess are false if any node failed, and a failed
               // pre edit skips just that node.
+              bool? nodePreEdit = null;
               if (checkPreEdit)
               {
-                preEditSuccess = ((ITV4Parameter)a_treeNodes[i].treeItemParameter).preEdit();
+                nodePreEdit = ((ITV4Parameter)a_treeNodes[i].treeItemParameter).preEdit();
+                preEditSuccess = (preEditSuccess ?? true) && (bool)nodePreEdit;
               }
-              if ((preEditSuccess == null) || (bool)preEditSuccess)
+              if ((nodePreEdit == null) || (bool)nodePreEdit)
               {
                 a_treeNodes[i].treeItemParameter.Value = values.ElementAt(i);
                 if (checkPostEdit)
                 {
-                  postEditSuccess = ((ITV4Parameter)a_treeNodes[i].treeItemParameter).postEdit();
+                  bool nodePostEdit = ((ITV4Parameter)a_treeNodes[i].treeItemParameter).postEdit();
+                  postEditSuccess = (postEditSuccess ?? true) && nodePostEdit;
                 }
               }
             }
           });
 
-          // The write happens only when both checks ran and succeeded, so calling with
-          // checkPreEdit or checkPostEdit false never sends anything.
-          if (checkPreEdit && preEditSuccess.HasValue && (bool)preEditSuccess)
+          // The write happens only when every enabled check succeeded; a disabled check does
+          // not block it.
+          if (!checkPreEdit || (preEditSuccess.HasValue && (bool)preEditSuccess))
           {
-            if (checkPostEdit && postEditSuccess.HasValue && (bool)postEditSuccess)
+            if (!checkPostEdit || (postEditSuccess.HasValue && (bool)postEditSuccess))
             {
               if (m_acceptAllMessageBoxes)
               {
