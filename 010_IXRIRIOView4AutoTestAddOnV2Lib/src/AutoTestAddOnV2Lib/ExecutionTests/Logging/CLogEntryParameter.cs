@@ -433,7 +433,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             // Unlike the factory, this path does not check the parent's type against the source.
             switch (parameterSource) {
                 case EParameterSource.Start:
-                    return new CLogEntryConfigParameter(level, timestamp, executionParameterParent, expectedTranslationKey ?? "", actualTranslationKey ?? "", titleTranslationKey ?? "", messageTranslationKey ?? "", parameterSource, additionalMessages);
+                    return new CLogEntryStartParameter(level, timestamp, executionParameterParent, expectedTranslationKey ?? "", actualTranslationKey ?? "", titleTranslationKey ?? "", messageTranslationKey ?? "", parameterSource, additionalMessages);
                 case EParameterSource.Config:
                     return new CLogEntryConfigParameter(level, timestamp, executionParameterParent, expectedTranslationKey ?? "", actualTranslationKey ?? "", titleTranslationKey ?? "", messageTranslationKey ?? "", parameterSource, additionalMessages);
 
