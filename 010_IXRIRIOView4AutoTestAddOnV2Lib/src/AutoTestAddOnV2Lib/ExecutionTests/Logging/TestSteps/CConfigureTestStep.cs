@@ -208,7 +208,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
             // A null result (no answer given) skips this check; only an explicit false counts. If
             // canParameterError returns false, execution continues despite the Error status.
-            if (a_isValueWritten is false)
+            if (a_isValueWritten is false && a_ExecutionConfigureParameter.ConfigurationParameterItem.checkWriteSuccess)
             {
                 addLog_Error_ParameterWrite(a_ExecutionConfigureParameter);
                 a_ExecutionConfigureParameter.ExecutionStatus = EExecutionStatus.Error;
@@ -219,7 +219,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             }
 
             // Same handling as above, for a device value that does not match after writing.
-            if (a_isValueMatchingDevice is false)
+            if (a_isValueMatchingDevice is false && a_ExecutionConfigureParameter.ConfigurationParameterItem.checkWriteSuccess)
             {
                 addLog_Error_ParameterWrite(a_ExecutionConfigureParameter);
                 a_ExecutionConfigureParameter.ExecutionStatus = EExecutionStatus.Error;

@@ -139,7 +139,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             
             // A null flag means the helper did not report that check, so only an explicit false
             // counts as a failure.
-            if (writeSuccessful.HasValue && writeSuccessful.Value == false)
+            if (writeSuccessful.HasValue && writeSuccessful.Value == false && a_ExecutionStartParameter.StartParameterItem.checkWriteSuccess == true)
             {
                 addLog_Error_ParameterWrite(a_ExecutionStartParameter);
                 a_ExecutionStartParameter.ExecutionStatus = EExecutionStatus.Error;
@@ -148,7 +148,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                     return EExecutionStatus.Error;
                 }
             }
-            if (writeAndVerifySuccessful.HasValue && writeAndVerifySuccessful.Value == false)
+            if (writeAndVerifySuccessful.HasValue && writeAndVerifySuccessful.Value == false && a_ExecutionStartParameter.StartParameterItem.checkWriteSuccess == true)
             {
                 addLog_Error_ParameterWrite(a_ExecutionStartParameter);
                 a_ExecutionStartParameter.ExecutionStatus = EExecutionStatus.Error;
