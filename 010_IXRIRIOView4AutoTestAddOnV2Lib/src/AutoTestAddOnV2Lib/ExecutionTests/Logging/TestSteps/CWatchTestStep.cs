@@ -257,15 +257,15 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                     result = result.MergeExecutionStatus(EExecutionStatus.Success);
                     executionParameterItem.ExecutionStatus = executionParameterItem.ExecutionStatus.MergeExecutionStatus(EExecutionStatus.Success);
 
-                    // The value is valid as soon as any pattern matches. Each pattern that fails
-                    // before the first match sets ActiveValuesValid to false and logs an "outside"
-                    // entry. If no pattern matches, the flag stays false and one entry is logged
-                    // for each pattern.
+                    // The value is valid as soon as any pattern matches. If no pattern matches,
+                    // ActiveValuesValid is set to false and one "outside" entry is logged.
+                    bool activeMatched = false;
                     foreach (string checkValue in executionParameterItem.WatchParameterItem.activeValues.Clone())
                     {
                         if (proofIfVar1PartOfVar2(((ITreeItem)treeNode.treeItemParameter).Value,checkValue))
                         {
                             executionParameterItem.ActiveValuesValid = true;
+                            activeMatched = true;
 
                              // Log check
                             if (changedValue)
@@ -281,9 +281,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                   
                             break;
                         }
+     
+                    }
+                    if (!activeMatched)
+                    {
                         executionParameterItem.ActiveValuesValid = false;
                         addLog_Info_ActiveValuesOutside(executionParameterItem,executionParameterItem.ActiveValueResults.Last());
-     
                     }
 
                 }
@@ -459,10 +462,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 // When either side is not a number the range falls through to a text match against
                 // the bounds.
                 if (double.TryParse(array[0], out proofIfDouble) && double.TryParse(array[1], out proofIfDouble)) {
-                    // Both bounds of a range are parsed with the invariant culture, and the read
-                    // value must be a number here or Parse throws. Bounds are inclusive, so "2..5"
+                    // Both bounds of a range are parsed with the invariant culture, and a read
+                    // value that is not a number fails the check. Bounds are inclusive, so "2..5"
                     // accepts 2, 3.5 and 5.
-                    if (double.Parse(var1, System.Globalization.CultureInfo.InvariantCulture) >= double.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture) && double.Parse(var1, System.Globalization.CultureInfo.InvariantCulture) <= double.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value >= double.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture) && var1Value <= double.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return true;
                     }
@@ -486,7 +489,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 var2 = array[array.Length - 1];
                 if (double.TryParse(var2, out proofIfDouble))
                 {
-                    if (double.Parse(var1, System.Globalization.CultureInfo.InvariantCulture) < double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value < double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
                         {
                             return true;
                         }
@@ -510,7 +513,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 var2 = array[array.Length - 1];
                 if (double.TryParse(var2, out proofIfDouble))
                 {
-                    if (double.Parse(var1, System.Globalization.CultureInfo.InvariantCulture) > double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value > double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return true;
                     }
