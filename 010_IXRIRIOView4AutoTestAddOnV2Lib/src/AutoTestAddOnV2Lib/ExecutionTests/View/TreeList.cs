@@ -122,11 +122,14 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
             //Take the HierarchyView's body data model and connect it to TreeList.
             list.CreateChildrenNodes(list.Root);
 
-            //filtering nodes.
-            CollectionViewSource.GetDefaultView(list.ItemsSource).Filter = list.TreeModel.Filter;
+            if (list.TreeModel != null)
+            {
+                //filtering nodes.
+                CollectionViewSource.GetDefaultView(list.ItemsSource).Filter = list.TreeModel.Filter;
 
-            //If the TreeList TreeModel changes, the filtered nodes cannot be cleared. Remove if the conditions for removing change. You need to add a filter event.
-            list.TreeModel.FilterChanged += list.TreeModel_FilterChanged;
+                //If the TreeList TreeModel changes, the filtered nodes cannot be cleared. Remove if the conditions for removing change. You need to add a filter event.
+                list.TreeModel.FilterChanged += list.TreeModel_FilterChanged;
+            }
         }
 
 
@@ -215,6 +218,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                 //if the ExpandAllExpanded() function has an object expanded as input, it may have a subnode, so check it for its child node.
                 //Check by creating an observecollection that library nodes
                 SetIsExpanded(node, true);
+                return;
             }
 
             foreach (TreeNode item in node.Nodes)//Check if it is expandable by receiving an Observable collection of child objects of the current node  
@@ -351,17 +355,19 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
 
                             node.Children.Add(child);
                         }
-                        // Expanded children recurse and insert their own rows first; the children
-                        // are then inserted right after the parent, ahead of those descendant
-                        // rows, giving depth-first order.
+                    }
+                    // Inserts node.Children rather than newChildren, so when children already
+                    // existed the rows come from the old list.
+                    Rows.InsertRange(index + 1, node.Children);
+                    // Expanded children are expanded once their own rows exist, so their
+                    // descendant rows follow them directly, giving depth-first order.
+                    foreach (TreeNode child in node.Children)
+                    {
                         if (child.IsExpanded == true)//Even if the node is extended, the child node under the node (a higher node) should be extended
                         {
                             SetIsExpanded(child, child.IsExpanded);
                         }
                     }
-                    // Inserts node.Children rather than newChildren, so when children already
-                    // existed the rows come from the old list.
-                    Rows.InsertRange(index + 1, node.Children);
                 }
             }
         }
@@ -457,9 +463,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                 parent.Children.Add(node);
             }
 
-            // Assumes every earlier sibling takes exactly one row; an expanded earlier sibling
-            // shifts the real position, so the new row lands inside that subtree.
-            Rows.Insert(rowIndex + index + 1, node);
+            // Each earlier sibling takes its own row plus, when expanded, the rows of its visible
+            // descendants.
+            Rows.Insert(rowIndex + 1 + parent.Children.Take(index).Sum(c => (c.IsExpanded ? c.VisibleChildrenCount : 0) + 1), node);
         }
     }
 }
