@@ -266,6 +266,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
 
             if (e.PropertyName == "TestData")
             {
+                // Replacing the test data (reload, update, hot reload) disposes the old object and
+                // so drops this handler. It is attached to the new object; removing it first keeps
+                // a single handler when the object stayed the same.
+                ExecutionContainer.TestData.OnDataChanged -= TestData_OnDataChanged;
+                ExecutionContainer.TestData.OnDataChanged += TestData_OnDataChanged;
                 TestDataChanged = false;
                 // Children are rebuilt on the UI thread because container events may arrive from
                 // the test execution thread.
