@@ -480,12 +480,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                 case EControlUnitRunningStatus.Finished:
 
                     // enable the start button again
-                    if ((EControlUnitRunningStatus)sender == EControlUnitRunningStatus.Finished)
+                    if (m_TestExecutionControlUnit.ExecutionContainers?.Count > 0)
                     {
-                        if (m_TestExecutionControlUnit.ExecutionContainers?.Count > 0)
-                        {
-                            CanStartCommand = true;
-                        }
+                        CanStartCommand = true;
                     }
 
                     // disable the pause and stop buttons
