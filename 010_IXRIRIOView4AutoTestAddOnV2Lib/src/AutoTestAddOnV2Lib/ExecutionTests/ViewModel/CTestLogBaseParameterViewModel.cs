@@ -133,14 +133,15 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
             ParentNode = a_Parent;
 
             // Fields are filled before the collection handler is attached, so entries already
-            // present are shown at once.
+            // present are shown at once. The handler watches this row's own entries, which a
+            // filtering row has already updated when it is called.
             recomputeFields();
-            m_ExecutionParameterBase.LogEntries.CollectionChanged += LogEntries_CollectionChanged;
+            LogEntries.CollectionChanged += LogEntries_CollectionChanged;
         }
 
         /// <summary>
-        /// The shown entry only ever moves to a strictly more severe one; an equal level keeps the
-        /// current entry.
+        /// An added entry is shown only when it is strictly more severe; an equal level keeps the
+        /// current entry. When the shown entry is removed, the most severe remaining one is shown.
         /// </summary>
         protected void LogEntries_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
@@ -152,7 +153,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                 CLogEntryBase newLog = CLogEntryBase.MostSevereLogEntry(LogEntries);
                 
                 if (newLog != null &&
-                    newLog.Level > m_LogLevel)
+                    (newLog.Level > m_LogLevel || !LogEntries.Contains(m_MostSevereLogEntry)))
                 {
                     MostSevereLogEntry = (CLogEntryParameter)newLog;
                     recomputeFields();
@@ -201,7 +202,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
 
         public virtual void Dispose()
         {
-            m_ExecutionParameterBase.LogEntries.CollectionChanged -= LogEntries_CollectionChanged;
+            LogEntries.CollectionChanged -= LogEntries_CollectionChanged;
             TreeNode = null;
             ParentNode = null;
             MostSevereLogEntry = null;
