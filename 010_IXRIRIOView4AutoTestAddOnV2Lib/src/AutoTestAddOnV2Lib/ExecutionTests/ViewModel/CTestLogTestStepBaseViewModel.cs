@@ -202,22 +202,32 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         }
 
         /// <summary>
-        /// Severity only rises here: a new most severe entry is taken only when its level is higher
-        /// than the current one.
+        /// On additions severity only rises: a new most severe entry is taken only when its level is
+        /// higher than the current one.
         /// </summary>
         private void LogEntries_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (e.OldItems != null && e.OldItems.Count > 0)
+            if ((e.OldItems != null && e.OldItems.Count > 0) || e.Action == NotifyCollectionChangedAction.Reset)
             {
-                // On removal the whole step is rescanned, but a lower result is ignored, so the
-                // removed entry can remain on display.
+                // On removal or reset the whole step is rescanned and its result is shown.
                 CLogEntryBase oldMostSevere = CLogEntryBase.MostSevereLogEntry(StepParameters.SelectMany(s => s.LogEntries.Where(l => l.ParameterSource == ParameterSource)));
-                if (oldMostSevere != null)
+                if ((object)oldMostSevere != m_MostSevereLogEntry)
                 {
-                    if(oldMostSevere.Level > m_LogLevel)
+                    if (oldMostSevere != null)
                     {
                         MostSevereLogEntry = (CLogEntryParameter)oldMostSevere;
                         recomputeFields();
+                    }
+                    else
+                    {
+                        MostSevereLogEntry = null;
+                        m_MostSevereLogEntry = null;
+                        Expected = "";
+                        Actual = "";
+                        Title = "";
+                        Message = "";
+                        Timestamp = "";
+                        LogLevel = default(ELogLevel);
                     }
                 }
             }
