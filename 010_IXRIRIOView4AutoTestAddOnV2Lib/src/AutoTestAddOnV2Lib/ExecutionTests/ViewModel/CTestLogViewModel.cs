@@ -302,7 +302,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
             {
                 // Saving runs off the UI thread, and SavingInProgress is set inside the task.
                 // Until the task starts, CanSaveLogs and CanLoadLogs can still report true.
-                // Exceptions are swallowed, so a failed save only clears the flag.
+                // A failed save is reported to the user and clears the flag.
                 Task.Run(() => 
                 { 
                     // SavingInProgress raises PropertyChanged from the worker thread, so anything
@@ -314,9 +314,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                     { 
                         saveManager.Save(tests, saveFilePath, includeTestData, true);
                     } 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        Application.Current?.Dispatcher.Invoke(() => MessageBox.Show(ex.Message, "Saving logs failed", MessageBoxButton.OK, MessageBoxImage.Error));
                     }
                     finally
                     { SavingInProgress = false; }
@@ -448,9 +448,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         public void SetTests(List<CExecutionContainerBase> a_tests)
         {
             // The filters are copied before Dispose so the new tree keeps the user's level
-            // selection. The old model's containers and item view models are disposed, and the
-            // tree is rebuilt from a_tests.
+            // selection. The old model's item view models are disposed, its containers stay with
+            // the execution tree that owns them, and the tree is rebuilt from a_tests.
             var filters = TestLogViewModel.FilterLevels.ToArray();
+            TestLogViewModel.RootTests = null;
             TestLogViewModel.Dispose();
             TestLogViewModel = new CTestLogTreeListModel(this, a_tests, filters);
         }
@@ -812,8 +813,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                     test.Dispose();
                 }
 
-                // Disposes the containers the tree was built from. After SetTests replaces this
-                // model, the old list of containers must not be used again.
+                // Disposes the containers the tree was built from. SetTests clears RootTests
+                // first, since those containers belong to the execution tree.
                 if (RootTests != null)
                 {
                     foreach (var executionContainer in RootTests)
