@@ -267,6 +267,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         public void Dispose()
         {
             removePropertyChangedListener(m_ExecutionContainerControl);
+            if (m_MostSevereLogEntry != null)
+                m_MostSevereLogEntry.PropertyChanged -= FirstWarningOrHigherLogEntry_PropertyChanged;
             TreeNode = null;
             ParentNode = null;
         }
