@@ -230,6 +230,15 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Contr
             {
                 return false;
             }
+            // An item cannot be moved into its own subtree: onto a descendant, or above or below
+            // one, which would make it a child of itself or of a descendant.
+            for (TreeItem ancestor = dropTarget.Parent; ancestor != null; ancestor = ancestor.Parent)
+            {
+                if ((object)ancestor == source)
+                {
+                    return false;
+                }
+            }
 
             TreeItem oldParent = source.Parent;
             if (oldParent != null && oldParent.Items != null)
@@ -520,6 +529,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Contr
             if (newTagId != -1 )
             {
                 var tvi = findTreeItem(newTagId, treeRootItems);
+                if (tvi == null)
+                {
+                    // The tree is not rebuilt yet; a later build refreshes this chip.
+                    tvi = new CTreeTagItemViewModel(null) { TagId = newTagId, Color = "#ffffff", Title = tagName };
+                }
                 // TagsList.Add must come before IsAdded = true. The Checked handler then finds the
                 // tag already present and adds nothing, so MergedTagsList gets exactly one chip
                 // from the line below.
@@ -945,7 +959,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Contr
             {
             }
 
-            // Reselection and chip removal run only when the deleted tag had a parent.
+            // Reselection runs only when the deleted tag had a parent; chips are removed for any deleted tag.
             if (deletedTag != null && parentTag != null)
             {
                 var parent = findTreeItem(parentTag.TagId, treeRootItems);
@@ -960,9 +974,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.TestCreation.Contr
                 parent.ExpandAncestors();
                 m_ctrlTagTextBox.Focus();
                 m_ctrlTagsTreePopup.IsOpen = true;
+            }
+            if (deletedTag != null)
+            {
                 TagsList.Remove(TagsList.FirstOrDefault(t => t.TagId == deletedTag.Id));
                 MergedTagsList.Remove(MergedTagsList.FirstOrDefault(x => x.TagId == deletedTag.Id && !x.FromChild));
-
             }
             e.Handled = true;
 
