@@ -2,6 +2,7 @@
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.BoolParser;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using static IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.BoolParser.CBoolTokenizer;
 
@@ -177,6 +178,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
             }
 
             // Do NOT remove the else statement as the nodes are different
+            if (negate)
+            {
+                var msg = "Opening '(' expected after NOT";
+                Errors.Add(msg);
+                throw new BoolParseException(msg);
+            }
+
             var left = parseTerminal();
             // Both operands of a comparison must be terminals, so a parenthesised operand is not
             // accepted on either side.
@@ -326,7 +334,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
                 return;
             }
 
-            applyValuesRecursive(root, a_VariableDict, null);
+            applyValuesRecursive(root, a_VariableDict, a_RefResolver);
         }
 
         /// <summary>
@@ -342,9 +350,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
 
             if (a_TreeNode.TokenType == CBoolTokenizer.BoolTokenType.NUM)
             {
-                // Parses with the current culture, so "12.20" fails where the decimal separator is
-                // a comma.
-                if (!double.TryParse(a_TreeNode.Value, out double val))
+                // Parses with the invariant culture, so "12.20" is read the same under every
+                // culture.
+                if (!double.TryParse(a_TreeNode.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double val))
                 {
                     var msg = "Error parsing number token: " + a_TreeNode.Value;
                     Errors.Add(msg);
@@ -449,7 +457,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities
             {
                 return (CBoolTokenizer.BoolTokenType.STR, CBoolTreeNode.EValueType.String);
             }
-            if (!double.TryParse(value, out _))
+            if (!double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
             {
                 throw new BoolParseException("Cannot determine Type of Terminal: " + value);
             }
