@@ -452,20 +452,31 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib
 
             if (obj is LayoutDocumentPaneGroup layoutdocContainer)
             {
-                // Restores only into an empty group, and only from a file with exactly one root
-                // entry. Otherwise null is returned and the caller treats it as a failure. The
-                // root entry itself is not recreated: its children go straight into the existing
-                // group, so the group keeps its own sizes.
-                if (layoutdocContainer.Children.Count <= 0 && listLayout != null && listLayout.Count == 1)
+                // Restores only into a group that holds no documents, and only from a file with
+                // exactly one root entry. Otherwise null is returned and the caller treats it as
+                // a failure. The root entry itself is not recreated: its children go straight into
+                // the existing group, so the group keeps its own sizes.
+                if (!layoutdocContainer.Descendents().OfType<LayoutDocument>().Any() && listLayout != null && listLayout.Count == 1)
                 {
                     retDic = new Dictionary<string, CLayoutTestDocument>();
 
                     LayoutItem item = listLayout[0];
                     if (item != null && item.List != null && item.List.Count > 0)
                     {
-                        foreach (LayoutItem subElem in item.List)
+                        for (int i = 0; i < item.List.Count; i++)
                         {
-                            RestoreLayoutItem(retDic, subElem, layoutdocContainer);
+                            LayoutItem subElem = item.List[i];
+                            // DeleteLayout keeps the panes, so a saved pane whose place still holds
+                            // a pane is filled back into that one, next to the anchorables it kept.
+                            if (subElem != null && subElem.Typ.Contains("LayoutDocumentPane") && !subElem.Typ.Contains("LayoutDocumentPaneGroup")
+                                && layoutdocContainer.Children.ElementAtOrDefault(i) is LayoutDocumentPane existingPane)
+                            {
+                                subElem.List?.ForEach(doc => RestoreLayoutItem(retDic, doc, existingPane));
+                            }
+                            else
+                            {
+                                RestoreLayoutItem(retDic, subElem, layoutdocContainer);
+                            }
                         }
                     }
                 }
