@@ -910,11 +910,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
         /// <param name="a_ClearChildren"></param>
         public virtual void ClearResults(bool a_ClearChildren = true)
         {
-            // The run results are reset. TestEndDateTime is cleared after the start time, which
-            // leaves IsRunning false. Skip and breakpoint flags are kept.
+            // The run results are reset. TestEndDateTime is cleared after the start time, and
+            // IsRunning is set to false. Skip and breakpoint flags are kept.
             HasFinished = false;
             TestStartDateTime = DateTime.MinValue;
             TestEndDateTime = DateTime.MinValue;
+            IsRunning = false;
             ExecutionStatus = EExecutionStatus.NotRun;
         }
 
