@@ -183,12 +183,16 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
     {
       if (a_includeTestData)
       {
-        // Children are paired with ListTests by index, so the pairing holds only while every item
-        // has exactly one repetition; with more, later items are matched to the wrong containers.
-        for (int iter = 0; iter < ExecutionContainers.Count; iter++)
+        // Each test item is paired with the first child container of its repetitions, following the
+        // order in which the children were built.
+        int containerIndex = 0;
+        foreach (CTestControl.CItemTest currentTestItem in Test.ListTests)
         {
-          var container = ExecutionContainers.ElementAtOrDefault(iter);
-          var currentTestItem = Test.ListTests.ElementAtOrDefault(iter);
+          var container = currentTestItem != null && currentTestItem.TestRepetition > 0
+            ? ExecutionContainers.ElementAtOrDefault(containerIndex)
+            : null;
+          if (currentTestItem != null)
+            containerIndex += (int)currentTestItem.TestRepetition;
 
           if (container != null && currentTestItem != null)
           {
@@ -297,11 +301,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
     public override EExecutionStatus Execute()
     {
       // A skipped node finishes at once without running or pausing, and its status is set to
-      // Skipped before updateStatus runs over the children.
+      // Skipped, which makes the parent chain recalculate.
       if (SkipTest)
       {
-        m_status = EExecutionStatus.Skipped;
-        updateStatus();
+        ExecutionStatus = EExecutionStatus.Skipped;
         HasFinished = true;
         return m_status;
       }
