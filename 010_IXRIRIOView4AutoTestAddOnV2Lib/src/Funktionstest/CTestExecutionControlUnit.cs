@@ -341,6 +341,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
             {
                 // Rethrown as a plain Exception that carries the full text of the original, so
                 // callers cannot catch it by the original type.
+                ControlUnitRunningStatus = EControlUnitRunningStatus.Cancelled;
+                m_LoggingFolderForCurrentTestRun = null;
+                Logger.Logger.Repository.Shutdown();
                 throw new Exception(ex.ToString());
             }
             finally
