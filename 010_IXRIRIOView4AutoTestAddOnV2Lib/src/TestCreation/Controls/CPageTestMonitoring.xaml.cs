@@ -82,6 +82,26 @@ public partial class CPageTestMonitoring : CPageBase
         a_control.Parameter = a_entry.baseParameter as CAutoTestBasisParameter;
     }
 
+    // Maps a position in the multi-select list to the linked table row it shows. The list skips
+    // rows with an empty display name, so both counts can differ.
+    private static int GetTableIndex(CComboParameter a_comboParameter, int a_listIndex)
+    {
+        string[] names = a_comboParameter.getLinkedTable().getCurrentNameColumn(a_comboParameter.id, a_comboParameter.getValueColumn(), a_comboParameter.getNameColumn(), a_comboParameter.rangeString);
+        int position = 0;
+        for (int i = 0; i < names.Length; i++)
+        {
+            if (!string.IsNullOrEmpty(names[i]))
+            {
+                if (position == a_listIndex)
+                {
+                    return i;
+                }
+                position++;
+            }
+        }
+        return a_listIndex;
+    }
+
     protected override IAutoTestAddOnParameter CreateOneParameterFrom(CAutoTestAddOnBaseListViewEntry a_item)
     {
         IAutoTestAddOnParameter result = null;
@@ -388,7 +408,7 @@ public partial class CPageTestMonitoring : CPageBase
         // entry's whole list on every change. An empty selection stores an empty list.
         foreach (int selectedIndex in iValueEditCtrl.selectedIndices)
         {
-            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), selectedIndex).ToString());
+            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), GetTableIndex(comboParameter, selectedIndex)).ToString());
         }
         cMonitoringListViewEntry.rawPreValues = list;
     }
@@ -412,7 +432,7 @@ public partial class CPageTestMonitoring : CPageBase
         IList<string> list = new List<string>();
         foreach (int selectedIndex in iValueEditCtrl.selectedIndices)
         {
-            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), selectedIndex).ToString());
+            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), GetTableIndex(comboParameter, selectedIndex)).ToString());
         }
         cMonitoringListViewEntry.rawActiveValues = list;
     }
@@ -436,7 +456,7 @@ public partial class CPageTestMonitoring : CPageBase
         IList<string> list = new List<string>();
         foreach (int selectedIndex in iValueEditCtrl.selectedIndices)
         {
-            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), selectedIndex).ToString());
+            list.Add(comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), GetTableIndex(comboParameter, selectedIndex)).ToString());
         }
         cMonitoringListViewEntry.rawExpectedValues = list;
     }
