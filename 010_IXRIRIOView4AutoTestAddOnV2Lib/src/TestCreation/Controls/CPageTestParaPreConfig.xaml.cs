@@ -266,11 +266,23 @@ public partial class CPageTestParaPreConfig : CPageBase
         string[] l_Names = l_ComboParameter.getLinkedTable().getCurrentNameColumn(l_ComboParameter.id,
             l_ComboParameter.getValueColumn(), l_ComboParameter.getNameColumn(),
             l_ComboParameter.rangeString);
+        // Map the combo position back to the table row index, skipping the names that
+        // ComboBox_Initialized left out.
+        int l_RowIndex = -1;
+        for (int i = 0, l_Pos = 0; i < l_Names.Length; i++)
+        {
+            if (!string.IsNullOrEmpty(l_Names[i]) && l_Pos++ == l_ValueNameComboBox.SelectedIndex)
+            {
+                l_RowIndex = i;
+                break;
+            }
+        }
+
         double l_Value = double.NaN;
-        if (l_Names.Length > l_ValueNameComboBox.SelectedIndex && (l_Names[l_ValueNameComboBox.SelectedIndex] != null))
+        if (l_RowIndex >= 0)
         {
             l_Value = l_ComboParameter.getLinkedTable().getValueForIndex(l_ComboParameter.id,
-                l_ComboParameter.getValueColumn(), l_ValueNameComboBox.SelectedIndex);
+                l_ComboParameter.getValueColumn(), l_RowIndex);
         }
 
         // NaN means the selected index has no named table value. The selection is then treated as
@@ -300,7 +312,7 @@ public partial class CPageTestParaPreConfig : CPageBase
         else
         {
             l_Entry.rawValue = l_ComboParameter.getLinkedTable().getValueForIndex(l_ComboParameter.id,
-                l_ComboParameter.getValueColumn(), l_ValueNameComboBox.SelectedIndex).ToString();
+                l_ComboParameter.getValueColumn(), l_RowIndex).ToString();
         }
 
         // 设置选中最后一项的Name为新的RawValue
