@@ -260,11 +260,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls
       // get the value for it, which is the selected index value
       double l_realValue = double.NaN;
 
-      // Indices past the end of the name list belong to the trailing raw value item, so they keep
-      // the NaN and take the raw value path below.
-      if ((l_listNames.Length > l_comboBox.SelectedIndex) && (l_listNames[l_comboBox.SelectedIndex] != null))
+      // The combo index is mapped to the table row, skipping empty names that got no item. The
+      // trailing raw value item has no row, so it keeps the NaN and takes the raw value path below.
+      int l_rowIndex = GetTableRowForComboIndex(l_listNames, l_comboBox.SelectedIndex);
+      if (l_rowIndex >= 0)
       {
-        l_realValue = l_comboParameter.getLinkedTable().getValueForIndex(l_comboParameter.id, l_comboParameter.getValueColumn(), l_comboBox.SelectedIndex);
+        l_realValue = l_comboParameter.getLinkedTable().getValueForIndex(l_comboParameter.id, l_comboParameter.getValueColumn(), l_rowIndex);
       }
 
       // now check if it's a NaN used to display the raw value
@@ -298,7 +299,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls
       else
       {
         // now get the real value from the combo box
-        l_listViewEntry.rawValue = l_comboParameter.getLinkedTable().getValueForIndex(l_comboParameter.id, l_comboParameter.getValueColumn(), l_comboBox.SelectedIndex).ToString();
+        l_listViewEntry.rawValue = l_comboParameter.getLinkedTable().getValueForIndex(l_comboParameter.id, l_comboParameter.getValueColumn(), l_rowIndex).ToString();
       }
 
       // and at last, change the displayed text in the bottom entry (raw value)
@@ -309,6 +310,25 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.Controls
 
       // mark the event as handled
       a_selectionChangedEventArgs.Handled = true;
+    }
+
+    // -------------------------------------------------------------------------------
+    private static int GetTableRowForComboIndex(string[] a_listNames, int a_comboIndex)
+    {
+      // map a combo box index to the table row, skipping empty names that have no item
+      for (int l_row = 0; l_row < a_listNames.Length; l_row++)
+      {
+        if (String.IsNullOrEmpty(a_listNames[l_row]) == false)
+        {
+          if (a_comboIndex == 0)
+          {
+            return l_row;
+          }
+          a_comboIndex--;
+        }
+      }
+
+      return -1;
     }
 
     // -------------------------------------------------------------------------------
