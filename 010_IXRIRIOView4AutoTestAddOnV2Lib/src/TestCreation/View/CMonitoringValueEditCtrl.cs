@@ -276,7 +276,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View
         }
 
         /// <summary>
-        /// Only Checked is wired here. Unloaded detaches the same handler.
+        /// Checked and Unchecked are wired here. Unloaded detaches the Checked handler.
         /// </summary>
         private void dynamicCheckBox(List<string> a_userEvents)
         {
@@ -286,6 +286,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View
 
                 checkBox.Content = cStrLine;
                 checkBox.Checked += CheckBox_CheckedChanged;
+                checkBox.Unchecked += CheckBox_CheckedChanged;
                 StackPanel2.Children.Add(checkBox);
             }
         }
@@ -306,28 +307,29 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.View
                     return;
                 }
 
+                string itemName = ctrlCheckbox.Content.ToString();
+                List<string> itemNames = checkedItems.Split(new[] { "; " }, StringSplitOptions.RemoveEmptyEntries).ToList();
+
                 // IsChecked is nullable. Null (indeterminate) takes the removal branch.
                 if (ctrlCheckbox.IsChecked.HasValue && ctrlCheckbox.IsChecked.Value == true)
                 {
-                    // Contains is a substring test on the joined text, so content already present
-                    // inside it is not appended again.
-                    if (!checkedItems.Contains(ctrlCheckbox.Content.ToString()))
+                    // Names are compared whole, so a name already in the list is not appended again.
+                    if (!itemNames.Contains(itemName))
                     {
-                        // Names are appended with no separator. Checking "A" and then "B" gives
-                        // "AB".
-                        checkedItems = checkedItems + ctrlCheckbox.Content.ToString();
+                        // Names are joined with "; ". Checking "A" and then "B" gives "A; B".
+                        itemNames.Add(itemName);
+                        checkedItems = string.Join("; ", itemNames);
                     }
                 }
                 else
                 {
 
-                    if (checkedItems.Contains(ctrlCheckbox.Content.ToString()) == true)
+                    if (itemNames.Contains(itemName) == true)
                     {
-                        // Only the first occurrence is removed. Unchecking "B" in "AB" gives
-                        // IndexOf 1, removes 1 char and leaves "A".
-                        int subContentIndex = checkedItems.IndexOf(ctrlCheckbox.Content.ToString());
-                        String removedContent = checkedItems.Remove(subContentIndex, ctrlCheckbox.Content.ToString().Length);
-                        checkedItems = removedContent;
+                        // Only the matching whole name is removed. Unchecking "B" in "A; B"
+                        // leaves "A".
+                        itemNames.Remove(itemName);
+                        checkedItems = string.Join("; ", itemNames);
 
                     }
 
