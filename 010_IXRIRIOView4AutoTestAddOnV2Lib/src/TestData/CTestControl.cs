@@ -896,6 +896,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                 l_object.m_TestControlTags.Add(m);
             }
 
+            l_object.m_MantisEntries = new List<CMantisEntry>();
+            foreach (CMantisEntry m in m_MantisEntries)
+            {
+                l_object.m_MantisEntries.Add(new CMantisEntry() { Id = m.Id, Description = m.Description, CompletlyTestsEntry = m.CompletlyTestsEntry });
+            }
+
             l_object.m_KeyValueData = new ObservableCollection<CKeyValueData>();
             foreach (CKeyValueData m in m_KeyValueData)
             {
@@ -1004,7 +1010,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                     }
                     // Paths are compared with the relative-path rule of CTestLoader instead of
                     // plain string equality.
-                    if (CTestLoader.IsRelativePathsEqual(l_ref.m_DicTestFiles.GetValueOrDefault(p.Key), l_value.m_DicTestFiles.GetValueOrDefault(p.Key)) == false)
+                    else if (CTestLoader.IsRelativePathsEqual(l_ref.m_DicTestFiles.GetValueOrDefault(p.Key), l_value.m_DicTestFiles.GetValueOrDefault(p.Key)) == false)
                     {
                         Differences.Add(new SaveDataDiff($"TestDictPath[" + p.Key + "]", l_ref.m_DicTestFiles[p.Key], l_value.m_DicTestFiles[p.Key]));
                         l_isEqual = false;
@@ -1023,9 +1029,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                 {
                     if (l_value.m_DicTestFilesOverwrite.ContainsKey(p.Key) == false)
                     {
+                        Differences.Add(new SaveDataDiff("Test Overwrite Path Missing Key", p.Key, l_value.m_DicTestFilesOverwrite.Keys.ToString()));
                         l_isEqual = false;
                     }
-                    if (CTestLoader.IsRelativePathsEqual(l_ref.m_DicTestFilesOverwrite[p.Key], l_value.m_DicTestFilesOverwrite[p.Key]) == false)
+                    else if (CTestLoader.IsRelativePathsEqual(l_ref.m_DicTestFilesOverwrite[p.Key], l_value.m_DicTestFilesOverwrite[p.Key]) == false)
                     {
                         Differences.Add(new SaveDataDiff($"TestOverwritePath[" + p.Key + "]", l_ref.m_DicTestFilesOverwrite[p.Key], l_value.m_DicTestFilesOverwrite[p.Key]));
                         l_isEqual = false;
@@ -1354,7 +1361,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
 
                                 // The underlying object is saved without a parent, so its own
                                 // parent-path lookup is skipped.
-                                Ref.SaveDataInstance(null, true, false, a_TimeStat);
+                                if (Ref.SaveDataInstance(null, true, false, a_TimeStat) == false)
+                                {
+                                    throw new Exception("TestControl::SaveDataInstance: Item [" + this.Identification + "] could not be saved");
+                                }
                                 a_dicSavedFiles.Add(FileName, 1);
                                 return true;
                             }
@@ -1367,7 +1377,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                         else
                         {
                             // With no tracking dictionary, the object is always written.
-                            Ref.SaveDataInstance(null, true, false, a_TimeStat);
+                            if (Ref.SaveDataInstance(null, true, false, a_TimeStat) == false)
+                            {
+                                throw new Exception("TestControl::SaveDataInstance: Item [" + this.Identification + "] could not be saved");
+                            }
                             return true;
                         }
 
