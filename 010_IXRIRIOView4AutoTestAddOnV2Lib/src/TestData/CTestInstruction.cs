@@ -152,9 +152,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
 
             try
             {
-                // Any exception in this block is swallowed, so a failure part way through returns
-                // a clone that is only partly filled. Lists that were not reached keep their empty
-                // defaults, or still refer to the source when copying failed inside the helper.
+                // Any exception in this block is passed on to the caller, so a clone that is only
+                // partly filled is never returned.
                 val.m_ConfigurationData = m_ConfigurationData.Clone() as ConfigurationData;
 
                 // When an editable list exists, the copy is rebuilt from it, sorted by id, so
@@ -231,7 +230,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             }
             catch (Exception e)
             {
-
+                throw;
             }
 
             return (object?)val;
