@@ -490,10 +490,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 
                 // The save runs on a worker task so the splash dialog stays responsive; the UI
                 // thread awaits the reset event below instead of blocking.
+                CSplashWnd dlg = m_dlg;
                 _ = Task.Run(() =>
                 {
                     List<string> listError = new List<string>();
-                    m_dlg.WriteText(m_rm.getString("strSplashWnd_Msg1"));
+                    dlg.WriteText(m_rm.getString("strSplashWnd_Msg1"));
 
                     timeStat.SetTimer("_Prep");
                     try
@@ -524,7 +525,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                     }
                     catch (Exception ex)
                     {
-                        m_dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFails") + ex.Message);
+                        dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFails") + ex.Message);
                     }
                     timeStat.BuildTimeSpan(CTimeHelper.TypeStatisticItem.Single, "_Prep");
 
@@ -567,7 +568,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                                 timeStat.BuildTimeSpan(CTimeHelper.TypeStatisticItem.Single, "_Enumerate");
                                 Dictionary<string, int> tabErrors = new Dictionary<string, int>();
 
-                                m_dlg.WriteText(m_rm.getString("strSplashWnd_SaveData"));
+                                dlg.WriteText(m_rm.getString("strSplashWnd_SaveData"));
                                 timeStat.SetTimer("_Root");
                                 // Save all dependencies first
 
@@ -606,10 +607,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                                     // Once the user closes the splash dialog, the remaining items
                                     // are skipped but the loop still runs to the end; the tree
                                     // flags are refreshed afterwards as usual.
-                                    if (!m_dlg.isTerminated)
+                                    if (!dlg.isTerminated)
                                     {
                                         uiNrCount++;
-                                        m_dlg.SetProgress(((double)uiNrCount) / listTI.Count);
+                                        dlg.SetProgress(((double)uiNrCount) / listTI.Count);
 
                                         DateTime dtNow;
 
@@ -646,7 +647,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                                         }
                                         catch (Exception ex)
                                         {
-                                            m_dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFailsSkipping") + ex.Message);
+                                            dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFailsSkipping") + ex.Message);
                                         }
 
                                         timeStat.BuildTimeSpan(CTimeHelper.TypeStatisticItem.Average, dobTest.IdentTestExt, "Confirm", (DateTime.Now - dtNow));
@@ -660,16 +661,16 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                         }
                         catch (Exception ex)
                         {
-                            m_dlg.WriteText("Save data fails: " + ex.Message);
+                            dlg.WriteText("Save data fails: " + ex.Message);
                         }
                     }
                     else
                     {
                         foreach (string strError in listError)
                         {
-                            m_dlg.WriteText(strError);
+                            dlg.WriteText(strError);
                         }
-                        m_dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFailed"));
+                        dlg.WriteText(m_rm.getString("strSplashWnd_SaveDataFailed"));
                     }
 
                     timeStat.SetTimer("_UpdateTreeNode");
