@@ -910,7 +910,7 @@ namespace IXRIRIO.CoreSCS
 
                     for (; m < message.Length && message[m] != '$'; m++);
                     String Value = (String)IXRIRIO.Evaluator.CEvaluator.evaluateTerm(message.Substring(n + 1, m - n - 1), m_Variables);
-                    message = message.Substring(0, n) + Value + message.Substring(m + 1);
+                    message = message.Substring(0, n) + Value + (m < message.Length ? message.Substring(m + 1) : "");
                 }
             }
             m_onlineMonitoringConnection.deviceConnection.notifyManager.sendTypedMessage("warning", message, CNotifyManager.Priority.High);
