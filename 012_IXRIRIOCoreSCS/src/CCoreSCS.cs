@@ -320,11 +320,16 @@ namespace IXRIRIO.CoreSCS
                 {
                     dropClientConnection(m_clientConnections[0]);
                 }
-                // The loop ends only when unregistering the last function removes the monitoring
-                // client, which then drops the device connection. A device entry with no
-                // monitoring functions would keep this loop running.
+                // Unregistering the last function removes the monitoring client, which then drops
+                // the device connection. A device entry with no monitoring functions has no client
+                // left either; it is dropped and its SCM disposed as when its last client leaves.
                 while (m_deviceConnections.Count > 0)
                 {
+                    if (m_deviceConnections[0].getMonitorFunctions().Count == 0)
+                    {
+                        m_deviceConnections[0].removeClientConnection(null);
+                        continue;
+                    }
                     // Have to remove all monitoring function before, otherwise CDeviceConnection will hang for a while,
                     // because it will wait for the monitoring connection to send its conformation for being dropped.
                     foreach (TOnlineMonitoringFunctionDesc func in m_deviceConnections[0].getMonitorFunctions())
