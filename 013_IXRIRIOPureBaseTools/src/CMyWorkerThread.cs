@@ -76,6 +76,7 @@ namespace IXRIRIO.PureBaseTools
             m_thread.SetApartmentState(m_Apartment);
             m_thread.Name = this.getThreadName();
             m_bTerminate = false;
+            m_bRunning = true;
             m_thread.Start();
         }
 
@@ -94,10 +95,11 @@ namespace IXRIRIO.PureBaseTools
         
         public virtual void waitForTerminate()
         {
-            if (m_thread == null)
+            Thread thread = m_thread;
+            if (thread == null)
                 return;
 
-            m_thread.Join();
+            thread.Join();
             m_thread = null;
         }
         
