@@ -166,6 +166,15 @@ namespace IXRIRIO.TroFileManager
             CTurboDataTable tbl = a_dataSet.getTable("Header");
             database = tbl.getItem("Database", 0);
             version = tbl.getItem("Version", 0);
+            toolID = "";
+            try
+            {
+                toolID = tbl.getItem("ToolID", 0) ?? "";
+            }
+            catch
+            {
+
+            }
             try
             {
                 fileVersion = int.Parse(tbl.getItem("FileVersion", 0));
