@@ -116,10 +116,18 @@ namespace IXRIRIO.Trovis5007_TV4.UserDatabase.Services
 					ProviderMessageBoxDefaultButton.Button1
 				);
 
-				// Yes saves and lets closing continue, No discards the changes, and Cancel keeps
-				// the application open.
+				// Yes saves and lets closing continue once the save succeeded, No discards the
+				// changes, and Cancel keeps the application open.
 				if (result == ProviderMessageBoxResultEx.Yes)
-					SaveUserDatabase();
+				{
+					if (string.IsNullOrWhiteSpace(m_userDatabaseFileName))
+						SaveUserDatabaseAs();
+					else
+						SaveUserDatabase();
+
+					if (IsUserDatabaseModified)
+						e.cancelClosing = true;
+				}
 				else if (result == ProviderMessageBoxResultEx.Cancel)
 					e.cancelClosing = true;
 			}
@@ -420,8 +428,8 @@ namespace IXRIRIO.Trovis5007_TV4.UserDatabase.Services
 		/// <inheritdoc/>
 		public void SaveUserDatabase()
 		{
-			// Only saves when a file name is known. Otherwise nothing happens, and this also
-			// applies when closing with unsaved changes.
+			// Only saves when a file name is known. Otherwise nothing happens; closing with
+			// unsaved changes asks for a file name instead.
 			if (!string.IsNullOrWhiteSpace(m_userDatabaseFileName))
 			{
 				SaveUserDatabaseAs(m_userDatabaseFileName);
