@@ -70,11 +70,18 @@ namespace IXRIRIO.Communication.Modules
                 m_baseSCM2.updateCommunicationThreads();
             }
             // The worker stays parked until it is allowed again or terminated.
-            while (m_bAllowRunning == false && m_bTerminate == false)
+            while (true)
             {
-                m_triggerAllowRunningEvent.WaitOne(100, false);
+                while (m_bAllowRunning == false && m_bTerminate == false)
+                {
+                    m_triggerAllowRunningEvent.WaitOne(100, false);
+                }
+                m_bInSafePosition = false;
+                Thread.MemoryBarrier();
+                if (m_bAllowRunning || m_bTerminate) { break; }
+                m_bInSafePosition = true;
+                m_triggerSafePositionEvent.Set();
             }
-            m_bInSafePosition = false;
         }
 
         /// <summary>
