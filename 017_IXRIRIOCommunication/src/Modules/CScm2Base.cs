@@ -258,29 +258,38 @@ namespace IXRIRIO.Communication.Modules
 
         /// <summary>
         /// Each worker is stopped and joined in turn (read, write, cyclic), so at most one of them
-        /// winds down at a time. The fields are nulled only after all have terminated. That makes
-        /// updateCommunicationThreads return early from then on.
+        /// winds down at a time. The fields are nulled under the scheduling lock before the workers
+        /// are stopped. That makes updateCommunicationThreads return early from then on.
         /// </summary>
         private void cleanupCommunicationThreads()
         {
-            if (m_readThread != null)
+            CReadThread readThread;
+            CWriteThread writeThread;
+            CCyclicReadThread cyclicReadThread;
+            lock (this)
             {
-                m_readThread.stopThread();
-                m_readThread.waitForTerminate();
+                readThread = m_readThread;
+                writeThread = m_writeThread;
+                cyclicReadThread = m_cyclicReadThread;
+                m_readThread = null;
+                m_writeThread = null;
+                m_cyclicReadThread = null;
             }
-            if (m_writeThread != null)
+            if (readThread != null)
             {
-                m_writeThread.stopThread();
-                m_writeThread.waitForTerminate();
+                readThread.stopThread();
+                readThread.waitForTerminate();
             }
-            if (m_cyclicReadThread != null)
+            if (writeThread != null)
             {
-                m_cyclicReadThread.stopThread();
-                m_cyclicReadThread.waitForTerminate();
+                writeThread.stopThread();
+                writeThread.waitForTerminate();
             }
-            m_readThread = null;
-            m_writeThread = null;
-            m_cyclicReadThread = null;
+            if (cyclicReadThread != null)
+            {
+                cyclicReadThread.stopThread();
+                cyclicReadThread.waitForTerminate();
+            }
         }
 
         /// <summary>
