@@ -112,6 +112,10 @@ namespace IXRIRIO.Common
                 {
                     var csender = (CActivityGroup)(currentActivity as CActivityGroup);
                     csender.CurrentExecutingActivityChanged += SubActivityGroup_CurrentExecutingActivityChanged;
+                    if (isFailed || isCancelled)
+                    {
+                        csender.isCancelled = true;
+                    }
                     csender.execute();
                     csender.CurrentExecutingActivityChanged -= SubActivityGroup_CurrentExecutingActivityChanged;
                 }

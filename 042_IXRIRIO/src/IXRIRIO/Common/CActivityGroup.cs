@@ -128,8 +128,6 @@ namespace IXRIRIO.Common
       // Execute the sub-activities
       foreach (var c_activity in activities)
       {
-        // Nested groups are not pre-cancelled here. Their own doWork still runs even when this
-        // group has already failed or been cancelled.
         if (c_activity is CActivityGroup)
         {
           // Hook the sub-action group before execution (otherwise we cannot set progress state handling).
@@ -138,6 +136,10 @@ namespace IXRIRIO.Common
           // CurrentExecutingActivityChanged is missed and its leaves are never tracked by this
           // group.
           c_subActivity.CurrentExecutingActivityChanged += SubActivityGroup_CurrentExecutingActivityChanged;
+
+          // When the last sub-activity was cancelled or an error occurred, cancel the nested group.
+          if (isFailed || isCancelled)
+            c_subActivity.isCancelled = true;
 
           // Execute the action group
           c_subActivity.execute();
