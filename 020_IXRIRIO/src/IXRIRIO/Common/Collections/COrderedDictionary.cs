@@ -218,6 +218,12 @@ namespace IXRIRIO.Common.Collections
         /// <param name="item">The item to be removed.</param>
         public bool Remove(KeyValuePair<KeyObjectType, ValueObjectType> item)
         {
+            ValueObjectType existing;
+            if (!TryGetValue(item.Key, out existing) || !EqualityComparer<ValueObjectType>.Default.Equals(existing, item.Value))
+            {
+                return false;
+            }
+
             return Remove(item.Key);
         }
 
