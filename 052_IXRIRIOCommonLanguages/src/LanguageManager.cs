@@ -146,13 +146,16 @@ namespace IXRIRIO.Common.Languages
 			LanguageManager.BeforeLanguageDictionariesUpdate?.Invoke(null, EventArgs.Empty);
 
 			// ReSharper disable once HeapView.CanAvoidClosure
-			if (LanguageManager.m_languageResourceManagersByLanguageFileName.Values.Count > 0)
+			lock (LanguageManager.m_languageLock)
 			{
-				// LanguageChanging above still sees the old name. BeforeLanguageDictionariesUpdate
-				// sees the new name while every manager still holds the old texts.
-				foreach (CBaseLanguageResourceManager languageResourceManager in LanguageManager.m_languageResourceManagersByLanguageFileName.Values)
+				if (LanguageManager.m_languageResourceManagersByLanguageFileName.Values.Count > 0)
 				{
-					languageResourceManager.setLanguage(LanguageManager.CurrentThreeLetterIsoLanguageName);
+					// LanguageChanging above still sees the old name. BeforeLanguageDictionariesUpdate
+					// sees the new name while every manager still holds the old texts.
+					foreach (CBaseLanguageResourceManager languageResourceManager in LanguageManager.m_languageResourceManagersByLanguageFileName.Values)
+					{
+						languageResourceManager.setLanguage(LanguageManager.CurrentThreeLetterIsoLanguageName);
+					}
 				}
 			}
 

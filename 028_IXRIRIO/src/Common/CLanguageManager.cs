@@ -36,7 +36,7 @@ namespace IXRIRIO.Common
 		public static CBaseLanguageResourceManager getLanguageResourceManager(string a_strLanguageFileName)
 		{
 			// The lock covers the lookup and the insert, so two threads asking for the same file
-			// get one shared manager; setLanguage below does not take this lock while it walks the
+			// get one shared manager; setLanguage below takes this lock while it walks the
 			// dictionary.
 			lock (m_languageLock)
 			{
@@ -92,10 +92,13 @@ namespace IXRIRIO.Common
 				BeforeLanguageDictionariesUpdate(null, EventArgs.Empty);
 
 			// set all registered language man's language
-			if (m_languageManDic.Values.Count > 0)
+			lock (m_languageLock)
 			{
-				foreach (CBaseLanguageResourceManager langMan in m_languageManDic.Values)
-					langMan.setLanguage(currentThreeLetterIsoLanguageName);
+				if (m_languageManDic.Values.Count > 0)
+				{
+					foreach (CBaseLanguageResourceManager langMan in m_languageManDic.Values)
+						langMan.setLanguage(currentThreeLetterIsoLanguageName);
+				}
 			}
 
 			// The handler is copied under the lock so that an add or remove on another thread

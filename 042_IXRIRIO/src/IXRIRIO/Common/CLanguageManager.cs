@@ -148,13 +148,16 @@ namespace IXRIRIO.Common
         BeforeLanguageDictionariesUpdate(null, EventArgs.Empty);
       }
 
-      // The manager dictionary is iterated without taking m_languageLock. A concurrent
-      // getLanguageResourceManager can modify it and make the enumeration throw.
-      if (m_languageManDic.Values.Count > 0)
+      // The manager dictionary is iterated under m_languageLock, as getLanguageResourceManager
+      // adds to it under that lock.
+      lock (m_languageLock)
       {
-        foreach (CBaseLanguageResourceManager langMan in m_languageManDic.Values)
+        if (m_languageManDic.Values.Count > 0)
         {
-          langMan.setLanguage(currentThreeLetterIsoLanguageName);
+          foreach (CBaseLanguageResourceManager langMan in m_languageManDic.Values)
+          {
+            langMan.setLanguage(currentThreeLetterIsoLanguageName);
+          }
         }
       }
 

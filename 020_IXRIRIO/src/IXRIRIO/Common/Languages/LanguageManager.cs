@@ -123,11 +123,14 @@ namespace IXRIRIO.Common.Languages
                 BeforeLanguageDictionariesUpdate(null, EventArgs.Empty);
             }
 
-            if (m_languageResourceManagersByLanguageFileName.Values.Count > 0)
+            lock (m_languageLock)
             {
-                foreach (CBaseLanguageResourceManager languageManager in m_languageResourceManagersByLanguageFileName.Values)
+                if (m_languageResourceManagersByLanguageFileName.Values.Count > 0)
                 {
-                    languageManager.setLanguage(CurrentThreeLetterIsoLanguageName);
+                    foreach (CBaseLanguageResourceManager languageManager in m_languageResourceManagersByLanguageFileName.Values)
+                    {
+                        languageManager.setLanguage(CurrentThreeLetterIsoLanguageName);
+                    }
                 }
             }
 
