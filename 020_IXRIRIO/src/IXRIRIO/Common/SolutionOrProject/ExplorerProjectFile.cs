@@ -25,6 +25,8 @@ namespace IXRIRIO.Common.SolutionOrProject
 
         private List<IExplorerFile> m_memberFiles = new List<IExplorerFile>();
 
+        private bool m_isMemberListModified;
+
         #endregion
 
 
@@ -105,6 +107,7 @@ namespace IXRIRIO.Common.SolutionOrProject
                 //  Haupt-TurboDataSetTable erzeugen (wird von Basis-Klasse bereits um Guid und Checksumme ergänzt). 
 
                 base.Save(a_newTurboDataSet);
+                m_isMemberListModified = false;
 
                 //  "Files"-Tabelle erzeugen. 
 
@@ -143,6 +146,7 @@ namespace IXRIRIO.Common.SolutionOrProject
                 if (!m_memberFiles.Contains(a_memberFile))
                 {
                     m_memberFiles.Add(a_memberFile);
+                    m_isMemberListModified = true;
                     IsModified = true;
                 }
             }
@@ -176,6 +180,7 @@ namespace IXRIRIO.Common.SolutionOrProject
                     throw new ArgumentNullException("The member file may not be null!");
 
                 var wasRemoved = m_memberFiles.Remove(a_memberFile);
+                m_isMemberListModified |= wasRemoved;
 
                 if (wasRemoved)
                     IsModified = true;
@@ -197,6 +202,7 @@ namespace IXRIRIO.Common.SolutionOrProject
                 if (memberFile != null)
                 {
                     var wasRemoved = m_memberFiles.Remove(memberFile);
+                    m_isMemberListModified |= wasRemoved;
 
                     if (wasRemoved)
                         IsModified = true;
@@ -209,8 +215,8 @@ namespace IXRIRIO.Common.SolutionOrProject
         }
 
         /// <summary>
-        /// The project counts as modified exactly while at least one member is; when none is, the
-        /// flag is cleared even if the project's own list changed.
+        /// The project counts as modified while at least one member is or while its own member
+        /// list has changed since the last save.
         /// </summary>
         private void updateModifiedFlag()
         {
@@ -222,7 +228,7 @@ namespace IXRIRIO.Common.SolutionOrProject
                     return;
                 }
             }
-            IsModified = false;
+            IsModified = m_isMemberListModified;
         }
 
         public static string        FileDialogFilterString
