@@ -70,6 +70,9 @@ namespace IXRIRIO.SSP
 		{
 			Int64 requestSend = CPerformanceCounter.getAbsoluteUS();
 
+            m_currentReceivedBytes = null;
+            m_bReceiving = !a_bNoResponse;
+
 			try
 			{
                 ILiveDevice dev = m_currentCaptureDevice;
@@ -79,6 +82,7 @@ namespace IXRIRIO.SSP
 			}
 			catch (Exception e)
 			{
+				m_bReceiving = false;
 				m_ssp.onMonitorError(e.Message);
 				return ExecuteCommandResult.Error;
 
@@ -86,8 +90,6 @@ namespace IXRIRIO.SSP
 
             var requestReceived = CPerformanceCounter.getAbsoluteUS();
 
-            m_bReceiving = !a_bNoResponse;
-            m_currentReceivedBytes = null;
             m_ssp.onSendData(a_Command, requestSend, requestReceived, a_commandForMonitoring);
 
             if (a_bNoResponse)
