@@ -1423,7 +1423,7 @@ namespace IXRIRIO.SSP
                 {
                     IList<IXRIRIO.CommunicationDatabase.CCommunicationCommand<IXRIRIO.CommunicationDatabase.SSP.CSSPReadCommand, IXRIRIO.CommunicationDatabase.SSP.CSSPWriteCommand>> forcedCommands = getForcedCommands(new[] { parameter });
                     IList<IXRIRIO.CommunicationDatabase.CCommunicationCommand<IXRIRIO.CommunicationDatabase.SSP.CSSPReadCommand, IXRIRIO.CommunicationDatabase.SSP.CSSPWriteCommand>> writeCommands = m_database.getWriteCommands(new[] { getPlainParameterID(parameter.id) }, out strAddReadParameterIDs, forcedCommands);
-                    strAddReadParameterIDRest.AddRange(strAddReadParameterIDs);
+                    strAddReadParameterIDRest.AddRange(strAddReadParameterIDs.Where(id => !strAddReadParameterIDRest.Contains(id)));
                     a_commandsListList.Add(writeCommands);
                     a_commandsListParametersDict.Add(writeCommands, createParameterDict(new[] { parameter }));
                 }

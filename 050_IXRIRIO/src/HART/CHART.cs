@@ -1641,7 +1641,7 @@ namespace IXRIRIO.HART
                 {
                     var shortForcedCommands = getForcedCommands(new CReadWriteParameter[] { complexWriteParameter });
                     var complexSubCommands = m_database.getWriteCommands(new string[] { getPlainParameterID(complexWriteParameter.id) }, out subAddReadParameterIDs, shortForcedCommands);
-                    strAddReadParameterIDs.AddRange(subAddReadParameterIDs);
+                    strAddReadParameterIDs.AddRange(subAddReadParameterIDs.Where(id => !strAddReadParameterIDs.Contains(id)));
                     a_commandsListList.Add(complexSubCommands);
                     a_commandsListParametersDict.Add(complexSubCommands, createParameterDict(new CReadWriteParameter[] { complexWriteParameter }));
                 }
