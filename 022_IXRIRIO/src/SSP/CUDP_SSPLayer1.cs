@@ -40,7 +40,7 @@ namespace IXRIRIO.SSP
         {
             if (this.m_udpClients != null)
             {
-                if (this.m_udpClients[0].Available > 0)
+                if (this.m_udpClients.Length > 0 && this.m_udpClients[0].Available > 0)
                 {
                     this.close();
                     this.open();
@@ -83,7 +83,7 @@ namespace IXRIRIO.SSP
                      nwi.NetworkInterfaceType == NetworkInterfaceType.GigabitEthernet ||
                      nwi.NetworkInterfaceType == NetworkInterfaceType.Wireless80211)))
                 {
-                    foreach (IPAddress addr in ni.GetIPProperties().UnicastAddresses.Where((a) => !a.Address.IsIPv6LinkLocal).Select((i) => i.Address))
+                    foreach (IPAddress addr in ni.GetIPProperties().UnicastAddresses.Where((a) => a.Address.AddressFamily == AddressFamily.InterNetwork).Select((i) => i.Address))
                     {
                         var client = new UdpClient();
                         client.Client.Bind(new IPEndPoint(addr, port));
@@ -92,7 +92,7 @@ namespace IXRIRIO.SSP
                     }
                     
                 }
-                // If no interface matches, the array is empty and commands are sent nowhere.
+                // If no interface matches, the array is empty and every command fails with an error.
                 this.m_udpClients = udpClients.ToArray();
             }
             else
@@ -122,6 +122,11 @@ namespace IXRIRIO.SSP
         /// </summary>
         public ExecuteCommandResult executeCommand(ref byte[] a_Command, bool a_bNoResponse, int a_nTimeout, CommunicationDatabase.CCommunicationCommand<CommunicationDatabase.SSP.CSSPReadCommand, CommunicationDatabase.SSP.CSSPWriteCommand> a_commandForMonitoring)
         {
+            if (this.m_udpClients.Length == 0)
+            {
+                this.m_ssp.onMonitorError("No UDP socket is open.");
+                return ExecuteCommandResult.Error;
+            }
             long sendStart = PureBaseTools.CPerformanceCounter.getAbsoluteUS();
             try
             {
