@@ -37,55 +37,58 @@ namespace IXRIRIO.SSPMonitor
         {
             // Before start() and after stop() the log is null, so events are dropped rather than
             // recorded.
-            if (m_log == null)
+            List<CMonitorDataset> m_currentLog = m_log;
+            if (m_currentLog == null)
             {
                 return;
             }
 
-            lock (m_log)
+            lock (m_currentLog)
             {
-                CMonitorDataset m_lastEntry = m_log.LastOrDefault();
+                CMonitorDataset m_lastEntry = m_currentLog.LastOrDefault();
 
                 // The previous entry is passed in so that the gap since it ended can be computed.
                 CMonitorDataset m_entry = new CMonitorDataset(a_CommandBytes, m_lastEntry, a_nSendStart, a_nSendEnd, a_Command, CMonitorDataset.DirectionAndType.Send);
 
-                m_log.Add(m_entry);
+                m_currentLog.Add(m_entry);
             }
         }
 
         public void onReceivedData(Byte[] a_ResponseBytes, Int64 a_nReceiveStart, Int64 a_nReceiveEnd)
         {
-            if (m_log == null)
+            List<CMonitorDataset> m_currentLog = m_log;
+            if (m_currentLog == null)
             {
                 return;
             }
 
-            lock (m_log)
+            lock (m_currentLog)
             {
-                CMonitorDataset m_lastEntry = m_log.LastOrDefault();
+                CMonitorDataset m_lastEntry = m_currentLog.LastOrDefault();
 
                 CMonitorDataset m_entry = new CMonitorDataset(a_ResponseBytes, m_lastEntry, a_nReceiveStart, a_nReceiveEnd, null, CMonitorDataset.DirectionAndType.Reveive);
 
-                m_log.Add(m_entry);
+                m_currentLog.Add(m_entry);
             }
         }
 
         public void onNoiseData(Byte[] a_nNoiseData)
         {
-            if (m_log == null)
+            List<CMonitorDataset> m_currentLog = m_log;
+            if (m_currentLog == null)
             {
                 return;
             }
 
-            lock (m_log)
+            lock (m_currentLog)
             {
-                CMonitorDataset m_lastEntry = m_log.LastOrDefault();
+                CMonitorDataset m_lastEntry = m_currentLog.LastOrDefault();
 
                 // Noise has no transfer time of its own, so the start and end times are both "now"
                 // and its duration is zero.
                 CMonitorDataset m_entry = new CMonitorDataset(a_nNoiseData, m_lastEntry, CPerformanceCounter.getAbsoluteMS(), CPerformanceCounter.getAbsoluteMS(), null, CMonitorDataset.DirectionAndType.NoiseReceived);
 
-                m_log.Add(m_entry);
+                m_currentLog.Add(m_entry);
             }
         }
 
@@ -94,18 +97,19 @@ namespace IXRIRIO.SSPMonitor
         /// </summary>
         public void onTimeout()
         {
-            if (m_log == null)
+            List<CMonitorDataset> m_currentLog = m_log;
+            if (m_currentLog == null)
             {
                 return;
             }
 
-            lock (m_log)
+            lock (m_currentLog)
             {
-                CMonitorDataset m_lastEntry = m_log.LastOrDefault();
+                CMonitorDataset m_lastEntry = m_currentLog.LastOrDefault();
 
                 CMonitorDataset m_entry = new CMonitorDataset(null, m_lastEntry, CPerformanceCounter.getAbsoluteMS(), CPerformanceCounter.getAbsoluteMS(), null, CMonitorDataset.DirectionAndType.Timeout);
 
-                m_log.Add(m_entry);
+                m_currentLog.Add(m_entry);
             }
         }
 
@@ -158,14 +162,15 @@ namespace IXRIRIO.SSPMonitor
 
         public void updateSSPSettings(ISSPSettings a_SSPObject)
         {
-            if (m_settingsLog == null)
+            List<CSettingsDataset> m_currentSettingsLog = m_settingsLog;
+            if (m_currentSettingsLog == null)
             {
                 return;
             }
 
-            lock (m_settingsLog)
+            lock (m_currentSettingsLog)
             {
-                m_settingsLog.Add(new CSettingsDataset(a_SSPObject, CPerformanceCounter.getAbsoluteMS()));
+                m_currentSettingsLog.Add(new CSettingsDataset(a_SSPObject, CPerformanceCounter.getAbsoluteMS()));
             }
         }
         #endregion
