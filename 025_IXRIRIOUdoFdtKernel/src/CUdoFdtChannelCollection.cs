@@ -42,7 +42,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
         {
             // This method gets a generic enumerator that allows the iteration over all channels in the collection.                        
 
-            return m_channelsDic.GetEnumerator() as IEnumerator;
+            return ((IEnumerable)m_channelsDic.Values).GetEnumerator();
         }
 
         /// <summary>

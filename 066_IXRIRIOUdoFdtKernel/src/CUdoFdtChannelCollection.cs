@@ -27,8 +27,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 		#region IEnumerable
 
 		/// <summary>
-		/// Both enumerators yield KeyValuePair&lt;string, IFdtChannel&gt; entries, not bare
-		/// channels.
+		/// This enumerator yields KeyValuePair&lt;string, IFdtChannel&gt; entries, not bare
+		/// channels; IFdtChannelCollection's yields the channels.
 		/// </summary>
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 		{
@@ -49,7 +49,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 
 		IEnumerator IFdtChannelCollection.GetEnumerator()
 		{
-			return m_channelsDic.GetEnumerator();
+			return ((IEnumerable)m_channelsDic.Values).GetEnumerator();
 		}
 
 		IFdtChannel IFdtChannelCollection.get_Item(ref object a_varIndex)
