@@ -120,14 +120,11 @@ namespace IXRIRIO.TroDatabase
                 }
             }
 
-            int iRow = 0;
             foreach (CHelpEntry he in m_helpEntries.Values)
             {
-                // Saved IDs are renumbered 1..n in key order, not the stored ids; ids 5, 9, 20 are
-                // written as 1, 2, 3.
-                iRow++;
+                // Saved IDs are the stored ids, written in key order.
                 string[] values = new string[numCols];
-                values[0] = iRow.ToString();
+                values[0] = he.id.ToString();
                 values[1] = he.file.saveTolken(a_LanguageTable);
                 values[2] = a_LanguageTable.saveTolken(he.name);
                 if (hasGroup)
