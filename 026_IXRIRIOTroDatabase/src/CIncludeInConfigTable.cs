@@ -26,10 +26,10 @@ namespace IXRIRIO.TroDatabase
             if (!configTable.containsColumn("Value"))
                 throw new System.Exception(a_strTableName + " Tabelle muss eine Spalte Value haben.");
 
-            // All switches except supportsTreeDependencies are reset to true before reading, so a
-            // row absent from this load means enabled; supportsTreeDependencies instead keeps its
-            // previous value.
+            // All switches are reset to true before reading, so a
+            // row absent from this load means enabled.
             supportsDirectoryView = true;
+            supportsTreeDependencies = true;
             supportsSIFs = true;
             supportsDirectoryCyclicAction = true;
             supportsDirectoryPreRead = true;
