@@ -105,8 +105,16 @@ namespace IXRIRIO.TroDatabase
 		internal void releaseReference(lstring a_lstring)
 		{
 			List<lstring> list = lstrings[a_lstring.id];
-			// The ID entry stays even when its list becomes empty.
-			list.Remove(a_lstring);
+			// The ID entry is removed when its list becomes empty.
+			int index = list.FindIndex(x => ReferenceEquals(x, a_lstring));
+			if (index >= 0)
+			{
+				list.RemoveAt(index);
+			}
+			if (list.Count == 0)
+			{
+				lstrings.Remove(a_lstring.id);
+			}
 		}
 
 		/// <summary>
