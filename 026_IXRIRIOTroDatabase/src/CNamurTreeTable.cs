@@ -328,10 +328,13 @@ namespace IXRIRIO.TroDatabase
                                         ++nCols;
                               }
 
-                              // Rows are written in id order. Loading needs every parent row to
-                              // come before its children, so a reload works only when each
-                              // parent's id is lower than its child's.
+                              // Loading needs every parent row to come before its children, so
+                              // rows are written with each entry's parents ahead of it.
+                              var orderedEntries = new List<CNamurTreeEntry>();
+                              var visitedIDs = new HashSet<Int32>();
                               foreach (var nte in namurTreeEntries.Values)
+                                        addInParentOrder(nte, orderedEntries, visitedIDs);
+                              foreach (var nte in orderedEntries)
                               {
                                         String[] a_row = new String[nCols];
                                         a_row[0] = nte.id.ToString();
@@ -365,6 +368,15 @@ namespace IXRIRIO.TroDatabase
                               }
                               // insert table
                               a_DataSet.addTable(l_table);
+                    }
+
+                    private void addInParentOrder(CNamurTreeEntry a_nte, List<CNamurTreeEntry> a_ordered, HashSet<Int32> a_visited)
+                    {
+                              if (!a_visited.Add(a_nte.id))
+                                        return;
+                              foreach (var p in a_nte.parentEntries)
+                                        addInParentOrder(p, a_ordered, a_visited);
+                              a_ordered.Add(a_nte);
                     }
 
                     #endregion
