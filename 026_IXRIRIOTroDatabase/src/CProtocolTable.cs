@@ -35,7 +35,9 @@ namespace IXRIRIO.TroDatabase
         public void copyFrom(CProtocolTable a_TableToCopy)
         {
             tableName = a_TableToCopy.tableName;
-            // dataSource and hidden are not copied, so they keep their defaults after copying.
+            // dataSource and hidden are copied as well.
+            dataSource = a_TableToCopy.dataSource;
+            hidden = a_TableToCopy.hidden;
             protocolName = new lstring(a_TableToCopy.protocolName);
             communicationParameters = new List<KeyValuePair<string, CFunctionLinkedString>>();
             foreach (KeyValuePair<string, CFunctionLinkedString> parameter in a_TableToCopy.communicationParameters)
