@@ -125,7 +125,7 @@ namespace IXRIRIO.TroDatabase
             {
                 string[] row = new string[numColumns];
                 // Ids are always written in decimal here, regardless of the hex setting.
-                row[0] = entry.id.ToString();
+                row[0] = unchecked((uint)entry.id).ToString();
                 row[1] = entry.name;
                 int i = 2;
                 if (areResetTargetAllAspectsSpecified)

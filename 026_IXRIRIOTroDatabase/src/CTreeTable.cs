@@ -1001,7 +1001,7 @@ namespace IXRIRIO.TroDatabase
             // fill with values for columns belonging to this node
             int value_iColumn = 0;
             // Tree IDs are always written in decimal. Only item IDs follow saveWithHex.
-            values[value_iColumn] = a_node.id.ToString();
+            values[value_iColumn] = unchecked((uint)a_node.id).ToString();
             value_iColumn++;
             values[value_iColumn] = convertIDtoString(a_node.itemID);
             value_iColumn++;
