@@ -370,7 +370,7 @@ namespace IXRIRIO.TroDatabase
             {
                 string[] strValues = new string[numColumns];
                 int i = 0;
-                strValues[i] = dbRow.id.ToString();
+                strValues[i] = this.parent.parent.saveWithHex ? "0x" + ((uint)dbRow.id).ToString("X") : ((uint)dbRow.id).ToString();
                 i++;
                 foreach (CFunctionParameterListLinkedString p in dbRow.userColumns)
                 {
