@@ -95,7 +95,7 @@ namespace IXRIRIO.TroDatabase
             // If the removed set was the current one, the last remaining set takes its place.
             if (!m_VERSIONSets.ContainsValue(m_currentVersionSet))
             {
-                m_currentVersionSet = m_VERSIONSets[m_VERSIONSets.Count - 1];
+                m_currentVersionSet = m_VERSIONSets.Values[m_VERSIONSets.Count - 1];
             }
         }
 
