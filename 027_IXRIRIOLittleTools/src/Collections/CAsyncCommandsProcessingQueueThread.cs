@@ -96,25 +96,44 @@ namespace IXRIRIO.LittleTools.Collections
         {
             while ( !m_bTerminate )
             {
-                if ( m_commandsQueue.Count < 1 )
+                bool bWaitForTask = false;
+                bool bHasCommand = false;
+
+                lock ( m_myLock )
                 {
-                    // With a default command the worker never blocks, it re-queues that command
-                    // each time the queue runs dry.
-                    if ( m_defaultCommand != null )
+                    if ( m_commandsQueue.Count < 1 )
                     {
-                        m_commandsQueue.Enqueue( m_defaultCommand );
+                        // With a default command the worker never blocks, it re-queues that command
+                        // each time the queue runs dry.
+                        if ( m_defaultCommand != null )
+                        {
+                            m_commandsQueue.Enqueue( m_defaultCommand );
+                        }
+                        else
+                        {
+                            bWaitForTask = true;
+                        }
                     }
-                    else
-                    {
-                        m_waitForTaskAutoResetEvent.WaitOne();
-                    }
+                }
+
+                if ( bWaitForTask )
+                {
+                    m_waitForTaskAutoResetEvent.WaitOne();
                 }
 
                 // Checked again because the wait may have been ended by stopThread, which clears
                 // the queue instead of adding to it.
-                if ( m_commandsQueue.Count > 0 )
+                lock ( m_myLock )
                 {
-                    m_currentCommand = m_commandsQueue.Dequeue();
+                    if ( m_commandsQueue.Count > 0 )
+                    {
+                        m_currentCommand = m_commandsQueue.Dequeue();
+                        bHasCommand = true;
+                    }
+                }
+
+                if ( bHasCommand )
+                {
                     
                     // Delay is in milliseconds and zero or negative means run at once.
                     if ( m_currentCommand.asyncDelay > 0 )
@@ -152,7 +171,10 @@ namespace IXRIRIO.LittleTools.Collections
                 m_currentCommand.isCancelled = true;
             }
 
-            m_commandsQueue.Clear();
+            lock ( m_myLock )
+            {
+                m_commandsQueue.Clear();
+            }
 
             base.stopThread();
 
