@@ -203,7 +203,10 @@ namespace IXRIRIO.Common.Collections
         {
             get
             {
-                return m_actionQueue.Count;
+                lock (m_actionQueue)
+                {
+                    return m_actionQueue.Count;
+                }
             }
         }
 
@@ -283,8 +286,11 @@ namespace IXRIRIO.Common.Collections
         /// </summary>
         internal void clearQueue()
         {
-            // Not synchronised with the queue thread; cleared actions are never completed.
-            m_actionQueue.Clear();
+            // Cleared actions are never completed.
+            lock (m_actionQueue)
+            {
+                m_actionQueue.Clear();
+            }
         }
 
         /// <summary>
@@ -295,7 +301,10 @@ namespace IXRIRIO.Common.Collections
         {
             // Throws InvalidOperationException when the queue is empty, so callers must check
             // actionQueueCount first.
-            return m_actionQueue.Dequeue();
+            lock (m_actionQueue)
+            {
+                return m_actionQueue.Dequeue();
+            }
         }
 
         /// <summary>
@@ -327,9 +336,12 @@ namespace IXRIRIO.Common.Collections
             }
             else
             {
-                // The queue itself is not locked here; the event wakes the worker, and several
+                // The queue is locked while enqueuing; the event wakes the worker, and several
                 // enqueues before it runs collapse into one signal.
-                m_actionQueue.Enqueue(action);
+                lock (m_actionQueue)
+                {
+                    m_actionQueue.Enqueue(action);
+                }
                 m_autoResetEvent.Set();
             }
 
