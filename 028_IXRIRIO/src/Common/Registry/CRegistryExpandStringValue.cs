@@ -71,8 +71,8 @@ namespace IXRIRIO.Common.Registry
 
             foreach (var s in m_value)
             {
-                CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)s).ToString("x2"), ref localStringBuilder, a_stringBuilder);
-                CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder("00", ref localStringBuilder, a_stringBuilder);
+                CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)s & 0xff).ToString("x2"), ref localStringBuilder, a_stringBuilder);
+                CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)s >> 8).ToString("x2"), ref localStringBuilder, a_stringBuilder);
             }
 
             CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder("00", ref localStringBuilder, a_stringBuilder);
