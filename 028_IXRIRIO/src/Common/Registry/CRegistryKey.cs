@@ -161,9 +161,12 @@ namespace IXRIRIO.Common.Registry
             string sPathToObjectInfo = a_nameOrPath;
             if (a_uriKind == UriKind.Absolute)
             {
-                // Cuts this key's path plus one separator from the front; the input must start
-                // with this key's path, otherwise the wrong characters are removed or the call
-                // throws.
+                // Cuts this key's path plus one separator from the front; input that does not
+                // start with this key's path yields null.
+                if (!a_nameOrPath.StartsWith(path + PATH_SEPARATOR_TOKEN, StringComparison.OrdinalIgnoreCase))
+                {
+                    return null;
+                }
                 sPathToObjectInfo = a_nameOrPath.Remove(0, path.Length + 1);
             }
 
