@@ -31,9 +31,8 @@ namespace IXRIRIO.Common.Registry
         }
 
         /// <summary>
-        /// Input is comma-separated hex bytes, two per UTF-16 character with the low byte first;
-        /// only the low byte is kept. The last pair is the terminator and is dropped, e.g.
-        /// "41,00,00,00" gives "A".
+        /// Input is comma-separated hex bytes, two per UTF-16 character with the low byte first.
+        /// The last pair is the terminator and is dropped, e.g. "41,00,00,00" gives "A".
         /// </summary>
         protected override CRegistryValue parseAndApplyValue(string a_encodedValue)
         {
@@ -51,7 +50,7 @@ namespace IXRIRIO.Common.Registry
 
             for (var i = 0; i < v.Length; i += 2)
             {
-                char ch = (char)int.Parse(v[i], System.Globalization.NumberStyles.HexNumber);
+                char ch = (char)(int.Parse(v[i], System.Globalization.NumberStyles.HexNumber) | (int.Parse(v[i + 1], System.Globalization.NumberStyles.HexNumber) << 8));
                 s.Append(ch);
             }
 

@@ -52,8 +52,8 @@ namespace IXRIRIO.Common.Registry
 
             for (var i = 0; i < v.Length; i += 2)
             {
-                // Only the low byte of each pair is read, so characters above 0xFF are cut off.
-                var charInt = int.Parse(v[i], System.Globalization.NumberStyles.HexNumber);
+                // Each pair is one UTF-16 code unit, low byte first.
+                var charInt = int.Parse(v[i], System.Globalization.NumberStyles.HexNumber) | (int.Parse(v[i + 1], System.Globalization.NumberStyles.HexNumber) << 8);
                 if (charInt == 0)
                 {
                     if (s.Length > 0)
@@ -89,8 +89,8 @@ namespace IXRIRIO.Common.Registry
             {
                 foreach (var ii in s.ToCharArray())
                 {
-                    CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)ii).ToString("x2"), ref localStringBuilder, a_stringBuilder);
-                    CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder("00", ref localStringBuilder, a_stringBuilder);
+                    CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)ii & 0xFF).ToString("x2"), ref localStringBuilder, a_stringBuilder);
+                    CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder(((int)ii >> 8).ToString("x2"), ref localStringBuilder, a_stringBuilder);
                 }
                 // Each string ends with a zero UTF-16 terminator, and the list ends with one more.
                 CRegistryExpandOrMultiStringHelper.appendStringToLocalStringBuilder("00", ref localStringBuilder, a_stringBuilder);
