@@ -32,7 +32,7 @@ namespace IXRIRIO.Common.Registry
         }
 
         /// <summary>
-        /// Joins the comma-separated bytes in their given order into one hex number, so their order
+        /// Joins the comma-separated bytes, lowest byte first, into one hex number, so their order
         /// decides the result.
         /// </summary>
         protected override CRegistryValue parseAndApplyValue(string a_encodedValue)
@@ -41,6 +41,7 @@ namespace IXRIRIO.Common.Registry
 
             string[] v = a_encodedValue.Split(new string[] { "," }, System.StringSplitOptions.None);
             var s = new StringBuilder();
+            Array.Reverse(v);
             foreach (var val in v)
             {
                 s.Append(val);
@@ -64,6 +65,9 @@ namespace IXRIRIO.Common.Registry
             hexString = hexString.Insert(6, ",");
             hexString = hexString.Insert(4, ",");
             hexString = hexString.Insert(2, ",");
+            var bytes = hexString.Split(',');
+            Array.Reverse(bytes);
+            hexString = string.Join(",", bytes);
 
             a_stringBuilder.Append(string.Format(@"
 ""{0}""=hex(b):{1}", this.name, hexString));
