@@ -31,8 +31,8 @@ namespace IXRIRIO.Common.Registry
         }
 
         /// <summary>
-        /// Expects the quoted form, e.g. "\"abc\"" gives abc. Inner escapes are neither removed on
-        /// read nor added on write.
+        /// Expects the quoted form, e.g. "\"abc\"" gives abc. Inner escapes are removed on read
+        /// and added on write.
         /// </summary>
         protected override CRegistryValue parseAndApplyValue(string a_encodedValue)
         {
@@ -43,7 +43,7 @@ namespace IXRIRIO.Common.Registry
 
             // A single "\"" passes both checks and Substring throws because the length would be
             // negative.
-            this.value = a_encodedValue.Substring(1, a_encodedValue.Length - 2);
+            this.value = unescapeValue(a_encodedValue.Substring(1, a_encodedValue.Length - 2));
 
             return this;
         }
@@ -51,7 +51,21 @@ namespace IXRIRIO.Common.Registry
         internal override void toStringBuilder(StringBuilder a_stringBuilder)
         {
             a_stringBuilder.Append(string.Format(@"
-""{0}""=""{1}""", this.name, this.value));
+""{0}""=""{1}""", this.name, (m_value ?? string.Empty).Replace("\\", "\\\\").Replace("\"", "\\\"")));
+        }
+
+        private static string unescapeValue(string a_text)
+        {
+            StringBuilder result = new StringBuilder(a_text.Length);
+            for (int i = 0; i < a_text.Length; i++)
+            {
+                if (a_text[i] == '\\' && i + 1 < a_text.Length)
+                {
+                    i++;
+                }
+                result.Append(a_text[i]);
+            }
+            return result.ToString();
         }
     }
 }
