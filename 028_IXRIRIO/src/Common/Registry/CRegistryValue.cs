@@ -104,9 +104,12 @@ namespace IXRIRIO.Common.Registry
                 throw new ArgumentNullException("The parse string may not be null or empty!");
             }
 
-            // Splitting on every '=' means a name or data containing '=' yields more than two
-            // parts and is rejected.
-            string[] str2s = a_parseString.Split(new[] { "=" }, StringSplitOptions.None);
+            // The entry is split once, after the closing quote of the name when present, so a name
+            // or data containing '=' stays intact.
+            int iSeparator = a_parseString.IndexOf("\"=", StringComparison.Ordinal);
+            string[] str2s = iSeparator < 0
+                ? a_parseString.Split(new[] { "=" }, 2, StringSplitOptions.None)
+                : new[] { a_parseString.Substring(0, iSeparator + 1), a_parseString.Substring(iSeparator + 2) };
             if (str2s.Length != 2)
             {
                 throw new ArgumentException("The parse string must consist of 2 parts!");
@@ -124,8 +127,11 @@ namespace IXRIRIO.Common.Registry
             // Empty entries are dropped, so a plain quoted string without a type prefix yields a
             // single part and is treated as a string value.
             string[] valueParts = str2s[1].Split(new[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
-            // A string value that itself contains ':' splits into several parts and falls through
-            // to the prefix switch instead.
+            // A quoted string value is parsed as a whole, even if it contains ':'.
+            if (str2s[1].StartsWith("\"", StringComparison.Ordinal))
+            {
+                return new CRegistryStringValue(sValueName).parseAndApplyValue(str2s[1]);
+            }
             if (valueParts.Length == 1)
             {
                 return new CRegistryStringValue(sValueName).parseAndApplyValue(valueParts[0]);
