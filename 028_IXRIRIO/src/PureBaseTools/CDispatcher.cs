@@ -1,3 +1,4 @@
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace IXRIRIO.PureBaseTools;
@@ -37,13 +38,26 @@ public class CDispatcher
             m_dispatchEvent.Reset();
         }
 
+        ExceptionDispatchInfo error = null;
         foreach (var invokeInfo in queue)
         {
-            invokeInfo.callback(invokeInfo.state);
-            // If a callback throws, the remaining items in this batch are dropped and their send
-            // callers never wake.
-            invokeInfo.waitEvent.Set();
+            try
+            {
+                invokeInfo.callback(invokeInfo.state);
+            }
+            catch (Exception ex)
+            {
+                error ??= ExceptionDispatchInfo.Capture(ex);
+            }
+            finally
+            {
+                // If a callback throws, the rest of this batch still runs and every send caller
+                // wakes; the first exception is rethrown afterwards.
+                invokeInfo.waitEvent.Set();
+            }
         }
+
+        error?.Throw();
     }
 
     public bool isDispatcherEmpty
