@@ -78,6 +78,7 @@ public abstract class CMyWorkerThread
         m_thread.Name = getThreadName();
 
         m_bTerminate = false;
+        m_bRunning = true;
 
         m_thread.Start();
     }
@@ -97,10 +98,11 @@ public abstract class CMyWorkerThread
 
     public virtual void waitForTerminate()
     {
-        if (m_thread == null)
+        var thread = m_thread;
+        if (thread == null)
             return;
 
-        m_thread.Join();
+        thread.Join();
         m_thread = null;
     }
 
