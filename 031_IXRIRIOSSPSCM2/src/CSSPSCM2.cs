@@ -41,6 +41,7 @@ namespace IXRIRIO.SSPSCM2
 		private CSSPCyclicThread m_cycleThread;
 
         private volatile bool m_bInSelectRunning;
+        private int m_nSelectPending;
 		#endregion
 
 		#region public members
@@ -946,6 +947,8 @@ namespace IXRIRIO.SSPSCM2
         private void selectRunningThreadAsync()
         {
             // Selection runs on a pool thread so the enqueuing caller never blocks on the lock.
+            // The pending mark makes a selection that is already running select once more.
+            Interlocked.Exchange(ref m_nSelectPending, 1);
             ThreadPool.QueueUserWorkItem(o => { this.selectRunningThread(); return; });
         }
 
@@ -973,8 +976,8 @@ namespace IXRIRIO.SSPSCM2
 		/// </summary>
         internal void selectRunningThread()
         {
-            // A second selection arriving while one runs is dropped; the running one sees the new
-            // work because hasWork is checked after it starts.
+            // A second selection arriving while one runs is dropped; work enqueued meanwhile has
+            // marked a selection pending, which the running one queues after finishing.
             if (m_bInSelectRunning)
                 return;
             m_bInSelectRunning = true;
@@ -991,6 +994,7 @@ namespace IXRIRIO.SSPSCM2
 
                 // All workers are stopped first so at most one of them runs; the order of checks
                 // sets the priority write, read, cyclic.
+                Interlocked.Exchange(ref m_nSelectPending, 0);
                 stopAllThreads();
 
                 if (m_writeThread.hasWork)
@@ -1008,6 +1012,9 @@ namespace IXRIRIO.SSPSCM2
             
                 m_bInSelectRunning = false;
             }
+
+            if (Interlocked.CompareExchange(ref m_nSelectPending, 0, 0) != 0)
+                selectRunningThreadAsync();
         }
 
 
