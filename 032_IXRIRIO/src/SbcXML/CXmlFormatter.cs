@@ -204,7 +204,6 @@ namespace IXRIRIO.SbcXML
 			}
 			
 			ack = (CAck[]) res.ToArray( typeof( CAck ));
-			a_xmlReader.Read();
 		}
 
 		private void readData( XmlTextReader a_xmlReader)
@@ -229,8 +228,14 @@ namespace IXRIRIO.SbcXML
 
 				// Moves to <Value>, then to its text. An empty element has no text node.
 				a_xmlReader.Read(); 
+				// Whitespace inside <Value> belongs to the value, so it is kept for this one read.
+				if( !a_xmlReader.IsEmptyElement )
+					a_xmlReader.WhitespaceHandling = WhitespaceHandling.All;
 				a_xmlReader.Read(); 
-				if( a_xmlReader.NodeType   == XmlNodeType.Text )
+				a_xmlReader.WhitespaceHandling = WhitespaceHandling.None;
+				if( a_xmlReader.NodeType   == XmlNodeType.Text
+					|| a_xmlReader.NodeType == XmlNodeType.Whitespace
+					|| a_xmlReader.NodeType == XmlNodeType.SignificantWhitespace )
 				{
 					dn.decode( a_xmlReader.Value, Type.GetType( "System." + objType));
 					a_xmlReader.Read(); // </Value>
