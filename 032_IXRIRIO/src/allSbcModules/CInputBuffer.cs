@@ -103,7 +103,7 @@ namespace IXRIRIO.allSbcModules
 				if(m_currentDataCollection!=null && m_currentDataCollection.Count==m_nCurrentPos && m_Queue.Count==0)
 					return;
 			
-				if(m_currentDataCollection!=null && m_ackManager!=null)
+				if(m_currentDataCollection!=null && m_nCurrentPos<m_currentDataCollection.Count && m_ackManager!=null)
 				{
 					m_ackManager.readPackage(m_nStream);
 				}
