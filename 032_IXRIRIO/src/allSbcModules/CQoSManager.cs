@@ -69,14 +69,18 @@ namespace IXRIRIO.allSbcModules
 				sd.times=new ArrayList();
 				sd.sizes=new ArrayList();
 
+				// Indexing first throws for a stream number out of range, before the entry is added.
+				m_bOpend[a_nStream]=m_bOpend[a_nStream];
 				lock(m_StreamDesc)
 				{
 					m_StreamDesc.Add(a_nStream,sd);
 				}
 				m_bOpend[a_nStream]=true;
 			}
-			catch
+			catch(ArgumentException e)
 			{
+				if(e is ArgumentOutOfRangeException)
+					throw;
 				throw new IXRIRIO.CommunicationUtils.Exceptions.CStreamAlreadyOpenException(this);
 			}
 		}
@@ -117,6 +121,16 @@ namespace IXRIRIO.allSbcModules
 
 			m_bCanSend[a_nStream]=false;
 			m_bSending=true;
+
+			lock(m_StreamDesc)
+			{
+				if(m_StreamDesc.ContainsKey(a_nStream))
+				{
+					TStreamDesc sd=(TStreamDesc)m_StreamDesc[a_nStream];
+					sd.times.Add(DateTime.Now);
+					sd.sizes.Add(a_nSize);
+				}
+			}
 		}
 
 		public void dataSended(int a_nStream)
@@ -148,6 +162,7 @@ namespace IXRIRIO.allSbcModules
 				values[loop]=0;
 			}
 
+			lock(m_StreamDesc)
 			foreach(DictionaryEntry de in m_StreamDesc)
 			{
 				TStreamDesc sd=(TStreamDesc)de.Value;
