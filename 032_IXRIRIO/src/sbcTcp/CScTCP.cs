@@ -238,7 +238,8 @@ namespace IXRIRIO.sbcTcp
                     {
                         // Hier versucht er den Rechername aufzurösen
                         m_clientThread.address = new IPEndPoint(
-                            Dns.GetHostEntry(strHostnameOrIp).AddressList[0], port);
+                            Array.Find(Dns.GetHostEntry(strHostnameOrIp).AddressList,
+                                delegate(IPAddress a) { return a.AddressFamily == AddressFamily.InterNetwork; }), port);
                     }
                     catch (Exception)
                     {
@@ -308,22 +309,20 @@ namespace IXRIRIO.sbcTcp
                             break;
                         }
                     case TStatus.serverWaiting:
-                        lock (this)
                         {
                             m_serverThread.stopThread();
                             m_serverThread.waitForTerminate();
                             break;
                         }
                     case TStatus.serverAccepted:
+                        m_serverThread.stopThread();
+                        m_serverThread.waitForTerminate();
                         lock (this)
                         {
-                            m_serverThread.stopThread();
-                            m_serverThread.waitForTerminate();
                             m_clientSocket.Close();
                             break;
                         }
                     case TStatus.clientWaiting:
-                        lock (this)
                         {
                             m_clientThread.stopThread();
                             m_clientThread.waitForTerminate();
@@ -469,113 +468,116 @@ namespace IXRIRIO.sbcTcp
 
             if (a_nTimeout <= 0) throw new ArgumentException("Der Parameter darf nicht kleiner oder gleich 0 sein", "a_nCount");
 
-            lock (this)
+            m_ReconnectSync.AcquireReaderLock(-1);
+
+            try
             {
-                if (status != TStatus.connected)
+                lock (this)
                 {
-                    if (!a_bThrowExceptions)
-                        return null;
-                    if (m_bConnectionLost)
-                        throw new CConnectionLostException(this);
-                    else
-                        throw new CNotConnectedException(this);
-                }
+                    if (status != TStatus.connected)
+                    {
+                        if (!a_bThrowExceptions)
+                            return null;
+                        if (m_bConnectionLost)
+                            throw new CConnectionLostException(this);
+                        else
+                            throw new CNotConnectedException(this);
+                    }
 
-                m_ReconnectSync.AcquireReaderLock(-1);
-
-                try
-                {
-                    if (!m_clientSocket.Connected)
-                        throw new SocketException();
+                    try
+                    {
+                        if (!m_clientSocket.Connected)
+                            throw new SocketException();
                     
-                    byte[] Buffer = new byte[a_nCount];
-                    int nRemaining = a_nCount;
+                        byte[] Buffer = new byte[a_nCount];
+                        int nRemaining = a_nCount;
 
-                    // Bytes aus Queue lesen
-                    if (m_Inputbuffer.count > 0)
-                    {
-                        int nReadFromQueue = Math.Min(m_Inputbuffer.count, a_nCount);
-                        for (int i = 0; i < nReadFromQueue; ++i)
-                            Buffer[i] = m_Inputbuffer.dequeue();
+                        // Bytes aus Queue lesen
+                        if (m_Inputbuffer.count > 0)
+                        {
+                            int nReadFromQueue = Math.Min(m_Inputbuffer.count, a_nCount);
+                            for (int i = 0; i < nReadFromQueue; ++i)
+                                Buffer[i] = m_Inputbuffer.dequeue();
 
-                        nRemaining -= nReadFromQueue;
-                        if (nRemaining == 0)
-                            return Buffer;
-                    }
+                            nRemaining -= nReadFromQueue;
+                            if (nRemaining == 0)
+                                return Buffer;
+                        }
 
-                    System.DateTime Start = DateTime.Now;
-                    do
-                    {
-                        // warte bis Daten verfügbar
-                        if (m_clientSocket.Poll(a_nTimeout * 1000, SelectMode.SelectRead))
-                            if (m_clientSocket.Available > 0)
-                            {
-                                int nReadThisTimeCount = m_clientSocket.Receive(Buffer,
-                                    a_nCount - nRemaining, nRemaining, SocketFlags.None);
-
-                                if (m_LogStreamWriter != null)
+                        System.DateTime Start = DateTime.Now;
+                        do
+                        {
+                            // warte bis Daten verfügbar
+                            if (m_clientSocket.Poll(a_nTimeout * 1000, SelectMode.SelectRead))
+                                if (m_clientSocket.Available > 0)
                                 {
-                                    StringBuilder strBuilder = new StringBuilder();
-                                    strBuilder.Append("Received (" +
-                                                      CPerformanceCounter.getAbsoluteMS().ToString() + "): ");
-                                    for (int i = 0; i < nReadThisTimeCount; ++i)
+                                    int nReadThisTimeCount = m_clientSocket.Receive(Buffer,
+                                        a_nCount - nRemaining, nRemaining, SocketFlags.None);
+
+                                    if (m_LogStreamWriter != null)
                                     {
-                                        string s = Buffer[a_nCount - nRemaining + i].ToString("X");
-                                        if (s.Length < 2)
-                                            s = "0" + s;
-                                        strBuilder.Append(s);
-                                        strBuilder.Append(" ");
+                                        StringBuilder strBuilder = new StringBuilder();
+                                        strBuilder.Append("Received (" +
+                                                          CPerformanceCounter.getAbsoluteMS().ToString() + "): ");
+                                        for (int i = 0; i < nReadThisTimeCount; ++i)
+                                        {
+                                            string s = Buffer[a_nCount - nRemaining + i].ToString("X");
+                                            if (s.Length < 2)
+                                                s = "0" + s;
+                                            strBuilder.Append(s);
+                                            strBuilder.Append(" ");
+                                        }
+                                        m_LogStreamWriter.WriteLine(strBuilder.ToString());
+                                        m_LogStreamWriter.Flush();
                                     }
-                                    m_LogStreamWriter.WriteLine(strBuilder.ToString());
-                                    m_LogStreamWriter.Flush();
+
+                                    nRemaining -= nReadThisTimeCount;
                                 }
+                                else
+                                {
+                                    close();
+                                    m_bConnectionLost = true;
+                                    if (!a_bThrowExceptions)
+                                        return null;
+                                    throw new CConnectionLostException(this);
+                                }
+                        } while ((nRemaining > 0 && a_bMustHaveSize) && (a_nTimeout > (DateTime.Now - Start).TotalMilliseconds));
 
-                                nRemaining -= nReadThisTimeCount;
-                            }
-                            else
-                            {
-                                close();
-                                m_bConnectionLost = true;
-                                if (!a_bThrowExceptions)
-                                    return null;
-                                throw new CConnectionLostException(this);
-                            }
-                    } while ((nRemaining > 0 && a_bMustHaveSize) && (a_nTimeout > (DateTime.Now - Start).TotalMilliseconds));
+                        // Bytes anzahl vorhanden?
+                        if (a_bMustHaveSize && nRemaining > 0)
+                        {
+                            // Bytes in Buffer wieder zurücklegen
+                            for (int i = 0; i < a_nCount - nRemaining; ++i)
+                                m_Inputbuffer.enqueue(Buffer[i]);
 
-                    // Bytes anzahl vorhanden?
-                    if (a_bMustHaveSize && nRemaining > 0)
-                    {
-                        // Bytes in Buffer wieder zurücklegen
-                        for (int i = 0; i < a_nCount - nRemaining; ++i)
-                            m_Inputbuffer.enqueue(Buffer[i]);
+                            return null;
+                        }
 
-                        return null;
-                    }
+                        if (nRemaining == a_nCount)
+                            return null;
 
-                    if (nRemaining == a_nCount)
-                        return null;
-
-                    if (nRemaining > 0)
-                    {
-                        byte[] ReadBuffer = new byte[a_nCount - nRemaining];
-                        for (int i = 0; i < a_nCount - nRemaining; i++)
-                            ReadBuffer[i] = Buffer[i];
-                        Buffer = ReadBuffer;
+                        if (nRemaining > 0)
+                        {
+                            byte[] ReadBuffer = new byte[a_nCount - nRemaining];
+                            for (int i = 0; i < a_nCount - nRemaining; i++)
+                                ReadBuffer[i] = Buffer[i];
+                            Buffer = ReadBuffer;
                         
+                        }
+                        return Buffer;
                     }
-                    return Buffer;
+                    catch(Exception e)
+                    {
+                        Trace.WriteLine(e.Message);
+                        close();
+                        m_bConnectionLost = true;
+                        throw new CConnectionLostException(this);
+                    }
                 }
-                catch(Exception e)
-                {
-                    Trace.WriteLine(e.Message);
-                    close();
-                    m_bConnectionLost = true;
-                    throw new CConnectionLostException(this);
-                }
-                finally
-                {
-                    m_ReconnectSync.ReleaseReaderLock();
-                }
+            }
+            finally
+            {
+                m_ReconnectSync.ReleaseReaderLock();
             }
         }
 
@@ -800,6 +802,7 @@ namespace IXRIRIO.sbcTcp
                     return 0;
                 m_main.serverSocket.Close();
                 m_main.serverSocket = null;
+                m_main.status = CScTCP.TStatus.nothing;
             }
             return 0;
         }
