@@ -180,6 +180,8 @@ namespace IXRIRIO.TroDatabaseCompiler
 
             m_sb.Length = 0;
             m_nonStaticClassTypes.Clear();
+            m_sdcNameIndexes.Clear();
+            m_nSdcNr = 0;
             // Generation order matters. addSdcTables fills m_sdcNameIndexes and m_nSdcNr, which
             // parameter tables need. addCDatabaseClass runs last because it lists the instance
             // types collected by all earlier steps.
@@ -241,7 +243,7 @@ namespace IXRIRIO.TroDatabaseCompiler
 
                     try
                     {
-                        types = ass.GetTypes();
+                        types = ass != null ? ass.GetTypes() : new Type[0];
                     }
                     catch (ReflectionTypeLoadException ex)
                     {
@@ -1662,9 +1664,9 @@ namespace IXRIRIO.TroDatabaseCompiler
                 string strPath = "";
                 if (a_strFileName.Contains("\\"))
                 {
-                    // Keeps the text from index 1 up to the last backslash, then puts "Standard"
-                    // in front of the file name. Example: "@dir\\Lib" gives "dir\\StandardLib".
-                    strPath = a_strFileName.Substring(1, a_strFileName.LastIndexOf('\\'));
+                    // Keeps the text up to and including the last backslash, then puts "Standard"
+                    // in front of the file name. Example: "dir\\Lib" gives "dir\\StandardLib".
+                    strPath = a_strFileName.Substring(0, a_strFileName.LastIndexOf('\\') + 1);
                 }
 
                 string strFilename = a_strFileName.Substring(strPath.Length);
@@ -2194,9 +2196,9 @@ namespace IXRIRIO.TroDatabaseCompiler
                     // Separators consume an index without a case, so case numbers match positions
                     // in the m_bSeparator array. Selecting a separator, or an entry without a
                     // function, falls through to the default throw.
-                    m_sb.AppendLine("case " + i.ToString() + ":");
                     if (!entry.function.isEmpty)
                     {
+                        m_sb.AppendLine("case " + i.ToString() + ":");
                         m_sb.Append("return ");
                         addFunction(entry.function, a_mtable.name, null, TFunctionType.Action, null,"GLOBAL_ACTION","a_delayedOperations");
                         m_sb.AppendLine(";");
@@ -2404,7 +2406,8 @@ namespace IXRIRIO.TroDatabaseCompiler
                     m_sb.AppendLine();
                 }
             }
-            m_sb.AppendLine("}");
+            if (i2 > 0)
+                m_sb.AppendLine("}");
             m_sb.AppendLine();
             m_sb.AppendLine("public override string name");
             m_sb.AppendLine("{");
