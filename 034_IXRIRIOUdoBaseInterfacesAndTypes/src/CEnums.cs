@@ -44,7 +44,7 @@ namespace IXRIRIO.Udo.BaseInterfacesAndTypes
 	[Flags]
 	public enum EUdoSupportedProtocols
 	{
-		SdcSSP5GUI = 0,
+		SdcSSP5GUI = 32,
 		Hart = 1,
 		TV4Hart = 2,
 		SdcHARTGUI = 3,

@@ -5,7 +5,7 @@ namespace IXRIRIO.Udo.BaseInterfacesAndTypes
     [Flags]
     public enum EUdoSupportedProtocols
     {
-        SdcSSP5GUI = 0,
+        SdcSSP5GUI = 32,
         /// <summary>
         /// Values from 4 upward are single bits that can be combined.
         /// </summary>
