@@ -369,6 +369,11 @@ namespace IXRIRIO.CommunicationDatabase
             if(a_strRawValue.StartsWith("0x",StringComparison.Ordinal) && isIntegerType)
             {
                 Int64 bl=System.Convert.ToInt64(a_strRawValue,16);
+                if( ( type == TParameterType.SByte || type == TParameterType.Int16 || type == TParameterType.Int32 )
+                    && bl >= ( 1L << ( size.totalBits - 1 ) ) && bl < ( 1L << size.totalBits ) )
+                {
+                    bl -= ( 1L << size.totalBits );
+                }
                 var d2=bl/conversion;
                 var d2_ =System.Math.Round(d2);
                 return d2_.ToString("r",CultureInfo.InvariantCulture);
@@ -1141,8 +1146,11 @@ namespace IXRIRIO.CommunicationDatabase
             }
 
             // Reverses the buffer whenever the declared byte order differs from the host, and this
-            // runs for every type that reaches it.
-            swichtByteOrder( nParaBuffer );
+            // runs only for numeric types.
+            if( isConvertableType )
+            {
+                swichtByteOrder( nParaBuffer );
+            }
             // Void has already returned, so it writes nothing and does not move the position.
             nParaBuffer.CopyTo( a_nCommandBytes, a_nBitPos / 8 );
 
@@ -1191,7 +1199,7 @@ namespace IXRIRIO.CommunicationDatabase
             {
                 nValue = nValue >> nBits1;
 
-                nMask = 255 - ( ( 1 << nBits1 ) - 1 );
+                nMask = 255 - ( ( 1 << nBits2 ) - 1 );
 
                 a_nCommandBytes[nBytePos + 1] = (byte)(
                     ( a_nCommandBytes[nBytePos + 1] & nMask )
