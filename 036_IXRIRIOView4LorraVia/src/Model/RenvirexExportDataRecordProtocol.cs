@@ -21,9 +21,9 @@ namespace IXRIRIO.View4.LorraVia.Model {
             LogSectionBegin("Logging database data ...");
             if (a_databaseData != null) {
                 logLine($"{a_databaseData.Count} data fields received from database:");
-                // Max throws on an empty dictionary. The 2 leaves room for the quotes added to
+                // An empty dictionary counts as a longest key of 0. The 2 leaves room for the quotes added to
                 // each key: with a longest key "abc", keys are padded to 5 characters.
-                Int32 maxKeyLength = a_databaseData.Keys.Max(a_string => a_string.Length) + 2;
+                Int32 maxKeyLength = a_databaseData.Keys.Select(a_string => a_string.Length).DefaultIfEmpty(0).Max() + 2;
                 foreach (KeyValuePair<String, String> kvp in a_databaseData) {
                     String key = ("'" + kvp.Key + "'").PadRight(maxKeyLength);
                     logLine(key + " = '" + kvp.Value + "'");
