@@ -297,16 +297,11 @@ namespace IXRIRIO.DraveNiaWPF
         }
 
         /// <summary>
-        /// Model-to-UI direction. Model changes caused by depPropertyChanged are ignored here, so
-        /// they don't bounce back.
+        /// Model-to-UI direction. Model changes caused by depPropertyChanged are mirrored too; the
+        /// flag below keeps them from bouncing back.
         /// </summary>
         private void pureAxeCorePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (m_bInDepPropertyChanged)
-            {
-                return;
-            }
-
             // While this flag is set, the SetValue calls below skip depPropertyChanged, so the
             // model is not written back to.
             m_bInPureAxeValueChanged = true;
@@ -417,11 +412,12 @@ namespace IXRIRIO.DraveNiaWPF
                     axeCore.m_pureAxeCore.minimumRange = (double)e.NewValue;
                     break;
                 case "scrollMax":
-                    // scrollMax and calculatedScales are owned by the model. Reaching these cases
-                    // means the value was set from outside the model-sync path.
+                    // scrollMax is owned by the model. Reaching this case means the value was set
+                    // from outside the model-sync path.
                     throw new NotSupportedException();
                 case "calculatedScales":
-                    throw new NotSupportedException();
+                    axeCore.m_pureAxeCore.applyNewScaleListIfDifferent((IList<double>)e.NewValue);
+                    break;
                 case "isAnimated":
                     axeCore.m_pureAxeCore.isAnimated = (bool)e.NewValue;
                     break;
@@ -441,8 +437,7 @@ namespace IXRIRIO.DraveNiaWPF
                     throw new NotImplementedException();
             }
 
-            // If a setter above throws, this flag stays true and later model events are then
-            // ignored.
+            // If a setter above throws, this flag stays true.
             axeCore.m_bInDepPropertyChanged = false;
         }
 
