@@ -136,7 +136,14 @@ namespace IXRIRIO.Common
         // Search the assembly.
         foreach (string strSearchPath in m_strSearchPaths)
         {
-          strFullFilePathName = searchAssemblyInDirectory(assemblyName.Name, strSearchPath);
+          try
+          {
+            strFullFilePathName = searchAssemblyInDirectory(assemblyName.Name, strSearchPath);
+          }
+          catch
+          {
+            continue;
+          }
           if (!String.IsNullOrEmpty(strFullFilePathName))
           {
             // LoadFrom loads whatever file matched the simple name, even if its version differs
@@ -201,7 +208,7 @@ namespace IXRIRIO.Common
       if (m_bIsSubDirectoryIncludingEnabled)
       {
         // Throws if the directory does not exist or is not accessible. The exception reaches the
-        // caller's catch block and aborts the remaining search paths as well.
+        // caller, which skips this search path and continues with the next one.
         foreach (string strSubDirectoryName in Directory.GetDirectories(a_strDirectoryName))
         {
           strFullFilePathName = searchAssemblyInDirectory(a_strAssemblyName, strSubDirectoryName);
