@@ -187,7 +187,7 @@ namespace IXRIRIO.Common
         Console.Write("\"" + consoleAssemblyName.Name + ".exe");
         // commandLineArguments may be null when no arguments were passed, for example in the
         // missing-arguments case.
-        foreach (string strArgument in commandLineArguments)
+        foreach (string strArgument in commandLineArguments ?? new string[0])
           Console.Write(" " + strArgument + " ");
         Console.WriteLine("\"");
         Console.WriteLine();
