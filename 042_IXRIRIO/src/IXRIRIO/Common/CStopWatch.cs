@@ -21,7 +21,7 @@ namespace IXRIRIO.Common
     [DebuggerStepThrough]
     public TimeSpan getIntermediateTimeSpan()
     {
-      return getIntermediateTimeSpan(IntermediateTimeSpanModes.RelativeToStartDateTime);
+      return getIntermediateTimeSpan(IntermediateTimeSpanModes.RelativeToLastIntermediateDateTime);
     }
 
     /// <summary>Gets a time span.</summary>
