@@ -52,17 +52,26 @@ namespace IXRIRIO.Common
 			if (string.Compare(strExtension, fileExtension, true, System.Globalization.CultureInfo.InvariantCulture) != 0)
 				throw new ArgumentException("Invalid file extension '" + strExtension + "' (expected: '" + fileExtension +"')!");
 
-			// store data
+			// store data; if readXml or load throws, the previous file name and data set are restored
+			string strOldFileName = fileName;
+			CTurboDataSet oldTurboDataSet = turboDataSet;
 			fileName = a_strFileName;
-			// A new data set replaces the old one before reading. If readXml or load throws,
-			// fileName and turboDataSet already refer to the failed file.
 			turboDataSet = new CTurboDataSet();
 
-			// load document
-			turboDataSet.readXml(fileName);
+			try
+			{
+				// load document
+				turboDataSet.readXml(fileName);
 
-			// process
-			load(turboDataSet);
+				// process
+				load(turboDataSet);
+			}
+			catch
+			{
+				fileName = strOldFileName;
+				turboDataSet = oldTurboDataSet;
+				throw;
+			}
 
 			// finalize
 			onLoaded();            

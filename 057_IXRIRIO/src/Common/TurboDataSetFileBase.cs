@@ -54,18 +54,31 @@ namespace IXRIRIO.Common
 			}
 
 			// The names are set only after every check has passed, so a rejected call leaves the
-			// previous file names unchanged.
+			// previous file names unchanged; a failed read or Load restores them.
+			var previousFileName = FileName;
+			var previousAbsoluteFileName = AbsoluteFileName;
+			var previousTurboDataSet = TurboDataSet;
 			FileName = Path.GetFileName(a_fileName);
 			AbsoluteFileName = Path.GetFullPath(a_fileName);
 
 			// A fresh data set is created for each load, so nothing from an earlier load carries
 			// over into the derived Load.
 			TurboDataSet = new CTurboDataSet();
-			TurboDataSet.readXml(AbsoluteFileName);
+			try
+			{
+				TurboDataSet.readXml(AbsoluteFileName);
 
-			// The derived class reads its configuration from the data set. This must follow
-			// readXml, because the data set is empty before that.
-			this.Load(this.TurboDataSet);
+				// The derived class reads its configuration from the data set. This must follow
+				// readXml, because the data set is empty before that.
+				this.Load(this.TurboDataSet);
+			}
+			catch
+			{
+				FileName = previousFileName;
+				AbsoluteFileName = previousAbsoluteFileName;
+				TurboDataSet = previousTurboDataSet;
+				throw;
+			}
 
 			// OnLoaded runs only after the derived Load returns without throwing.
 			this.OnLoaded();

@@ -79,14 +79,25 @@ namespace IXRIRIO.Common
         throw new ArgumentException(String.Format("Invalid file extension '{0}' (expected: '{1}')!", strExtension, fileExtension));
       }
 
-      // fileName is set before reading, so it keeps the new path even if readXml or the derived
-      // load throws.
+      // fileName is set before reading; if readXml or the derived load throws, the previous path
+      // and data set are restored.
+      String strOldFileName = this.fileName;
+      CTurboDataSet oldDataSet = this.turboDataSet;
       this.fileName = a_strFileName;
       this.turboDataSet = new CTurboDataSet();
-      this.turboDataSet.readXml(this.fileName);
-      // The derived class fills itself from the data set first, and onLoaded runs only after that
-      // succeeds.
-      this.load(this.turboDataSet);
+      try
+      {
+        this.turboDataSet.readXml(this.fileName);
+        // The derived class fills itself from the data set first, and onLoaded runs only after that
+        // succeeds.
+        this.load(this.turboDataSet);
+      }
+      catch
+      {
+        this.fileName = strOldFileName;
+        this.turboDataSet = oldDataSet;
+        throw;
+      }
       this.onLoaded();
     }
 
