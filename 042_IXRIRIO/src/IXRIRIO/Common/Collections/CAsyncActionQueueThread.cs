@@ -140,6 +140,12 @@ namespace IXRIRIO.Common.Collections
                 {
                     CAsyncAction action = this.dequeueAction();
 
+                    // The queue may have been cleared by another thread since the count was read.
+                    if (action == null)
+                    {
+                        break;
+                    }
+
                     // A termination marker ends the thread at once, without executing it. Actions
                     // queued behind the marker stay in the queue and are never run.
                     if (action is CThreadTerminationAction)
@@ -167,7 +173,10 @@ namespace IXRIRIO.Common.Collections
         /// </summary>
         internal void clearQueue()
         {
-            this.m_actionQueue.Clear();
+            lock (this.m_actionQueue)
+            {
+                this.m_actionQueue.Clear();
+            }
         }
 
         #endregion Public Methods
@@ -182,7 +191,10 @@ namespace IXRIRIO.Common.Collections
         /// <returns>Action object.</returns>
         protected CAsyncAction dequeueAction()
         {
-            return this.m_actionQueue.Dequeue();
+            lock (this.m_actionQueue)
+            {
+                return this.m_actionQueue.Count > 0 ? this.m_actionQueue.Dequeue() : null;
+            }
         }
 
         #endregion Protected Methods
@@ -227,7 +239,10 @@ namespace IXRIRIO.Common.Collections
             }
             else
             {
-                this.m_actionQueue.Enqueue(action);
+                lock (this.m_actionQueue)
+                {
+                    this.m_actionQueue.Enqueue(action);
+                }
                 // The event is signalled after the enqueue so that the worker never wakes to find
                 // the action missing.
                 this.m_autoResetEvent.Set();
@@ -243,7 +258,10 @@ namespace IXRIRIO.Common.Collections
         {
             // The marker is queued behind any pending actions, so those actions run before the
             // thread ends.
-            this.m_actionQueue.Enqueue(new CThreadTerminationAction());
+            lock (this.m_actionQueue)
+            {
+                this.m_actionQueue.Enqueue(new CThreadTerminationAction());
+            }
             this.m_autoResetEvent.Set();
         }
 
