@@ -149,6 +149,12 @@ namespace IXRIRIO.Common.Collections
             set
             {
                 // Setting an existing key replaces its value in place and keeps its position.
+                if (!this.m_dictionary.ContainsKey(key))
+                {
+                    this.Add(key, value);
+                    return;
+                }
+
                 this.m_dictionary[key] = value;
                 this.m_valuesList[this.m_keysList.IndexOf(key)] = value;
             }
@@ -205,11 +211,11 @@ namespace IXRIRIO.Common.Collections
 
         public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
         {
-            // In TopDown mode, enumeration is delegated to the inner Dictionary. In BottomUp mode,
-            // the aligned lists are walked from the last element to the first.
+            // In TopDown mode, the aligned lists are walked from the first element to the last. In
+            // BottomUp mode, they are walked from the last element to the first.
             if (this.enumeratorMode == EEnumeratorModes.TopDown)
             {
-                return this.m_dictionary.GetEnumerator();
+                return this.getTopDownEnumerator();
             }
             else
             {
@@ -225,7 +231,7 @@ namespace IXRIRIO.Common.Collections
         {
             if (this.enumeratorMode == EEnumeratorModes.TopDown)
             {
-                return this.m_dictionary.GetEnumerator();
+                return this.getTopDownEnumerator();
             }
             else
             {
@@ -282,6 +288,14 @@ namespace IXRIRIO.Common.Collections
         private Dictionary<TKey, TValue> m_dictionary;
         private List<TKey> m_keysList;
         private List<TValue> m_valuesList;
+
+        private IEnumerator<KeyValuePair<TKey, TValue>> getTopDownEnumerator()
+        {
+            for (int i = 0; i < this.m_keysList.Count; i++)
+            {
+                yield return new KeyValuePair<TKey, TValue>(this.m_keysList[i], this.m_valuesList[i]);
+            }
+        }
 
         /// <summary>
         /// Represents an enumerator for the ordered dictionary using a bottom-up approach.
