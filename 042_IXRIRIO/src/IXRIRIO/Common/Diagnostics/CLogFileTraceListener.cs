@@ -56,7 +56,7 @@ namespace IXRIRIO.Common.Diagnostics
 				}
 
 				m_nMaxLogFileSizeInMB = value;
-				m_nMaxLogFileSizeInBytes = m_nMaxLogFileSizeInMB * cBytesPerMegaByte;
+				m_nMaxLogFileSizeInBytes = (long)m_nMaxLogFileSizeInMB * cBytesPerMegaByte;
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace IXRIRIO.Common.Diagnostics
 								// Removes whole oldest session folders while more than one exists,
 								// then the oldest single files, until the total is under the
 								// limit.
-								while (mainLogFolderSize > maxLogDirectorySizeInMB * cBytesPerMegaByte)
+								while (mainLogFolderSize > (long)maxLogDirectorySizeInMB * cBytesPerMegaByte)
 								{
 									if (dir.GetDirectories("*.*", SearchOption.TopDirectoryOnly).Length > 1)
 									{
