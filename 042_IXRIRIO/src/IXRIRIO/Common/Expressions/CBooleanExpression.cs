@@ -89,16 +89,10 @@ namespace IXRIRIO.Common.Expressions
 				return this;
 			}
 
-			// A substring match is treated as containment: the contained expression is returned,
-			// and neither side is combined.
-			if (stringValue.Contains(a_booleanExpression.stringValue))
+			// An identical expression is returned as it is, and neither side is combined.
+			if (stringValue == a_booleanExpression.stringValue)
 			{
 				return a_booleanExpression;
-			}
-
-			if (a_booleanExpression.stringValue.Contains(stringValue))
-			{
-				return this;
 			}
 
 			// This instance's stringValue is overwritten before reparsing, so the receiver is
@@ -525,7 +519,7 @@ namespace IXRIRIO.Common.Expressions
 						{
 							if (!string.IsNullOrEmpty(parts[partIndex]))
 							{
-								if (!string.IsNullOrEmpty(leftPartOfTheExpression))
+								if (partIndex > 0)
 								{
 									leftPartOfTheExpression += a_operand;
 								}
