@@ -158,7 +158,7 @@ namespace IXRIRIO.Common.Tools
         {
             using (TripleDESCryptoServiceProvider desProvider = new TripleDESCryptoServiceProvider())
             using (CryptoStream cryptoStream = new CryptoStream(a_encryptedStream,
-                desProvider.CreateEncryptor(ENCRYPTION_KEY, ENCRYPTION_INIT_VECTOR), CryptoStreamMode.Write))
+                desProvider.CreateEncryptor(ENCRYPTION_KEY, ENCRYPTION_INIT_VECTOR), CryptoStreamMode.Write, true))
             {
                 copyStreamContentToStream(a_decryptedStream, cryptoStream, false);
                 cryptoStream.FlushFinalBlock();
