@@ -164,7 +164,7 @@ namespace IXRIRIO.Common.TypeExtensions
     /// <param name="a_bSeekTargetStreamToBegin">Whether to seek to the begin of the target stream, after the copy process has finished.</param>
     public static void encryptTo(this Stream a_decryptedStream, Stream a_encryptedStream, Boolean a_bSeekTargetStreamToBegin)
     {
-      using (CryptoStream encryptedContextStream = new CryptoStream(a_encryptedStream, new TripleDESCryptoServiceProvider().CreateEncryptor(ENCRYPTION_KEY, ENCRYPTION_INIT_VECTOR), CryptoStreamMode.Write))
+      using (CryptoStream encryptedContextStream = new CryptoStream(a_encryptedStream, new TripleDESCryptoServiceProvider().CreateEncryptor(ENCRYPTION_KEY, ENCRYPTION_INIT_VECTOR), CryptoStreamMode.Write, true))
       {
         a_decryptedStream.copyTo(encryptedContextStream, false);
         encryptedContextStream.FlushFinalBlock();
@@ -194,9 +194,9 @@ namespace IXRIRIO.Common.TypeExtensions
       int bytesRead = 0;
       do
       {
-        bytesRead = a_stream.Read(dataBuffer, 0, dataBuffer.Length);
+        bytesRead = a_stream.Read(dataBuffer, 0, (int)Math.Min(dataBuffer.Length, a_nBytesCount - allData_List.Count));
         if (bytesRead > 0) allData_List.AddRange(new ArraySegment<Byte>(dataBuffer, 0, bytesRead));
-      } while (bytesRead > 0);
+      } while (bytesRead > 0 && allData_List.Count < a_nBytesCount);
 
       return allData_List.ToArray();
     }
