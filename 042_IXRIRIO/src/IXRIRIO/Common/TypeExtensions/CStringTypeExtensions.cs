@@ -69,6 +69,10 @@ namespace IXRIRIO.Common.TypeExtensions
               break;
           }
 
+          if (suffixIndex < 0)
+          {
+            break;
+          }
           var foundString = a_sourceText.Substring(prefixIndex, suffixIndex - prefixIndex);
           if (a_includeStartEndTokensInResult)
           {
