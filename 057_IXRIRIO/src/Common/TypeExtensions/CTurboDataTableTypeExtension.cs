@@ -134,6 +134,11 @@ namespace IXRIRIO.Common.TypeExtensions
 			// can still compare as identical.
 			foreach (string columnName in a_turboDataTable.columns)
 			{
+				if (a_turboDataTableForComparisson.containsColumn(columnName) == false)
+				{
+					return false;
+				}
+
 				int columnIndex = a_turboDataTable.indexOfColumn(columnName);
 				int columnIndexForComparisson = a_turboDataTableForComparisson.indexOfColumn(columnName);
 

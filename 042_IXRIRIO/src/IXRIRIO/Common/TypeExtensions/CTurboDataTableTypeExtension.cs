@@ -42,6 +42,10 @@ namespace IXRIRIO.Common.TypeExtensions
 
       foreach (var strColumnName in a_turboDataTable.columns)
       {
+        if (!a_turboDataTableForComparisson.containsColumn(strColumnName))
+        {
+          return false;
+        }
         int columnIndexInA = a_turboDataTable.indexOfColumn(strColumnName);
         int columnIndexInB = a_turboDataTableForComparisson.indexOfColumn(strColumnName);
 
