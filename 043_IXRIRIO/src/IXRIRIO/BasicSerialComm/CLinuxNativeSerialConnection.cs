@@ -120,6 +120,8 @@ namespace IXRIRIO.BasicSerialComm
                 m_device.rts = true;
             else
                 m_device.rts = false;
+
+            m_sleep = new CMMSleep();
         }
 
         /// <summary>
