@@ -535,7 +535,7 @@ namespace IXRIRIO.BasicSerialComm
 
             m_USBDevice.ControlTransfer(CWinUSBSerialConnection.FTDI_DEVICE_OUT_REQTYPE, 
                 CWinUSBSerialConnection.SIO_SET_BAUDRATE_REQUEST, a_nValue,
-                CWinUSBSerialConnection.FTDI_INDEX);
+                a_nIndex);
         }
 
         /// <summary>
