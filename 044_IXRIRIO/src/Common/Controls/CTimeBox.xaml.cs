@@ -260,11 +260,10 @@ namespace IXRIRIO.Common.Controls
 		{
 			get
 			{
-				// Reading the value parses all four boxes, including hidden ones, so every box
-				// must always hold a parsable integer; an empty box, as left by a select-and-type
-				// edit before focus is lost, makes int.Parse throw.
-				return new TimeSpan( int.Parse( m_ctrlDaysTextBox.Text ), int.Parse( m_ctrlHoursTextBox.Text ), int.Parse( m_ctrlMinutesTextBox.Text ),
-					int.Parse( m_ctrlSecondsTextBox.Text ) );
+				// Reading the value parses all four boxes, including hidden ones; an empty box, as
+				// left by a select-and-type edit before focus is lost, counts as zero.
+				return new TimeSpan( parseTextBoxValue( m_ctrlDaysTextBox ), parseTextBoxValue( m_ctrlHoursTextBox ), parseTextBoxValue( m_ctrlMinutesTextBox ),
+					parseTextBoxValue( m_ctrlSecondsTextBox ) );
 			}
 			set
 			{
@@ -680,8 +679,8 @@ namespace IXRIRIO.Common.Controls
 				a_keyEventArgs.Handled = true;
 				return;
 			}
-			// Space, Delete and Backspace are blocked so a box can never be left empty or hold a
-			// space, since the value is read with int.Parse.
+			// Space, Delete and Backspace are blocked so a box is not left empty or holding a
+			// space; a box emptied by cutting reads as zero.
 			if ( a_keyEventArgs.Key == Key.Space || a_keyEventArgs.Key == Key.Delete || a_keyEventArgs.Key == Key.Back )
 			{
 				a_keyEventArgs.Handled = true;
@@ -845,6 +844,16 @@ namespace IXRIRIO.Common.Controls
 		}
 
 		/// <summary>
+		/// Returns the integer value within the text box, or zero if the text is empty or not a number.
+		/// </summary>
+		/// <param name="a_ctrlTextBox">The text box containing the value.</param>
+		private static int parseTextBoxValue( TextBox a_ctrlTextBox )
+		{
+			int nValue;
+			return int.TryParse( a_ctrlTextBox.Text, out nValue ) ? nValue : 0;
+		}
+
+		/// <summary>
 		/// A method which will update the value within a text box, depending on the current action mode and focus.
 		/// </summary>
 		private void modifyValue()
@@ -939,7 +948,7 @@ namespace IXRIRIO.Common.Controls
 
 			if ( m_actionMode == ActionMode.Decreasing )
 			{
-				nValue = int.Parse( textBoxMetaData.textBox.Text ) - textBoxMetaData.actionStepSize;
+				nValue = parseTextBoxValue( textBoxMetaData.textBox ) - textBoxMetaData.actionStepSize;
 
 				if ( nValue < textBoxMetaData.minValue )
 				{
@@ -956,7 +965,7 @@ namespace IXRIRIO.Common.Controls
 			}
 			else
 			{
-				nValue = int.Parse( textBoxMetaData.textBox.Text ) + textBoxMetaData.actionStepSize;
+				nValue = parseTextBoxValue( textBoxMetaData.textBox ) + textBoxMetaData.actionStepSize;
 
 				// Upper limits in the meta data are exclusive (24, 60, 60), so reaching them wraps
 				// to the minimum and carries into the next greater unit; the days limit of 3000 is
