@@ -181,9 +181,9 @@ namespace IXRIRIO.Common.Controls.MessageBoxProviders
         [DebuggerStepThrough]
         public void Show(string a_strError, Exception a_exception)
         {
-            // This passes the exception message as text and the error as description, with a null
-            // button list. It targets the extended overload, which throws NotSupportedException.
-            Show(a_exception.Message, a_strError, "Error", null, ProviderMessageBoxIcon2.Hand, ProviderMessageBoxDefaultButton2.Button1, null, null);
+            // This passes the exception message as text and the error as description, with an OK
+            // button. It targets the native overload that shows the message box.
+            Show(a_exception.Message, a_strError, "Error", ProviderMessageBoxButtons2.OK, ProviderMessageBoxIcon2.Hand, ProviderMessageBoxDefaultButton2.Button1);
         }
 
         #endregion
