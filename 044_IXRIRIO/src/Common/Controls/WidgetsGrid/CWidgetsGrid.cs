@@ -405,7 +405,7 @@ namespace IXRIRIO.Common.Controls.WidgetsGrid
             int nMaxPossibleRow = rowCount - a_widgetItem.rowSpan;
 
             // search for next free widget cell in each column starting at the given desired column
-            for (int nColumnsChecked = 0; nColumnsChecked < columnCount; nColumnsChecked++)
+            for (int nColumnsChecked = 0; nColumnsChecked <= columnCount; nColumnsChecked++)
             {
                 // search for next free widget cell in each row starting at the given desired column
                 for (int nRowsChecked = 0; nRowsChecked < rowCount; nRowsChecked++)
@@ -459,8 +459,8 @@ namespace IXRIRIO.Common.Controls.WidgetsGrid
 
                 // finished row iteration, switch to next column and check next rows
                 a_nDesiredColumn++;
-                // Every column is tried once, so the search ends with null rather than looping
-                // forever.
+                // Every column is tried once, and the start column again from row 0, so the
+                // search ends with null rather than looping forever.
                 a_nDesiredRow = 0;
             }
 
