@@ -24,6 +24,7 @@ namespace IXRIRIO.CommonWPFControls
             : base(a_adornedElement)
         {
             m_elementToShow = a_ElementToShow;
+            AddVisualChild(m_elementToShow);
             m_t = new TranslateTransform();
             // Replaces any RenderTransform the shown element already had.
             m_elementToShow.RenderTransform = m_t;
