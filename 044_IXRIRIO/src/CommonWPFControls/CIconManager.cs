@@ -114,9 +114,10 @@ namespace IXRIRIO.CommonWPFControls
                 m_imageCacheDict = new Dictionary<string, ImageSource>();
 
             // Moves any folder part of the file name into the directory. For example, "sub\open"
-            // in "C:\icons" gives the directory "C:\icons\sub" and the name "open".
+            // in "C:\icons" gives the directory "C:\icons\sub" and the name "C:\icons\sub\open",
+            // so the cache key includes the directory.
             a_strDirectory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(System.IO.Path.Combine(a_strDirectory, a_strFileName)));
-            a_strFileName = System.IO.Path.GetFileName(a_strFileName);
+            a_strFileName = System.IO.Path.Combine(a_strDirectory, System.IO.Path.GetFileName(a_strFileName));
 
             //Avoid exceptions
             if (m_imageCacheDict.ContainsKey(a_strFileName.ToLowerInvariant()) && m_imageCacheDict[a_strFileName.ToLowerInvariant()] == null)
