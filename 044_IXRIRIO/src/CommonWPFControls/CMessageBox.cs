@@ -273,7 +273,7 @@ namespace IXRIRIO.CommonWPFControls
         {
           a_strCaption = a_owner.Title;
         }
-        else if (Application.Current != null && Application.Current.CheckAccess())
+        else if (Application.Current != null && Application.Current.CheckAccess() && Application.Current.MainWindow != null)
         {
           a_strCaption = Application.Current.MainWindow.Title;
         }
@@ -357,7 +357,7 @@ namespace IXRIRIO.CommonWPFControls
       }
       else if (Application.Current != null)
       {
-        if (mb.Icon == null)
+        if (mb.Icon == null && Application.Current.MainWindow != null)
           mb.Icon = Application.Current.MainWindow.Icon;
 
         // Bad hack: check in case that this exception is thrown in a secondary thread.
@@ -526,10 +526,11 @@ namespace IXRIRIO.CommonWPFControls
     }
 
     /// <summary>
-    /// Rewrites the file from memory without loading it first.
+    /// Loads the saved answers if needed, then rewrites the file from memory.
     /// </summary>
     public static void deleteSavedAnswer(string a_strNotShowAgainDesc)
     {
+      loadAnswers();
       m_globalMessageBoxAnswerDict.Remove(a_strNotShowAgainDesc);
       saveAnswers();
     }
