@@ -63,10 +63,10 @@ namespace IXRIRIO.CommonWPFControls
         new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.AffectsMeasure));
     private static readonly DependencyProperty rowHeightsProperty =
       DependencyProperty.Register("rowHeights", typeof(double[]), typeof(CTablePanel),
-        new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsArrange));
+        new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender));
     private static readonly DependencyProperty columnWidthsProperty =
       DependencyProperty.Register("columnWidths", typeof(double[]), typeof(CTablePanel),
-        new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsArrange));
+        new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.AffectsArrange | FrameworkPropertyMetadataOptions.AffectsRender));
 
     /// <summary>
     /// Every pass rebuilds the cell map first, so adding or removing children and changing counts
