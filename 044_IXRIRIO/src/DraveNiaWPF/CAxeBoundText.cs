@@ -290,7 +290,7 @@ namespace IXRIRIO.DraveNiaWPF
           break;
 
         case "ToolTip":
-          axeBoundText.m_axeBoundTextData.toolTip = e.NewValue.ToString();
+          axeBoundText.m_axeBoundTextData.toolTip = e.NewValue?.ToString();
           // Chains to the ToolTip callback captured in the static constructor.
           m_oldToolTipCallback?.Invoke(d, e);
           break;
