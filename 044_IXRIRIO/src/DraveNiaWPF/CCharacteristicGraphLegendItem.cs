@@ -239,16 +239,20 @@ namespace IXRIRIO.DraveNiaWPF
 				CCharacteristicGraphPoint point = textBox.DataContext as CCharacteristicGraphPoint;
 				
 				// Tab moves to the first TextBox of the next row, and from the last row back to
-				// row 0. The container can be null for a row that is not realised, and then the
-				// lookup fails.
+				// row 0. A row that is not realised is scrolled into view first, and nothing is
+				// focused if it still has no container.
 				int index = characteristicLineGraph.points.IndexOf(point);
 				if(index == characteristicLineGraph.points.Count - 1)
 					index = -1;
 					
 				
+				m_ctrlListView.ScrollIntoView(m_ctrlListView.Items[index+1]);
+				m_ctrlListView.UpdateLayout();
 				ListViewItem nextItem = (ListViewItem)m_ctrlListView.ItemContainerGenerator.ContainerFromIndex(index+1);
 				
-				findTextBox(nextItem).Focus();
+				TextBox nextTextBox = nextItem != null ? findTextBox(nextItem) : null;
+				if(nextTextBox != null)
+					nextTextBox.Focus();
 			}
 		}
 		/// <summary>
