@@ -240,10 +240,11 @@ namespace IXRIRIO.DraveNiaWPF
         {
             // Clears any message left over from an earlier check of this same instance.
             a_newPoint.error = "";
+            CCharacteristicGraphPoint checkedPoint = a_newPoint;
             int a = a_nIndex + 1;
             int b = a_nIndex - 1;
             // Replacing the point instead of mutating it keeps the caller's object unchanged apart
-            // from its error text, which is then lost because the replacement starts fresh.
+            // from its error text, which the legend's check of the stored points reads.
             if (points[a_nIndex].isXLocked && points[a_nIndex].x != a_newPoint.x)//X locked point can only move in Y direction
                 a_newPoint = new CCharacteristicGraphPoint(points[a_nIndex].x, a_newPoint.y, this);
             if (points[a_nIndex].isYLocked && points[a_nIndex].y != a_newPoint.y)//Y locked point can only move in X direction
@@ -251,23 +252,23 @@ namespace IXRIRIO.DraveNiaWPF
             //points must be within absolute axe ranges
             if (a_newPoint.x < xAxeCore.absoluteMin)
             {
-                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXTooSmall");
                 a_newPoint = new CCharacteristicGraphPoint(xAxeCore.absoluteMin, a_newPoint.y, this);
+                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXTooSmall");
             }
             if (a_newPoint.y < yAxeCore.absoluteMin)
             {
-                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYTooSmall");
                 a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, yAxeCore.absoluteMin, this);
+                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYTooSmall");
             }
             if (a_newPoint.x > xAxeCore.absoluteMax)
             {
-                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXTooLarge");
                 a_newPoint = new CCharacteristicGraphPoint(xAxeCore.absoluteMax, a_newPoint.y, this);
+                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXTooLarge");
             }
             if (a_newPoint.y > yAxeCore.absoluteMax)
             {
-                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYTooLarge");
                 a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, yAxeCore.absoluteMax, this);
+                a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYTooLarge");
             }
             //Next point must be behind this point
             if (a < points.Count)
@@ -275,19 +276,19 @@ namespace IXRIRIO.DraveNiaWPF
                 //check for delta x
                 if (points[a].x - a_newPoint.x - minXDist < -0.00000000001)
                 {
-                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXDistTooSmallNext");
                     // Subtracting currentPrecition keeps the clamped point strictly inside the
                     // allowed range after display rounding, instead of landing on the boundary.
                     a_newPoint = new CCharacteristicGraphPoint(points[a].x - minXDist - xAxeCore.currentPrecition, a_newPoint.y, this);
+                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXDistTooSmallNext");
                 }
                 //check for delta y
                 if (Math.Abs(a_newPoint.y - points[a].y) - minYDist < -0.00000000001)
                 {
-                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYDistTooSmallNext");
                     if (a_newPoint.y > points[a].y)
                         a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[a].y + minYDist + yAxeCore.currentPrecition, this);
                     else
                         a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[a].y - minYDist - yAxeCore.currentPrecition, this);
+                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYDistTooSmallNext");
                 }
             }
             //Last point must be before this point
@@ -296,17 +297,17 @@ namespace IXRIRIO.DraveNiaWPF
                 // check for delta x
                 if (a_newPoint.x - (points[b].x + minXDist) < -0.00000000001)
                 {
-                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXDistTooSmallLast");
                     a_newPoint = new CCharacteristicGraphPoint(points[b].x + minXDist + xAxeCore.currentPrecition, a_newPoint.y, this);
+                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strXDistTooSmallLast");
                 }
                 //Check for delta y
                 if (Math.Abs(a_newPoint.y - points[b].y) - minYDist < -0.00000000001)
                 {
-                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYDistTooSmallLast");
                     if (a_newPoint.y > points[b].y)
                         a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[b].y + minYDist + yAxeCore.currentPrecition, this);
                     else
                         a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[b].y - minYDist - yAxeCore.currentPrecition, this);
+                    a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strYDistTooSmallLast");
                 }
             }
             //Check for monotone and next point
@@ -322,15 +323,15 @@ namespace IXRIRIO.DraveNiaWPF
                         // minus one precision step.
                         if (a_newPoint.y + minYDist - points[a].y > 0.00000000001)
                         {
-                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneIncreasing");
                             a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[a].y - minYDist - yAxeCore.currentPrecition, this);
+                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneIncreasing");
                         }
                         break;
                     case TMonotoneMode.Decreasing:
                         if (a_newPoint.y - minYDist - points[a].y < -0.00000000001)
                         {
-                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneDecreasing");
                             a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[a].y + minYDist + yAxeCore.currentPrecition, this);
+                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneDecreasing");
                         }
                         break;
                 }
@@ -348,15 +349,15 @@ namespace IXRIRIO.DraveNiaWPF
                         // neighbours leave too little room.
                         if (a_newPoint.y - (points[b].y + minYDist) < -0.00000000001)
                         {
-                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneIncreasing");
                             a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[b].y + minYDist + yAxeCore.currentPrecition, this);
+                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneIncreasing");
                         }
                         break;
                     case TMonotoneMode.Decreasing:
                         if (a_newPoint.y - (points[b].y - minYDist) > 0.00000000001)
                         {
-                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneDecreasing");
                             a_newPoint = new CCharacteristicGraphPoint(a_newPoint.x, points[b].y - minYDist - yAxeCore.currentPrecition, this);
+                            a_newPoint.error = hostingGraphPanel.hostingDraveNiaWPF.rm.getString("strNotMonotoneDecreasing");
                         }
                         break;
                 }
@@ -366,6 +367,7 @@ namespace IXRIRIO.DraveNiaWPF
             // drop the locks from the stored point.
             a_newPoint.isXLocked = points[a_nIndex].isXLocked;
             a_newPoint.isYLocked = points[a_nIndex].isYLocked;
+            checkedPoint.error = a_newPoint.error;
 
             return a_newPoint;
         }
@@ -702,7 +704,7 @@ namespace IXRIRIO.DraveNiaWPF
                 }
                 // Segments narrower than the precision are skipped to avoid dividing by a
                 // near-zero width.
-                if (Math.Abs(x1 - x2) >= yAxeCore.currentPrecition)
+                if (Math.Abs(x1 - x2) >= xAxeCore.currentPrecition)
                     if (x1 <= a_fX && x2 >= a_fX)
                     {
                         double steigung = (y2 - y1) / (x2 - x1);
