@@ -103,7 +103,7 @@ namespace IXRIRIO.DraveNiaWPF
 		private static void lineGraphDepPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			CLineGraph lineGraph = (CLineGraph)d;
-			if (lineGraph.m_bInLineGraphValueChanged)
+			if (lineGraph.m_bInLineGraphValueChanged || lineGraph.m_lineGraphMetaData == null)
 			{
 				return;
 			}
