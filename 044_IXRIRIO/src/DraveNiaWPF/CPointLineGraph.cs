@@ -139,7 +139,7 @@ namespace IXRIRIO.DraveNiaWPF
         {
             CPointLineGraph cPointLineGraph = (CPointLineGraph)d;
 
-            if (cPointLineGraph.m_bInPointLineGraphValueChanged)
+            if (cPointLineGraph.m_bInPointLineGraphValueChanged || cPointLineGraph.m_PLGMetaData == null)
             {
                 return;
             }
@@ -582,9 +582,9 @@ namespace IXRIRIO.DraveNiaWPF
         /// <param name="a_fX"></param>
         public override IList<double> getYs(double a_fX)
         {
-            // This uses the connect style from the metadata, which the two-way sync keeps equal to
-            // lineConnectStyle.
-            return dataCore.getYs(a_fX, m_PLGMetaData.lineConnectStyle);
+            // This uses lineConnectStyle, which the two-way sync keeps equal to the connect style
+            // in the metadata.
+            return dataCore.getYs(a_fX, lineConnectStyle);
         }
 
         #region IValueTableGraph Members
