@@ -161,9 +161,8 @@ namespace IXRIRIO.DraveNiaWPF
                     shadeBlock.m_shadeBlockData.endPoint = ((System.Windows.Point)e.NewValue).toTPoint();
                     break;
                 case "isLine":
-                    // This case sets the dependency property again, not the data's isLine, so the
-                    // data keeps its old isLine value.
-                    shadeBlock.isLine = (Boolean)e.NewValue;
+                    // Copies the new flag into the data's isLine.
+                    shadeBlock.m_shadeBlockData.isLine = (Boolean)e.NewValue;
                     break;
                 default:
                     break;
