@@ -627,9 +627,9 @@ namespace IXRIRIO.DraveNiaWPF
 
 		protected override void toolbar_xLockedChangedEvent(object sender, EventArgs e)
 		{
-			base.toolbar_yLockedChangedEvent(sender, e);
+			base.toolbar_xLockedChangedEvent(sender, e);
 
-			if (hostingDraveNiaWPF.toolbar.areYAxesLocked)
+			if (hostingDraveNiaWPF.toolbar.areXAxesLocked)
 			{
 				RaiseEvent(new RoutedEventArgs(CAxe.axeLockedEvent));
 			}
