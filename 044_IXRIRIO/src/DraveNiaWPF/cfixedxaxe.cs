@@ -66,7 +66,7 @@ namespace IXRIRIO.DraveNiaWPF
             List<Rect> newItemRects = new List<Rect>(nMaxScalesInRange);
             List<string> newItemStrings = new List<string>(nMaxScalesInRange);
 
-            fNewScales.Add(nMinStartIndex);
+            fNewScales.Add(nMinStartIndex * stepWidth);
 
             while (true)
             {
@@ -161,6 +161,10 @@ namespace IXRIRIO.DraveNiaWPF
             // Runs before applying so the stored rects and scales already reflect any removed
             // labels.
             removeOverlapping(fNewScales, newItemRects, fNewScalesScreenX);
+            if (!rangeStrings)
+            {
+                newItemStrings = fNewScales.ConvertAll(f => axeCore.getScaleNumberString(f));
+            }
 
             bool bChanged = false;
             // When not applying, only the return value matters; the stored rects and strings are
