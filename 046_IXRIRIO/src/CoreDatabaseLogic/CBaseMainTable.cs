@@ -53,7 +53,7 @@ namespace IXRIRIO.CoreDatabaseLogic {
             m_database.currentTreeTable.reassignAllValues();
             // An empty delayed-operation list is passed, so operations queued here are not
             // collected by this caller.
-            globalValidateInternal(new IDelayedOperation[0]);
+            globalValidateInternal(new List<IDelayedOperation>());
         }
         /// <summary>
         /// Action to Validate all values in database.
