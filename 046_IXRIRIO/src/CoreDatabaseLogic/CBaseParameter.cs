@@ -838,14 +838,20 @@ namespace IXRIRIO.CoreDatabaseLogic
                         {
                             foreach (IBaseTreeNode p_node in p_listTreeNodes)
                             {
-                                p_node.parentDirectoryTreeNode.removeInvalid();
+                                if (p_node.parentTreeNode != null)
+                                {
+                                    p_node.parentDirectoryTreeNode.removeInvalid();
+                                }
                             }
                         }
                         else
                         {
                             foreach (IBaseTreeNode p_node in p_listTreeNodes)
                             {
-                                p_node.parentDirectoryTreeNode.addInvalid();
+                                if (p_node.parentTreeNode != null)
+                                {
+                                    p_node.parentDirectoryTreeNode.addInvalid();
+                                }
                             }
                         }
                     }
