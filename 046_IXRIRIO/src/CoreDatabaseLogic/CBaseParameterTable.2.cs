@@ -112,9 +112,8 @@ namespace IXRIRIO.CoreDatabaseLogic
                     m_parameters[key] = value;
 
                     if (value is CBaseParameter && ((CBaseParameter)value).dimension > 1) {
-                        // This stores the array under its own id, not its element keys, so the
-                        // element entries are not created here.
-                        m_arrayParameters.Add(value.id, (CBaseParameter)value);
+                        // The element entries are created under the array's element keys.
+                        addArrayElements((CBaseParameter)value);
                     }
                 }
             }
@@ -137,7 +136,14 @@ namespace IXRIRIO.CoreDatabaseLogic
             public void Add(int a_nKey, IBaseParameter a_value) {
                 m_parameters.Add(a_nKey, a_value);
                 if (a_value is CBaseParameter && ((CBaseParameter)a_value).dimension > 1) {
-                    m_arrayParameters.Add(a_value.id, (CBaseParameter)a_value);
+                    addArrayElements((CBaseParameter)a_value);
+                }
+            }
+
+            private void addArrayElements(CBaseParameter a_arrayParameter) {
+                for (int i = 1; i < a_arrayParameter.dimension; i++) {
+                    int id = a_arrayParameter.id + i * a_arrayParameter.dimensionIDInc;
+                    m_arrayParameters[id] = a_arrayParameter.createArrayLinkParameter(i);
                 }
             }
 
@@ -169,6 +175,13 @@ namespace IXRIRIO.CoreDatabaseLogic
             }
 
             public bool Remove(int a_nKey) {
+                IBaseParameter removed;
+                if (m_parameters.TryGetValue(a_nKey, out removed) && removed is CBaseParameter) {
+                    CBaseParameter arrayParameter = (CBaseParameter)removed;
+                    for (int i = 1; i < arrayParameter.dimension; i++) {
+                        m_arrayParameters.Remove(arrayParameter.id + i * arrayParameter.dimensionIDInc);
+                    }
+                }
                 bool nResult = m_parameters.Remove(a_nKey);
                 // The array dictionary is only tried when the key was not stored in m_parameters.
                 return nResult || m_arrayParameters.Remove(a_nKey);
