@@ -223,7 +223,7 @@ namespace IXRIRIO.CoreDatabaseLogic
                     }
 
                     IEnumerable<IBaseUserTable> tables = getPossibleTables();
-                    foreach (CBaseUserTable table in tables)
+                    foreach (CBaseUserTable table in tables.Where(t => t != null))
                     {
                         IEnumerable<CBaseLinkResolver> resolvers = table.getPossibleValues(a_strSourceCol);
                         foreach (CBaseLinkResolver resolver in resolvers)
@@ -263,7 +263,7 @@ namespace IXRIRIO.CoreDatabaseLogic
                 if (p != null)
                 {
                     HashSet<IBaseUserTable> tablesInternal = new HashSet<IBaseUserTable>();
-                    foreach (CBaseUserTable table in p.getPossibleTables())
+                    foreach (CBaseUserTable table in p.getPossibleTables().Where(t => t != null))
                     {
                         foreach (CBaseLinkResolver linkResolver in table.getPossibleValues(((CBaseParameterLinkLinkResolver)res).getColumn()))
                         {
