@@ -334,7 +334,8 @@ namespace IXRIRIO.CoreDatabaseLogic {
     private bool isInIntRange(int a_nValue, string a_strRange) {
       if (a_strRange.Trim() == "") return false;
       string[] strRangeArray = a_strRange.Split(',');
-      foreach (string strSubRange in strRangeArray) {
+      foreach (string strRawSubRange in strRangeArray) {
+        string strSubRange = strRawSubRange.Trim();
         int nDashIndex = strSubRange.IndexOf('-');
         if (nDashIndex < 0) {
           if (a_nValue == int.Parse(strSubRange.Trim())) {
