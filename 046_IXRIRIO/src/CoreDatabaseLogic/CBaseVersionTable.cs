@@ -311,7 +311,9 @@ namespace IXRIRIO.CoreDatabaseLogic
       a_bVersionChanged = false;
       // Each element of the path is one direct conversion. With force a same-type target gets a
       // one-step path. A null path, when the target is unreachable and force does not apply,
-      // throws here.
+      // fails without changing the version.
+      if (vcp == null)
+        return false;
       foreach( int nToVersionIndexOnPath in vcp)
       {
         bool nReturn = directVersionConvert(nToVersionIndexOnPath);
