@@ -68,7 +68,7 @@ namespace IXRIRIO.CoreDatabaseLogic
           // instead.
           if (conversionFactor == 0d)
             return "%1.10lf";
-          return "%1." + (Math.Ceiling(Math.Log10(1d / conversionFactor))).ToString() + "lf";
+          return "%1." + Math.Max(0d, Math.Ceiling(Math.Log10(1d / Math.Abs(conversionFactor)))).ToString() + "lf";
         }
         else
           return formatEditValue;
@@ -172,14 +172,14 @@ namespace IXRIRIO.CoreDatabaseLogic
       else
       {
         //process the value as a string
-        //the value is flagged to be a string, not numeric
-        m_bIsFloat[a_nArrayIndex] = false;
-        if( a_strRawValue != m_strValue[a_nArrayIndex] ) //New value?
+        if( a_strRawValue != m_strValue[a_nArrayIndex] || m_bIsFloat[a_nArrayIndex] ) //New value?
         {
           //Calls the to be implemented validation of the value, most notably, alterations that depend on other parameters
           if( !onBeforeParameterValueChanged() )
             return;
 
+          //the value is flagged to be a string, not numeric
+          m_bIsFloat[a_nArrayIndex] = false;
           //set our value
           m_strValue[a_nArrayIndex] = a_strRawValue;
           // rawDouble is whatever tryParseDouble left in it on failure and is only kept alongside
