@@ -24,7 +24,7 @@ namespace IXRIRIO.HARTMonitor
         /// <summary>
         /// the thread object
         /// </summary>
-        private CHARTMonitorThread m_monitorThread;
+        private volatile CHARTMonitorThread m_monitorThread;
 
         /// <summary>
         /// the working flag
@@ -93,11 +93,12 @@ namespace IXRIRIO.HARTMonitor
 
             // The dialog is created on the monitor thread after startThread returns, so events
             // arriving in that window find it still null and are skipped.
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
             // Stamped here with the current time, because a timeout carries no timing of its own.
-            m_monitorThread.monitorDlg.addTimeout(CPerformanceCounter.getAbsoluteUS());
+            monitorThread.monitorDlg.addTimeout(CPerformanceCounter.getAbsoluteUS());
         } // onTimeout()
 
         /// <summary>
@@ -109,10 +110,11 @@ namespace IXRIRIO.HARTMonitor
             if (!m_bWorking)
                 return;
 
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
-            m_monitorThread.monitorDlg.addError(a_strError, CPerformanceCounter.getAbsoluteUS());
+            monitorThread.monitorDlg.addError(a_strError, CPerformanceCounter.getAbsoluteUS());
         } // onError()
 
         /// <summary>
@@ -124,12 +126,13 @@ namespace IXRIRIO.HARTMonitor
             if (!m_bWorking)
                 return;
 
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
             // Noise has no measured span, so start and end both take the current time; being two
             // separate reads, end may be slightly later than start.
-            m_monitorThread.monitorDlg.addNoise(new CMonitorDataset(a_nNoiseData, CPerformanceCounter.getAbsoluteUS(), CPerformanceCounter.getAbsoluteUS(), null));
+            monitorThread.monitorDlg.addNoise(new CMonitorDataset(a_nNoiseData, CPerformanceCounter.getAbsoluteUS(), CPerformanceCounter.getAbsoluteUS(), null));
         } // onNoiseData()
 
         /// <summary>
@@ -144,11 +147,12 @@ namespace IXRIRIO.HARTMonitor
             if (!m_bWorking)
                 return;
 
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
             // Only sent frames carry the command object; received and noise datasets pass null.
-            m_monitorThread.monitorDlg.addSendData(new CMonitorDataset(a_CommandBytes, a_nSendStart, a_nSendEnd, a_Command));
+            monitorThread.monitorDlg.addSendData(new CMonitorDataset(a_CommandBytes, a_nSendStart, a_nSendEnd, a_Command));
         } // onSendData()
 
         /// <summary>
@@ -162,10 +166,11 @@ namespace IXRIRIO.HARTMonitor
             if (!m_bWorking)
                 return;
 
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
-            m_monitorThread.monitorDlg.addReceivedData(new CMonitorDataset(a_ResponseBytes, a_nReceiveStart, a_nReceiveEnd, null));
+            monitorThread.monitorDlg.addReceivedData(new CMonitorDataset(a_ResponseBytes, a_nReceiveStart, a_nReceiveEnd, null));
         } // onReceivedData()
 
         /// <summary>
@@ -177,10 +182,11 @@ namespace IXRIRIO.HARTMonitor
             if (!m_bWorking)
                 return;
 
-            if (m_monitorThread.monitorDlg == null)
+            CHARTMonitorThread monitorThread = m_monitorThread;
+            if (monitorThread == null || monitorThread.monitorDlg == null)
                 return;
 
-            m_monitorThread.monitorDlg.updateHARTSettings(a_HARTObject);
+            monitorThread.monitorDlg.updateHARTSettings(a_HARTObject);
         }
 
         #endregion

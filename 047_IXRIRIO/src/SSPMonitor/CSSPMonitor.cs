@@ -35,8 +35,8 @@ namespace IXRIRIO.SSPMonitor
 		}
 
 		/// <summary>
-		/// The flag is cleared after the thread reference is dropped, so callers checking it may
-		/// still reach a null thread between the two steps.
+		/// The flag is cleared after the thread reference is dropped, so the callbacks check the
+		/// thread reference as well.
 		/// </summary>
 		public void stop()
 		{
@@ -53,20 +53,22 @@ namespace IXRIRIO.SSPMonitor
 			if (m_bWorking == false) return;
 
 			// The dialog may not exist yet right after start, so events arriving then are dropped.
-			if (m_monitorThread.monitorDlg == null) return;
+			CSSPMonitorThread monitorThread = m_monitorThread;
+			if (monitorThread == null || monitorThread.monitorDlg == null) return;
 
-			m_monitorThread.monitorDlg.addTimeout(CPerformanceCounter.getAbsoluteUS());
+			monitorThread.monitorDlg.addTimeout(CPerformanceCounter.getAbsoluteUS());
 		}
 
 		public void onNoiseData(byte[] a_nNoiseData)
 		{
 			if (m_bWorking == false) return;
 
-			if (m_monitorThread.monitorDlg == null) return;
+			CSSPMonitorThread monitorThread = m_monitorThread;
+			if (monitorThread == null || monitorThread.monitorDlg == null) return;
 
 			// Noise has no measured span, so it is stamped with two reads of the clock taken when
 			// it is reported.
-			m_monitorThread.monitorDlg.addNoise(new CMonitorDataset(a_nNoiseData, CPerformanceCounter.getAbsoluteUS(),
+			monitorThread.monitorDlg.addNoise(new CMonitorDataset(a_nNoiseData, CPerformanceCounter.getAbsoluteUS(),
 				                                                      CPerformanceCounter.getAbsoluteUS(), null));
 		}
 
@@ -75,9 +77,10 @@ namespace IXRIRIO.SSPMonitor
 		{
 			if (m_bWorking == false) return;
 
-			if (m_monitorThread.monitorDlg == null) return;
+			CSSPMonitorThread monitorThread = m_monitorThread;
+			if (monitorThread == null || monitorThread.monitorDlg == null) return;
 
-			m_monitorThread.monitorDlg.addSendData(new CMonitorDataset(a_CommandBytes, a_nSendStart, a_nSendEnd,
+			monitorThread.monitorDlg.addSendData(new CMonitorDataset(a_CommandBytes, a_nSendStart, a_nSendEnd,
 				                                                         a_Command));
 		}
 
@@ -85,9 +88,10 @@ namespace IXRIRIO.SSPMonitor
 		{
 			if (m_bWorking == false) return;
 
-			if (m_monitorThread.monitorDlg == null) return;
+			CSSPMonitorThread monitorThread = m_monitorThread;
+			if (monitorThread == null || monitorThread.monitorDlg == null) return;
 
-			m_monitorThread.monitorDlg.addReceivedData(new CMonitorDataset(a_ResponseBytes, a_nReceiveStart,
+			monitorThread.monitorDlg.addReceivedData(new CMonitorDataset(a_ResponseBytes, a_nReceiveStart,
 				                                                             a_nReceiveEnd, null));
 		}
 
@@ -95,16 +99,17 @@ namespace IXRIRIO.SSPMonitor
 		{
 			if (m_bWorking == false) return;
 
-			if (m_monitorThread.monitorDlg == null) return;
+			CSSPMonitorThread monitorThread = m_monitorThread;
+			if (monitorThread == null || monitorThread.monitorDlg == null) return;
 
-			m_monitorThread.monitorDlg.updateSSPSettings(a_SSPObject);
+			monitorThread.monitorDlg.updateSSPSettings(a_SSPObject);
 		}
 
 		public void setCommunicationParameter(string a_strName, string a_strValue)
 		{
 		}
 
-		private CSSPMonitorThread m_monitorThread;
+		private volatile CSSPMonitorThread m_monitorThread;
 		private volatile bool     m_bWorking;
 
 		private CCommunicationDatabase<CSSPReadCommand, CSSPWriteCommand, CStruct<CSSPReadCommand, CSSPWriteCommand>> m_database;
