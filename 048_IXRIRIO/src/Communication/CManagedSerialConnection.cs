@@ -108,7 +108,7 @@ namespace IXRIRIO.Communication
       }
 
       /// <summary>
-      /// This throws if an earlier open failed after the connection field was set to null.
+      /// After a failed open the connection falls back to a fake connection, so this does not throw.
       /// </summary>
       public bool isOpen { get { return this.m_currentSerialConnection.isOpen; } }
       public string connection { get; set; }
@@ -132,7 +132,7 @@ namespace IXRIRIO.Communication
       {
          try
          {
-            // Returns false when no connection is set, which can happen after a failed open.
+            // Returns false when no connection is set.
             return this.m_currentSerialConnection?.clearCommunication() ?? false;
          }
          catch (Exception e)
@@ -218,8 +218,7 @@ namespace IXRIRIO.Communication
                }
 
                // From here until a type matches, the field is null. If no branch matches, the
-               // throw below leaves it null, and isOpen and closeConnection then throw a
-               // NullReferenceException.
+               // catch below puts a fake connection back before the exception is thrown on.
                this.m_currentSerialConnection = null;
 
                // Prefixes are tested in order and are case-sensitive. Throws if connection is
@@ -277,6 +276,10 @@ namespace IXRIRIO.Communication
             }
             catch (Exception e)
             {
+               if (this.m_currentSerialConnection == null)
+               {
+                  this.m_currentSerialConnection = new CFakeSerialConnection(this.m_protocol);
+               }
                CTracer.traceException("CManagedSerialConnection.openConnection", e);
                throw;
             }
