@@ -77,7 +77,13 @@ namespace IXRIRIO.FLoad2BaseLib.Collections
         {
           if (m_defaultCommand != null)
           {
-            m_commandsQueue.Enqueue(m_defaultCommand);
+            lock (m_myLock)
+            {
+              if (m_commandsQueue.Count < 1)
+              {
+                m_commandsQueue.Enqueue(m_defaultCommand);
+              }
+            }
           }
           else
           {
@@ -87,9 +93,18 @@ namespace IXRIRIO.FLoad2BaseLib.Collections
           }
         }
 
-        if (m_commandsQueue.Count > 0)
+        IAsyncProcessingQueueCommand nextCommand = null;
+        lock (m_myLock)
         {
-          m_currentCommand = m_commandsQueue.Dequeue();
+          if (m_commandsQueue.Count > 0)
+          {
+            nextCommand = m_commandsQueue.Dequeue();
+          }
+        }
+
+        if (nextCommand != null)
+        {
+          m_currentCommand = nextCommand;
 
           // asyncDelay is in milliseconds and is applied before each run of the command.
           if (m_currentCommand.asyncDelay > 0)
@@ -123,7 +138,10 @@ namespace IXRIRIO.FLoad2BaseLib.Collections
         m_currentCommand.isCancelled = true;
       }
 
-      m_commandsQueue.Clear();
+      lock (m_myLock)
+      {
+        m_commandsQueue.Clear();
+      }
 
       base.stopThread();
 
