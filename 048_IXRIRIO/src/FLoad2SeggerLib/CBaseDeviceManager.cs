@@ -477,7 +477,7 @@ namespace IXRIRIO.FLoad2SeggerLib
                                                                 {
                                                                     if( isDisposed ) { return; }
 
-                                                                    firmwareUpdateFinishedEvent( this, EventArgs.Empty );
+                                                                    firmwareUpdateFinishedEvent?.Invoke( this, EventArgs.Empty );
                                                                 } )
                                             ); ;
             }
@@ -496,7 +496,7 @@ namespace IXRIRIO.FLoad2SeggerLib
                                                                 {
                                                                     if( isDisposed ) { return; }
 
-                                                                    deviceFunctionStartedEvent( this, EventArgs.Empty );
+                                                                    deviceFunctionStartedEvent?.Invoke( this, EventArgs.Empty );
                                                                 } )
                                             ); ;
             }
