@@ -258,11 +258,10 @@ namespace IXRIRIO.FLoad2SeggerLib
                                                int nMaxBaudRateDevice = readMaxBaudRateFunction.result;
                                                int nInitialBaudRate = int.Parse(getCommunicationParameterValue("baudrate"));
 
-                                               // The device maximum is compared with the stored
-                                               // initial rate, not with the current port rate; the
-                                               // current rate is remembered first so it can be
-                                               // restored when the device is lost.
-                                               if (nMaxBaudRateDevice > m_nInitialBaudRate)
+                                               // The device maximum is compared with the current
+                                               // port rate; the current rate is remembered first so
+                                               // it can be restored when the device is lost.
+                                               if (nMaxBaudRateDevice > nInitialBaudRate)
                                                {
                                                  CTracer.traceInfo("CSeggerDeviceManager.onDeviceChangedEvent", "Device supports higher baud rate \"" + nMaxBaudRateDevice.ToString() + "\" ... changing baud rate ...");
                                                  m_nInitialBaudRate = nInitialBaudRate;
@@ -284,7 +283,17 @@ namespace IXRIRIO.FLoad2SeggerLib
                                              // not execute while the device instance data lock is
                                              // held.
                                              if (isAutomaticModeEnabled && isFirmwareLoaded)
-                                               ThreadPool.QueueUserWorkItem(a_obj => startFirmwareUpdate());
+                                               ThreadPool.QueueUserWorkItem(a_obj =>
+                                                                            {
+                                                                              try
+                                                                              {
+                                                                                startFirmwareUpdate();
+                                                                              }
+                                                                              catch (Exception e)
+                                                                              {
+                                                                                CTracer.traceException("CSeggerDeviceManager.onDeviceChangedEvent", e);
+                                                                              }
+                                                                            });
 
                                              m_deviceState = LegacyDeviceStates.Connected;
                                            }
