@@ -190,13 +190,14 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
             m_statusInfo.progress = 100;
             
             // - notify user about end ---
-            if (functionFinishedEvent != null)
+            DeviceFunctionFinishedEventHandler finishedHandler = functionFinishedEvent;
+            if (finishedHandler != null)
             {
                 // Raised on a pool thread so handlers cannot block the worker, and they may run
                 // after run has returned.
                 ThreadPool.QueueUserWorkItem((a_obj) =>
                 {
-                    functionFinishedEvent(this, new CDeviceFunctionFinishedEventArgs(getStatusCopy()));
+                    finishedHandler(this, new CDeviceFunctionFinishedEventArgs(getStatusCopy()));
                 });
             }
         }
