@@ -45,14 +45,18 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
 
                 // Cyclic threads run the same function again every 100 ms; non-cyclic threads drop
                 // it after one run so a new one can be started.
-                if (currentDeviceFunction != null)
+                CBaseDeviceFunction deviceFunction = currentDeviceFunction;
+                if (deviceFunction != null)
                 {
-                    currentDeviceFunction.run();
+                    deviceFunction.run();
                 }
 
                 if (!m_bCyclicThread)
                 {
-                    currentDeviceFunction = null;
+                    if (deviceFunction != null)
+                    {
+                        currentDeviceFunction = null;
+                    }
                 }
                 else
                 {
@@ -73,7 +77,10 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                 return;
             }
 
-            m_bAllowRunning = a_bAllowRunning;
+            lock (m_myLock)
+            {
+                m_bAllowRunning = a_bAllowRunning;
+            }
 
             // trigger event
             m_triggerAllowRunningEvent.Set();
@@ -92,15 +99,23 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
         {
             m_bInSafePosition = true;
             // if not allowed, wait until signalled
-            while (m_bAllowRunning == false && m_bTerminate == false)
+            while (true)
             {
+                lock (m_myLock)
+                {
+                    if (m_bAllowRunning == true || m_bTerminate == true)
+                    {
+                        m_bInSafePosition = false;
+                        break;
+                    }
+                }
+
                 // signal safe position
                 m_triggerSafePositionEvent.Set();
 
                 // wait for allow event to become signalled
                 m_triggerAllowRunningEvent.WaitOne(100, false);
             }
-            m_bInSafePosition = false;
         }
 
         //------------------------------------------------------------------------------------------------
