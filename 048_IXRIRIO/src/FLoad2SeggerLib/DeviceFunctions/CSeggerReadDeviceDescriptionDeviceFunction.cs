@@ -155,7 +155,7 @@ namespace IXRIRIO.FLoad2SeggerLib.DeviceFunctions
                             int nNameLength = (int)descArray[6 + typeLength];
                             string name = new ASCIIEncoding().GetString(descArray, 7 + typeLength, nNameLength);
 
-                            if (this.m_bPasswordModeEnabled && this.m_bootloaderPasswordsList != null)
+                            if (this.m_bPasswordModeEnabled && this.m_bootloaderPasswordsList != null && this.m_nCurrentPasswordIndex >= 0)
                             {
                                 // A name that differs from the Key of the current password leaves
                                 // the result empty, so this password is treated as not matching.
