@@ -72,11 +72,12 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 			//add the executed command state
 			m_state |= ECommandStates.Executed;
 
-			// Setting all steps as finished drives the reported progress to 100; with no steps 100
+			// All steps are set as finished and 100 is reported; with no steps 100
 			// is reported directly.
 			if (progressStepsCount > 0)
 			{
 				finishedProgressStepsCount = progressStepsCount;
+				onProgressChanged(100);
 
 			}
 			else
