@@ -128,10 +128,11 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 					if (aBootloaderInfoReadingCommand.bootloaderInfo != null) // bootloader modus
 					{
 						// An unchanged device is not read again, so BootloaderConnected fires once
-						// per connection. This path sleeps but never reaches the scan time check.
+						// per connection. This path sleeps and then checks the scan time.
 						if (aBootloaderInfoReadingCommand.bootloaderInfo.Equals(m_lastMainBootloaderInfo))
 						{
 							Thread.Sleep(m_cycleReadDeviceDescriptionInBootloaderModus);
+							bTimeOver = scanTimeInMs > 0 ? (DateTime.Now - aStartTime).TotalMilliseconds > scanTimeInMs : false;
 							continue; // while loop: !isCanceled && !bTimeOver
 						}
 
