@@ -146,6 +146,7 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
             }
 
             finishedProgressStepsCount++;
+            System.Threading.Thread.Sleep(1000);
           }
 
           // start scanning
