@@ -57,9 +57,8 @@ namespace IXRIRIO.FLoad2SspLib {
 					if (assembly == null) {
 						return null;
 					}
-					// The type name is taken from the third ':' part of the whole connection
-					// string, not of this token.
-					var typeName = a_protocol.connection.Split(':')[2];
+					// The type name is taken from the third ':' part of this token.
+					var typeName = parameterTokens[i].Split(':')[2];
 					var type = assembly.GetTypes().Where(t => t.Name == typeName).FirstOrDefault();
 					if (type == null) {
 						return null;

@@ -90,9 +90,8 @@ namespace IXRIRIO.BasicSerialComm
                     if (assembly == null)
                         return null;
 
-                    // The type name is the third ':' field of the whole string, so no ':' may come
-                    // before the ReflectionLoad token.
-                    String strTypeName = a_protocol.connection.Split(':')[2];
+                    // The type name is the third ':' field of this token.
+                    String strTypeName = keyTokens[i].Split(':')[2];
 
                     // Matches on the simple type name and takes the first hit; the type needs a
                     // constructor that takes ISerialProtocol.

@@ -58,7 +58,7 @@ namespace IXRIRIO.BasicSerialComm
                     Assembly assembly = Assembly.Load(keyTokens[i].Split(':')[1]);
                     if (assembly == null)
                         return null;
-                    String strTypeName = a_protocol.connection.Split(':')[2];
+                    String strTypeName = keyTokens[i].Split(':')[2];
                     Type typeToUse = assembly.GetTypes().Where(t => t.Name == strTypeName).FirstOrDefault();
                     if (typeToUse == null)
                         return null;
