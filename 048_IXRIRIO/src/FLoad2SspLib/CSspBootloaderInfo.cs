@@ -60,9 +60,8 @@ namespace IXRIRIO.FLoad2SspLib {
 			return true;
 		}
 		public override int GetHashCode() {
-			// The hash is the base object hash, so two equal instances can get different hashes
-			// and are not found as the same dictionary key.
-			return base.GetHashCode();
+			// The hash is built only from fields compared in Equals, so equal instances get equal hashes.
+			return (bootloaderId, cpuType, crcAlgorithm, deviceModel, encryption, endAddress, pageSize, startAddress).GetHashCode();
 		}
 	}
 }
