@@ -466,6 +466,9 @@ namespace IXRIRIO.FLoad2SspLib
 			// still leaves it false.
 			wasLastFirmwareUpdateSuccessful = false;
             FLoad2SspLib.BootloaderCommands.CSspBaseBootloaderCommand _firmwareUpdateCommand = DoStartFirmwareUpdate();
+            if (_firmwareUpdateCommand == null) {
+                return;
+            }
             _firmwareUpdateCommand.Executed += this.firmwareUpdateCommand_Executed;
 			queueBootloaderCommand(_firmwareUpdateCommand);
 		}
