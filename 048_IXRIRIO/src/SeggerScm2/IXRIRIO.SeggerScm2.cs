@@ -215,7 +215,7 @@ namespace IXRIRIO.SeggerScm2
                      else if (failCount == 2)
                      {
                         //Ack-Byte Zero data to send
-                        a_command.readCommand.dataBytes = new byte[] { receiveByte };
+                        a_command.readCommand.dataBytes = new byte[] { 0x90 };
                         doReturn = true;
                         if (fails != null && fails.Length > 0)
                         {
