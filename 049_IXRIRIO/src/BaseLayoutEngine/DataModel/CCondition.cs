@@ -46,9 +46,10 @@ namespace IXRIRIO.BaseLayoutEngine.DataModel {
         if (m_strCondition != value) {
           m_strCondition = value;
           // Setting the text toggles ifType, which writes condition back as "" or "True". The
-          // inequality guard on this setter stops the recursion, but a non-empty text given while
-          // ifType is None is replaced by "True".
+          // inequality guard on this setter stops the recursion, and a non-empty text given while
+          // ifType is None is kept by writing it back afterwards.
           isEmpty = String.IsNullOrEmpty(m_strCondition);
+          if (!isEmpty) m_strCondition = value;
           onPropertyChanged("condition");
           checkElse();
         }
