@@ -67,7 +67,7 @@ namespace IXRIRIO.DraveNiaAllBase {
 		/// split into extra columns.
 		/// </summary>
 		private string	csvIfy( string a_strValue, CExportOptions a_exportOptions ) {
-			return a_strValue.Replace( getCSVSeparator( a_exportOptions ), '_' );
+			return ( a_strValue ?? string.Empty ).Replace( getCSVSeparator( a_exportOptions ), '_' );
 		}
 
 		/// <summary>
