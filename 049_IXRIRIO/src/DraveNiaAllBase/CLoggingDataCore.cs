@@ -199,7 +199,8 @@ namespace IXRIRIO.DraveNiaAllBase {
 
 		/// <summary>
 		/// Reads the y value at x from the two thinned points around it; it stays NaN if either is
-		/// hidden or both share the same x.
+		/// hidden or both share the same x;
+		/// a lone visible point at x gives its own y.
 		/// </summary>
 		public override IList<double> getYs( double a_fX, TLineConnectStyle a_lineConnectStyle ) {
 			if ( m_bDataUpdated )
@@ -209,7 +210,10 @@ namespace IXRIRIO.DraveNiaAllBase {
 			var	enumerator		= returnVisibleRegion( a_fX, a_fX ).GetEnumerator();
 			enumerator.MoveNext();
 			var	p1				= enumerator.Current;
-			enumerator.MoveNext();
+			if ( !enumerator.MoveNext() && p1.isVisible == true && p1.x == a_fX ) {
+				returnValues[ 0 ]	= p1.y;
+				return	returnValues;
+			}
 			var	p2				= enumerator.Current;
 			if ( p1.isVisible == true && p2.isVisible == true ) {
 				double	x1		= p1.x;
