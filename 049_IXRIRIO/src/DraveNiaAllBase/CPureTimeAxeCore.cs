@@ -68,10 +68,15 @@ namespace IXRIRIO.DraveNiaAllBase
             long newDotNetTime = (long)(a_fValue * 1E+7);//1E+7=10^7
             TimeSpan dotNetSpan = new TimeSpan(newDotNetTime);
             var strTime = "";
-            // The day prefix appears only for positive whole days; negative spans get no prefix.
+            if (dotNetSpan < TimeSpan.Zero)
+            {
+                strTime = "-";
+                dotNetSpan = dotNetSpan.Duration();
+            }
+            // The day prefix appears only for whole days; a negative span gets one leading sign.
             if (dotNetSpan.Days > 0)
             {
-                strTime = dotNetSpan.Days + ".";
+                strTime += dotNetSpan.Days + ".";
             }
             strTime = strTime + dotNetSpan.Hours.ToString("00") + ":"
                 + dotNetSpan.Minutes.ToString("00") + ":"
