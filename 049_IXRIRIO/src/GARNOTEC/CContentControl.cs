@@ -31,6 +31,8 @@ namespace IXRIRIO.GARNOTEC
 				// check against itself.
 				if (m_content == value)
 					return;
+				if (m_content != null)
+					m_content.parent = null;
 				m_content = value;
 				// The new content is stored before the parent check, so an element that already
 				// has a parent is kept as content even though the setter throws.
@@ -80,9 +82,9 @@ namespace IXRIRIO.GARNOTEC
 		///#def96e616064447064b24618fa87ef3a5f#
 		public override void arrangeOverride(TSize a_finalSize)
 		{
-			// The content is placed at the top-left padding offset but keeps the full final size,
-			// so it is not shrunk by the padding.
-			content?.arrange(new TRectangle(new TPoint(padding.left, padding.top), a_finalSize));
+			// The content is placed at the top-left padding offset and its size is reduced by the
+			// padding, so it stays inside the control bounds.
+			content?.arrange(new TRectangle(new TPoint(padding.left, padding.top), new TSize(a_finalSize.width - padding.width, a_finalSize.height - padding.height)));
 		}
 
 		///#def96e616064447064b24618fa87ef3a5f#
