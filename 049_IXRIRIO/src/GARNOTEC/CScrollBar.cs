@@ -113,6 +113,9 @@ namespace IXRIRIO.GARNOTEC
 		{
 			double fThumbPixelSize = getThumbPixelSize();
 			double fAvailableSpace = a_fSize - fThumbPixelSize;
+			// When all content fits into view there is nothing to scroll, so the thumb starts at 0.
+			if (scrollMaximum - thumbSize <= 0)
+				return 0;
 			// The position is mapped onto the free track; track 100, thumb 20, position 4, maximum
 			// 10 and thumbSize 2 give 80*4/8 = 40.
 			double fStartPixelX = fAvailableSpace * scrollPosition / (scrollMaximum - thumbSize);
