@@ -140,7 +140,7 @@ namespace IXRIRIO.GARNOTEC
 			var pRetVal = internalMeasure(a_availableSize, font);
 			// Remembered for getBaseLineOffset, so alignment during render depends on the last
 			// measure having run.
-			m_fLastMeasuredHight = pRetVal.height;
+			m_fLastMeasuredHight = Math.Max(0, pRetVal.height - padding.height);
 			return pRetVal;
 		}
 		//********************************
@@ -353,8 +353,8 @@ namespace IXRIRIO.GARNOTEC
 				string strCurrent = pStringSplitter.getNextPart(ref bLastPart);
 				if (textWrapping == TextWrapping.None)
 				{
-					// The padding is subtracted again from a width that already excludes it.
-					string strTmp = processTrimming(strCurrent, a_font, textTrimming, fMaxWidth - padding.width);
+					// The width used here already excludes the padding.
+					string strTmp = processTrimming(strCurrent, a_font, textTrimming, fMaxWidth);
 					renderLine(strTmp, a_renderContext, a_brush, a_font, fYPos);
 					fYPos += fLineHeight;
 				}
@@ -378,6 +378,7 @@ namespace IXRIRIO.GARNOTEC
 
 						int nMaxPos;
 						var fWidth = a_font.getTextWidth(strShort, true, fMaxWidth, out nMaxPos);
+						if (nMaxPos < 0) nMaxPos = 0;
 						if (textWrapping == TextWrapping.WordWrap)
 						{
 							adjustPosToPreviousWordEnding(strShort, ref nMaxPos);
