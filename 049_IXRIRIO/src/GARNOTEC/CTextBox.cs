@@ -63,7 +63,7 @@ namespace IXRIRIO.GARNOTEC
 
 			// Offset and clipping are both pushed, so both are popped in the finally block.
 			a_renderContext.pushOffset(new TPoint(2, 2));
-			a_renderContext.pushClipping(new TRectangle(2, 2, renderRect.width - 4, renderRect.height - 4));
+			a_renderContext.pushClipping(new TRectangle(0, 0, renderRect.width - 4, renderRect.height - 4));
 			try
 			{
 				a_renderContext.drawText(pBrush, new TPoint(), new CTextRun(text, font, FlowDirection.LeftToRight));
