@@ -47,6 +47,7 @@ namespace IXRIRIO.GarraRo
             }
 
             ((INotifyPropertyChanged)l_mainGraphPanelContent.axeBound).PropertyChanged += l_mainGraphPanelContent.axeBoundInnerPropertyChanged;
+            l_mainGraphPanelContent.axeBoundInnerPropertyChanged(l_mainGraphPanelContent.axeBound, new PropertyChangedEventArgs(null));
         }
         #endregion
 
