@@ -321,16 +321,12 @@ namespace IXRIRIO.GarraRo
         }
 
         /// <summary>
-        /// Mirrors a model change onto the matching dependency property and then forwards the event
-        /// to this object's listeners.
+        /// Mirrors a model change onto the matching dependency property, also one caused by a
+        /// dependency property handler (values the model derives, such as scrollMax, follow), and
+        /// then forwards the event to this object's listeners.
         /// </summary>
         private void pureAxeCorePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // The change came from a dependency property handler, so mirroring it back is skipped.
-            // In that case the event is also not forwarded.
-            if (m_bInDepPropertyChanged)
-                return;
-
             m_bInPureAxeValueChanged = true;
 
             switch (e.PropertyName)
