@@ -762,9 +762,9 @@ namespace IXRIRIO.GarraRo
 
     private void scrollAxeCoreAnimated(CAxeCore a_AxeCore, double a_fNewMin)
     {
-      // Skips a scroll that would not move the axe; an animation running toward another target is
-      // then left running.
-      if (a_fNewMin == a_AxeCore.currentMin)
+      // Skips a scroll that would not move the axe; the target of a running animation counts as
+      // the axe's position.
+      if (a_fNewMin == getAnimatedCurrentMin(a_AxeCore))
       {
         return;
       }
