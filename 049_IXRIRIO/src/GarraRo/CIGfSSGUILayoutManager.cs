@@ -93,9 +93,12 @@ namespace IXRIRIO.GarraRo
         {
             clearChildren();
 
-            addChild(m_ctrlBackgroundMainGraphPanel);
-            m_ctrlBackgroundMainGraphPanel.parent = this;
-            m_ctrlBackgroundMainGraphPanel.hostingGarraRo = this.hostingGarraRo;
+            if (m_ctrlBackgroundMainGraphPanel != null)
+            {
+                addChild(m_ctrlBackgroundMainGraphPanel);
+                m_ctrlBackgroundMainGraphPanel.parent = this;
+                m_ctrlBackgroundMainGraphPanel.hostingGarraRo = this.hostingGarraRo;
+            }
 
             if (m_ctrlTitleElement != null)
             {
@@ -141,9 +144,12 @@ namespace IXRIRIO.GarraRo
                 }
             }
 
-            addChild(m_ctrlForegroundMainGraphPanel);
-            m_ctrlForegroundMainGraphPanel.hostingGarraRo = hostingGarraRo;
-            m_ctrlForegroundMainGraphPanel.parent = this;
+            if (m_ctrlForegroundMainGraphPanel != null)
+            {
+                addChild(m_ctrlForegroundMainGraphPanel);
+                m_ctrlForegroundMainGraphPanel.hostingGarraRo = hostingGarraRo;
+                m_ctrlForegroundMainGraphPanel.parent = this;
+            }
         }
 
         internal CMainGraphPanel backgroundMainGraphPanel
