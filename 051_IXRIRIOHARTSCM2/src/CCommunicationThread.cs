@@ -88,12 +88,22 @@ namespace IXRIRIO.HARTSCM2
 
             // Parks the worker here while paused. The 100 ms timeout lets it notice m_bTerminate
             // even without a trigger.
-            while (!m_bAllowRunning && !m_bTerminate)
-                m_triggerAllowRunningEvent.WaitOne(100);
+            while (true)
+            {
+                while (!m_bAllowRunning && !m_bTerminate)
+                    m_triggerAllowRunningEvent.WaitOne(100);
 
-            // Cleared only after resuming, so the thread counts as safe for the whole time it is
-            // parked.
-            m_bInSafePosition = false;
+                // Cleared only after resuming, so the thread counts as safe for the whole time it is
+                // parked.
+                m_bInSafePosition = false;
+                Thread.MemoryBarrier();
+                if (m_bAllowRunning || m_bTerminate)
+                    break;
+
+                // A pause was requested while leaving the park loop; park again at this safe point.
+                m_bInSafePosition = true;
+                m_triggerSafePositionEvent.Set();
+            }
         }
     }
 }
