@@ -62,6 +62,10 @@ namespace IXRIRIO.HARTSCM2
       if (!m_bConnected)
         return TParameterErrorInfo.NOT_CONNECTED;
 
+      // While a bus scan runs, the port is the scan's and is not reopened here.
+      if (m_busscan.isRunning)
+        return TParameterErrorInfo.NOT_CONNECTED;
+
       // If unconnected or disconnected, try to reconnect.
       if (m_bConnected && !m_HART.isOpen)
         m_HART.openConnection();
@@ -356,12 +360,24 @@ namespace IXRIRIO.HARTSCM2
     private void startBusScan()
     {
       // The device port is closed during the scan and reopened by stopBusScan() only if still
-      // connected.
-      if (m_bConnected)
-        m_HART.closeConnection();
+      // connected, or by the next command once the scan has ended. The threads are paused until
+      // the scan holds the port.
+      lock (this)
+      {
+        stopAllThreads();
+        try
+        {
+          if (m_bConnected)
+            m_HART.closeConnection();
 
-      m_busscan.connection = m_HART.connection;
-      m_busscan.start();
+          m_busscan.connection = m_HART.connection;
+          m_busscan.start();
+        }
+        finally
+        {
+          selectRunningThreadAsync();
+        }
+      }
     }
 
     // Helper function to stop the bus scan.
@@ -369,8 +385,13 @@ namespace IXRIRIO.HARTSCM2
     {
       m_busscan.stop();
 
-      if (m_bConnected)
-        m_HART.openConnection();
+      lock (this)
+      {
+        stopAllThreads();
+        if (m_bConnected)
+          m_HART.openConnection();
+      }
+      selectRunningThreadAsync();
     }
 
     /// <summary>
