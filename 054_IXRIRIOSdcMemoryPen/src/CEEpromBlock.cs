@@ -491,7 +491,7 @@ namespace IXRIRIO.SdcMemoryPen
 					break;
 				case DataType.UInt32Intel:
 					int nUInt32Value = (int)System.BitConverter.ToUInt32(m_data, nIndex);
-					int nUInt32ValueToSet = (int)(System.Math.Round(double.Parse(a_command.rwParameter.data.Replace(",", "."), CultureInfo.InvariantCulture)));
+					int nUInt32ValueToSet = (int)(long)(System.Math.Round(double.Parse(a_command.rwParameter.data.Replace(",", "."), CultureInfo.InvariantCulture)));
 					int nReturnUInt32Value = maskAndShiftIntForWrite(a_command, nUInt32Value, nUInt32ValueToSet);
 					byte[] arrayU3 = System.BitConverter.GetBytes((UInt32)nReturnUInt32Value);
 					arrayU3.CopyTo(m_data, nIndex);
@@ -499,7 +499,7 @@ namespace IXRIRIO.SdcMemoryPen
 				case DataType.UInt32Motorola:
 					switchByteOrder(nIndex, a_command.byteLength);
 					int nUInt32Value2 = (int)System.BitConverter.ToUInt32(m_data, nIndex);
-					int nUInt32ValueToSet2 = (int)(System.Math.Round(double.Parse(a_command.rwParameter.data.Replace(",", "."), CultureInfo.InvariantCulture)));
+					int nUInt32ValueToSet2 = (int)(long)(System.Math.Round(double.Parse(a_command.rwParameter.data.Replace(",", "."), CultureInfo.InvariantCulture)));
 					int nReturnUInt32Value2 = maskAndShiftIntForWrite(a_command, nUInt32Value2, nUInt32ValueToSet2);
 					byte[] arrayU32_2 = System.BitConverter.GetBytes((UInt32)nReturnUInt32Value2);
 					arrayU32_2.CopyTo(m_data, nIndex);
