@@ -51,6 +51,34 @@ namespace IXRIRIO.Communication.Tests
         }
 
         [Fact]
+        public void aHandlerMayDisposeTheDetection()
+        {
+            const string MODULE_KEY = @"SOFTWARE\IXRIRIO AG\Modules\testfamily\3730";
+            CTestTools.useLinuxProvider();
+            CSSP_UDPDetection.detectionAddress = IPAddress.Loopback;
+            Registry.CurrentUser.CreateSubKey(MODULE_KEY).Close();
+            try
+            {
+                using (CSspDeviceStandIn device = new CSspDeviceStandIn(CTestTools.DEVICE_TYPE, 4713, 201))
+                {
+                    device.startUdp(CSspDeviceStandIn.DEFAULT_UDP_PORT);
+                    CDeviceDetection detection = new CDeviceDetection("eng") { unknownVersionText = "?" };
+                    ManualResetEvent disposed = new ManualResetEvent(false);
+                    // the handler that found its device ends the detection at once
+                    detection.deviceDetectedEvent += (s, e) => { detection.Dispose(); disposed.Set(); };
+
+                    detection.startDetection();
+
+                    Assert.True(disposed.WaitOne(60000), "Dispose in the handler did not return");
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\IXRIRIO AG\Modules\testfamily", false);
+            }
+        }
+
+        [Fact]
         public void theStartPrintsTheDeviceFoundOnUdp()
         {
             StringWriter output = new StringWriter();
