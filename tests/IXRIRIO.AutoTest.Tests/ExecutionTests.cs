@@ -46,7 +46,7 @@ namespace IXRIRIO.AutoTest.Tests
             });
         }
 
-        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue, AsyncCommResult a_connectResult = AsyncCommResult.complete, bool a_bByCommandLine = false)
+        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue, AsyncCommResult a_connectResult = AsyncCommResult.complete, bool a_bByCommandLine = false, List<string> a_activeValues = null)
         {
             var device = new Dictionary<int, string> { { 10, a_deviceValue } };
             var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "0") } });
@@ -57,6 +57,12 @@ namespace IXRIRIO.AutoTest.Tests
             var watch = new CWatchParameterItem(instr, 1, 40000, 10, "Speed");
             watch.preValues = new List<string> { a_preValue };
             watch.expectedValues = new List<string> { a_preValue };
+            if (a_activeValues != null)
+            {
+                // the active phase watches the value until its timeout
+                watch.activeValues = a_activeValues;
+                watch.timeOut = 300;
+            }
             instr.OListWatchParam.Add(watch);
             instr.SaveDataInstance(null, true);
             // A test control that runs it.
@@ -123,6 +129,23 @@ namespace IXRIRIO.AutoTest.Tests
             Assert.Equal(EExecutionStatus.Error, unit.ExecutionContainersStatus);
         }
     
+        [Fact]
+        public void WatchTest_LimitPatternAndTextValue_IsError()
+        {
+            var (unit, _, _) = RunWatchTest("Off", "<10");
+            Assert.Equal(EExecutionStatus.Error, unit.ExecutionContainersStatus);
+        }
+
+        [Fact]
+        public void WatchTest_ActiveValueMatchesTheSecondPattern_LogsNoOutsideEntry()
+        {
+            var (unit, _, _) = RunWatchTest("5", "5", a_activeValues: new List<string> { "1", "5" });
+            var test = (CExecutionContainerTest)((CExecutionContainerControl)unit.ExecutionContainers.Single()).ExecutionContainers.Single();
+            var watch = test.ExecutionWatchParameters.Single();
+            Assert.Contains(watch.LogEntries, l => l.TitleTranslationKey == "LogTitle_Info_ActiveValuesCheck");
+            Assert.DoesNotContain(watch.LogEntries, l => l.TitleTranslationKey == "LogTitle_Info_ActiveValuesOutside");
+        }
+
         [Fact]
         public void ConnectFails_RunIsCancelledWithoutReading()
         {
