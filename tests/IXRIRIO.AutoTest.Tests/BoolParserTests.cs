@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities.BoolParser;
 using Xunit;
@@ -15,6 +18,28 @@ namespace IXRIRIO.AutoTest.Tests
             // A single-quoted string is a string, not a variable.
             Assert.Equal(new[] { "x", "y" }, parser.GetVariables());
             Assert.Equal(new[] { "&0x0900" }, parser.GetReferences());
+        }
+
+        [Fact]
+        public void Evaluate_UnderCommaCultures_ReadsDecimalsAndResolvesReferences()
+        {
+            var resolver = FakeObject.Create<IRefResolver>(null, (name, args) => 13.0);
+            CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string culture in new[] { "de-DE", "fr-FR" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                    var parser = new CBoolParser("&0x0900 > 12.20");
+                    parser.Evaluate(new Dictionary<string, object>(), resolver);
+                    Assert.Equal(13.0, parser.Root.Left.ValueEvaluated);
+                    Assert.Equal(12.2, parser.Root.Right.ValueEvaluated);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
         }
 
         [Fact]

@@ -20,12 +20,15 @@ namespace IXRIRIO.AutoTest.Tests
         /// A host's remote control over a "device" that holds a value per tree id: connect, read
         /// (the node gets the device's value), write (the device takes the node's value), disconnect.
         /// </summary>
-        private static IApplicationRemoteControl MakeHost(Dictionary<int, string> a_device, List<string> a_calls, AsyncCommResult a_connectResult = AsyncCommResult.complete)
+        private static IApplicationRemoteControl MakeHost(Dictionary<int, string> a_device, List<string> a_calls, AsyncCommResult a_connectResult = AsyncCommResult.complete, int a_failingReads = 0)
         {
             var props = new Dictionary<string, object> { { "isDeviceConnectionOpen", false } };
             return FakeObject.Create<IApplicationRemoteControl>(props, (name, args) =>
             {
                 a_calls.Add(name);
+                // The first a_failingReads reads fail in the host, as with a lost device.
+                if (name == "beginReadTreeNodes" && a_failingReads-- > 0)
+                    throw new System.InvalidOperationException("device lost");
                 asyncCommunicationDelegate callback = args.OfType<asyncCommunicationDelegate>().FirstOrDefault();
                 object tag = args.Last();
                 switch (name)
@@ -101,6 +104,71 @@ namespace IXRIRIO.AutoTest.Tests
             unit.LogRootFolder = Path.Combine(dir, "logs");
             unit.StartTests(new List<CTestBase> { loader.TestHierarchie.Test.RefOriginalBase }).Wait();
             return (unit, unit.LogRootFolder, calls);
+        }
+
+        /// <summary>
+        /// A sequence of two test instructions that both watch "Speed" (pre and expected value 5, as
+        /// on the device): "a" listed with two repetitions, then "b" with one.
+        /// </summary>
+        private static (CTestExecutionControlUnit unit, CTestBase sequence) MakeSequence(int a_failingReads = 0)
+        {
+            var device = new Dictionary<int, string> { { 10, "5" } };
+            var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "0") } });
+            string dir = TestFixture.NewTempDir();
+            string ctrlPath = Path.Combine(dir, "sequence.xml");
+            var wrapper = new CTestControl.CWrapperTestControl(new CTestLoader.RefDataContainer { Original = CTestControl.CreateNew(ctrlPath, null) });
+            wrapper.CreateWorkingCopyFromOriginal();
+            foreach (var (name, repetitions) in new[] { ("a", 2u), ("b", 1u) })
+            {
+                string instrPath = Path.Combine(dir, name + ".xml");
+                CTestInstruction instr = CTestInstruction.CreateNew(instrPath);
+                instr.MakeAutoTestParameter(db);
+                var watch = new CWatchParameterItem(instr, 1, 40000, 10, "Speed");
+                watch.preValues = new List<string> { "5" };
+                watch.expectedValues = new List<string> { "5" };
+                instr.OListWatchParam.Add(watch);
+                instr.SaveDataInstance(null, true);
+                wrapper.ListTests.Insert(-1, 0, "", name, instrPath, ctrlPath, repetitions);
+            }
+            wrapper.Ref.SaveDataInstance(null, true);
+            var loader = new CTestLoader { Database = db };
+            Assert.True(loader.LoadTest(ctrlPath));
+            var unit = new CTestExecutionControlUnit(MakeHost(device, new List<string>(), a_failingReads: a_failingReads), db);
+            unit.SaveLogs = true;
+            unit.LogRootFolder = Path.Combine(dir, "logs");
+            return (unit, loader.TestHierarchie.Test.RefOriginalBase);
+        }
+
+        [Fact]
+        public void Sequence_Skipped_ReportsSkipped()
+        {
+            var (unit, sequence) = MakeSequence();
+            var containers = unit.createExecutionContainersFromTests(new List<CTestBase> { sequence });
+            containers[0].SkipTest = true;
+            unit.StartTests(containers).Wait();
+            Assert.Equal(EExecutionStatus.Skipped, containers[0].ExecutionStatus);
+        }
+
+        [Fact]
+        public void Sequence_LogsWithTestData_EachItemRefersToItsOwnChildLog()
+        {
+            var (unit, sequence) = MakeSequence();
+            unit.LogIncludeTestData = true;
+            unit.StartTests(new List<CTestBase> { sequence }).Wait();
+            var control = Assert.IsType<CExecutionContainerControl>(Assert.Single(unit.ExecutionContainers));
+            Assert.Equal("a.ts_logs.xml", control.Test.DicTestFilesOverwrite["a"]);
+            Assert.Equal("b.ts_logs.xml", control.Test.DicTestFilesOverwrite["b"]);
+        }
+
+        [Fact]
+        public void HostFailsDuringARun_RunEndsAndTheNextStartRuns()
+        {
+            var (unit, sequence) = MakeSequence(a_failingReads: 1);
+            Assert.ThrowsAny<System.Exception>(() => unit.StartTests(new List<CTestBase> { sequence }).Wait());
+            Assert.Equal(EControlUnitRunningStatus.Cancelled, unit.ControlUnitRunningStatus);
+            unit.StartTests(new List<CTestBase> { sequence }).Wait();
+            Assert.Equal(EControlUnitRunningStatus.Finished, unit.ControlUnitRunningStatus);
+            Assert.Equal(EExecutionStatus.Success, unit.ExecutionContainersStatus);
         }
 
         [Fact]

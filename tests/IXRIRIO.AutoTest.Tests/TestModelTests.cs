@@ -53,6 +53,49 @@ namespace IXRIRIO.AutoTest.Tests
         }
 
         [Fact]
+        public void ConfigureParameter_CrossReference_SurvivesSaveAndLoad()
+        {
+            var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "5") } });
+            string instrPath = Path.Combine(TestFixture.NewTempDir(), "speed.xml");
+            CTestInstruction instr = CTestInstruction.CreateNew(instrPath);
+            instr.MakeAutoTestParameter(db);
+            instr.OListConfigureParam.Add(new CConfigurationParameterItem(instr, 1, 40000, 10, "Speed") { rawValue = "1", crossReferenceParameterID = "11" });
+            Assert.True(instr.SaveDataInstance(null, true));
+
+            var loaded = Assert.IsType<CTestInstruction>(CTestBase.CreateFromFile(instrPath).inst);
+            loaded.MakeAutoTestParameter(db);
+            var item = Assert.IsType<CConfigurationParameterItem>(Assert.Single(loaded.OListConfigureParam));
+            Assert.Equal("11", item.crossReferenceParameterID);
+        }
+
+        [Fact]
+        public void TestControl_CloneKeepsMantisEntries_CompareWithOtherFileKeyFindsTheDifference()
+        {
+            CTestControl ctrl = CTestControl.CreateNew(Path.Combine(TestFixture.NewTempDir(), "sequence.xml"), null);
+            ctrl.MantisEntries.Add(new CTestControl.CMantisEntry { Id = 7, Description = "Display", CompletlyTestsEntry = true });
+            ctrl.DicTestFiles.Add("a", "a.xml");
+
+            var clone = (CTestControl)ctrl.Clone();
+            var mantis = Assert.Single(clone.MantisEntries);
+            Assert.Equal((7, "Display", true), (mantis.Id, mantis.Description, mantis.CompletlyTestsEntry));
+            Assert.True(ctrl.IsEqual(clone));
+
+            clone.DicTestFiles.Remove("a");
+            clone.DicTestFiles.Add("b", "a.xml");
+            Assert.False(ctrl.IsEqual(clone));
+        }
+
+        [Fact]
+        public void TestControlWrapper_FileCannotBeWritten_IsNotReportedAsSaved()
+        {
+            string ctrlPath = Path.Combine(TestFixture.NewTempDir(), "missing", "sequence.xml");
+            var wrapper = new CTestControl.CWrapperTestControl(new CTestLoader.RefDataContainer { Original = CTestControl.CreateNew(ctrlPath, null) });
+            var savedFiles = new Dictionary<string, int>();
+            Assert.ThrowsAny<System.Exception>(() => wrapper.SaveDataInstance(savedFiles, "", null, true));
+            Assert.Empty(savedFiles);
+        }
+
+        [Fact]
         public void Loader_MissingListedFile_IsWarningNotException()
         {
             var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode>());
