@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using IXRIRIO.Common.TypeExtensions;
 using IXRIRIO.TurboDataSet;
 using Xunit;
 
@@ -84,6 +85,101 @@ namespace IXRIRIO.Common.Tests
             Assert.Equal(new[] { "1", "" }, b.getRow(0));
             Assert.Equal(new[] { "3", "three" }, b.getRow(1));
             Assert.Equal(0, b.sortIndex);
+        }
+
+        [Fact]
+        public void TablesWithADifferentColumnAreNotIdentical()
+        {
+            var a = new CTurboDataTable("_STATIC");
+            a.addColumn("Type");
+            a.addColumn("Name");
+            a.addRow("NAME", "x");
+            var b = new CTurboDataTable("_STATIC");
+            b.addColumn("Type");
+            b.addColumn("Unit");
+            b.addRow("NAME", "x");
+
+            Assert.False(a.isIdenticalTo(b));
+        }
+
+        // the settings files of both file bases: a data set without their table is refused by load
+        class CSettingsFile : CTurboDataSetFileBase<CSettingsFile>
+        {
+            public string value;
+
+            protected override void load(CTurboDataSet a_turboDataSet)
+            {
+                value = readSettings(a_turboDataSet);
+            }
+
+            protected override void save(CTurboDataSet a_newTurboDataSet)
+            {
+                a_newTurboDataSet.addTable(settingsTable(value));
+            }
+        }
+
+        class SettingsFile : TurboDataSetFileBase<SettingsFile>
+        {
+            public string Value;
+
+            protected override void Load(CTurboDataSet a_turboDataSet)
+            {
+                Value = readSettings(a_turboDataSet);
+            }
+
+            protected override void Save(CTurboDataSet a_newTurboDataSet)
+            {
+                a_newTurboDataSet.addTable(settingsTable(Value));
+            }
+        }
+
+        static string readSettings(CTurboDataSet a_turboDataSet)
+        {
+            CTurboDataTable table = a_turboDataSet.getTable("_SETTINGS");
+            if (table == null)
+                throw new InvalidDataException("not a settings file");
+            return table.getItem("Value", 0);
+        }
+
+        static CTurboDataTable settingsTable(string a_value)
+        {
+            var table = new CTurboDataTable("_SETTINGS");
+            table.addColumn("Value");
+            table.addRow(a_value);
+            return table;
+        }
+
+        [Fact]
+        public void FailedLoadOfAnotherFileLeavesSaveOnTheLoadedFile()
+        {
+            string settings = Path.Combine(m_dir, "settings.xml");
+            var ds = new CTurboDataSet("settings");
+            ds.addTable(settingsTable("1"));
+            ds.saveXml(settings);
+            string other = Path.Combine(m_dir, "other.xml");
+            var otherDs = new CTurboDataSet("other");
+            var stat = new CTurboDataTable("_STATIC");
+            stat.addColumn("Type");
+            stat.addRow("NAME");
+            otherDs.addTable(stat);
+            otherDs.saveXml(other);
+
+            CSettingsFile file = CSettingsFile.loadFromXml(settings);
+            Assert.Throws<InvalidDataException>(() => file.load(other));
+            file.value = "2";
+            file.save();
+
+            Assert.Equal(settings, file.fileName);
+            Assert.Equal("2", CSettingsFile.loadFromXml(settings).value);
+            Assert.NotNull(CTurboDataSet.createFromFile(other).getTable("_STATIC"));
+
+            SettingsFile pascalFile = SettingsFile.LoadFromXml(settings);
+            Assert.Throws<InvalidDataException>(() => pascalFile.Load(other));
+            pascalFile.Value = "3";
+            pascalFile.Save();
+
+            Assert.Equal("3", SettingsFile.LoadFromXml(settings).Value);
+            Assert.NotNull(CTurboDataSet.createFromFile(other).getTable("_STATIC"));
         }
     }
 }
