@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using HartDeviceStandIn;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.HART;
@@ -82,6 +83,26 @@ namespace IXRIRIO.Hart.Tests
                 Assert.Equal(RWParameterErrorEnum.TIMEOUT, setpoint.error.errorEnum);
                 Assert.Equal(RWParameterErrorEnum.TIMEOUT, CTestTools.write(scm, "SETPOINT", "1").error.errorEnum);
                 Assert.True(device.receivedTelegrams > 0);
+            }
+        }
+
+        [Fact]
+        public void cyclicReadingLeavesThePortToARunningBusScan()
+        {
+            using (CHartDeviceStandIn device = createDevice(28))
+            using (CHARTSCM2 scm = CTestTools.connect("EMULATOR28"))
+            {
+                CReadWriteParameter[] cyclic = { new CReadWriteParameter { id = "SETPOINT" } };
+                scm.readParametersCyclic(cyclic);
+                CTestTools.waitProcessed(cyclic);
+
+                Assert.False(CTestTools.write(scm, "$$BUSSCAN", "1").error.hasError);
+                int nBefore = device.commandsReceived.Length;
+                Thread.Sleep(2500);
+                Assert.DoesNotContain((byte)140, device.commandsReceived.Skip(nBefore));
+
+                Assert.False(CTestTools.write(scm, "$$BUSSCAN", "0").error.hasError);
+                Assert.Equal("42.5", CTestTools.read(scm, "SETPOINT")[0].data);
             }
         }
     }
