@@ -52,5 +52,47 @@ namespace IXRIRIO.WpfControls.Tests
         File.Delete(strFile);
       }
     }
+
+    // Forgets the answers CMessageBox has loaded in this process, as in a program just started.
+    private static void forgetLoadedAnswers()
+    {
+      typeof(CMessageBox).GetField("m_bAnswersLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+      ((System.Collections.IDictionary)typeof(CMessageBox).GetField("m_globalMessageBoxAnswerDict", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+    }
+
+    [Fact]
+    public void deletingAnAnswerBeforeAnyIsLoadedKeepsTheOthersInTheFile()
+    {
+      forgetLoadedAnswers();
+      string strExt = "test" + Guid.NewGuid().ToString("N");
+      CMessageBox.saveAnswerFileNameExt = strExt;
+      string strFile = answerFile(strExt);
+      Directory.CreateDirectory(Path.GetDirectoryName(strFile));
+
+      CTurboDataSet dataSet = new CTurboDataSet();
+      CTurboDataTable table = new CTurboDataTable("savedAnswers");
+      table.addColumn("Desc");
+      table.addColumn("Answer");
+      table.addRow(new[] { "Overwrite the file?", "Button2" });
+      table.addRow(new[] { "Write to the device?", "Yes" });
+      dataSet.addTable(table);
+      dataSet.saveXml(strFile);
+
+      try
+      {
+        CMessageBox.deleteSavedAnswer("Overwrite the file?");
+
+        CTurboDataSet saved = new CTurboDataSet();
+        saved.readXml(strFile);
+        CTurboDataTable savedTable = saved.getTable("savedAnswers");
+        Assert.Equal(1, savedTable.rowCount);
+        Assert.Equal("Write to the device?", savedTable.getItem("Desc", 0));
+      }
+      finally
+      {
+        File.Delete(strFile);
+        forgetLoadedAnswers();
+      }
+    }
   }
 }
