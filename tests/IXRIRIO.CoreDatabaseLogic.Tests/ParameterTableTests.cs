@@ -61,6 +61,21 @@ namespace IXRIRIO.CoreDatabaseLogic.Tests
     }
 
     [Fact]
+    public void RefusedTextKeepsTheNumberAndACoarseFactorStepsInWholeUnits()
+    {
+      CSampleDatabase db = new CSampleDatabase();
+      IBaseParameter setpoint = db.currentParameterTable.parameters[CSampleDatabase.ID_SETPOINT];
+      setpoint.beforeParameterValueChangedEvent += (s, e) => e.Cancel = true;
+
+      setpoint.Value = "n/a";
+      Assert.Equal(20.0, setpoint.doubleValue);
+
+      // no edit format: the decimals follow the factor, and a factor of ten shows none
+      CValuePar tenfold = new CValuePar((CBaseParameterTable)db.currentParameterTable) { defaultConstConversionFactor = 10, defaultConstFormatEditValue = "" };
+      Assert.Equal(1.0, tenfold.stepWidth);
+    }
+
+    [Fact]
     public void ParameterLinkResolvesColumnAndValueOfTheLinkedParameter()
     {
       CSampleDatabase db = new CSampleDatabase();
@@ -104,6 +119,17 @@ namespace IXRIRIO.CoreDatabaseLogic.Tests
       db.userLevel = 2;
       Assert.True(tagNode.isItemVisible);
       Assert.True(tagNode.isChildOf(db.currentTreeTable.rootNode));
+    }
+
+    [Fact]
+    public void RangeStringMayHaveASpaceAfterItsCommas()
+    {
+      CSampleDatabase db = new CSampleDatabase();
+      CParameterTreeNode node = new CParameterTreeNode(9, 0, CSampleDatabase.ID_TAG, "0-", "0-", "", "2, -0", new CStringLinkResolver("", db, true), 0, db);
+
+      node.loadDefaultFlags();
+
+      Assert.True(node.visibleFlag);   // user level 0 is in "-0"
     }
   }
 
