@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using IXRIRIO.DraveNiaAllBase;
+using IXRIRIO.GARNOTEC;
 using Xunit;
 
 namespace IXRIRIO.Layout.Tests
@@ -28,6 +29,21 @@ namespace IXRIRIO.Layout.Tests
             Assert.Equal(new[] { 0.0 }, dataCore.getYs(5, TLineConnectStyle.XBeforeY).ToArray());
             Assert.Equal(new[] { 10.0 }, dataCore.getYs(5, TLineConnectStyle.YBeforeX).ToArray());
             Assert.Equal(new[] { 10.0, 10.0 }, dataCore.getYs(10, TLineConnectStyle.Direct).ToArray());
+        }
+
+        [Fact]
+        public void LoggedCurveGivesTheValueAtAPointAndTimeLabelsCarryOneSign()
+        {
+            // The thinned region around x=10 holds just the point at 10, whose y is the value there.
+            var dataCore = new CLoggingDataCore();
+            dataCore.graphPoints.Add(new TGraphPoint { x = 0, y = 0, isVisible = true });
+            dataCore.graphPoints.Add(new TGraphPoint { x = 10, y = 7, isVisible = true });
+            dataCore.graphPoints.Add(new TGraphPoint { x = 20, y = 0, isVisible = true });
+            dataCore.getPointsForRegion(new TRectangle(0, 0, 20, 10), new TSize(20, 10), false).ToList();
+            Assert.Equal(new[] { 7.0 }, dataCore.getYs(10, TLineConnectStyle.Direct).ToArray());
+
+            // -1 h 1 min 1.5 s on a time axis.
+            Assert.Equal("-01:01:01.5", new CPureTimeAxeCore().getNumberStringWithFormat(-3661.5, "0.0"));
         }
 
         [Fact]
