@@ -107,16 +107,7 @@ namespace IXRIRIO.DeviceDetection
 										{
 											foundedDevices.Add(deviceInfo);
 
-											CDeviceDetection previousInstance = s_raisingInstance;
-											s_raisingInstance = this;
-											try
-											{
-												deviceDetectedEvent?.Invoke(this, new CDetectedDeviceInfoEventArgs(deviceInfo));
-											}
-											finally
-											{
-												s_raisingInstance = previousInstance;
-											}
+											raiseAsThisInstance(() => deviceDetectedEvent?.Invoke(this, new CDetectedDeviceInfoEventArgs(deviceInfo)));
 										}
 									}
 								}
@@ -146,16 +137,7 @@ namespace IXRIRIO.DeviceDetection
 				{
 					// A failure raises the completed event with the exception, and then the
 					// finally block raises it again with null.
-					CDeviceDetection previousInstance = s_raisingInstance;
-					s_raisingInstance = this;
-					try
-					{
-						detectionCompletedEvent?.Invoke(this, new CDetectionCompletedEventArgs(ex));
-					}
-					finally
-					{
-						s_raisingInstance = previousInstance;
-					}
+					raiseAsThisInstance(() => detectionCompletedEvent?.Invoke(this, new CDetectionCompletedEventArgs(ex)));
 				}
 				finally
 				{
@@ -165,6 +147,22 @@ namespace IXRIRIO.DeviceDetection
 					detectionCompletedEvent?.Invoke(this, new CDetectionCompletedEventArgs(null));
 				}
 			});
+		}
+
+		// Raises an event with this instance marked as the one raising on this thread, so Dispose
+		// from its handler does not wait for the run that waits for the handler.
+		private void raiseAsThisInstance(Action a_raise)
+		{
+			CDeviceDetection previousInstance = s_raisingInstance;
+			s_raisingInstance = this;
+			try
+			{
+				a_raise();
+			}
+			finally
+			{
+				s_raisingInstance = previousInstance;
+			}
 		}
 
 		#endregion //Other Stuff

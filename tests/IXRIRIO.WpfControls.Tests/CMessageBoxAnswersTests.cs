@@ -17,8 +17,8 @@ namespace IXRIRIO.WpfControls.Tests
       return Path.Combine(strPath, entry.Name + "_" + entry.Version + "_" + a_strExt + ".xml");
     }
 
-    [Fact]
-    public void savedAnswersAreReadFromTheDataSetAndADeletedOneIsGoneFromTheFile()
+    // Points CMessageBox at a new answer file holding two saved answers and returns its path.
+    private static string writeTwoAnswers()
     {
       string strExt = "test" + Guid.NewGuid().ToString("N");
       CMessageBox.saveAnswerFileNameExt = strExt;
@@ -33,6 +33,13 @@ namespace IXRIRIO.WpfControls.Tests
       table.addRow(new[] { "Write to the device?", "Yes" });
       dataSet.addTable(table);
       dataSet.saveXml(strFile);
+      return strFile;
+    }
+
+    [Fact]
+    public void savedAnswersAreReadFromTheDataSetAndADeletedOneIsGoneFromTheFile()
+    {
+      string strFile = writeTwoAnswers();
 
       try
       {
@@ -64,19 +71,7 @@ namespace IXRIRIO.WpfControls.Tests
     public void deletingAnAnswerBeforeAnyIsLoadedKeepsTheOthersInTheFile()
     {
       forgetLoadedAnswers();
-      string strExt = "test" + Guid.NewGuid().ToString("N");
-      CMessageBox.saveAnswerFileNameExt = strExt;
-      string strFile = answerFile(strExt);
-      Directory.CreateDirectory(Path.GetDirectoryName(strFile));
-
-      CTurboDataSet dataSet = new CTurboDataSet();
-      CTurboDataTable table = new CTurboDataTable("savedAnswers");
-      table.addColumn("Desc");
-      table.addColumn("Answer");
-      table.addRow(new[] { "Overwrite the file?", "Button2" });
-      table.addRow(new[] { "Write to the device?", "Yes" });
-      dataSet.addTable(table);
-      dataSet.saveXml(strFile);
+      string strFile = writeTwoAnswers();
 
       try
       {
