@@ -59,14 +59,14 @@ namespace IXRIRIO.SdcMemoryPen
 
             // Determine index from connection string.
             int nWantedIndex = int.Parse(a_strConnection.Substring(3));
-            // Falls back to index 0 when no matching adapter is found at the wanted position, so a
-            // missing device still opens the first entry in the list.
-            int nIndex = 0;
+            // Stays -1 when no matching adapter is found at the wanted position, so a missing
+            // device is reported instead of opened.
+            int nIndex = -1;
 
             // Now get list of devices connected.
             uint nNumDevices = 0;
             // Builds the driver's device list; its count bounds the search loop below and an empty
-            // list leaves nIndex at 0.
+            // list leaves nIndex at -1.
             CFT232RPInvoke.FT_STATUS ftStatus = CFT232RPInvoke.FT_CreateDeviceInfoList(ref nNumDevices);
             if (ftStatus != CFT232RPInvoke.FT_STATUS.FT_OK)
             {
@@ -114,6 +114,11 @@ namespace IXRIRIO.SdcMemoryPen
                         }
                     }
                 }
+            }
+
+            if (nIndex < 0)
+            {
+                throw new Exception(rm.getString("strUnableToOpenConnection"));
             }
 
             // Open requested device.
@@ -280,13 +285,19 @@ namespace IXRIRIO.SdcMemoryPen
                 throw new Exception(rm.getString("strUnableToOpenConnection"));
             }
             uint nDataInqueue;
-            // Busy-waits without timeout until at least one byte arrives or the status query
-            // fails.
+            // Busy-waits until at least one byte arrives, the status query fails or TIMEOUT
+            // milliseconds pass.
+            int nStart = Environment.TickCount;
             do
             {
                 status = CFT232RPInvoke.FT_GetQueueStatus(m_hDevice, out nDataInqueue);
             } while (nDataInqueue == 0 &&
-                status == CFT232RPInvoke.FT_STATUS.FT_OK);
+                status == CFT232RPInvoke.FT_STATUS.FT_OK &&
+                (uint)(Environment.TickCount - nStart) < TIMEOUT);
+            if (status != CFT232RPInvoke.FT_STATUS.FT_OK || nDataInqueue == 0)
+            {
+                throw new Exception(rm.getString("strUnableToOpenConnection"));
+            }
             byte[] buffer = new byte[nDataInqueue];
             uint bytesRead;
             status = CFT232RPInvoke.FT_Read(m_hDevice, buffer, nDataInqueue, out bytesRead);
@@ -338,12 +349,14 @@ namespace IXRIRIO.SdcMemoryPen
                     return false;
                 }
                 uint nDataInqueue;
-                // Waits without timeout for the reply byte.
+                // Waits for the reply byte until TIMEOUT milliseconds pass.
+                int nStart = Environment.TickCount;
                 do
                 {
                     ftStatus = CFT232RPInvoke.FT_GetQueueStatus(m_hDevice, out nDataInqueue);
                 } while (nDataInqueue == 0 &&
-                    ftStatus == CFT232RPInvoke.FT_STATUS.FT_OK);
+                    ftStatus == CFT232RPInvoke.FT_STATUS.FT_OK &&
+                    (uint)(Environment.TickCount - nStart) < TIMEOUT);
                 byte[] buffer = new byte[1];
                 ftStatus = CFT232RPInvoke.FT_Read(m_hDevice, buffer, 1, out nDataInqueue);
 
