@@ -210,19 +210,37 @@ namespace IXRIRIO.SdcMemoryPen
         /// <returns>Read bytes or null if operation was cancelled.</returns>
         private byte[] readEEPromCore(int a_nAddress, int a_nLength, bool a_bLargeEEprom, progressDelegate a_progressDelegate)
         {
-            m_iic.sendStart();
             byte nCommand;
             byte[] buffer;
+            bool bSendByte = false;
+            int nCount = 0;
+            // Retries the address phase while the device does not acknowledge, as in writeEEPromCore.
+            while (bSendByte == false)
+            {
+                if (nCount > 100)
+                {
+                    // Waited for too long for getting a valid communication.
+                    throw new Exception(m_rm.getString("strNoAnswerFromMempen"));
+                }
+                m_iic.sendStart();
+                if (a_bLargeEEprom)
+                {
+                    bSendByte = sendLargeAddress(a_nAddress, true);
+                }
+                else
+                {
+                    bSendByte = sendSmallAddress(a_nAddress, true);
+                }
+                nCount++;
+            }
             // Write-mode address phase sets the EEPROM pointer; the repeated start and read
             // address below then read from there.
             if (a_bLargeEEprom)
             {
-                sendLargeAddress(a_nAddress, true);
                 nCommand = 0xa0;
             }
             else
             {
-                sendSmallAddress(a_nAddress, true);
                 // Based on the address add device addres offset.
                 int nOffset = (a_nAddress & 0x700) >> 8;
                 nCommand = (byte)(0xa0 | (nOffset << 1));
