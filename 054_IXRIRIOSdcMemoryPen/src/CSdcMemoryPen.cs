@@ -47,6 +47,10 @@ namespace IXRIRIO.SdcMemoryPen
         public void disconnectFromServer()
         {
             m_bIsServerConnected = false;
+            if (m_bConnectedToDevice)
+            {
+                m_memPenCommunication.disconnectFromDevice();
+            }
             m_bConnectedToDevice = false;
         }
 
@@ -363,9 +367,6 @@ namespace IXRIRIO.SdcMemoryPen
             WaitCallback wc =
                 (object o) =>
                 {
-                    // Set inside the worker, so a caller that checks the flag right after queuing
-                    // can still see false for a moment.
-                    m_bCurrentActionRunning = true;
                     try
                     {
 
@@ -444,6 +445,8 @@ namespace IXRIRIO.SdcMemoryPen
                     }
                 }
                 ;
+            // Set before queuing, so a caller that checks the flag right after this call sees true.
+            m_bCurrentActionRunning = true;
             ThreadPool.QueueUserWorkItem(wc);
         }
 
@@ -513,8 +516,6 @@ namespace IXRIRIO.SdcMemoryPen
                 {
                     try
                     {
-                        m_bCurrentActionRunning = true;
-
                         var faultedBlock = new List<CEEpromBlock>();
 
                         if (!fillWithZeroMode)
@@ -633,6 +634,7 @@ namespace IXRIRIO.SdcMemoryPen
                     }
                 };
 
+            m_bCurrentActionRunning = true;
             ThreadPool.QueueUserWorkItem(wc);
         }
 
