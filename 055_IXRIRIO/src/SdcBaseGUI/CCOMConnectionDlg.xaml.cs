@@ -255,6 +255,8 @@ namespace IXRIRIO.SdcBaseGUI
                     bToConnect = false;
                 }
 
+                try
+                {
                 for (int i = 0; i < m_strConnections.Length; i++)
                 {
                     // The cancel flag is read only between ports, so a probe already in progress
@@ -288,6 +290,9 @@ namespace IXRIRIO.SdcBaseGUI
                     m_ClientConnection.disconnectFromDevice();
                 }
                 
+                }
+                finally
+                {
                 // The previous connection string is restored even when a device was found. The
                 // found port is only shown in the combo box, and the user must still press OK to
                 // store it.
@@ -296,6 +301,7 @@ namespace IXRIRIO.SdcBaseGUI
                 if (bToConnect)
                 {
                     m_ClientConnection.connectToDevice();
+                }
                 }
             }
             catch (Exception)
