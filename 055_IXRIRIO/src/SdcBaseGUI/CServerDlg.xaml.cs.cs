@@ -108,23 +108,23 @@ namespace IXRIRIO.SdcBaseGUI
 				return m_nServerPort;
 			} 
 
-			// Accepted range is 1 to 65535. The field is assigned before the check, so a rejected
-			// value is still held and returned by the getter.
+			// Accepted range is 1 to 65535. The field is assigned only after the check passes, so a
+			// rejected value is never held or returned by the getter.
 			set
 			{
-				m_nServerPort = value;
-
 				// Check that the port number is valid.
-				if (serverPort <= 0)
+				if (value <= 0)
 				{
 					// The port binding sets ValidatesOnExceptions, so this localized message
 					// appears as a validation error on the port text box.
 					throw new System.Exception(m_rm.getString("strPortError"));
 				}
-				else if (serverPort >= 65536)
+				else if (value >= 65536)
 				{
 					throw new System.Exception(m_rm.getString("strPortError"));
 				}
+
+				m_nServerPort = value;
 			}
 		}
 	}
