@@ -225,6 +225,7 @@ namespace IXRIRIO.SdcHARTGUI
 		{
 			if (!isBusScanRunning)
 			{
+				m_timer.Stop();
 				return;
 			}
 			try
