@@ -162,13 +162,20 @@ namespace IXRIRIO.TrovisView4Logic
                         {
                             Thread.Sleep(20);
 
-                            // An abort during the wait only releases waiters; the dequeued read
-                            // still runs afterwards unless terminating.
+                            // An abort during the wait releases waiters and drops the dequeued
+                            // read.
                             if (this.m_bAbortAll)
                             {
                                 this.m_bAbortAll = false;
                                 this.m_bSyncDone = true;
+                                command = null;
+                                break;
                             }
+                        }
+
+                        if (command == null)
+                        {
+                            continue;
                         }
                     }
 
@@ -319,18 +326,19 @@ namespace IXRIRIO.TrovisView4Logic
         }
 
         /// <summary>
-        /// Blocks on the command's own done flag rather than the shared sync fields. If the queue
-        /// is cleared before this command runs, done never becomes true.
+        /// Blocks on the command's own done flag, and also stops waiting when the worker sets the
+        /// shared done flag after an abort or a failure that clears the queue.
         /// </summary>
         public bool isDeviceConnected()
         {
             var command = new CIsDeviceConnectedCommand();
+            this.m_bSyncDone = false;
             lock (this)
             {
                 this.m_CommandQueue.Enqueue(command);
             }
             this.m_QueuedEvent.Set();
-            while (!command.done)
+            while (!command.done && !this.m_bSyncDone)
             {
                 if (this.m_IInvokeObject != null)
                 {
