@@ -729,7 +729,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             if (bExecuteXmlFileChangedEvent)
             {
-                xmlFileChangedEvent(this, EventArgs.Empty);
+                xmlFileChangedEvent?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -737,7 +737,7 @@ namespace IXRIRIO.TrovisView4Logic
         private void m_fileSystemWatcher_Changed(object sender, FileSystemEventArgs e)
         {
             // Changes are only recorded while someone is subscribed. If the last handler
-            // unsubscribes after a change was recorded, the timer still invokes the null event.
+            // unsubscribes after a change was recorded, the timer raises nothing.
             if (xmlFileChangedEvent != null)
             {
                 lock (this)
