@@ -670,7 +670,7 @@ namespace IXRIRIO.TrovisView4Logic
             applicationControlManager.currentCommunicationTreeNodes.Clear();
             applicationControlManager.currentCommunicationTreeNodes.AddRange(a_treeNodes);
             communicationThread.addNewCommunicationCommand(new CTV4WriteCommunicationCommand(
-                a_treeNodes, a_bCheckStatus, a_bIncludeChildren, a_callback, a_bShowProgress, a_bIgnoreCommExceptions, a_GUIModeHandling, a_command, new object[] { a_treeNodes, a_bIncludeChildren, a_bShowProgress, a_bCheckStatus, a_bIgnoreCommExceptions, a_callback, a_bCheckInvalidValues, a_tag }, true, a_bCheckInvalidValues, a_bAlwaysConfirmCompleteWrite, a_bAbortOnFirstError, a_tag));
+                a_treeNodes, a_bCheckStatus, a_bIncludeChildren, a_callback, a_bShowProgress, a_bIgnoreCommExceptions, a_GUIModeHandling, a_command, new object[] { a_treeNodes, a_bIncludeChildren, a_bShowProgress, a_bCheckStatus, a_bIgnoreCommExceptions, a_callback, a_bCheckInvalidValues, a_bAlwaysConfirmCompleteWrite, a_bAbortOnFirstError, a_tag, a_GUIModeHandling }, true, a_bCheckInvalidValues, a_bAlwaysConfirmCompleteWrite, a_bAbortOnFirstError, a_tag));
         }
         #endregion //writeTreeNodes
 
