@@ -41,6 +41,12 @@ namespace IXRIRIO.TrovisView4Logic
         private bool m_bCancelListViewContextMenu;
 
         /// <summary>
+        /// True while createTreeViewContextMenuItems runs on the current thread
+        /// </summary>
+        [System.ThreadStatic]
+        private static bool s_bBuildingTreeMenu;
+
+        /// <summary>
         /// CTV4ApplicationControlManager attribute
         /// </summary>
         private CTV4ApplicationControlManager m_applicationControlManager;
@@ -137,6 +143,14 @@ namespace IXRIRIO.TrovisView4Logic
 
         #region PRIVATE METHODS        
         /// <summary>
+        /// Returns the cancel flag of the menu build running on the current thread.
+        /// </summary>
+        private bool isBuildCancelled()
+        {
+            return s_bBuildingTreeMenu ? this.m_bCancelTreeContextMenu : this.m_bCancelListViewContextMenu;
+        }
+
+        /// <summary>
         /// =============================================================================
         /// Determines  if  the  delivered directory tree element is default-able
         /// </summary>
@@ -149,9 +163,9 @@ namespace IXRIRIO.TrovisView4Logic
             // getAllTreeNodesInDirectory unchanged.
             foreach (IBaseTreeNode l_Child in ((CTV4DirectoryTreeNode)a_DirectoryTreeNode).getAllTreeNodesInDirectory(true))
             {
-                // Only the list view cancel flag is checked here, even when the tree menu calls
-                // this method. A cancelled list build makes the folder look not defaultable.
-                if (this.m_bCancelListViewContextMenu)
+                // The cancel flag of the build running on this thread is checked here. A
+                // cancelled build makes the folder look not defaultable.
+                if (isBuildCancelled())
                 {
                     return false;
                 }
@@ -186,11 +200,11 @@ namespace IXRIRIO.TrovisView4Logic
                 }
             }
 
-            // Returns false early once the list view build is cancelled. The result is then only a
+            // Returns false early once the running build is cancelled. The result is then only a
             // guess, so callers must check the cancel flag before using it.
             foreach (IBaseTreeNode l_Child in ((CTV4DirectoryTreeNode)a_DirectoryTreeNode).getAllTreeNodesInDirectory(true))
             {
-                if (this.m_bCancelListViewContextMenu)
+                if (isBuildCancelled())
                 {
                     return false;
                 }
@@ -255,7 +269,7 @@ namespace IXRIRIO.TrovisView4Logic
 
             foreach (IBaseTreeNode l_Child in ((CTV4DirectoryTreeNode)a_DirectoryTreeNode).getAllTreeNodesInDirectory(true))
             {
-                if (this.m_bCancelListViewContextMenu)
+                if (isBuildCancelled())
                 {
                     return false;
                 }
@@ -860,7 +874,16 @@ namespace IXRIRIO.TrovisView4Logic
             this.m_TreeViewContextMenuItems.Clear();
             // Runs on the caller's thread. Readers of treeViewContextMenuItems block until Set
             // below. The list has already been cleared, so a null result leaves an empty menu.
-            List<CTV4ContextMenuItem> l_TreeMenu = makeTreeContextMenu(a_Node, a_bOnline);
+            List<CTV4ContextMenuItem> l_TreeMenu;
+            s_bBuildingTreeMenu = true;
+            try
+            {
+                l_TreeMenu = makeTreeContextMenu(a_Node, a_bOnline);
+            }
+            finally
+            {
+                s_bBuildingTreeMenu = false;
+            }
 
             if (l_TreeMenu != null)
             {
