@@ -356,7 +356,7 @@ namespace IXRIRIO.TrovisView4Logic
 			IList<IBaseTreeNode> treeNodeList = m_Database.currentTreeTable.getParameterTreeNodes(a_Parameter);
 			// A hidden parameter is never visible. Otherwise at least one of its tree nodes must
 			// be visible, so a parameter with no tree nodes is not visible.
-			if(a_Parameter.visibleFlag == false)
+			if(a_Parameter.visibleFlag == false || treeNodeList == null)
 			{
 				return false;
 			}
