@@ -130,7 +130,7 @@ namespace IXRIRIO.TurboDataSet
 			int nReturn;
 			if (a_strValue.StartsWith("0x", StringComparison.Ordinal))
 			{
-				if (!Int32.TryParse(a_strValue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out nReturn))
+				if (!Int32.TryParse(a_strValue.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out nReturn))
 				{
 					throw new Exception("The Value '" + a_strValue + "' in Column '" + columnName + "' in Table '" + a_strTableName + "' is not a valid hex-Int32 number.");
 				}
