@@ -72,7 +72,7 @@ namespace IXRIRIO.TurboDataSet
 		{
 			get
 			{
-				if (m_bCanSeek)
+				if (m_bCanSeek && !m_stream.CanSeek)
 				{
 					return m_nPos;
 				}
