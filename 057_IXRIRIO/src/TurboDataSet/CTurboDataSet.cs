@@ -1493,8 +1493,18 @@ namespace IXRIRIO.TurboDataSet
                         strRes += "&";
                     else if (strEncoding == "&lt")
                         strRes += "<";
-                    if (strEncoding == "&gt")
+                    else if (strEncoding == "&gt")
                         strRes += ">";
+                    else if (strEncoding == "&quot")
+                        strRes += "\"";
+                    else if (strEncoding == "&apos")
+                        strRes += "'";
+                    else if (strEncoding.StartsWith("&#x", StringComparison.Ordinal))
+                        strRes += Char.ConvertFromUtf32(Convert.ToInt32(strEncoding.Substring(3), 16));
+                    else if (strEncoding.StartsWith("&#", StringComparison.Ordinal))
+                        strRes += Char.ConvertFromUtf32(Int32.Parse(strEncoding.Substring(2), System.Globalization.CultureInfo.InvariantCulture));
+                    else
+                        strRes += strEncoding + ";";
 
                     nPos = pos2 + 1;
                     continue;
