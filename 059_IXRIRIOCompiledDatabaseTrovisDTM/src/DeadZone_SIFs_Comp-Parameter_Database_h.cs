@@ -99,7 +99,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 			// CSTRUCT_DEAD_ZONE_UPDATE_FROM_SIF_ISA. The series are "SPw" (text 210, "Red") and
 			// "X" (text 211, "Blue"), both "0:XBeforeY". Each ends with the triple CONST, 0 and
 			// link 520094545 "proc", followed by its own "0x1000" or "0x1100" read block. The
-			// second series alone adds a 100 before its CONST, so the two series blocks do not
+			// two series both carry link 520094504 before their CONST, so the two series blocks
 			// line up entry for entry.
 			m_links = new CBaseLinkResolver[] 
 			{
@@ -152,7 +152,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 				new CStringLinkResolver("Blue", m_database, true),
 				new CStringLinkResolver("0:XBeforeY", m_database, true),
 				new CIntLinkResolver(0, m_database),
-				new CIntLinkResolver(100, m_database),
+				new CParameterLinkLinkResolver(520094504, "", m_database),
 				new CStringLinkResolver("CONST", m_database, true),
 				new CIntLinkResolver(0, m_database),
 				new CParameterLinkLinkResolver(520094545, "proc", m_database),
