@@ -982,6 +982,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel {
         /// <param name="a_bClearDirty"></param>
         void UCOMIPersistStreamInit.Save (UCOMIStream a_stream, Boolean a_bClearDirty) {
             lock (fdtInterfaceLock) {
+                Boolean bDataSetLocked = false;
+
                 try {
                     CTracer.traceMethodBegin("UCOMIPersistStreamInit.Save", a_stream, a_bClearDirty);
 
@@ -990,6 +992,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel {
                     if (!fdtContainer.LockDataSet(systemTag)) {
                         return;
                     }
+
+                    bDataSetLocked = true;
 
                     // The derived class pushes its state into the persistence manager before that
                     // state is turned into text.
@@ -1012,15 +1016,21 @@ namespace IXRIRIO.Udo.Fdt.Kernel {
 
                     // The parameter-changed event carries the plain text, not the formatted bytes.
                     asyncEventQueue.enqueueEvent(new CDtmEventsOnParameterChanged(dtmEvents, systemTag, strWrite));
-
-                    // If anything before this throws, the catch does not reach this line, so the
-                    // data set stays locked.
-                    fdtContainer.UnlockDataSet(systemTag);
                 }
                 catch (Exception exception) {
                     handleException(exception, "UCOMIPersistStreamInit.Save");
                 }
                 finally {
+                    // The data set is unlocked whenever it was locked, even when saving threw.
+                    try {
+                        if (bDataSetLocked) {
+                            fdtContainer.UnlockDataSet(systemTag);
+                        }
+                    }
+                    catch (Exception exception) {
+                        handleException(exception, "UCOMIPersistStreamInit.Save");
+                    }
+
                     CTracer.traceMethodEnd("UCOMIPersistStreamInit.Save");
                 }
             }
