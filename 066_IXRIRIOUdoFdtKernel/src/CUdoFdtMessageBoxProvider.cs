@@ -71,8 +71,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 
 		/// <summary>
 		/// Maps each provider enum to the host's enums, sends the message as XML through the host
-		/// dialog, and maps the answer back. Any exception is traced and reported as Ok, so a
-		/// caller cannot tell a failed dialog from an Ok answer.
+		/// dialog, and maps the answer back. Any exception is traced and reported as No or Cancel,
+		/// or as Ok when only an Ok button was requested.
 		/// </summary>
 		public ProviderMessageBoxResultEx Show( string a_strText, string a_strCaption, ProviderMessageBoxButtons a_buttons, ProviderMessageBoxIcon a_icon, ProviderMessageBoxDefaultButton a_defaultButton )
 		{
@@ -185,7 +185,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 				CFdtUserMessageXmlNodeInfo inputUserMessage = new CFdtUserMessageXmlNodeInfo( m_xmlController, a_strText, a_strCaption, eButtons, eIcon, eDefaultButton );
 
 				// The host's reply must be user-message XML that parse accepts. Otherwise the
-				// exception is caught below and Ok is returned.
+				// exception is caught and handled below.
 				CFdtUserMessageXmlNodeInfo outputUserMessage = CFdtUserMessageXmlNodeInfo.parse(
 					m_fdtDialog.UserDialog( m_strSystemTag, inputUserMessage.ToString() ), m_xmlController );
 
@@ -209,6 +209,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel
 			catch ( Exception exception )
 			{
 				CTracer.traceException( "CUdoFdtMessageBoxProvider.Show", exception );
+				if ( a_buttons == ProviderMessageBoxButtons.YesNo )
+					return ProviderMessageBoxResultEx.No;
+				if ( a_buttons != ProviderMessageBoxButtons.OK )
+					return ProviderMessageBoxResultEx.Cancel;
 			}
 
 			return ProviderMessageBoxResultEx.OK;
