@@ -278,14 +278,14 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
             Int32 deviceTypeId;
             Int32 subDeviceTypeId;
 
-		    // The results of the parse attempts are ignored; whatever value the out parameter
-		    // holds is stored as is.
+		    // The result of the manufacturerId parse attempt is ignored; whatever value the out
+		    // parameter holds is stored as is. deviceTypeId and subDeviceType stay "not set" when absent.
 		    CXmlNodeConverter.tryParseInt32(a_node, "manufacturerId", out nDmid);
-            CXmlNodeConverter.tryParseInt32(a_node, "deviceTypeId", out deviceTypeId);
-            CXmlNodeConverter.tryParseInt32(a_node, "subDeviceType", out subDeviceTypeId);
+            if (CXmlNodeConverter.tryParseInt32(a_node, "deviceTypeId", out deviceTypeId))
+                nodeInfo.deviceTypeId = deviceTypeId;
+            if (CXmlNodeConverter.tryParseInt32(a_node, "subDeviceType", out subDeviceTypeId))
+                nodeInfo.subDeviceTypeId = subDeviceTypeId;
 		    nodeInfo.manufacturerId = nDmid;
-		    nodeInfo.deviceTypeId = deviceTypeId;
-		    nodeInfo.subDeviceTypeId = subDeviceTypeId;
 		    nodeInfo.deviceTypeInfo = a_node.toString("deviceTypeInformation");
 		    nodeInfo.classification = a_node.toString("classificationId");
 
