@@ -162,10 +162,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml
 
       String documentationVariableImage = string.Empty;
       // The path is escaped for the attribute value. The title is the file name without its
-      // extension, e.g. "a\b\pic.png" gives "pic", and is not escaped.
+      // extension, e.g. "a\b\pic.png" gives "pic", and is escaped as well.
       if ( ! string.IsNullOrEmpty( this.imagePath ) )
       {
-        documentationVariableImage = String.Format( "<GraphicReference title=\"{0}\" path=\"{1}\" />", Path.GetFileNameWithoutExtension( imagePath ), SecurityElement.Escape( imagePath ) );
+        documentationVariableImage = String.Format( "<GraphicReference title=\"{0}\" path=\"{1}\" />", SecurityElement.Escape( Path.GetFileNameWithoutExtension( imagePath ) ), SecurityElement.Escape( imagePath ) );
       }
 
       sb.Replace( "$graphicReference$", documentationVariableImage );
