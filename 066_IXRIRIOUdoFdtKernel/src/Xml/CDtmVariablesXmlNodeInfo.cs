@@ -67,10 +67,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml {
         public override bool Equals(object a_obj) {
             if (a_obj is CDtmVariablesXmlNodeInfo) {
                 CDtmVariablesXmlNodeInfo dtmVariablesXmlNodeInfo = (CDtmVariablesXmlNodeInfo)a_obj;
-                // The dictionary is compared by reference, so two instances holding the same
-                // variables in separate dictionaries are not equal.
+                // The dictionaries are compared by content, so two instances holding the same
+                // variables in separate dictionaries are equal.
                 if (descriptor == dtmVariablesXmlNodeInfo.descriptor &&
-                    object.Equals(dtmVariableDictionary, dtmVariablesXmlNodeInfo.dtmVariableDictionary) &&
+                    dictionariesEqual(dtmVariableDictionary, dtmVariablesXmlNodeInfo.dtmVariableDictionary) &&
                     name == dtmVariablesXmlNodeInfo.name) {
                     return true;
                 }
@@ -80,6 +80,22 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml {
 
         public override int GetHashCode() {
             return base.GetHashCode();
+        }
+
+        private static bool dictionariesEqual(Dictionary<int, string> a_first, Dictionary<int, string> a_second) {
+            if (object.ReferenceEquals(a_first, a_second)) {
+                return true;
+            }
+            if (null == a_first || null == a_second || a_first.Count != a_second.Count) {
+                return false;
+            }
+            foreach (KeyValuePair<int, string> item in a_first) {
+                string value;
+                if (false == a_second.TryGetValue(item.Key, out value) || value != item.Value) {
+                    return false;
+                }
+            }
+            return true;
         }
 
         public override string ToString() {
