@@ -79,7 +79,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel.Xml {
             return loadXmlTemplate("DtmVersionInformation.tpl", xmlController.xmlTemplatePath)
                 .Replace("$dtmname$", dtmName)
                 .Replace("$dtmvendor$", dtmVendor)
-                .Replace("$dtmversion$", dtmVersion.ToString(3))
+                .Replace("$dtmversion$", dtmVersion.ToString(dtmVersion.Build < 0 ? 2 : 3))
                 .Replace("$dtmdate$", dtmDate)
                 .Replace("$dtmdescriptor$", dtmDescriptor);
         }
