@@ -474,6 +474,9 @@ namespace IXRIRIO.Udo.Kernel
                     m_stateMachine.setState(
                         (int)ECUdoClientStates.STATE_HAS_RECEIVED_SERVER_DATA);
 
+                    m_stateMachine.setState(
+                        (int)ECUdoClientStates.STATE_HAS_SYNCHRONIZED_WITH_SERVER);
+
                     if (DataModelSynchronized != null)
                     {
                         DataModelSynchronized(this, EventArgs.Empty);
