@@ -84,6 +84,14 @@ using IXRIRIO.Common.Diagnostics;
         else
         {
           // Get specific module family.
+          using (RegistryKey t_familyKey = Registry.LocalMachine.OpenSubKey(Path.Combine(t_strModulesPath, a_strModuleFamilyKey)))
+          {
+            if (t_familyKey == null)
+            {
+              continue;
+            }
+          }
+
           t_deviceFamilyKeys = new string[] { a_strModuleFamilyKey };
         }
 
@@ -127,7 +135,7 @@ using IXRIRIO.Common.Diagnostics;
           t_deviceInfos[t_nModuleIndex] = CUdoDeviceInfo.loadFromRegistry(t_strModuleFamilyKey, t_deviceFamilyKeys[t_nModuleFamilyIndex], t_deviceKeys[t_nModuleIndex]);
         }
 
-        t_deviceFamilyInfos[t_nModuleFamilyIndex] = new CUdoDeviceFamilyInfo(a_strModuleFamilyKey, t_deviceInfos);
+        t_deviceFamilyInfos[t_nModuleFamilyIndex] = new CUdoDeviceFamilyInfo(t_deviceFamilyKeys[t_nModuleFamilyIndex], t_deviceInfos);
       }
 
       return t_deviceFamilyInfos;

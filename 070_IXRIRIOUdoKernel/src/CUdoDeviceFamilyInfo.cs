@@ -53,6 +53,11 @@ namespace IXRIRIO.Udo.Kernel
                 
                 if (!string.IsNullOrEmpty(a_strModuleFamilyKey))
                 {
+                    using (RegistryKey key = Registry.LocalMachine.OpenSubKey(strMain + @"\" + a_strModuleFamilyKey))
+                    {
+                        if (key == null) continue;
+                    }
+
                     astrModuleFamilyKeysNames = new[] { a_strModuleFamilyKey };
                 }
                 else
