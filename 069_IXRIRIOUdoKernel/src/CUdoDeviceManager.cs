@@ -105,6 +105,7 @@ namespace IXRIRIO.Udo.Kernel
 
                                     // Every entry is checked. If several entries match, the last
                                     // one wins.
+                                    deviceInfo.versionInfo = null;
                                     foreach (CUdoDeviceVersionInfo versionEntry in udoVersionFile.deviceVersionEntries)
                                     {
                                         if (versionEntry.deviceTypeId == a_nDeviceTypeId && versionEntry.subDeviceTypeId == a_nSubDeviceTypeId)

@@ -105,6 +105,7 @@ namespace IXRIRIO.Udo.Kernel
                                     CUdoVersionFile versionInformation = CUdoVersionFile.LoadFromXml(Path.Combine(deviceInfo.moduleDirectory, deviceInfo.moduleName + "_version.xml"));
                                     // Every matching entry overwrites the previous one, so with
                                     // duplicate entries the last one in the file is kept.
+                                    deviceInfo.versionInfo = null;
                                     foreach (CUdoDeviceVersionInfo versionInfo in versionInformation.deviceVersionEntries)
                                     {
                                         if (versionInfo.deviceTypeId == a_nDeviceTypeId &&
@@ -114,9 +115,6 @@ namespace IXRIRIO.Udo.Kernel
                                         }
                                     }
 
-                                    // A version info set by an earlier search on the same device
-                                    // info also passes this check, even if the current file has no
-                                    // match.
                                     if (deviceInfo.versionInfo == null)
                                     {
                                         // The main database matched but the version file has no
