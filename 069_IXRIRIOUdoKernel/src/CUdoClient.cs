@@ -388,8 +388,8 @@ namespace IXRIRIO.Udo.Kernel
                     // parameter does not show as locally changed.
                     parameter.setManagedValue(a_strParameterValue);
 
-                    // Any communication type other than READ is recorded as a write.
-                    if (a_communicationType == EUdoCommunicationTypes.READ)
+                    // Any communication type other than READING is recorded as a write.
+                    if (a_communicationType == EUdoCommunicationTypes.READING)
                     {
                         parameter.lastReadDateTime = a_dateTime;
                     }

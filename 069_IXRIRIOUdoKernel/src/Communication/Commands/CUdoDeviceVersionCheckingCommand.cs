@@ -57,7 +57,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             var treeNodes = dataModel.database.currentTreeTable.getParameterTreeNodes(mainTable.versionParameter);
 
             // Only the version parameter's nodes are read, not the whole tree.
-            communicateTreeNodes(treeNodes, EUdoCommunicationTypes.READ, false, false);
+            communicateTreeNodes(treeNodes, EUdoCommunicationTypes.READING, false, false);
 
             // An error left by the read above is already on the command, so it is only traced here
             // and no second error is set.
