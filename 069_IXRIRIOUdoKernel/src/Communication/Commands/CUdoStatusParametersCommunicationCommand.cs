@@ -83,7 +83,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             // Communicate tree nodes.
             this.communicateTreeNodes(
                 this.getStatusTreeNodes(),
-                EUdoCommunicationTypes.READ,
+                EUdoCommunicationTypes.READING,
                 false,
                 false,
                 true);
