@@ -217,7 +217,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 						}
 						if (this.dataModel.database.currentMainTable.autoTreeDep == true)
 						{
-							foreach (var loc_parameter in this.registerAutoReadOnlineTreeParameters(this.m_onlineDirectoryTreeNodes))
+							foreach (var loc_parameter in this.registerAutoReadOnlineTreeParameters(loc_onlineDirectoryTreeNodes))
 							{
 								loc_cyclicPrePostChecksHandler.applyAsCommunicationParameter(loc_parameter);
 							}
@@ -278,7 +278,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 					{
 						if (this.m_commParamsToReceivedReadWriteParamsAssignment.Count < 1)
 						{
-							Thread.Sleep(this.updateFrequence);
+							Monitor.Wait(this.m_commParamsToReceivedReadWriteParamsAssignment, this.updateFrequence);
 							continue;
 						}
 
@@ -349,6 +349,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 						if (loc_commParam.prePostCheckState == EUdoPrePostCheckStates.PostCheckFailed && loc_commParam.parameter.statusFlag == true)
 						{
 							((CBaseCommand)this).setError(CUdoKernelResources.LANGUAGE_MANAGER.getString("PostCheckOfStatusParamFailed"));
+							this.stopOnlineMode(loc_cyclicPrePostChecksHandler);
 							return;
 						}
 					}
@@ -400,8 +401,8 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 					Thread.Sleep(this.updateFrequence);
 				}//end of while loop
 
-				// Reached only when the loop ends through stop() or the all-failed break. Returns
-				// from inside the loop leave this cleanup to the finally block.
+				// Reached only when the loop ends through stop() or the all-failed break. The
+				// return on a failed status post-check stops online mode before it returns.
 				this.stopOnlineMode(loc_cyclicPrePostChecksHandler);
 			}
 			finally
