@@ -382,6 +382,7 @@ namespace IXRIRIO.Udo.Kernel.DataModel
             CUdoInteractiveGraphic interactiveGraphic = m_interactiveGraphics[a_nDirectoryTreeNodeId];
             Action action = delegate
             {
+                interactiveGraphic.updateFromSIF();
                 interactiveGraphic.writeToFile(a_troFile);
             };
             m_invokeObject.managedInvoke(action);
