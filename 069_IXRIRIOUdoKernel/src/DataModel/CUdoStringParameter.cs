@@ -732,16 +732,18 @@ namespace IXRIRIO.Udo.Kernel.DataModel {
             errorMessage = determineValueErrorText(a_strValue);
 
             String strInvalidValue = !String.IsNullOrEmpty(errorMessage) ? a_strValue : null;
-            // Listeners are told when the held rejected text changes even if the flags stay the
-            // same, so the base notification is called directly, bypassing this class's own
-            // equality filter.
-            if (strInvalidValue != m_strInvalidValue) {
-                base.onParameterFlagsChanged(parameterFlags);
-            }
+            bool bInvalidValueChanged = strInvalidValue != m_strInvalidValue;
+            TParameterFlags oldFlags = parameterFlags;
             // A valid input clears the held rejected text, so managedValue falls back to the
             // stored value.
             m_strInvalidValue = strInvalidValue;
             invalidFlag = !String.IsNullOrEmpty(errorMessage);
+            // Listeners are told when the held rejected text changes even if the flags stay the
+            // same, so the base notification is called directly, bypassing this class's own
+            // equality filter.
+            if (bInvalidValueChanged) {
+                base.onParameterFlagsChanged(oldFlags);
+            }
 
             // The comparison is plain text, so "1" and " 1" differ, but trimming above already
             // removed outer whitespace.

@@ -415,14 +415,15 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
       // The rejected text is kept in m_invalidValue, so managedValue and managedProcessedValue
       // show what was entered and not the last valid raw value.
       string strOldInvalidValue = (!String.IsNullOrEmpty(errorMessage) ? a_managedValue : null);
-      // The ErrorState flag change is raised only when the stored invalid text actually changes,
-      // and it is raised before m_invalidValue is overwritten.
-      if (strOldInvalidValue != m_invalidValue)
-        base.onParameterFlagChanged(TParameterFlags.Invalid);
+      bool bInvalidValueChanged = strOldInvalidValue != m_invalidValue;
       
       m_invalidValue = strOldInvalidValue;
 
       invalidFlag = !String.IsNullOrEmpty(errorMessage);
+      // The ErrorState flag change is raised only when the stored invalid text actually changes,
+      // and it is raised after m_invalidValue and the invalid flag are updated.
+      if (bInvalidValueChanged)
+        base.onParameterFlagChanged(TParameterFlags.Invalid);
 
       // The modified state is worked out against the trimmed value, compared with the original
       // value.
