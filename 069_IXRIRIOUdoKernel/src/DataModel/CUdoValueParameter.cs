@@ -683,11 +683,13 @@ namespace IXRIRIO.Udo.Kernel.DataModel {
             // Listeners are told when the held rejected text changes even if the flags stay the
             // same, so the base notification is called directly, bypassing this class's own
             // equality filter.
-            if (strInvalidValue != m_strInvalidValue) {
-                base.onParameterFlagsChanged(parameterFlags);
-            }
+            bool bInvalidValueChanged = strInvalidValue != m_strInvalidValue;
+            TParameterFlags oldFlags = parameterFlags;
             m_strInvalidValue = strInvalidValue;
             invalidFlag = !String.IsNullOrEmpty(errorMessage);
+            if (bInvalidValueChanged) {
+                base.onParameterFlagsChanged(oldFlags);
+            }
             if (!invalidFlag) {
                 Double fOriginalValue = 0;
                 // Values are compared as numbers when possible, so "1.0" and "1" count as

@@ -1269,13 +1269,14 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
 			String invalidValue = !String.IsNullOrEmpty( errorMessage ) ? a_managedValue : null;
 
 			//check if InvalidFlag changed
-			if( invalidValue != m_invalidValue )
-			{
-				base.onParameterFlagChanged( TParameterFlags.Invalid );
-			}
+			Boolean bInvalidValueChanged = invalidValue != m_invalidValue;
 
 			m_invalidValue = invalidValue;
 			invalidFlag = !String.IsNullOrEmpty( errorMessage );
+			if( bInvalidValueChanged )
+			{
+				base.onParameterFlagChanged( TParameterFlags.Invalid );
+			}
 
 			Double fOriginalValue; //for use in CmathHelper
 
