@@ -109,11 +109,12 @@ namespace IXRIRIO.Udo.Kernel.DataModel {
         /// <returns>Int32 value of the column.</returns>
         private Int32 getIntValueOfColumn(String a_columnName) {
             String columnString = getCurrentUserValue(-1, a_columnName);
-            // -1 is the result for an empty column or when parsing fails, provided tryParseToInt32
-            // leaves the value alone on failure.
+            // -1 is the result for an empty column or when parsing fails.
             Int32 columnInt = -1;
             if (!String.IsNullOrEmpty(columnString)) {
-                CHexEncoding.tryParseToInt32(columnString, out columnInt);
+                if (!CHexEncoding.tryParseToInt32(columnString, out columnInt)) {
+                    columnInt = -1;
+                }
             }
             return columnInt;
         }

@@ -88,15 +88,14 @@ namespace IXRIRIO.Udo.Kernel.DataModel
         
         /// <summary>
         /// Returns -1 when the column value is null or empty. Non-empty text goes through
-        /// CHexEncoding.tryParseToInt32, and the result stays -1 if the parse leaves the value
-        /// unchanged.
+        /// CHexEncoding.tryParseToInt32, and the result is -1 if the parse fails.
         /// </summary>
         private int getIntValueOfColumn( string a_columnName )
         {
             string valueString = getCurrentUserValue( -1, a_columnName );
             int valueInt = -1;
-            if ( !string.IsNullOrEmpty( valueString ) )
-                CHexEncoding.tryParseToInt32(valueString,out valueInt);
+            if ( !string.IsNullOrEmpty( valueString ) && !CHexEncoding.tryParseToInt32(valueString,out valueInt) )
+                valueInt = -1;
             return valueInt;
         }
     }
