@@ -340,11 +340,15 @@ namespace IXRIRIO.Udo.Kernel
           // partial or incremental update.
           using (MemoryStream buffer = new MemoryStream())
           {
-            // An exception here or in the client call escapes on the thread pool thread, where
-            // nothing catches it.
+            // An exception here or in the client call is traced below, since nothing else catches
+            // it on the thread pool thread.
             m_deviceManager.currentDevice.dataModel.saveToStream(buffer);
             a_client.setSerializedDataModel(buffer.ToArray());
           }
+        }
+        catch (Exception e)
+        {
+          CTracer.traceException("CUdoServer.requestClientSynchronization", e);
         }
         finally
         {
@@ -409,11 +413,15 @@ namespace IXRIRIO.Udo.Kernel
 
         using (MemoryStream buffer = new MemoryStream(a_nDataModelBytes))
         {
-          // The loaded data becomes the original data only when loading succeeds; clients are
-          // still sent the bytes even when loading returns false.
+          // The loaded data becomes the original data only when loading succeeds; when loading
+          // returns false, false is returned and no client is sent the bytes.
           if (m_deviceManager.currentDevice.dataModel.loadFromStream(buffer))
           {
             device.dataModel.applyCurrentDataAsOriginalData();
+          }
+          else
+          {
+            return result;
           }
         }
 
@@ -485,9 +493,8 @@ namespace IXRIRIO.Udo.Kernel
         {
           m_clients.Remove(a_client);
 
-          // Promotes the next oldest client to editor; this happens even when the server itself is
-          // locked.
-          if (m_clients.Count > 0)
+          // Promotes the next oldest client to editor, unless the server itself is locked.
+          if (m_clients.Count > 0 && !m_bIsLocked)
           {
             m_clients[0].isLocked = false;
           }
