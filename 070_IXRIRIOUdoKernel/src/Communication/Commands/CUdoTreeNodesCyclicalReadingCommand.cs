@@ -203,9 +203,8 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             }
             if (dataModel.database.currentMainTable.autoTreeDep)
             {
-              // This reads the live m_onlineDirectoryTreeNodes outside its lock, not the snapshot
-              // in directoryTreeNodes.
-              foreach (IBaseParameter autoReadParameter in registerAutoReadOnlineTreeParameters(m_onlineDirectoryTreeNodes))
+              // This reads the snapshot in directoryTreeNodes, not the live m_onlineDirectoryTreeNodes.
+              foreach (IBaseParameter autoReadParameter in registerAutoReadOnlineTreeParameters(directoryTreeNodes))
               {
                 udoCyclicPrePostChecksHandler.applyAsCommunicationParameter(autoReadParameter);
               }
@@ -269,11 +268,10 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
           List<CUdoCommunicationParameter> communicationParametersToExecute;
           lock (m_commParamsToReceivedReadWriteParamsAssignment)
           {        
-            // Sleeping and continuing inside the lock holds it during the sleep, so the event
-            // handler waits up to updateFrequence milliseconds before it can queue a value.
+            // Waiting releases the lock, so the event handler can queue a value meanwhile.
             if (m_commParamsToReceivedReadWriteParamsAssignment.Count < 1)
             {
-              Thread.Sleep(updateFrequence);
+              Monitor.Wait(m_commParamsToReceivedReadWriteParamsAssignment, updateFrequence);
               continue;
             }
             
@@ -342,6 +340,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 && ((IBaseParameter)communicationParameter.parameter).statusFlag                     
                )
             {
+              stopOnlineMode(udoCyclicPrePostChecksHandler);
               setError(CUdoKernelResources.LANGUAGE_MANAGER.getString("PostCheckOfStatusParamFailed"));
               return; //---------------------------------------------------------------------------------------------      
             }
@@ -394,8 +393,8 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
           
           Thread.Sleep(updateFrequence);
         }//while
-        // Reached only after termination or when all reads failed; the return after a failed
-        // post-check skips it, and the finally block still disconnects.
+        // Reached only after termination or when all reads failed; a failed post-check stops
+        // online mode before its return, and the finally block still disconnects.
         stopOnlineMode(udoCyclicPrePostChecksHandler);        
       }//try
       finally
