@@ -100,14 +100,16 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                     foreach ( IBaseTreeNode treeNode in getAllTreeNodesInDirectory( true ) )
                         if ( ( treeNode.treeItemType == TTreeItemTypes.Parameter ) && ( treeNode.isInvalid ) )
                         {
-                            // An invalid parameter whose own directory is hidden keeps this
-                            // directory visible, so the invalid entry stays reachable. When that
-                            // directory is visible, the search moves on to the next parameter.
+                            // An invalid parameter that also sits in a hidden directory elsewhere
+                            // keeps this directory visible, so the invalid entry stays reachable.
+                            // When that directory is visible, the search moves on to the next
+                            // parameter. Its base visibility is used, so that two directories
+                            // holding the same parameter do not ask each other endlessly.
                             foreach ( IBaseTreeNode invalidParameterNode in m_database.currentTreeTable.getParameterTreeNodes( treeNode.treeItemParameter ) )
                             {
-                                if ( treeNode.parentDirectoryTreeNode != this )
+                                if ( invalidParameterNode.parentDirectoryTreeNode != this )
                                 {
-                                    if ( treeNode.parentDirectoryTreeNode.isItemVisible )
+                                    if ( ((CUdoDirectoryTreeNode)invalidParameterNode.parentDirectoryTreeNode).getActualItemVisibility( false ) )
                                         break;
                                     else
                                         return true;
