@@ -72,11 +72,12 @@ namespace IXRIRIO.Udo.Kernel.DataModel
                     }
                     else
                     {
-                        // Without a separate GUI type the kernel itself is cast to IfSIF4GUI; this
-                        // throws InvalidCastException if the kernel class does not implement that
-                        // interface.
-                        m_IfSIFGui = (IfSIF4GUI)m_IfSIFKernel;
-                        m_frameworkElement = m_IfSIFGui.guiObject as FrameworkElement;
+                        // Without a separate GUI type the kernel itself is used as IfSIF4GUI; if the
+                        // kernel class does not implement that interface, sifGui stays null
+                        // (non-GUI SIF).
+                        m_IfSIFGui = m_IfSIFKernel as IfSIF4GUI;
+                        if (m_IfSIFGui != null)
+                            m_frameworkElement = m_IfSIFGui.guiObject as FrameworkElement;
                     }
                 }
 
