@@ -239,6 +239,19 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             // Detaches the graphic or fallback view from the scroll viewer.
             m_ctrlScrollViewer.Content = null;
 
+            m_onlineCommunicationSifTimer.Stop();
+
+            if (m_currentInteractiveGraphic != null)
+            {
+                m_currentInteractiveGraphic.OnlineModeEnabledChanged -= m_currentInteractiveGraphic_OnlineModeEnabledChanged;
+                m_currentInteractiveGraphic = null;
+            }
+
+            if (m_applicationControlManager != null)
+            {
+                m_applicationControlManager.isOnlineModeChangedEvent -= new EventHandler(m_applicationControlManager_isOnlineModeChangedEvent);
+            }
+
             CLanguageManager.LanguageChanged -= new EventHandler(CLanguageManager_LanguageChanged);            
         }
 
@@ -635,6 +648,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                     m_currentInteractiveGraphic.onLastReadDateTimeChangedAction = this.handleChangedLastReadDateTime;
                     m_currentInteractiveGraphic.onLastWrittenDateTimeChangedAction = this.handleChangedLastWrittenDateTime;
                                         
+                    m_currentInteractiveGraphic.OnlineModeEnabledChanged -= m_currentInteractiveGraphic_OnlineModeEnabledChanged;
                     m_currentInteractiveGraphic.OnlineModeEnabledChanged += m_currentInteractiveGraphic_OnlineModeEnabledChanged;
 
                     isDataSourceImageToggleButtonChecked = m_currentInteractiveGraphic.isOnlineModeEnabled;
@@ -657,6 +671,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                     if (m_currentInteractiveGraphic != null)
                     {
                         m_currentInteractiveGraphic.hide();
+                        m_currentInteractiveGraphic.OnlineModeEnabledChanged -= m_currentInteractiveGraphic_OnlineModeEnabledChanged;
                         m_currentInteractiveGraphic = null;
                     }
 
@@ -695,6 +710,10 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
                 m_ctrlScrollViewer.Content = (FrameworkElement)a_dataModel.database.getAdditionalValue("WpfFrameworkElement");
                 // After a failure no graphic is current.
+                if (m_currentInteractiveGraphic != null)
+                {
+                    m_currentInteractiveGraphic.OnlineModeEnabledChanged -= m_currentInteractiveGraphic_OnlineModeEnabledChanged;
+                }
                 m_currentInteractiveGraphic = null;
             }
             

@@ -614,6 +614,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                     m_currentInteractiveGraphic.onLastReadDateTimeChangedAction = new Action(handleChangedLastReadDateTime);
                     m_currentInteractiveGraphic.onLastWrittenDateTimeChangedAction = new Action(handleChangedLastWrittenDateTime);
 
+                    m_currentInteractiveGraphic.OnlineModeEnabledChanged -= new EventHandler(m_currentInteractiveGraphic_OnlineModeEnabledChanged);
                     m_currentInteractiveGraphic.OnlineModeEnabledChanged += new EventHandler(m_currentInteractiveGraphic_OnlineModeEnabledChanged);
 
                     // Syncs the toggle before the first SIF update.
@@ -636,6 +637,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                     if (m_currentInteractiveGraphic != null)
                     {
                         m_currentInteractiveGraphic.hide();
+                        m_currentInteractiveGraphic.OnlineModeEnabledChanged -= new EventHandler(m_currentInteractiveGraphic_OnlineModeEnabledChanged);
 
                         m_currentInteractiveGraphic = null;
                     }
@@ -678,6 +680,10 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                 setExceptionInfoTextBlock(m_applicationControlManager.database, ex);
                 m_ctrlContentControl.Content = (FrameworkElement)((CBaseDatabase)m_applicationControlManager.database).getAdditionalValue("WpfFrameworkElement");
 
+                if (m_currentInteractiveGraphic != null)
+                {
+                    m_currentInteractiveGraphic.OnlineModeEnabledChanged -= new EventHandler(m_currentInteractiveGraphic_OnlineModeEnabledChanged);
+                }
                 m_currentInteractiveGraphic = null;
             }
 
