@@ -167,7 +167,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 				return (IBaseTreeNode)this.Dispatcher.Invoke( new System.Func< IBaseTreeNode >( m_applicationControlManager_getSelectedTreeNodeInTreeViewCallback ) );
 			}
 
-			return ( (TreeViewItem)m_ctrlTreeView.SelectedItem ).Tag as IBaseTreeNode;
+			return m_ctrlTreeView.SelectedItem != null ? ( (TreeViewItem)m_ctrlTreeView.SelectedItem ).Tag as IBaseTreeNode : null;
 		}
 
 		private void m_applicationControlManager_setSelectedTreeNodeInTreeViewCallback( IBaseDirectoryTreeNode a_baseDirectoryTreeNode, bool a_bShouldFocusBeSet )
@@ -185,7 +185,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 			}
 
 			// The numpad '*' key expands the whole subtree under the selection.
-			if( a_keyEventArgs.Key == System.Windows.Input.Key.Multiply )
+			if( a_keyEventArgs.Key == System.Windows.Input.Key.Multiply && m_ctrlTreeView.SelectedItem != null )
 			{
 				expandAllTreeViewItemChildren( (TreeViewItem)m_ctrlTreeView.SelectedItem );
 			}

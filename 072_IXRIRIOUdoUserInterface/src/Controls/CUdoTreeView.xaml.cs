@@ -199,8 +199,8 @@ namespace IXRIRIO.Udo.UserInterface.Controls
           new Func<IBaseTreeNode>( this.m_applicationControlManager_getSelectedTreeNodeInTreeViewCallback )
           );
 
-      // Requires an item to be selected. With none, the cast yields null and reading Tag throws.
-      return ((TreeViewItem) m_ctrlTreeView.SelectedItem).Tag as IBaseTreeNode;
+      // With no item selected there is no node, so null is returned.
+      return m_ctrlTreeView.SelectedItem != null ? ((TreeViewItem) m_ctrlTreeView.SelectedItem).Tag as IBaseTreeNode : null;
       }
 
     /// <summary>
