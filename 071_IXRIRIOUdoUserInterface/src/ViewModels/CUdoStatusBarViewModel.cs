@@ -361,6 +361,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
             // The language handler is attached here rather than in the constructor, so language
             // changes before the first connection do not refresh the texts.
             CLanguageManager.LanguageChanged += CLanguageManager_LanguageChanged;
+            userLevel = CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("UserLevels." + applicationControlManager.userLevel.ToString());
 
             // The first figure is read without collecting. The second is read after a forced full
             // collection and finalizer run, so the two values show what a collection reclaims.

@@ -447,6 +447,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
 			applicationControlManager.communication.CommunicationCommandStarted += communication_CommunicationCommandStarted;
 			applicationControlManager.communication.CommunicationCommandFinished += communication_CommunicationCommandFinished;
 			LanguageManager.LanguageChanged += LanguageManager_LanguageChanged;
+			userLevel = CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("UserLevels." + applicationControlManager.userLevel.ToString());
 
 			// Refresh memory usage text...
 			if (isMemoryUsageTextVisible)
