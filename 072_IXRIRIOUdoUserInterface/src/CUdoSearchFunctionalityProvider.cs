@@ -111,12 +111,18 @@ namespace IXRIRIO.Udo.UserInterface
                t_startTreeNode = t_selectedTreeViewNode;
             }
 
-            // The flattened list is rebuilt only when none exists yet or the node count has
-            // changed. Edits that keep the count the same reuse the old order.
-            if (m_treeViewList == null || m_nNodeListCount != m_applicationControlManager.database.currentTreeTable.nodeList.Count)
+            // The flattened list is rebuilt only when none exists yet, the node count has
+            // changed or the list holds no matching node.
+            if (m_treeViewList == null || m_nNodeListCount != m_applicationControlManager.database.currentTreeTable.nodeList.Count ||
+                !m_treeViewList.Any(containsResult))
             {
                // create treeviewlist (operation depends on performance of machine).
                createTreeViewList();
+            }
+
+            if (m_treeViewList != null && !m_treeViewList.Any(containsResult))
+            {
+               return;
             }
 
             IBaseTreeNode t_lastInitialTreeNode = t_startTreeNode;
