@@ -158,6 +158,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             if (m_applicationControlManager != null)
             {
                 m_applicationControlManager.isOnlineModeChangedEvent -= m_applicationControlManager_isOnlineModeChangedEvent;
+                m_applicationControlManager.client.IsLockedChanged -= client_IsLockedChanged;
             }
 
             var settings = CUdoApplicationSettings.instance.settings;
