@@ -720,6 +720,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
             // LanguageChanged is a static event. Leaving the handler attached would keep this
             // control reachable and keep translating it after disposal.
             LanguageManager.LanguageChanged -= LanguageManager_LanguageChanged;
+            m_applicationControlManager.database.userLevelChangedEvent -= database_userLevelChangedEvent;
 
             // Dispose members.
 

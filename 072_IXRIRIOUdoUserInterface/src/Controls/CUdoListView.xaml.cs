@@ -1199,6 +1199,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                 m_applicationControlManager.communication.CommunicationCommandFinished -= communication_CommunicationCommandFinished;
                 m_applicationControlManager.currentDirectoryChangedEvent -= m_applicationControlManager_currentDirectoryChangedEvent;
                 m_applicationControlManager.database.SpecialValueSet -= database_SpecialValueSet;
+                m_applicationControlManager.database.userLevelChangedEvent -= database_userLevelChangedEvent;
                 m_applicationControlManager.IsDebuggingEnabledChanged -= m_applicationControlManager_IsDebuggingEnabledChanged;
                 m_applicationControlManager.isOnlineModeChangedEvent -= m_applicationControlManager_isOnlineModeChangedEvent;
                 m_applicationControlManager.BeforeCurrentDirectoryChanged -= m_applicationControlManager_beforeCurrentDirectoryChanged;
