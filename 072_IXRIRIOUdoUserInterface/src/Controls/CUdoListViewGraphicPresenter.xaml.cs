@@ -163,6 +163,20 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
         public void Dispose()
         {
+            m_onlineCommunicationSifTimer.Stop();
+            m_onlineCommunicationViewTimer.Stop();
+
+            if (m_applicationControlManager != null)
+            {
+                m_applicationControlManager.isOnlineModeChangedEvent -= m_applicationControlManager_isOnlineModeChangedEvent;
+            }
+
+            if (m_currentInteractiveGraphic != null)
+            {
+                m_currentInteractiveGraphic.OnlineModeEnabledChanged -= new EventHandler(m_currentInteractiveGraphic_OnlineModeEnabledChanged);
+                m_currentInteractiveGraphic = null;
+            }
+
             m_ctrlContentControl.Content = null;
             LanguageManager.LanguageChanged -= LanguageManager_LanguageChanged;
         }
