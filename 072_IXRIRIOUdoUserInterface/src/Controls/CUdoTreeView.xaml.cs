@@ -237,7 +237,8 @@ namespace IXRIRIO.Udo.UserInterface.Controls
         {
         TreeViewItem treeViewItem = m_ctrlTreeView.SelectedItem as TreeViewItem;
 
-        this.expandAllTreeViewItemChildren( treeViewItem );
+        if( treeViewItem != null )
+          this.expandAllTreeViewItemChildren( treeViewItem );
         }
       }
 
