@@ -24,6 +24,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls.DeviceSelectionWizard
     public CUdoDeviceSelectedWizardPage(IUdoApplicationControlManager a_applicationControlManager, CWizardBasePage a_previousPage)
     {
       InitializeComponent();
+      prevPage = a_previousPage;
 
       // The image path is the database's module directory joined with the version table's device
       // image; the cast assumes the version table is a CUdoVersionTable and throws otherwise.
