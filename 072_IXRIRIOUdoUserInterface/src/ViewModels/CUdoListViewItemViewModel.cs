@@ -1047,13 +1047,13 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
       private void udoParameter_LastReadDateTimeChanged(Object a_sender, EventArgs a_eventArgs)
          {
          // A completed read starts the state image rotation before the entry-only update.
-         m_paramValueStateImageRotationFunctions.rotateParamValueStateImage(this);
+         if( m_paramValueStateImageRotationFunctions != null ) { m_paramValueStateImageRotationFunctions.rotateParamValueStateImage(this); }
          initiateEntryUpdate(EUpdateRequestSources.ParameterValue, false);
          }
 
       private void udoParameter_LastWrittenDateTimeChanged(Object a_sender, EventArgs a_eventArgs)
          {
-         m_paramValueStateImageRotationFunctions.rotateParamValueStateImage(this);
+         if( m_paramValueStateImageRotationFunctions != null ) { m_paramValueStateImageRotationFunctions.rotateParamValueStateImage(this); }
 
 		 //If an action was successfully executed in online mode, we need to wait until the device updates its directory.
 		 if(applicationControlManager.isOnlineMode){
@@ -1287,7 +1287,7 @@ namespace IXRIRIO.Udo.UserInterface.ViewModels
                   checkCache<string>("valueToolTip", valueToolTip);
                   // In online mode the state image rotation is reset after each check unless the
                   // row is in cyclic refresh. Cyclic rows keep rotating.
-                  if ( m_applicationControlManager.isOnlineMode && currentParamValueState != EFdtParameterValueStates.CyclicRefresh )
+                  if ( m_applicationControlManager.isOnlineMode && currentParamValueState != EFdtParameterValueStates.CyclicRefresh && m_paramValueStateImageRotationFunctions != null )
                      {
                      m_paramValueStateImageRotationFunctions.resetParamValueStateImageRotation(this);
                      }
