@@ -264,7 +264,15 @@ namespace IXRIRIO.BaseLayoutEngine
                         // are stacked inside it.
                         if (stackOfPanels.Count == 0)
                         {
-                            if (addChildrenCount == 0)
+                            if (a_mainElement != null) // The root is full, so it is moved into an implicit StackPanel together with the following entries.
+                            {
+                                StackPanel rootPanel = new StackPanel();
+                                rootPanel.Children.Add(a_mainElement);
+                                a_mainElement = rootPanel;
+                                stackOfPanels.Push((IAddChild)a_mainElement);
+                                stackOfElementCounts.Push(int.MaxValue);
+                            }
+                            else if (addChildrenCount == 0)
                             {
                                 a_mainElement = new StackPanel();
                                 stackOfPanels.Push((IAddChild)a_mainElement);
@@ -292,8 +300,8 @@ namespace IXRIRIO.BaseLayoutEngine
                         max--;
                         // When the count reaches zero the panel is closed, and later entries go to
                         // the next panel down the stack. If the root closes and more entries
-                        // follow, the stack is empty again and the next entry is treated as a new
-                        // root.
+                        // follow, the stack is empty again and the next entry moves the root into
+                        // an implicit StackPanel.
                         if (max == 0)
                         {
                             stackOfPanels.Pop();

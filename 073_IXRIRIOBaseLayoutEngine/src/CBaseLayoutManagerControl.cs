@@ -224,7 +224,15 @@ namespace IXRIRIO.BaseLayoutEngine
                         // hence the continue.
                         if (parentStack.Count == 0)
                         {
-                            if (addChildrenCount == 0) //We create a default Stackpanel
+                            if (a_mainElement != null) //Root is full, so it is moved into a default Stackpanel together with the following entries
+                            {
+                                StackPanel rootPanel = new StackPanel();
+                                rootPanel.Children.Add(a_mainElement);
+                                a_mainElement = rootPanel;
+                                parentStack.Push((IAddChild)a_mainElement);
+                                parentChildCountStack.Push(int.MaxValue);
+                            }
+                            else if (addChildrenCount == 0) //We create a default Stackpanel
                             {
                                 a_mainElement = new StackPanel();
                                 parentStack.Push((IAddChild)a_mainElement);
