@@ -46,6 +46,8 @@ namespace IXRIRIO.TroDatabase
         public void parse(string a_strClasstype)
         {
             string strClasstype = a_strClasstype;
+            dimension = 1;
+            dimensionIDInc = 1;
             // A brace suffix holds dimensions, e.g. "VALUE{4,2}" gives dimension 4 and
             // dimensionIDInc 2, and "VALUE{4}" resets the step to 1.
             if (strClasstype.Contains("{"))
