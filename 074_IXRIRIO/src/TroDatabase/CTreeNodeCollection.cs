@@ -96,8 +96,9 @@ namespace IXRIRIO.TroDatabase
                         // Walks back through predecessors to name the head of the unreachable
                         // chain in the message.
                         Int32 nCurrentID = node.id;
+                        HashSet<Int32> visitedIDs = new HashSet<Int32>();
 
-                        while (m_list.Any(tn => tn.nextID  == nCurrentID))
+                        while (visitedIDs.Add(nCurrentID) && m_list.Any(tn => tn.nextID  == nCurrentID))
                         {
                             nCurrentID = m_list.First ( tn => tn.nextID == nCurrentID).id;
                         }
