@@ -131,8 +131,13 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     }
                     catch (CGetLastErrorException)
                     {
-                        // A CGetLastErrorException drops only the current pass. The loop sleeps as
-                        // usual and tries again.
+                        // A CGetLastErrorException drops only the current pass. The diagram and
+                        // write groups are cleared so they can be registered again under the same
+                        // names; the loop sleeps as usual and tries again.
+                        try { this.m_protocolAdapter.clearGroup(reportGroupName); }
+                        catch { }
+                        try { this.m_protocolAdapter.clearGroup(writeGroupName); }
+                        catch { }
                         sleep(SLEEP_TIME);
                         continue;
                     }

@@ -125,7 +125,14 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     catch (CGetLastErrorException)
                     {
                         // A communication error skips the rest of this cycle and retries after the
-                        // pause.
+                        // pause. The demand and write groups are cleared so they can be registered
+                        // again under the same names.
+                        try { m_protocolAdapter.clearGroup(strGroupNameDemandAccess); }
+                        // ReSharper disable once EmptyGeneralCatchClause
+                        catch { }
+                        try { m_protocolAdapter.clearGroup(strGroupNameWrite); }
+                        // ReSharper disable once EmptyGeneralCatchClause
+                        catch { }
                         sleep(SLEEP_TIME);
                         continue;
                     }
