@@ -689,12 +689,11 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         int ID = m_nCommunicationDiagramCourseStartID + (courseIndex * m_nCommunicationDiagramCourseOffset) + (m_diagrams.Count - 1) * m_nCommunicationDiagramOffset;
 
                         int idx = 0;
-                        // The loop condition is idx < size - 1, not idx < size. When exactly one
-                        // value is left, it is never requested, so the length check below fails
-                        // and that course keeps its invalid marker. Each chunk is limited by the
-                        // per-read parameter count and by the telegram byte limit divided by 2
-                        // bytes per INT16. For example, a 32-byte limit gives at most 16 values.
-                        while (idx < m_nCourseSize - 1)
+                        // The loop runs until every value of the course has been requested. Each
+                        // chunk is limited by the per-read parameter count and by the telegram
+                        // byte limit divided by 2 bytes per INT16. For example, a 32-byte limit
+                        // gives at most 16 values.
+                        while (idx < m_nCourseSize)
                         {
                             int currentParametersPerRead = m_nCommunicationMaxRead;
                             if (currentParametersPerRead <= 0)
@@ -1148,7 +1147,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         // The chunking repeats requestReadReport's arithmetic, so one response is
                         // consumed per queued chunk. A failed chunk is skipped but still consumed,
                         // and the length check then rejects the course.
-                        while (idx < m_nCourseSize - 1)
+                        while (idx < m_nCourseSize)
                         {
                             int currentParametersPerRead = m_nCommunicationMaxRead;
                             if (currentParametersPerRead <= 0)
@@ -1261,10 +1260,11 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             String strMR = a_dataList[a_nOffset++].Value;
 
             a_nMaxRead = 1;
-            // TryParse sets a_nMaxRead to 0 on failure. If the kernel lookup is also empty it
-            // stays 0, and the chunked diagram reads then throw an InvalidOperationException.
+            // TryParse sets a_nMaxRead to 0 on failure, so it is set back to 1, which stays when
+            // the kernel lookup is also empty.
             if (!int.TryParse(strMR, out a_nMaxRead))
             {
+                a_nMaxRead = 1;
                 strMR = remote.getCommunicationParamameter(strMR);
                 if (!string.IsNullOrEmpty(strMR))
                     a_nMaxRead = int.Parse(strMR);
@@ -1997,7 +1997,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                             int idx = 0;
                             // This must match the chunking in onRead and updateReportDiagramData
                             // exactly. Each queued chunk is consumed as one response.
-                            while (idx < m_nCourseSize - 1)
+                            while (idx < m_nCourseSize)
                             {
                                 int currentParametersPerRead = m_nCommunicationMaxRead;
                                 if (currentParametersPerRead <= 0)
