@@ -63,9 +63,9 @@ class CReportSif_WPFGUI : IfSIF4GUI, IDisposable, IReportSIF_GUI {
     public WM_PrintDelegate WM_PrintEvent { get; set; }
 
     /// <summary>
-    /// Builds the same three-part panel as print but never measures it, so the size returned is the
-    /// panel's MinWidth and MinHeight properties as they stand, not the minimum sizes of the
-    /// borders inside it.
+    /// Builds the same three-part panel as print and measures it without limits, so the size
+    /// returned is the size the panel asks for, including the minimum sizes of the borders inside
+    /// it.
     /// </summary>
     public object getMinPrintSize() {
 
@@ -101,7 +101,8 @@ class CReportSif_WPFGUI : IfSIF4GUI, IDisposable, IReportSIF_GUI {
 
         //-----------------------------------
 
-        return new System.Windows.Size(printPanel.MinWidth, printPanel.MinHeight);
+        printPanel.Measure(new System.Windows.Size(double.PositiveInfinity, double.PositiveInfinity));
+        return printPanel.DesiredSize;
     }
 
     /// <summary>
