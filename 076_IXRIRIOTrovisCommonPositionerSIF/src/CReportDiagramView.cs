@@ -123,7 +123,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 yAxe.Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 0));
 
                 yAxe.isArrowVisible = (viewFlags & TGraphViewFlags.Arrows) == TGraphViewFlags.Arrows;
-                yAxe.axeCore.absoluteScaleValues = (viewFlags & TGraphViewFlags.NoForceAbsoluteScaleValues) == TGraphViewFlags.NoForceAbsoluteScaleValues;
+                yAxe.axeCore.absoluteScaleValues = (viewFlags & TGraphViewFlags.ForceAbsoluteScaleValues) == TGraphViewFlags.ForceAbsoluteScaleValues;
 
                 // Only the first Y axis is shown at first. The others appear when a report has a
                 // course that maps to them.
@@ -245,18 +245,21 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 }
             }
 
-            TextBlock title = new TextBlock();
-            title.Text = m_dataCore.DiagramViewTitle;
-            title.FontSize = 14;
-            title.Margin = new Thickness(5);
-            title.TextAlignment = TextAlignment.Center;
-            m_ctrlDraveNiaWPF.titleElement = title;
+            if ((m_dataCore.DiagramViewGraphViewFlags & TGraphViewFlags.ShowTitle) == TGraphViewFlags.ShowTitle)
+            {
+                TextBlock title = new TextBlock();
+                title.Text = m_dataCore.DiagramViewTitle;
+                title.FontSize = 14;
+                title.Margin = new Thickness(5);
+                title.TextAlignment = TextAlignment.Center;
+                m_ctrlDraveNiaWPF.titleElement = title;
+            }
         }
 
         private void updateGraph(CReportData a_report, int a_nActiveReportIndex)
         {
-            // Courses are consumed in order. The counter advances only when a course maps to a
-            // known parameter, so the next graph slot takes the next course.
+            // Courses are consumed in order. The counter advances for every course read, so the
+            // next graph slot takes the next course.
             int nCurrentCourse = 0;
             foreach (CPointLineGraph currentGraph in m_listOfGraphs[a_nActiveReportIndex])
             {
@@ -281,8 +284,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     // reached. Otherwise indexing the courses throws.
                     int nAxisIndex = getDiagramParameter(a_report.diagram.courses[nCurrentCourse].getReferenceParameterID(), out oGroupedParam);
 
-                    // If no dictionary contains the reference ID, the course counter is not
-                    // advanced and the graph stays empty.
+                    // If no dictionary contains the reference ID, the graph stays empty.
                     if (oGroupedParam != null)
                     {
                         // Show Y axe and associate graph to
@@ -314,6 +316,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                     else
                     {
                         // the report doesn't contain data relative to this graph
+                        ++nCurrentCourse;
                     }
                 }
             }

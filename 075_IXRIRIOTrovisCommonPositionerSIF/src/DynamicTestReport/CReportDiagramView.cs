@@ -192,7 +192,10 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             }
 
             // The title is rebuilt because the report selection may change it.
-            m_ctrlDraveNiaWPF.titleElement = new TextBlock() { Text = m_dataCore.DiagramViewTitle, FontSize = 14, Margin = new Thickness(5), TextAlignment = TextAlignment.Center };
+            if ((m_dataCore.DiagramViewGraphViewFlags & TGraphViewFlags.ShowName) == TGraphViewFlags.ShowName)
+            {
+                m_ctrlDraveNiaWPF.titleElement = new TextBlock() { Text = m_dataCore.DiagramViewTitle, FontSize = 14, Margin = new Thickness(5), TextAlignment = TextAlignment.Center };
+            }
         }
 
         private void updateGraph(CReportData a_report, int a_nActiveReportIndex)
@@ -214,8 +217,8 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 {
                     CDiagramParameter diagramParameter;
                     
-                    // Courses are matched to curves in order; i only advances when the parameter
-                    // is known, so an unknown parameter ID is tried again on the next curve.
+                    // Courses are matched to curves in order; i advances for every curve, so a
+                    // course with an unknown parameter ID leaves its curve empty.
                     int nAxeIndex = getDiagramParameter(a_report.Diagram.Courses[i].ParameterID, out diagramParameter);
                     if (diagramParameter != null)
                     {
@@ -238,8 +241,8 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                             // hidden.
                             graph.dataCore.graphPoints.Add(new TGraphPoint() { x = j * a_report.SamplingRate / 1000.0, y = value, isVisible = m_dataCore.isDiagramViewValueValid(a_report.Diagram.Courses[i].getRawData(j)) });
                         }
-                        i++;
                     }
+                    i++;
                 }
             }
         }

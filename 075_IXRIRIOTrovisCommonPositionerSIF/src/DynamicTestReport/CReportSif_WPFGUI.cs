@@ -144,7 +144,9 @@ class CReportSif_WPFGUI : IfSIF4GUI, IDisposable, IReportSIF_GUI {
         CReportDiagramView printCtrlReportDiagramView = new CReportDiagramView();
         CIGfWPF printCtrlDiagram = new CIGfWPF();
         printCtrlDiagram.toolbar.Visibility = Visibility.Collapsed;
-        printCtrlDiagram.titleElement = new TextBlock() { Text = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).Text, FontSize = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).FontSize, Margin = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).Margin, TextAlignment = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).TextAlignment };
+        // A diagram configured without its name has no title to copy.
+        if (m_ReportDiagramView.DiagramViewCtrl.titleElement != null)
+            printCtrlDiagram.titleElement = new TextBlock() { Text = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).Text, FontSize = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).FontSize, Margin = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).Margin, TextAlignment = (m_ReportDiagramView.DiagramViewCtrl.titleElement as TextBlock).TextAlignment };
         // Empty border of fixed height that reserves room below the legend.
         printCtrlDiagram.legendAreaStackPanel.Children.Add( new Border() { Height = 50});
 
