@@ -605,7 +605,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         // bytes and a max-read of 200, a chunk is 120 values, so a course of 100
                         // values takes a single telegram and one of 300 values takes 120 + 120 +
                         // 60.
-                        for (int nReadOffset = 0; nReadOffset < m_nCourseSize - 1; /* nothing */)
+                        for (int nReadOffset = 0; nReadOffset < m_nCourseSize; /* nothing */)
                         {
                             int nReadCounter = Math.Min(m_nCommunicationMaxRead,
                                 m_nCommunicationMaxReadSize / CDataDescriptor.getTypeSize(CDataDescriptor.ReportDataType.INT16));
@@ -783,17 +783,17 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
 
                 CTurboDataTable tableDiagrams = a_file.dataSet.getTable(m_strExportName + "_DIAGRAM");
 
-                // Every diagram uses m_nCourseCount consecutive rows, one per course, and the rows
-                // are consumed in diagram order. A skipped diagram still advances by its full row
-                // count so later diagrams stay aligned.
+                // Export writes m_nCourseCount consecutive rows, one per course, for each linked
+                // diagram only, and the rows are consumed in diagram order. A diagram whose rows
+                // name an invalid report still advances by its full row count; diagrams beyond the
+                // last row are left unlinked.
                 int nDiagramCourseImportIndex = 0;
 
                 foreach (CDiagramData diagramData in m_diagrams)
                 {
-                    // The related-report column is checked with isIndexInRange and then converted
-                    // with calculateRelativeReportIndex, so it is read as an index that includes
-                    // m_nReportDiagramOffset.
-                    int nRelatedReportValue = int.Parse(tableDiagrams.getItem(TABLE_DIAGRAM_COL_REPORT_INDEX, nDiagramCourseImportIndex));
+                    // The related-report column holds the relative report index, so it is turned
+                    // into an absolute one before isIndexInRange and calculateRelativeReportIndex.
+                    int nRelatedReportValue = calculateAbsoluteReportIndex(nDiagramCourseImportIndex < tableDiagrams.rowCount ? int.Parse(tableDiagrams.getItem(TABLE_DIAGRAM_COL_REPORT_INDEX, nDiagramCourseImportIndex)) : -1);
                     if (!isIndexInRange(nRelatedReportValue))
                     {
                         diagramData.initAllAndInvoke();
@@ -957,7 +957,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                         string strKurvenData = "";
                         // The chunk sizes must be computed exactly as in requestReadReport, so
                         // that each loop step consumes one request element.
-                        for (int nReadOffset = 0; nReadOffset < m_nCourseSize - 1; /* nothing */)
+                        for (int nReadOffset = 0; nReadOffset < m_nCourseSize; /* nothing */)
                         {
                             int nReadCounter = Math.Min(m_nCommunicationMaxRead,
                                 m_nCommunicationMaxReadSize / CDataDescriptor.getTypeSize(CDataDescriptor.ReportDataType.INT16));
@@ -1081,11 +1081,12 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             string strMaxTelegramReadCount = a_dataList[a_nOffset].Value;
             a_nOffset++;
             // The second entry is either a number or the name of a communication parameter. When
-            // it is neither, int.TryParse leaves a_nMaxRead at 0, and requestReadReport throws for
-            // that value.
+            // it is neither, a_nMaxRead falls back to 1; a literal 0 makes requestReadReport
+            // throw.
             a_nMaxRead = 1;
             if (!int.TryParse(strMaxTelegramReadCount, out a_nMaxRead))
             {
+                a_nMaxRead = 1;
                 strMaxTelegramReadCount = applicationRemoteControl.getCommunicationParamameter(strMaxTelegramReadCount);
                 if (string.IsNullOrEmpty(strMaxTelegramReadCount) == false)
                 {
@@ -1716,7 +1717,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                             // The chunking matches onRead and updateReportDiagramData. Each chunk
                             // becomes one queued read, and updateReportDiagramData consumes them
                             // one by one.
-                            for (int nReadOffset = 0; nReadOffset < m_nCourseSize - 1;)
+                            for (int nReadOffset = 0; nReadOffset < m_nCourseSize;)
                             {
                                 int nReadCounter = m_nCommunicationMaxRead;
                                 // A max-read count of 0 or less would never advance nReadOffset,
