@@ -215,11 +215,17 @@ namespace IXRIRIO.TrovisCommonSIF
 						if ( processedAxes.Contains( yAxeCore ) )
 						{
 							if ( paramMin < yAxeCore.absoluteMin )
+							{
+								yAxeCore.absoluteRange += yAxeCore.absoluteMin - paramMin;
 								yAxeCore.absoluteMin = paramMin;
+							}
 							if ( paramMax > yAxeCore.absoluteMin + yAxeCore.absoluteRange )
 								yAxeCore.absoluteRange = paramMax - yAxeCore.absoluteMin;
 							if ( defMin < yAxeCore.defaultMin )
+							{
+								yAxeCore.defaultRange += yAxeCore.defaultMin - defMin;
 								yAxeCore.defaultMin = defMin;
+							}
 							if ( defMax > yAxeCore.defaultMin + yAxeCore.defaultRange )
 								yAxeCore.defaultRange = defMax - yAxeCore.defaultMin;
 						}
