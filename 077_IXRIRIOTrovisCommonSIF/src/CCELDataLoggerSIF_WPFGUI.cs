@@ -536,7 +536,7 @@ namespace IXRIRIO.TrovisCommonSIF
             vBrush.AlignmentX = System.Windows.Media.AlignmentX.Left;
             vBrush.AlignmentY = System.Windows.Media.AlignmentY.Top;
             vBrush.ViewboxUnits = System.Windows.Media.BrushMappingMode.Absolute;
-            vBrush.Viewbox = size;
+            vBrush.Viewbox = new System.Windows.Rect(size.Size);
             dc.DrawRectangle(vBrush, null, size);
         }
 
