@@ -696,9 +696,9 @@ avoidClipping = false
                 AlignmentY = AlignmentY.Top
             };
             visualBrush1.ViewboxUnits = BrushMappingMode.Absolute;
-            // An absolute viewbox equal to the target rectangle, with no stretch, draws the
-            // control at 1:1 scale into that area.
-            visualBrush1.Viewbox = (Rect)a_Rect;
+            // An absolute viewbox at the origin with the size of the target rectangle, with no
+            // stretch, draws the control at 1:1 scale into that area.
+            visualBrush1.Viewbox = new Rect(((Rect)a_Rect).Size);
             drawingContext.DrawRectangle(visualBrush1, null, (Rect)a_Rect);
         }
 

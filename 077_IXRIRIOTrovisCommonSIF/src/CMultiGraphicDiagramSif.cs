@@ -169,9 +169,9 @@ namespace IXRIRIO.TrovisCommonSIF
             content.Child = insideContent;
             VisualBrush brush = new VisualBrush(content) {Stretch = System.Windows.Media.Stretch.None, AlignmentX = System.Windows.Media.AlignmentX.Left, AlignmentY =
 System.Windows.Media.AlignmentY.Top};
-            // In absolute units the brush shows exactly the target rectangle, without scaling.
+            // In absolute units the brush shows the target size from the origin, without scaling.
             brush.ViewboxUnits = BrushMappingMode.Absolute;
-            brush.Viewbox = (Rect) a_Rect;
+            brush.Viewbox = new Rect(((Rect) a_Rect).Size);
             dc.DrawRectangle(brush, null, (Rect)a_Rect);
         }
 

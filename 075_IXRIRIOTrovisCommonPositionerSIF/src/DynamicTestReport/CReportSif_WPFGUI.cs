@@ -220,10 +220,10 @@ class CReportSif_WPFGUI : IfSIF4GUI, IDisposable, IReportSIF_GUI {
                 AlignmentX = AlignmentX.Left,
                 AlignmentY = AlignmentY.Top,
             };
-        // With an absolute viewbox equal to a_Rect and Stretch None, the content is drawn at its
-        // arranged size, aligned to the top left of the rectangle.
+        // With an absolute viewbox of a_Rect's size at the origin and Stretch None, the content is
+        // drawn at its arranged size, aligned to the top left of the rectangle.
         myBrush.ViewboxUnits = BrushMappingMode.Absolute;
-        myBrush.Viewbox = (Rect)a_Rect;
+        myBrush.Viewbox = new Rect(((Rect)a_Rect).Size);
         graphics.DrawRectangle(myBrush, null, (Rect)a_Rect);
     }
 
