@@ -133,7 +133,7 @@ namespace IXRIRIO.TrovisCommonSIF
                                 }
 
                                 double dummyX = 0.0;
-                                double.TryParse(strData[dictItems[graphInfo.XCommIDs[0]]], NumberStyles.Float, CultureInfo.InvariantCulture, out dummyX);
+                                double.TryParse(rwParams[dictItems[graphInfo.XCommIDs[0]]].data, NumberStyles.Float, CultureInfo.InvariantCulture, out dummyX);
 
                                 // update yitems
                                 for (int k = 0; k < graphInfo.YCommIDs.Count; k++)
