@@ -280,12 +280,16 @@ namespace IXRIRIO.TrovisCommonSIF
                         // scaled by convertFactorX.
                         double currentX = 0.0;
                         double stepX = 0.0;
-                        double.TryParse(strData[dictItems[graphInfo.XCommIDs[0]]], NumberStyles.Float, CultureInfo.InvariantCulture, out stepX);
+                        bool bStepValid = nResult[dictItems[graphInfo.XCommIDs[0]]] == 0 && double.TryParse(strData[dictItems[graphInfo.XCommIDs[0]]], NumberStyles.Float, CultureInfo.InvariantCulture, out stepX);
+                        if (!bStepValid)
+                        {
+                            bError = true;
+                        }
                         for (int k = 0; k < graphInfo.YParameterIDs.Count; k++)
                         {
                             string strY = strData[dictItems[graphInfo.YCommIDs[k]]];
                             double tempY = 0.0;
-                            bool bVisible = nResult[dictItems[graphInfo.YCommIDs[k]]] == 0;
+                            bool bVisible = bStepValid && nResult[dictItems[graphInfo.YCommIDs[k]]] == 0;
                             if (nResult[dictItems[graphInfo.YCommIDs[k]]] != 0)
                             {
                                 bError = true;
@@ -411,7 +415,7 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             foreach (CWPFGraphInfo graphInfo in m_graphInfos)
             {
-                for (int k = 0; k < graphInfo.XParameterIDs.Count; k++)
+                for (int k = 0; k < graphInfo.YParameterIDs.Count; k++)
                 {
                     // State 2 marks a visible point and 1 a hidden one. Values are stored unscaled
                     // by dividing by the factor, so reading them back multiplies again. For
@@ -421,11 +425,25 @@ namespace IXRIRIO.TrovisCommonSIF
                     {
                         state = 2;
                     }
-                    a_file.parameterData.add(new CTroParameter(
-                        graphInfo.XParameterIDs[k].ToString(),
-                        (graphInfo.lineGraph.dataCore.graphPoints[k].x / graphInfo.convertFactorX).ToString(CultureInfo.InvariantCulture),
-                        graphInfo.XCommIDs[k].ToString(),
-                        state));
+                    if (graphInfo.XCommIDs.Count > 1)
+                    {
+                        a_file.parameterData.add(new CTroParameter(
+                            graphInfo.XParameterIDs[k].ToString(),
+                            (graphInfo.lineGraph.dataCore.graphPoints[k].x / graphInfo.convertFactorX).ToString(CultureInfo.InvariantCulture),
+                            graphInfo.XCommIDs[k].ToString(),
+                            state));
+                    }
+                    else if (k == 0)
+                    {
+                        // A single X item holds the step width, the unscaled spacing of the points
+                        // (a read puts the first point one step out, the online thread at 0).
+                        IList<TGraphPoint> points = graphInfo.lineGraph.dataCore.graphPoints;
+                        a_file.parameterData.add(new CTroParameter(
+                            graphInfo.XParameterIDs[0].ToString(),
+                            (points.Count > 1 ? points[1].x - points[0].x : points[0].x).ToString(CultureInfo.InvariantCulture),
+                            graphInfo.XCommIDs[0].ToString(),
+                            state));
+                    }
                     a_file.parameterData.add(new CTroParameter(
                         graphInfo.YParameterIDs[k].ToString(),
                         (graphInfo.lineGraph.dataCore.graphPoints[k].y / graphInfo.convertFactorY).ToString(CultureInfo.InvariantCulture),
@@ -494,11 +512,13 @@ namespace IXRIRIO.TrovisCommonSIF
             foreach (CWPFGraphInfo graphInfo in m_graphInfos)
             {
                 graphInfo.lineGraph.dataCore.graphPoints.Clear();
-                for (int k = 0; k < graphInfo.XParameterIDs.Count; k++)
+                for (int k = 0; k < graphInfo.YParameterIDs.Count; k++)
                 {
                     // Commas are replaced so that both decimal separators parse. An unparsable
-                    // value gives a hidden point at 0.
-                    string strX = a_file.parameterData.getByTroItem(graphInfo.XParameterIDs[k].ToString()).Value.Replace(',', '.');
+                    // value gives a hidden point at 0. A single X item holds the unscaled step
+                    // width, so point k lies k + 1 steps out, as in onRead.
+                    bool bStepX = graphInfo.XCommIDs.Count <= 1;
+                    string strX = a_file.parameterData.getByTroItem(graphInfo.XParameterIDs[bStepX ? 0 : k].ToString()).Value.Replace(',', '.');
                     string strY = a_file.parameterData.getByTroItem(graphInfo.YParameterIDs[k].ToString()).Value.Replace(',', '.');
                     double tempX = 0.0;
                     double tempY = 0.0;
@@ -507,7 +527,7 @@ namespace IXRIRIO.TrovisCommonSIF
                     bVisible &= double.TryParse(strY, NumberStyles.Float, CultureInfo.InvariantCulture, out tempY);
                     graphInfo.lineGraph.dataCore.graphPoints.Add(new TGraphPoint()
                     {
-                        x = tempX * graphInfo.convertFactorX,
+                        x = bStepX ? tempX * (k + 1) : tempX * graphInfo.convertFactorX,
                         y = tempY * graphInfo.convertFactorY,
                         isVisible = bVisible
                     });
