@@ -1016,10 +1016,10 @@ namespace IXRIRIO.TrovisCommonSIF
                 AlignmentX = AlignmentX.Left,
                 AlignmentY = AlignmentY.Top
             };
-            // An absolute viewbox equal to the target rectangle maps the laid-out copy onto the
+            // An absolute viewbox of the target size at the origin maps the laid-out copy onto the
             // rectangle without scaling.
             visBrush.ViewboxUnits = BrushMappingMode.Absolute;
-            visBrush.Viewbox = ((System.Windows.Rect)a_rect);
+            visBrush.Viewbox = new Rect(((System.Windows.Rect)a_rect).Size);
 
             dc.DrawRectangle(visBrush, null, (System.Windows.Rect)a_rect); 
 		}
