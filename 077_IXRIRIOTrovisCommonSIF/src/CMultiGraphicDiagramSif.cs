@@ -217,7 +217,7 @@ System.Windows.Media.AlignmentY.Top};
                                                   m_fileSystemWatcher.Changed += m_fileSystemWatcher_Changed;
                                                   m_fileSystemWatcher.EnableRaisingEvents = true;
                                               }
-                                              else
+                                              else if (m_dataModel != null)
                                               {
                                                   if (m_dataModel.rm.currentLanguage != a_applicationInfo.language)
                                                   {
