@@ -32,8 +32,8 @@ namespace IXRIRIO.TrovisCommonSIF
         }
 
         /// <summary>
-        /// m_graph stays null with this constructor, so saveDefaults and anything using graph will
-        /// fail.
+        /// m_graph stays null with this constructor, so no defaults are saved and anything using
+        /// graph will fail.
         /// </summary>
         public CWPFGraphInfo(CValueTableGraphInfo a_valueTableGraphInfo)
         {
@@ -47,6 +47,9 @@ namespace IXRIRIO.TrovisCommonSIF
         /// </summary>
         private void saveDefaults()
         {
+            if (m_graph == null)
+                return;
+
             m_defaultColor = ((SolidColorBrush)graph.foreground).Color;
 
             if (m_graph is CPointLineGraph)
