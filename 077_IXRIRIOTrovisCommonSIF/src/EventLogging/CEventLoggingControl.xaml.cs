@@ -161,6 +161,10 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
 
         private void m_ctrlItemsPerPageComboBox_SelectionChanged(object a_sender, RoutedEventArgs a_routedEventArgs)
         {
+            if (m_ctrlItemsPerPageComboBox.SelectedValue == null)
+            {
+                return;
+            }
             int value;
             // A non-numeric selection means the translated "all" entry: show the configured
             // parameter count and disable paging.
