@@ -183,6 +183,7 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                     }
                     catch
                     {
+                        return false;
                     }
                 }
             }
