@@ -745,8 +745,10 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
 
             if (isOnlineModeActive && isVisible)
             {
-                // Unlike onRead, an empty value here makes int.Parse throw.
-                m_nMaxBytesPerReadCommand = int.Parse(m_applicationRemoteControl.getCommunicationParamameter(m_eventLoggingConfiguration.maxReadObjectID));
+                // As in onRead, an empty value keeps the previous limit.
+                string maxReadBytes = m_applicationRemoteControl.getCommunicationParamameter(m_eventLoggingConfiguration.maxReadObjectID);
+                if(maxReadBytes != "")
+                    m_nMaxBytesPerReadCommand = int.Parse(maxReadBytes);
                 string maxCelReadStructSize = m_applicationRemoteControl.getCommunicationParamameter("MaxCELReadStructSize");
                 if(maxCelReadStructSize != "")
                     m_nMaxBytesPerReadCommand = Math.Min(m_nMaxBytesPerReadCommand, int.Parse(maxCelReadStructSize));
@@ -979,10 +981,10 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                     // one read command. Example: 8 bytes with a 2-byte type gives 4 per request.
                     int maxReadIndexCount = maxReadBytes / ds.getSize(field.type);
 
-                    // A type wider than the byte limit makes the result null, not an empty list.
-                    // The caller's list constructor does not accept null.
+                    // A type wider than the byte limit makes the result an empty list, so
+                    // nothing is requested.
                     if (maxReadIndexCount == 0)
-                        return null;
+                        return communicationItems;
 
                     int maxPossibleIndexPosition = field.startReadID;
                     int nEndReadIndex = field.startReadID + m_nTotalIndex; // das sour auf das das aktuelle ende (total counter/hauptzeiger) zeigt
