@@ -175,12 +175,11 @@ namespace IXRIRIO.TrovisCommonTools3
           numberdata++;
           if (drawBar)
           {
-              // A row is added only for visible bars, yet the row index is the bar number t. If an
-              // earlier bar is hidden, a later bar's index can exceed the row count, and WPF then
-              // places it in the last row.
+              // A row is added only for visible bars, and each visible bar takes the row just
+              // added, so hidden bars leave no gaps.
               grid.RowDefinitions.Add(new RowDefinition { MinHeight = 65 });
               grid.Children.Add(barGraph);
-              barGraph.SetValue(Grid.RowProperty, t);
+              barGraph.SetValue(Grid.RowProperty, grid.RowDefinitions.Count - 1);
               barGraph.MinWidth = 600d;
               barGraph.MinHeight = 65d;
               barGraph.MaxHeight = 150d;
