@@ -88,6 +88,38 @@ namespace IXRIRIO.Common.Tests
         }
 
         [Fact]
+        public void QuoteApostropheAndNumericEntitiesInAFieldAreDecoded()
+        {
+            var ds = new CTurboDataSet();
+            ds.readXml(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Sample>\r\n  <_STATIC><Type>NAME</Type><Name>&quot;A&quot; &apos;B&apos; &#67;&#x44; &amp;</Name></_STATIC>\r\n</Sample>\r\n")));
+
+            Assert.Equal("\"A\" 'B' CD &", ds.getTable("_STATIC").getItem("Name", 0));
+        }
+
+        static CTurboDataTable table(string a_name, string[] a_columns, params string[] a_row)
+        {
+            var table = new CTurboDataTable(a_name);
+            foreach (string column in a_columns)
+                table.addColumn(column);
+            table.addRow(a_row);
+            return table;
+        }
+
+        [Fact]
+        public void SchemaAcceptsAHexInt32CellWrittenWithItsPrefix()
+        {
+            var schema = new CTurboDataSet("Schema");
+            schema.addTable(table("_Tables", new[] { "Name", "Required", "AllowUnknownColumns", "RowCount" }, "Items", "True", "False", "Unlimited"));
+            schema.addTable(table("_Schema", new[] { "Name", "Value" }, "AllowUnknownTables", "False"));
+            schema.addTable(table("TableItems", new[] { "ColumnName", "Required", "Unique", "Type", "PossibleValues" }, "ID", "True", "True", "Int32", ""));
+            var data = new CTurboDataSet("Data");
+            data.addTable(table("Items", new[] { "ID" }, "0x1A"));
+
+            new CSchemaValidator(schema).validateDataSet(data);
+        }
+
+        [Fact]
         public void TablesWithADifferentColumnAreNotIdentical()
         {
             var a = new CTurboDataTable("_STATIC");
