@@ -22,6 +22,7 @@ namespace IXRIRIO.View4.Tests
     {
         private const int EMULATOR = 31;
         private const int EMULATOR_REFUSING = 40;
+        private const int EMULATOR_REPLAY = 46;
 
         public CView4OnlineTests()
         {
@@ -92,6 +93,48 @@ namespace IXRIRIO.View4.Tests
 
                     Assert.Equal(AsyncCommResult.complete, communicate(callback => acm.beginDisconnectFromDevice(connection, callback, false, null)));
                     Assert.False(acm.isDeviceConnectionOpen);
+                }
+            }
+        }
+
+        [Fact]
+        public void treeNodeWriteIsRepeatedAfterAVersionConversion()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(3730, 12345, 123))
+            {
+                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(42));
+                device.startEmulator(EMULATOR_REPLAY);
+                setUserValue("SdcBaseGUI", "ServerConnectionMethod", "local");
+                setUserValue("SdcSSP5GUI", "Connection", "EMULATOR" + EMULATOR_REPLAY);
+                CSSP_UDPDetection.detectionAddress = IPAddress.Loopback;
+
+                // the events timer's ticks wait while the test works on the application
+                lock (CProgramm.syncRoot)
+                {
+                    CTV4ApplicationControlManager acm = CProgramm.start(settings => new CTV4LogicProvider(settings, false), new CNonGUIMessageBoxProvider());
+                    CProgramm.startAddOnsAndEvents();
+                    object writeCommand = null;
+                    acm.communicationManager.communicationCommandDoneEvent += (sender, args) =>
+                    {
+                        if (((CTV4BaseCommunicationCommand)sender).command == TCommunicationCommand.writeTreeNodes)
+                        {
+                            writeCommand = sender;
+                        }
+                    };
+                    var results = new System.Collections.Concurrent.BlockingCollection<AsyncCommResult>();
+                    IBaseTreeNode setpoint = parameterNode(1);
+                    setpoint.treeItemParameter.Value = "77";
+                    acm.beginWriteTreeNodes(new[] { setpoint }, false, false, false, false, GUIModeHandling.internally,
+                        (a_result, a_bConverted, a_tag) => results.Add(a_result), false, false, false, null);
+                    Assert.True(results.TryTake(out AsyncCommResult result, 60000) && SpinWait.SpinUntil(() => writeCommand != null, 5000));
+                    Assert.Equal(AsyncCommResult.complete, result);
+
+                    // the write's nodes were converted to the device's version: the write runs again
+                    setpoint.treeItemParameter.Value = "78";
+                    acm.redoLastCommunication(writeCommand, false, false, true);
+                    Assert.True(results.TryTake(out result, 60000), "the write was not repeated");
+                    Assert.Equal(AsyncCommResult.complete, result);
+                    Assert.Equal(CSspDeviceStandIn.int4(78), device.getValue("100,1"));
                 }
             }
         }
