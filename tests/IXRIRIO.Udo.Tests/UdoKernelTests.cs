@@ -114,6 +114,43 @@ namespace IXRIRIO.Udo.Tests
         }
     
 
+        /// <summary>A remote client that only keeps its lock flag.</summary>
+        private class CLockOnlyClient : CUdoRemoteClient
+        {
+            public override bool containsModifiedParameters { get { return false; } }
+            public override string invokeId { get { return null; } }
+            public override bool isCommunicating { get { return false; } }
+            public override bool isLocked { get; set; }
+            public override void setDeviceTagUsedByFrame(string a_strDeviceTagUsedByFrame) { }
+            public override void setParameterError(int a_nParameterId, string a_strErrorMessage) { }
+            public override void setParameterValue(int a_nParameterId, string a_strParameterValue, IXRIRIO.Udo.BaseInterfacesAndTypes.EUdoCommunicationTypes a_communicationType, DateTime a_dateTime, bool a_bIsModified) { }
+            public override void setSerializedDataModel(byte[] a_nDataModelBytes) { }
+            public override void setUserLevel(int a_newUserLevel) { }
+            public override void showException(Exception a_exception) { }
+            public override void updatePrivateDialogsFlag(bool a_bArePrivateDialogsEnabled) { }
+        }
+
+        [Fact]
+        public void aLockedServerKeepsTheNextClientLockedWhenTheEditorLeavesUntilItIsUnlocked()
+        {
+            using (CUdoTestDevice udo = new CUdoTestDevice(null))
+            {
+                CLockOnlyClient editor = new CLockOnlyClient(), next = new CLockOnlyClient();
+                udo.server.registerUdoClient(editor);
+                udo.server.registerUdoClient(next);
+                Assert.False(editor.isLocked);
+                Assert.True(next.isLocked);
+
+                udo.server.isLocked = true;
+                udo.server.unregisterUdoClient(editor);
+                Assert.True(next.isLocked);
+
+                udo.server.isLocked = false;
+                Assert.False(next.isLocked);
+                udo.server.unregisterUdoClient(next);
+            }
+        }
+
         /// <summary>Runs one read or write of the kernel and waits for its end.</summary>
         private static AsyncCommResult communicate(Action<asyncCommunicationDelegate> a_begin)
         {
