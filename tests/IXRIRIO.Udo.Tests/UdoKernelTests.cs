@@ -9,6 +9,7 @@ using SspDeviceStandIn;
 using IXRIRIO.CoreDatabaseLogic;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.Udo.Kernel;
+using IXRIRIO.Udo.Kernel.DataModel.Parameters;
 using Xunit;
 
 namespace IXRIRIO.Udo.Tests
@@ -87,6 +88,25 @@ namespace IXRIRIO.Udo.Tests
                 finally
                 {
                     Microsoft.Win32.Registry.LocalMachine.OpenSubKey(strKeyPath, true).DeleteValue("Level" + ADMINISTRATOR);
+                }
+            }
+        }
+
+        [Fact]
+        public void flagListenersSeeTheRejectedEntryThatIsHeld()
+        {
+            using (CUdoTestDevice udo = new CUdoTestDevice(null))
+            {
+                // the user replaces one rejected entry by another: the invalid flag stays set, only the held text changes
+                foreach (string[] entries in new[] { new[] { "Setpoint", "150", "160" }, new[] { "Tag", "TAG#1", "TAG#2" } })
+                {
+                    IUdoParameter param = (IUdoParameter)parameter(udo, entries[0]);
+                    string strSeen = null;
+                    param.parameterFlagsChangedEvent += (a_sender, a_args) => strSeen = param.managedValue;
+                    param.validateManagedValue(entries[1]);
+                    param.validateManagedValue(entries[2]);
+                    Assert.True(param.invalidFlag);
+                    Assert.Equal(entries[2], strSeen);
                 }
             }
         }
