@@ -98,6 +98,54 @@ namespace IXRIRIO.Sif.Tests
         }
 
         [Fact]
+        public void diagramCoursesAreReadWholeWithTheDefaultOfOneValuePerTelegram()
+        {
+            string strDatabase = CSifTestTools.writeDeviceDatabase("ReportDevice",
+                CSifTestTools.parameter("DynamicTestIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestFirstIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestLastIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestPSTReadValues", "BYTE ARRAY"),
+                CSifTestTools.parameter("DynamicTestFlagsPSTReadValues", "BYTE ARRAY"),
+                CSifTestTools.parameter("DynamicTestDiagramReadValues", "BYTE ARRAY"),
+                CSifTestTools.writeCommand("DynamicTestIndex", "66,1"),
+                CSifTestTools.writeCommand("DynamicTestFirstIndex", "66,2"),
+                CSifTestTools.writeCommand("DynamicTestLastIndex", "66,3"),
+                CSifTestTools.readCommand("DynamicTestPSTReadValues", "67,1"),
+                CSifTestTools.readCommand("DynamicTestFlagsPSTReadValues", "67,2"),
+                CSifTestTools.readCommand("DynamicTestDiagramReadValues", "67,3"));
+            string strModuleDirectory = Path.Combine(Path.GetTempPath(), "SifTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strModuleDirectory);
+            File.WriteAllText(Path.Combine(strModuleDirectory, "DiagramReportsSIF_PST.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout>"
+                + "<_LANGUAGE><ID>strDeltaP</ID><eng>Delta p</eng></_LANGUAGE><_LINKS><Variable>&amp;DeltaP</Variable></_LINKS>"
+                + "<Main><Type>Text</Type><Value>{$strDeltaP}</Value><Properties></Properties><Condition></Condition></Main></Layout>");
+
+            using (var device = new CIndexedSspDevice("67,1", report, "66,1", "66,2", "66,3"))
+            {
+                device.addBlockRead("67,2", flags);
+                device.addBlockRead("67,3", diagram);
+                device.startEmulator(14);
+                IClientConnection connection = CSifTestTools.connect(14, strDatabase);
+                try
+                {
+                    // the kernel has no DynamicTestMaxRead value: one diagram value per telegram
+                    var appInfo = new CSifApplicationInfo();
+                    appInfo.setAdditionalValue("ModuleDirectory", strModuleDirectory);
+                    CPSTReportSIF sif = createSif(appInfo);
+                    sif.setCommunication(connection);
+
+                    sif.read(new List<ITreeItem>(), appInfo, (n, e, s) => { });
+
+                    Assert.Equal(Enumerable.Range(0, COURSE_SIZE).Select(i => 20 + i), Enumerable.Range(0, COURSE_SIZE).Select(i => sif.Reports[2].Diagram.Courses[1].getRawData(i)));
+                }
+                finally
+                {
+                    connection.disconnectFromDevice();
+                    Directory.Delete(strModuleDirectory, true);
+                }
+            }
+        }
+
+        [Fact]
         public void partialStrokeTestReportsAreReadParsedExportedSavedAndLoaded()
         {
             string strDatabase = CSifTestTools.writeDeviceDatabase("ReportDevice",
