@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using IXRIRIO.TroDatabase;
+using IXRIRIO.TroDatabaseTest;
 using IXRIRIO.TurboDataSet;
 using Xunit;
 
@@ -89,6 +91,18 @@ namespace IXRIRIO.Database.Tests
 
             CTurboDataTable parameters = saved.getTable("_PARAMETER");
             Assert.Equal("Setpoint", parameters.getItem("Name", parameters.findRowIndex("ID", "1")));
+        }
+
+        [Fact]
+        public void nextIdCheckReportsAnUnreachableNodeThatPointsToItself()
+        {
+            CTroDatabase db = loadSample(newDirectory(), "");
+            CTreeTable tree = db._VERSION.TREETables[0];
+            tree.TREENodes.Add(new CTreeNode(tree) { id = 99, nextID = 99 });
+
+            string strError = null;
+            Assert.True(Task.Run(() => strError = CNextIDTest.test(db)).Wait(10000), "the check hangs");
+            Assert.StartsWith("Der TreeNode ID:99 wird", strError);
         }
     }
 }
