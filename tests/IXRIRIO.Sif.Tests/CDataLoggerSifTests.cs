@@ -167,6 +167,24 @@ namespace IXRIRIO.Sif.Tests
             }
         }
 
+        /// <summary>Two parameters on one y axis: its default view spans both default ranges (plus 5 % on each side).</summary>
+        [Fact]
+        public void parametersSharingAnAxisWidenItsDefaultView()
+        {
+            CSifApplicationInfo appInfo = applicationInfo();
+            var travel = new CLoggedParameter(101, "Travel", "%", 1) { defaultRangeMin = 10, defaultRangeMax = 20 };
+            var position = new CLoggedParameter(102, "Position", "%", 1) { defaultRangeMin = 0, defaultRangeMax = 15 };
+            CCELDataLoggerSIF sif = createSif(appInfo, travel, position);
+
+            // position moves to travel's y axis group 0
+            List<ITreeItem> update = loggerState(travel, position);
+            update[17] = update[16];
+            update.AddRange(CSifParameter.list("DataLoggerMaxRead", "DataLoggerByteOrder"));
+            sif.updateToSIF(update, appInfo);
+
+            Assert.Equal(new double[] { -1, 22 }, new[] { sif.groupYAxeList[0].defaultMin, sif.groupYAxeList[0].defaultRange }.Select(v => Math.Round(v, 6)));
+        }
+
         [Fact]
         public void dataLoggerWordsAreReadFromTheDeviceAndDecoded()
         {
