@@ -212,27 +212,8 @@ namespace IXRIRIO.SdcMemoryPen
         {
             byte nCommand;
             byte[] buffer;
-            bool bSendByte = false;
-            int nCount = 0;
             // Retries the address phase while the device does not acknowledge, as in writeEEPromCore.
-            while (bSendByte == false)
-            {
-                if (nCount > 100)
-                {
-                    // Waited for too long for getting a valid communication.
-                    throw new Exception(m_rm.getString("strNoAnswerFromMempen"));
-                }
-                m_iic.sendStart();
-                if (a_bLargeEEprom)
-                {
-                    bSendByte = sendLargeAddress(a_nAddress, true);
-                }
-                else
-                {
-                    bSendByte = sendSmallAddress(a_nAddress, true);
-                }
-                nCount++;
-            }
+            sendAddressUntilAcknowledged(a_nAddress, a_bLargeEEprom);
             // Write-mode address phase sets the EEPROM pointer; the repeated start and read
             // address below then read from there.
             if (a_bLargeEEprom)
@@ -252,6 +233,38 @@ namespace IXRIRIO.SdcMemoryPen
             buffer = m_iic.receiveBytes(a_nLength, a_progressDelegate);
             m_iic.sendStop();
             return buffer;
+        }
+
+        /// <summary>
+        /// Starts and sends the write-mode address until the device acknowledges it.
+        /// </summary>
+        /// <param name="a_nAddress">Address in EePROM.</param>
+        /// <param name="a_bLargeEEprom">Normal EEPrim or memopen.</param>
+        private void sendAddressUntilAcknowledged(int a_nAddress, bool a_bLargeEEprom)
+        {
+            bool bSendByte = false; // we don't know if we are sending incorrect data, so make sure we do send
+            int nCount = 0;
+            // Retries the address phase while the device does not acknowledge, for example
+            // while it is still storing the previous page; after 101 attempts it throws.
+            while (bSendByte == false)
+            {
+                if (nCount > 100)
+                {
+                    // Waited for too long for getting a valid communication.
+                    throw new Exception(m_rm.getString("strNoAnswerFromMempen"));
+                }
+                m_iic.sendStart();
+                if (a_bLargeEEprom)
+                {   // for the large EE-PROM
+                    // the address has to be sent in two bytes
+                    bSendByte = sendLargeAddress(a_nAddress, true);
+                }
+                else
+                {
+                    bSendByte = sendSmallAddress(a_nAddress, true);
+                }
+                nCount++;
+            }
         }
 
         /// <summary>
@@ -376,29 +389,7 @@ namespace IXRIRIO.SdcMemoryPen
                     ((nAddress % nWriteBlockSize) == 0)) // start again everytime we reach
                 {                   // the last address in the EEPROM bank/page (128 in large
                     // EEPROMs, in the small ones each bank holds at most 16 bytes)
-                    bool bSendByte = false; // we don't know if we are sending incorrect data, so make sure we do send
-                    int nCount = 0;
-                    // Retries the address phase while the device does not acknowledge, for example
-                    // while it is still storing the previous page; after 101 attempts it throws.
-                    while (bSendByte == false)
-                    {
-                        if (nCount > 100)
-                        {
-                            // Waited for too long for getting a valid communication.
-                            throw new Exception(m_rm.getString("strNoAnswerFromMempen"));
-                        }
-                        m_iic.sendStart();
-                        if (a_bLargeEEprom)
-                        {   // for the large EE-PROM
-                            // the address has to be sent in two bytes
-                            bSendByte = sendLargeAddress(nAddress, true);
-                        }
-                        else
-                        {
-                            bSendByte = sendSmallAddress(nAddress, true);
-                        }
-                        nCount++;
-                    }
+                    sendAddressUntilAcknowledged(nAddress, a_bLargeEEprom);
                     bFirstTime = false;
                 }
                 sendByteWithException(c);

@@ -80,6 +80,24 @@ namespace IXRIRIO.Sif.Tests
             return Enumerable.Range(nFirst % 4096, nLast - nFirst + 1).SelectMany(i => le(10 * (nCourse + 1) + i, 2)).ToArray();
         }
 
+        /// <summary>The report device's database: the index writes 66,1-3, the reads 67,1-3 and the given further lines.</summary>
+        private static string writeReportDatabase(params string[] a_extraLines)
+        {
+            return CSifTestTools.writeDeviceDatabase("ReportDevice", new[] {
+                CSifTestTools.parameter("DynamicTestIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestFirstIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestLastIndex", "MOTOROLA WORD"),
+                CSifTestTools.parameter("DynamicTestPSTReadValues", "BYTE ARRAY"),
+                CSifTestTools.parameter("DynamicTestFlagsPSTReadValues", "BYTE ARRAY"),
+                CSifTestTools.parameter("DynamicTestDiagramReadValues", "BYTE ARRAY"),
+                CSifTestTools.writeCommand("DynamicTestIndex", "66,1"),
+                CSifTestTools.writeCommand("DynamicTestFirstIndex", "66,2"),
+                CSifTestTools.writeCommand("DynamicTestLastIndex", "66,3"),
+                CSifTestTools.readCommand("DynamicTestPSTReadValues", "67,1"),
+                CSifTestTools.readCommand("DynamicTestFlagsPSTReadValues", "67,2"),
+                CSifTestTools.readCommand("DynamicTestDiagramReadValues", "67,3") }.Concat(a_extraLines).ToArray());
+        }
+
         private static CPSTReportSIF createSif(CSifApplicationInfo a_appInfo)
         {
             var sif = new CPSTReportSIF();
@@ -100,19 +118,7 @@ namespace IXRIRIO.Sif.Tests
         [Fact]
         public void diagramCoursesAreReadWholeWithTheDefaultOfOneValuePerTelegram()
         {
-            string strDatabase = CSifTestTools.writeDeviceDatabase("ReportDevice",
-                CSifTestTools.parameter("DynamicTestIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestFirstIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestLastIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestPSTReadValues", "BYTE ARRAY"),
-                CSifTestTools.parameter("DynamicTestFlagsPSTReadValues", "BYTE ARRAY"),
-                CSifTestTools.parameter("DynamicTestDiagramReadValues", "BYTE ARRAY"),
-                CSifTestTools.writeCommand("DynamicTestIndex", "66,1"),
-                CSifTestTools.writeCommand("DynamicTestFirstIndex", "66,2"),
-                CSifTestTools.writeCommand("DynamicTestLastIndex", "66,3"),
-                CSifTestTools.readCommand("DynamicTestPSTReadValues", "67,1"),
-                CSifTestTools.readCommand("DynamicTestFlagsPSTReadValues", "67,2"),
-                CSifTestTools.readCommand("DynamicTestDiagramReadValues", "67,3"));
+            string strDatabase = writeReportDatabase();
             string strModuleDirectory = Path.Combine(Path.GetTempPath(), "SifTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(strModuleDirectory);
             File.WriteAllText(Path.Combine(strModuleDirectory, "DiagramReportsSIF_PST.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><Layout>"
@@ -148,20 +154,8 @@ namespace IXRIRIO.Sif.Tests
         [Fact]
         public void partialStrokeTestReportsAreReadParsedExportedSavedAndLoaded()
         {
-            string strDatabase = CSifTestTools.writeDeviceDatabase("ReportDevice",
-                CSifTestTools.parameter("DynamicTestIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestFirstIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestLastIndex", "MOTOROLA WORD"),
-                CSifTestTools.parameter("DynamicTestPSTReadValues", "BYTE ARRAY"),
-                CSifTestTools.parameter("DynamicTestFlagsPSTReadValues", "BYTE ARRAY"),
-                CSifTestTools.parameter("DynamicTestDiagramReadValues", "BYTE ARRAY"),
+            string strDatabase = writeReportDatabase(
                 CSifTestTools.parameter("DynamicTestPSTConfigReadValues", "BYTE ARRAY"),
-                CSifTestTools.writeCommand("DynamicTestIndex", "66,1"),
-                CSifTestTools.writeCommand("DynamicTestFirstIndex", "66,2"),
-                CSifTestTools.writeCommand("DynamicTestLastIndex", "66,3"),
-                CSifTestTools.readCommand("DynamicTestPSTReadValues", "67,1"),
-                CSifTestTools.readCommand("DynamicTestFlagsPSTReadValues", "67,2"),
-                CSifTestTools.readCommand("DynamicTestDiagramReadValues", "67,3"),
                 CSifTestTools.readCommand("DynamicTestPSTConfigReadValues", "67,4"));
 
             // the report view's layout template, as the module ships it beside its database
