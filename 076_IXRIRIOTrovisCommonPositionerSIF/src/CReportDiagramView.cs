@@ -66,15 +66,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             }
             
             m_ctrlDraveNiaWPF.isIsotrope = (viewFlags & TGraphViewFlags.IsotropeX) == TGraphViewFlags.IsotropeX;
-            if ((viewFlags & TGraphViewFlags.ShowTitle) == TGraphViewFlags.ShowTitle)
-            {
-                TextBlock title = new TextBlock();
-                title.Text = m_dataCore.DiagramViewTitle;
-                title.FontSize = 14;
-                title.Margin = new Thickness(5);
-                title.TextAlignment = TextAlignment.Center;
-                m_ctrlDraveNiaWPF.titleElement = title;
-            }
+            showTitle();
 
             TGraphPresentationFlags graphFlags = m_dataCore.DiagramViewGraphPresentationFlags;
 
@@ -245,6 +237,14 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
                 }
             }
 
+            showTitle();
+        }
+
+        /// <summary>
+        /// Sets the diagram's title when the view flags show it.
+        /// </summary>
+        private void showTitle()
+        {
             if ((m_dataCore.DiagramViewGraphViewFlags & TGraphViewFlags.ShowTitle) == TGraphViewFlags.ShowTitle)
             {
                 TextBlock title = new TextBlock();

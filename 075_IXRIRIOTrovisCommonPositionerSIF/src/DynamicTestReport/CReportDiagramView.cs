@@ -61,10 +61,7 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             }
             m_ctrlDraveNiaWPF.isIsotrope = (graphViewFlags & TGraphViewFlags.Isotrope) == TGraphViewFlags.Isotrope;
 
-            if ((graphViewFlags & TGraphViewFlags.ShowName) == TGraphViewFlags.ShowName)
-            {
-                m_ctrlDraveNiaWPF.titleElement = new TextBlock() { Text = m_dataCore.DiagramViewTitle, FontSize = 14, Margin = new Thickness(5), TextAlignment = TextAlignment.Center };
-            }
+            showTitle();
 
             TGraphPresentationFlags graphPresentationFlags = m_dataCore.DiagramViewGraphPresentationFlags;
             //x axe settings
@@ -192,6 +189,14 @@ namespace IXRIRIO.TrovisCommonPositionerSIF.DynamicTestReport
             }
 
             // The title is rebuilt because the report selection may change it.
+            showTitle();
+        }
+
+        /// <summary>
+        /// Sets the diagram's title when the view flags show its name.
+        /// </summary>
+        private void showTitle()
+        {
             if ((m_dataCore.DiagramViewGraphViewFlags & TGraphViewFlags.ShowName) == TGraphViewFlags.ShowName)
             {
                 m_ctrlDraveNiaWPF.titleElement = new TextBlock() { Text = m_dataCore.DiagramViewTitle, FontSize = 14, Margin = new Thickness(5), TextAlignment = TextAlignment.Center };
