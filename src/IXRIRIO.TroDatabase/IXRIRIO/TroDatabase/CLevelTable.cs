@@ -96,19 +96,19 @@ namespace IXRIRIO.TroDatabase
 			for (int i = 0; i < table.getColumnCount(); i++)
 			{
 				string columnName = table.getColumnName(i);
-				bool flag = false;
-				string[] kNOWN_COLUMNS = KNOWN_COLUMNS;
-				foreach (string text in kNOWN_COLUMNS)
+				bool isKnownColumn = false;
+				string[] knownColumns = KNOWN_COLUMNS;
+				foreach (string knownColumn in knownColumns)
 				{
-					if (text == columnName)
+					if (knownColumn == columnName)
 					{
-						flag = true;
+						isKnownColumn = true;
 						break;
 					}
 				}
 				// Unknown columns are kept in read order so their values can be written back in
 				// the same order.
-				if (!flag)
+				if (!isKnownColumn)
 				{
 					otherColumns.Add(columnName);
 				}
@@ -176,92 +176,92 @@ namespace IXRIRIO.TroDatabase
 		{
 			// TV, DTM and DEV columns are written only if some level excludes itself, since
 			// missing columns read back as true.
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
-			foreach (CLevel value2 in levels.Values)
+			bool writeTV = false;
+			bool writeDTM = false;
+			bool writeDEV = false;
+			foreach (CLevel level in levels.Values)
 			{
-				if (!value2.includeInTV)
+				if (!level.includeInTV)
 				{
-					flag = true;
+					writeTV = true;
 				}
-				if (!value2.includeInDTM)
+				if (!level.includeInDTM)
 				{
-					flag2 = true;
+					writeDTM = true;
 				}
-				if (!value2.includeInDEV)
+				if (!level.includeInDEV)
 				{
-					flag3 = true;
+					writeDEV = true;
 				}
 			}
 			CTurboDataTable cTurboDataTable = new CTurboDataTable(name);
-			// Name, LevelID and VISIBLE are always written; num counts the columns so each row
+			// Name, LevelID and VISIBLE are always written; columnCount counts the columns so each row
 			// array matches the header.
-			int num = 3;
+			int columnCount = 3;
 			cTurboDataTable.addColumn("Name");
 			if (a_bExplain)
 			{
 				cTurboDataTable.addColumn("NameD");
-				num++;
+				columnCount++;
 			}
 			cTurboDataTable.addColumn("LevelID");
 			cTurboDataTable.addColumn("VISIBLE");
-			if (flag)
+			if (writeTV)
 			{
 				cTurboDataTable.addColumn("TV");
-				num++;
+				columnCount++;
 			}
-			if (flag2)
+			if (writeDTM)
 			{
 				cTurboDataTable.addColumn("DTM");
-				num++;
+				columnCount++;
 			}
-			if (flag3)
+			if (writeDEV)
 			{
 				cTurboDataTable.addColumn("DEV");
-				num++;
+				columnCount++;
 			}
 			foreach (string otherColumn in otherColumns)
 			{
 				cTurboDataTable.addColumn(otherColumn);
-				num++;
+				columnCount++;
 			}
 			foreach (CLevel value in levels.Values)
 			{
-				string[] array = new string[num];
-				int num2 = 0;
-				array[num2] = a_LanguageTable.saveTolken(value.userName);
-				num2++;
+				string[] row = new string[columnCount];
+				int column = 0;
+				row[column] = a_LanguageTable.saveTolken(value.userName);
+				column++;
 				if (a_bExplain)
 				{
-					array[num2] = value.userName.getComment();
-					num2++;
+					row[column] = value.userName.getComment();
+					column++;
 				}
-				array[num2] = value.levelID.ToString();
-				num2++;
-				array[num2] = value.visible.ToString();
-				num2++;
-				if (flag)
+				row[column] = value.levelID.ToString();
+				column++;
+				row[column] = value.visible.ToString();
+				column++;
+				if (writeTV)
 				{
-					array[num2] = value.includeInTV.ToString();
-					num2++;
+					row[column] = value.includeInTV.ToString();
+					column++;
 				}
-				if (flag2)
+				if (writeDTM)
 				{
-					array[num2] = value.includeInDTM.ToString();
-					num2++;
+					row[column] = value.includeInDTM.ToString();
+					column++;
 				}
-				if (flag3)
+				if (writeDEV)
 				{
-					array[num2] = value.includeInDEV.ToString();
-					num2++;
+					row[column] = value.includeInDEV.ToString();
+					column++;
 				}
-				foreach (string otherColumn2 in value.otherColumns)
+				foreach (string otherColumnValue in value.otherColumns)
 				{
-					array[num2] = otherColumn2;
-					num2++;
+					row[column] = otherColumnValue;
+					column++;
 				}
-				cTurboDataTable.addRow(array);
+				cTurboDataTable.addRow(row);
 			}
 			a_DataSet.addTable(cTurboDataTable);
 		}
