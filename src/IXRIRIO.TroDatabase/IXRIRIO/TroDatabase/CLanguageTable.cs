@@ -123,17 +123,17 @@ namespace IXRIRIO.TroDatabase
 		/// </summary>
 		public void removeLanguage(int a_nIndex)
 		{
-			CultureInfo[] array = new CultureInfo[languages.Length - 1];
-			int num = 0;
+			CultureInfo[] remainingLanguages = new CultureInfo[languages.Length - 1];
+			int keptCount = 0;
 			for (int i = 0; i < languages.Length; i++)
 			{
 				if (i != a_nIndex)
 				{
-					array[num] = languages[i];
-					num++;
+					remainingLanguages[keptCount] = languages[i];
+					keptCount++;
 				}
 			}
-			languages = array;
+			languages = remainingLanguages;
 			foreach (KeyValuePair<int, List<lstring>> entry in lstrings)
 			{
 				foreach (lstring value in entry.Value)
@@ -177,20 +177,20 @@ namespace IXRIRIO.TroDatabase
 				List<lstring> list = lstrings.Values[i];
 				if (list.Count > 1)
 				{
-					lstring lstring = list[0];
+					lstring head = list[0];
 					for (int j = 1; j < list.Count; j++)
 					{
-						lstring lstring2 = list[j];
-						if (!lstring2.Equals(lstring))
+						lstring reference = list[j];
+						if (!reference.Equals(head))
 						{
-							lstring2.id = m_nNextID;
+							reference.id = m_nNextID;
 							m_nNextID++;
 							List<lstring> value = new List<lstring>
 							{
-								lstring2
+								reference
 							};
-							lstrings.Add(lstring2.id, value);
-							list.Remove(lstring2);
+							lstrings.Add(reference.id, value);
+							list.Remove(reference);
 							// Step back because Remove shifted the next element into index j.
 							j--;
 						}
@@ -200,20 +200,20 @@ namespace IXRIRIO.TroDatabase
 			// Later IDs are folded into the earlier one, so the lowest equal ID survives.
 			for (int k = 0; k < lstrings.Count - 1; k++)
 			{
-				List<lstring> list2 = lstrings.Values[k];
-				lstring lstring3 = list2[0];
+				List<lstring> list = lstrings.Values[k];
+				lstring head = list[0];
 				for (int l = k + 1; l < lstrings.Count; l++)
 				{
-					List<lstring> list3 = lstrings.Values[l];
-					lstring lstring4 = list3[0];
-					if (lstring3.Equals(lstring4))
+					List<lstring> laterList = lstrings.Values[l];
+					lstring laterHead = laterList[0];
+					if (head.Equals(laterHead))
 					{
-						lstrings.Remove(lstring4.id);
-						for (int m = 0; m < list3.Count; m++)
+						lstrings.Remove(laterHead.id);
+						for (int m = 0; m < laterList.Count; m++)
 						{
-							lstring lstring5 = list3[m];
-							lstring5.id = lstring3.id;
-							list2.Add(lstring5);
+							lstring reference = laterList[m];
+							reference.id = head.id;
+							list.Add(reference);
 						}
 						// Step back because removing the key shifted the next list into index l.
 						l--;
@@ -238,9 +238,9 @@ namespace IXRIRIO.TroDatabase
 				return a_strLString.ToString();
 			}
 			m_savedStrings[a_strLString.id] = true;
-			string text = "$";
-			text += a_strLString.id.ToString();
-			return text;
+			string token = "$";
+			token += a_strLString.id.ToString();
+			return token;
 		}
 
 		public void loadFrom(CTurboDataSet a_DataSet, CLanguageTable a_LanguageTable, string a_strTableName)
@@ -274,30 +274,30 @@ namespace IXRIRIO.TroDatabase
 			languages = new CultureInfo[0];
 			string strName = Path.GetFileName(m_strExternalFileName);
 			string strPath = Path.GetDirectoryName(m_strExternalFileName);
-			string[] array = (from s in TREE_LETTER_ISOs
+			string[] fileNames = (from s in TREE_LETTER_ISOs
 				where CTurboDataSet.isFileAvailable(Path.Combine(strPath, strName + "_" + s + ".xml"))
 				select Path.Combine(strPath, strName + "_" + s + ".xml")).ToArray();
 			// The "_deu.xml" file is moved first so German becomes language 1.
-			for (int i = 1; i < array.Length; i++)
+			for (int i = 1; i < fileNames.Length; i++)
 			{
-				if (array[i].ToLowerInvariant().EndsWith("_deu.xml", StringComparison.Ordinal))
+				if (fileNames[i].ToLowerInvariant().EndsWith("_deu.xml", StringComparison.Ordinal))
 				{
-					string text = array[0];
-					array[0] = array[i];
-					array[i] = text;
+					string firstFileName = fileNames[0];
+					fileNames[0] = fileNames[i];
+					fileNames[i] = firstFileName;
 					break;
 				}
 			}
-			string[] array2 = array;
-			foreach (string text2 in array2)
+			string[] fileNamesToLoad = fileNames;
+			foreach (string fileName in fileNamesToLoad)
 			{
 				try
 				{
-					this.loadExternalTable(text2);
+					this.loadExternalTable(fileName);
 				}
 				catch (Exception ex)
 				{
-					throw new Exception("In Datei :" + text2 + ", " + ex.Message);
+					throw new Exception("In Datei :" + fileName + ", " + ex.Message);
 				}
 			}
 		}
@@ -306,33 +306,33 @@ namespace IXRIRIO.TroDatabase
 		{
 			// Takes the text between the last "_" and the last "." as the three-letter code;
 			// "texts_eng.xml" gives "eng".
-			string text = a_strFilename.Substring(a_strFilename.LastIndexOf('_') + 1, a_strFilename.LastIndexOf('.') - a_strFilename.LastIndexOf('_') - 1).ToLowerInvariant();
-			if (text.Length > 3)
+			string isoCode = a_strFilename.Substring(a_strFilename.LastIndexOf('_') + 1, a_strFilename.LastIndexOf('.') - a_strFilename.LastIndexOf('_') - 1).ToLowerInvariant();
+			if (isoCode.Length > 3)
 			{
 				return;
 			}
 			CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.NeutralCultures);
-			CultureInfo cultureInfo = null;
-			CultureInfo[] array = cultures;
-			foreach (CultureInfo cultureInfo2 in array)
+			CultureInfo culture = null;
+			CultureInfo[] neutralCultures = cultures;
+			foreach (CultureInfo candidate in neutralCultures)
 			{
-				if (cultureInfo2.ThreeLetterISOLanguageName == text)
+				if (candidate.ThreeLetterISOLanguageName == isoCode)
 				{
-					cultureInfo = cultureInfo2;
+					culture = candidate;
 					break;
 				}
 			}
-			if (cultureInfo == null)
+			if (culture == null)
 			{
-				throw new Exception("Unbekannter ISO Code:" + text);
+				throw new Exception("Unbekannter ISO Code:" + isoCode);
 			}
-			int num = languages.Length;
+			int textSlot = languages.Length;
 			CultureInfo[] destinationArray = new CultureInfo[languages.Length + 1];
 			Array.Copy(languages, 0, destinationArray, 0, languages.Length);
-			destinationArray[num] = cultureInfo;
+			destinationArray[textSlot] = culture;
 			languages = destinationArray;
-			// num is now the 1-based text slot for this language.
-			num++;
+			// textSlot is now the 1-based text slot for this language.
+			textSlot++;
 			CTurboDataSet cTurboDataSet = new CTurboDataSet();
 			cTurboDataSet.readXml(a_strFilename);
 			CTurboDataTable table = cTurboDataSet.getTable("_LANGUAGE");
@@ -344,42 +344,42 @@ namespace IXRIRIO.TroDatabase
 			{
 				if (!table.containsColumn("ID"))
 				{
-					throw new Exception("_LANGUAGE Tabelle (" + text + ") muss eine Spalte ID haben.");
+					throw new Exception("_LANGUAGE Tabelle (" + isoCode + ") muss eine Spalte ID haben.");
 				}
 				if (!table.containsColumn("Name"))
 				{
-					throw new Exception("_LANGUAGE Tabelle (" + text + ") muss eine Spalte Name haben.");
+					throw new Exception("_LANGUAGE Tabelle (" + isoCode + ") muss eine Spalte Name haben.");
 				}
 			}
 			for (int j = 0; j < table.getRowCount(); j++)
 			{
-				string item = table.getItem("ID", j);
+				string idText = table.getItem("ID", j);
 				// Parsed as unsigned so a negative ID is rejected.
-				int num2 = (int)uint.Parse(item);
-				if (!lstrings.ContainsKey(num2))
+				int id = (int)uint.Parse(idText);
+				if (!lstrings.ContainsKey(id))
 				{
 					lstring lstring = new lstring(this, lstring.Source.LanguageTable);
-					lstring.setString(table.getItem("Name", j), num);
-					lstring.id = num2;
+					lstring.setString(table.getItem("Name", j), textSlot);
+					lstring.id = id;
 					List<lstring> value = new List<lstring>
 					{
 						lstring
 					};
-					lstrings.Add(num2, value);
-					if (num2 >= m_nNextID)
+					lstrings.Add(id, value);
+					if (id >= m_nNextID)
 					{
-						m_nNextID = num2 + 1;
+						m_nNextID = id + 1;
 					}
 					continue;
 				}
-				List<lstring> list = lstrings[num2];
+				List<lstring> list = lstrings[id];
 				// A second row with the same ID in one file is an error; an ID already filled by
 				// another language is only completed.
-				if (list[0].getString(num) != "")
+				if (list[0].getString(textSlot) != "")
 				{
-					throw new Exception("_LANGUAGE Tabelle(" + text + ") hat doppelte ID:" + num2);
+					throw new Exception("_LANGUAGE Tabelle(" + isoCode + ") hat doppelte ID:" + id);
 				}
-				list[0].setString(table.getItem("Name", j), num);
+				list[0].setString(table.getItem("Name", j), textSlot);
 			}
 		}
 
@@ -399,15 +399,15 @@ namespace IXRIRIO.TroDatabase
 			// an unknown code.
 			languages = new CultureInfo[table.getColumnCount() - 1];
 			CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.NeutralCultures);
-			int num = 0;
-			foreach (string item in table.columns)
+			int languageIndex = 0;
+			foreach (string columnName in table.columns)
 			{
-				if (item == "ID")
+				if (columnName == "ID")
 				{
 					continue;
 				}
-				languages[num] = cultures.First((CultureInfo ci) => ci.ThreeLetterISOLanguageName == item);
-				num++;
+				languages[languageIndex] = cultures.First((CultureInfo ci) => ci.ThreeLetterISOLanguageName == columnName);
+				languageIndex++;
 			}
 			for (int i = 0; i < table.getRowCount(); i++)
 			{
@@ -439,13 +439,13 @@ namespace IXRIRIO.TroDatabase
 		/// </summary>
 		public int removeNotReferencedStrings()
 		{
-			int num = 0;
+			int unreferencedCount = 0;
 			parent.saveTo();
-			for (int num2 = 0; num2 < m_savedStrings.Count; num2++)
+			for (int i = 0; i < m_savedStrings.Count; i++)
 			{
-				if (!m_savedStrings.Values[num2])
+				if (!m_savedStrings.Values[i])
 				{
-					num++;
+					unreferencedCount++;
 				}
 			}
 			for (int i = 0; i < lstrings.Count; i++)
@@ -458,7 +458,7 @@ namespace IXRIRIO.TroDatabase
 					i--;
 				}
 			}
-			return num;
+			return unreferencedCount;
 		}
 
 		public void rebuildLanguageTable()
@@ -478,15 +478,15 @@ namespace IXRIRIO.TroDatabase
 				}
 				for (int j = 0; j < lstrings.Count; j++)
 				{
-					string[] array = new string[languages.Length + 1];
+					string[] row = new string[languages.Length + 1];
 					List<lstring> list = lstrings.Values[j];
 					lstring lstring = list[0];
-					array[0] = lstring.id.ToString();
+					row[0] = lstring.id.ToString();
 					for (int k = 1; k <= languages.Length; k++)
 					{
-						array[k] = lstring.getString(k);
+						row[k] = lstring.getString(k);
 					}
-					cTurboDataTable.addRow(array);
+					cTurboDataTable.addRow(row);
 				}
 				a_DataSet.addTable(cTurboDataTable);
 			}
@@ -494,32 +494,32 @@ namespace IXRIRIO.TroDatabase
 			{
 				for (int l = 0; l < languages.Length; l++)
 				{
-					CTurboDataTable cTurboDataTable2 = new CTurboDataTable("_LANGUAGE");
-					cTurboDataTable2.addColumn("ID");
-					cTurboDataTable2.addColumn("Name");
-					cTurboDataTable2.addColumn("Source");
+					CTurboDataTable table = new CTurboDataTable("_LANGUAGE");
+					table.addColumn("ID");
+					table.addColumn("Name");
+					table.addColumn("Source");
 					for (int m = 0; m < lstrings.Count; m++)
 					{
-						List<lstring> list2 = lstrings.Values[m];
-						lstring lstring2 = list2[0];
-						string text = "";
+						List<lstring> list = lstrings.Values[m];
+						lstring head = list[0];
+						string sources = "";
 						// The Source column lists each distinct known source once, joined by "|".
-						IEnumerable<lstring.Source> enumerable = from s in list2
+						IEnumerable<lstring.Source> knownSources = from s in list
 							where s.source != lstring.Source.Other && s.source != default(lstring.Source)
 							select s.source;
-						IEnumerable<lstring.Source> enumerable2 = enumerable.Distinct();
-						foreach (lstring.Source item in enumerable2)
+						IEnumerable<lstring.Source> distinctSources = knownSources.Distinct();
+						foreach (lstring.Source source in distinctSources)
 						{
-							if (text != "")
+							if (sources != "")
 							{
-								text += "|";
+								sources += "|";
 							}
-							text += item;
+							sources += source;
 						}
-						cTurboDataTable2.addRow(new string[] { lstring2.id.ToString(), lstring2.getString(l + 1), text });
+						table.addRow(new string[] { head.id.ToString(), head.getString(l + 1), sources });
 					}
 					CTurboDataSet cTurboDataSet = new CTurboDataSet(languages[l].ThreeLetterISOLanguageName);
-					cTurboDataSet.addTable(cTurboDataTable2);
+					cTurboDataSet.addTable(table);
 					cTurboDataSet.saveXml(m_strExternalFileName + "_" + languages[l].ThreeLetterISOLanguageName + ".xml");
 				}
 			}
