@@ -42,7 +42,7 @@ namespace IXRIRIO.TroDatabase
 
 		private string m_strExternalFileName = "";
 
-		private static string[] TREE_LETTER_ISOs = CultureInfo.GetCultures(CultureTypes.NeutralCultures).Select(c => c.ThreeLetterISOLanguageName.ToLowerInvariant()).Distinct().ToArray();
+		private static string[] THREE_LETTER_ISOs = CultureInfo.GetCultures(CultureTypes.NeutralCultures).Select(c => c.ThreeLetterISOLanguageName.ToLowerInvariant()).Distinct().ToArray();
 
 		public CLanguageTable(CTroDatabase a_parent)
 		{
@@ -274,7 +274,7 @@ namespace IXRIRIO.TroDatabase
 			languages = new CultureInfo[0];
 			string strName = Path.GetFileName(m_strExternalFileName);
 			string strPath = Path.GetDirectoryName(m_strExternalFileName);
-			string[] fileNames = (from s in TREE_LETTER_ISOs
+			string[] fileNames = (from s in THREE_LETTER_ISOs
 				where CTurboDataSet.isFileAvailable(Path.Combine(strPath, strName + "_" + s + ".xml"))
 				select Path.Combine(strPath, strName + "_" + s + ".xml")).ToArray();
 			// The "_deu.xml" file is moved first so German becomes language 1.
