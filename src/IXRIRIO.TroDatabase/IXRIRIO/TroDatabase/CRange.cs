@@ -115,26 +115,26 @@ namespace IXRIRIO.TroDatabase
                             {
                                 throw new Exception("Range hat eine ungültige Angabe. Darf nicht mit .. Anfangen.");
                             }
-                            char ch = a_strValue[startIndex - 1];
-                            char ch2 = a_strValue[startIndex + 2];
-                            if (ch > ch2)
+                            char first = a_strValue[startIndex - 1];
+                            char last = a_strValue[startIndex + 2];
+                            if (first > last)
                             {
                                 throw new Exception("Range läuft rückwärts.");
                             }
                             // The start character was already added as a plain character, so the
                             // expansion begins one past it.
-                            ch++;
-                            for (char ch3 = ch; ch3 <= ch2; ch3++)
+                            first++;
+                            for (char c = first; c <= last; c++)
                             {
-                                this.m_Chars.Add(ch3);
+                                this.m_Chars.Add(c);
                             }
                             startIndex += 3;
                         }
                         else
                         {
-                            char item = a_strValue[startIndex];
+                            char ch = a_strValue[startIndex];
                             startIndex++;
-                            this.m_Chars.Add(item);
+                            this.m_Chars.Add(ch);
                         }
                     }
                     // Sorting and dropping adjacent duplicates keep the list a strictly ascending
@@ -198,25 +198,25 @@ namespace IXRIRIO.TroDatabase
         /// </summary>
         private static int getRangeSplit(string a_strValue)
         {
-            int num = -1;
-            int num2 = 0;
+            int splitIndex = -1;
+            int depth = 0;
             for (int i = 0; i < (a_strValue.Length - 1); i++)
             {
                 if (a_strValue[i] == '(')
                 {
-                    num2++;
+                    depth++;
                 }
                 if (a_strValue[i] == ')')
                 {
-                    num2--;
+                    depth--;
                 }
-                if (((a_strValue[i] == '.') && (a_strValue[i + 1] == '.')) && (num2 == 0))
+                if (((a_strValue[i] == '.') && (a_strValue[i + 1] == '.')) && (depth == 0))
                 {
-                    num = i;
+                    splitIndex = i;
                     break;
                 }
             }
-            return num;
+            return splitIndex;
         }
 
         /// <summary>
@@ -232,24 +232,24 @@ namespace IXRIRIO.TroDatabase
                 {
                     return "%UTF%";
                 }
-                bool flag = true;
-                int num = -1;
+                bool startNewRun = true;
+                int runStart = -1;
                 int startIndex = 0;
                 while (startIndex < this.m_Chars.Count)
                 {
                     char ch = this.m_Chars[startIndex];
-                    if (flag)
+                    if (startNewRun)
                     {
                         str = str + ch.ToString();
-                        num = startIndex;
-                        flag = false;
+                        runStart = startIndex;
+                        startNewRun = false;
                         startIndex++;
                         continue;
                     }
-                    char ch2 = this.m_Chars[startIndex - 1];
+                    char previous = this.m_Chars[startIndex - 1];
                     // Still inside a consecutive run; the run is only written out when it ends or
                     // the list ends.
-                    if (ch == (ch2 + '\x0001'))
+                    if (ch == (previous + '\x0001'))
                     {
                         startIndex++; 
                         if (startIndex == this.m_Chars.Count)
@@ -259,19 +259,19 @@ namespace IXRIRIO.TroDatabase
                         }
                         continue;
                     }
-                    // num marks the start of the current run; more than two items in the run means
+                    // runStart marks the start of the current run; more than two items in the run means
                     // a "..", two means the second character alone.
-                    if (startIndex > (num + 2))
+                    if (startIndex > (runStart + 2))
                     {
-                        str = str + ".." + ch2.ToString();
+                        str = str + ".." + previous.ToString();
                     }
-                    else if (startIndex > (num + 1))
+                    else if (startIndex > (runStart + 1))
                     {
-                        str = str + ch2.ToString();
+                        str = str + previous.ToString();
                     }
                     // The current character is not consumed here, so the next pass writes it as
                     // the start of a new run.
-                    flag = true;
+                    startNewRun = true;
                 }
                 return str;
             }
