@@ -99,12 +99,12 @@ namespace IXRIRIO.TroDatabase
             }
             // IDs are renumbered from 1 on save, so the original ID values are not kept, only
             // their order.
-            int num2 = 0;
+            int rowId = 0;
             foreach (CFunctionLinkedString item in this.items.parameters)
             {
-                num2++;
+                rowId++;
                 string[] row = new string[numColumns];
-                row[0] = num2.ToString();
+                row[0] = rowId.ToString();
                 row[1] = item.saveTolken(a_LanguageTable);
                 if (a_bExplain)
                 {
