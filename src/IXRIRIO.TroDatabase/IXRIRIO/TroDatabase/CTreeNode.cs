@@ -462,12 +462,12 @@ namespace IXRIRIO.TroDatabase
 
             // Only levels present in both nodes' trees are checked, so ranges may differ on levels
             // one tree lacks and still count as equal.
-            List<int> nLst21 = getAllLevelIDS(this);
-            List<int> nLst22 = getAllLevelIDS(a_TreeNode);
+            List<int> nLstOwnLevelIDs = getAllLevelIDS(this);
+            List<int> nLstOtherLevelIDs = getAllLevelIDS(a_TreeNode);
 
             // nimm die Schnittmenge 
             List<int> nLstDifCross = new List<int>();
-            foreach (int i in nLst21) if (nLst22.Contains(i)) nLstDifCross.Add(i);
+            foreach (int i in nLstOwnLevelIDs) if (nLstOtherLevelIDs.Contains(i)) nLstDifCross.Add(i);
 
             if (this.visible.permissionKind != a_TreeNode.visible.permissionKind)
             {
