@@ -272,22 +272,22 @@ namespace IXRIRIO.TrovisLogic.Database
 								{
 									throw new Exception("Eine defaultRange Angabe muss immer im Format x..y sein (ohne Verweise ect.)");
 								}
-								double num;
+								double rangeStart;
 								// Commas are turned into points and the text is parsed with the
 								// invariant culture. So "1,5..2,5" gives 1.5 and 2.5 on any
 								// machine culture, and "-10..10" is also accepted.
-								if (!double.TryParse(strDefaultRange.Substring(0, (dots)).Replace(",","."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num))
+								if (!double.TryParse(strDefaultRange.Substring(0, (dots)).Replace(",","."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out rangeStart))
 								{
 									throw new Exception("Eine defaultRange Angabe muss immer im Format x..y sein (ohne Verweise ect.). x war leider keine Zahl.");
 								}
-								double num2;
-								if (!double.TryParse(strDefaultRange.Substring(dots+2).Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num2))
+								double rangeEnd;
+								if (!double.TryParse(strDefaultRange.Substring(dots+2).Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out rangeEnd))
 								{
 									throw new Exception("Eine defaultRange Angabe muss immer im Format x..y sein (ohne Verweise ect.). y war leider keine Zahl.");
 								}
 								// Stored as {x, y} exactly as written, with no check that x is
 								// less than or equal to y.
-								parameterDefaultRangeDict.Add(ID, new double[] { num, num2 });
+								parameterDefaultRangeDict.Add(ID, new double[] { rangeStart, rangeEnd });
 							}
 						}
 					}
