@@ -217,7 +217,7 @@ namespace IXRIRIO.SbcSCSClient
 		}
 		private void serverConnect()
 		{
-			string text = "";
+			string password = "";
 			lock (this)
 			{
 				m_sbc.clearWriteBuffer();
@@ -226,18 +226,18 @@ namespace IXRIRIO.SbcSCSClient
 				m_sbc.writeBuffer();
 				m_sbc.readBuffer((int)CTCPClientConnection.DEFAULT_TIMEOUT.TotalMilliseconds);
 				m_sbc.clearWriteBuffer();
-				byte b = m_sbc.readBYTEFromInputBuffer("ServerAnswer");
-				while (b == 1)
+				byte serverAnswer = m_sbc.readBYTEFromInputBuffer("ServerAnswer");
+				while (serverAnswer == 1)
 				{
-					string str = m_sbc.readStringFromInputBuffer("Challenge");
+					string challenge = m_sbc.readStringFromInputBuffer("Challenge");
 					CPasswordRequestEventArgs cPasswordRequestEventArgs = new CPasswordRequestEventArgs();
 					RequestPasswordDelegate requestPasswordDelegate = this.requestPasswordEvent;
 					if (requestPasswordDelegate != null)
 					{
 						requestPasswordDelegate(this, cPasswordRequestEventArgs);
 					}
-					text = cPasswordRequestEventArgs.password;
-					if (text == null)
+					password = cPasswordRequestEventArgs.password;
+					if (password == null)
 					{
 						m_sbc.closeAll();
 						((CPingSbcWrapper)m_sbc).Dispose();
@@ -245,13 +245,13 @@ namespace IXRIRIO.SbcSCSClient
 						throw new Exception(m_rm.getString("strPasswordFailedException"));
 					}
 					MD5CryptoServiceProvider mD5CryptoServiceProvider = new MD5CryptoServiceProvider();
-					byte[] buffer = mD5CryptoServiceProvider.ComputeHash(Encoding.ASCII.GetBytes(str + ":" + cPasswordRequestEventArgs.password));
+					byte[] buffer = mD5CryptoServiceProvider.ComputeHash(Encoding.ASCII.GetBytes(challenge + ":" + cPasswordRequestEventArgs.password));
 					m_sbc.writeBYTEArrayToSendBuffer(buffer, "Password");
 					m_sbc.writeBuffer();
 					m_sbc.readBuffer((int)CTCPClientConnection.DEFAULT_TIMEOUT.TotalMilliseconds);
 					m_sbc.clearWriteBuffer();
-					b = m_sbc.readBYTEFromInputBuffer("ServerAnswer");
-					if (b == 2)
+					serverAnswer = m_sbc.readBYTEFromInputBuffer("ServerAnswer");
+					if (serverAnswer == 2)
 					{
 						m_sbc.closeAll();
 						((CPingSbcWrapper)m_sbc).Dispose();
@@ -260,54 +260,54 @@ namespace IXRIRIO.SbcSCSClient
 					}
 				}
 			}
-			m_sbc.sbc.setSharedSecrect(0, text);
-			System.DateTime now = System.DateTime.Now;
+			m_sbc.sbc.setSharedSecrect(0, password);
+			System.DateTime startTime = System.DateTime.Now;
 			ping(0, 0);
 			ping(0, 0);
 			ping(0, 0);
 			ping(0, 0);
-			System.DateTime now2 = System.DateTime.Now;
-			pingTime = new System.TimeSpan((now2 - now).Ticks / 4L);
-			int num2;
-			int num = num2 = 64;
+			System.DateTime endTime = System.DateTime.Now;
+			pingTime = new System.TimeSpan((endTime - startTime).Ticks / 4L);
+			int initialBlockSize;
+			int blockSize = initialBlockSize = 64;
 			do
 			{
-				num *= 16;
-				now = System.DateTime.Now;
-				ping(num, 0);
-				now2 = System.DateTime.Now;
+				blockSize *= 16;
+				startTime = System.DateTime.Now;
+				ping(blockSize, 0);
+				endTime = System.DateTime.Now;
 			}
-			while ((now2 - now).TotalMilliseconds < 100.0 && num < 131072);
-			System.TimeSpan timeSpan = now2 - now;
+			while ((endTime - startTime).TotalMilliseconds < 100.0 && blockSize < 131072);
+			System.TimeSpan timeSpan = endTime - startTime;
 			if (timeSpan.TotalSeconds != 0.0)
 			{
-				bytesPerSecondToServer = (int)((double)num / timeSpan.TotalSeconds);
+				bytesPerSecondToServer = (int)((double)blockSize / timeSpan.TotalSeconds);
 			}
 			else
 			{
 				bytesPerSecondToServer = 2147483647;
 			}
-			num = num2;
+			blockSize = initialBlockSize;
 			do
 			{
-				num *= 16;
-				now = System.DateTime.Now;
-				ping(0, num);
-				now2 = System.DateTime.Now;
+				blockSize *= 16;
+				startTime = System.DateTime.Now;
+				ping(0, blockSize);
+				endTime = System.DateTime.Now;
 			}
-			while ((now2 - now).TotalMilliseconds < 100.0 && num < 131072);
-			timeSpan = now2 - now;
+			while ((endTime - startTime).TotalMilliseconds < 100.0 && blockSize < 131072);
+			timeSpan = endTime - startTime;
 			if (timeSpan.TotalSeconds != 0.0)
 			{
-				bytesPerSecondFromServer = (int)((double)num / timeSpan.TotalSeconds);
+				bytesPerSecondFromServer = (int)((double)blockSize / timeSpan.TotalSeconds);
 				return;
 			}
 			bytesPerSecondFromServer = 2147483647;
 		}
 		public void connectToServer(object[] a_args)
 		{
-			string text = (string)a_args[0];
-			isLocalConnection = (text == "127.0.0.1" || text.ToLowerInvariant().Trim() == "localhost");
+			string serverAddress = (string)a_args[0];
+			isLocalConnection = (serverAddress == "127.0.0.1" || serverAddress.ToLowerInvariant().Trim() == "localhost");
 			int a_nPortUnsecure = (int)a_args[1];
 			int a_nPortSecure = (int)a_args[2];
 			if (m_sbc != null && m_sbc.sbc != null && m_sbc.sbc.isConnected)
@@ -318,7 +318,7 @@ namespace IXRIRIO.SbcSCSClient
 			{
 				m_bServerConnecting = true;
 				m_sbc = new CPingSbcWrapper(this);
-				m_sbc.sbc = CGenericClient.connectToServer(text, a_nPortUnsecure, a_nPortSecure, (int)m_TimeoutNormal.TotalMilliseconds, false, "client->CTCPServer");
+				m_sbc.sbc = CGenericClient.connectToServer(serverAddress, a_nPortUnsecure, a_nPortSecure, (int)m_TimeoutNormal.TotalMilliseconds, false, "client->CTCPServer");
 				serverConnect();
 				if (m_sbc != null)
 				{
