@@ -17,45 +17,45 @@ namespace IXRIRIO.SbcSCSClient
 		}
 		protected override int workerMain()
 		{
-			int num = 0;
+			int groupIndex = 0;
 			while (!m_bTerminate)
 			{
 				System.TimeSpan pingTime = m_tcpClientConnection.pingTime;
 				System.Threading.Thread.Sleep((int)(pingTime.TotalMilliseconds * 2.0));
-				string text;
+				string groupName;
 				lock (m_groupDict)
 				{
 					if (m_groupDict.Count == 0)
 					{
 						continue;
 					}
-					if (num >= m_groupDict.Count)
+					if (groupIndex >= m_groupDict.Count)
 					{
-						num = 0;
+						groupIndex = 0;
 					}
-					text = m_strGroupNames[num];
+					groupName = m_strGroupNames[groupIndex];
 				}
-				num++;
+				groupIndex++;
 				CGetGroupUpdateCommand cGetGroupUpdateCommand = new CGetGroupUpdateCommand();
-				cGetGroupUpdateCommand.groupName = text;
+				cGetGroupUpdateCommand.groupName = groupName;
 				try
 				{
 					cGetGroupUpdateCommand.execute(m_tcpClientConnection);
-					Dictionary<string, CReadWriteParameter> dictionary = null;
+					Dictionary<string, CReadWriteParameter> parametersById = null;
 					lock (m_groupDict)
 					{
-						if (m_groupDict.ContainsKey(text))
+						if (m_groupDict.ContainsKey(groupName))
 						{
-							dictionary = m_groupDict[text];
+							parametersById = m_groupDict[groupName];
 						}
 					}
-					if (dictionary == null)
+					if (parametersById == null)
 					{
 						continue;
 					}
 					for (int i = 0; i < cGetGroupUpdateCommand.id.Length; i++)
 					{
-						CReadWriteParameter cReadWriteParameter = dictionary[cGetGroupUpdateCommand.id[i]];
+						CReadWriteParameter cReadWriteParameter = parametersById[cGetGroupUpdateCommand.id[i]];
 						if (cGetGroupUpdateCommand.data != null)
 						{
 							cReadWriteParameter.data = cGetGroupUpdateCommand.data[i];
@@ -72,17 +72,17 @@ namespace IXRIRIO.SbcSCSClient
 				{
 					lock (m_groupDict)
 					{
-						if (m_groupDict.ContainsKey(text))
+						if (m_groupDict.ContainsKey(groupName))
 						{
-							System.Collections.Generic.Dictionary<string, CReadWriteParameter>.ValueCollection values = m_groupDict[text].Values;
-							foreach (CReadWriteParameter current in values)
+							System.Collections.Generic.Dictionary<string, CReadWriteParameter>.ValueCollection values = m_groupDict[groupName].Values;
+							foreach (CReadWriteParameter parameter in values)
 							{
-								current.error = new TParameterErrorInfo
+								parameter.error = new TParameterErrorInfo
 								{
 									errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
 									errorText = ex.Message
 								};
-								current.timeStamp = CPerformanceCounter.getAbsoluteMS();
+								parameter.timeStamp = CPerformanceCounter.getAbsoluteMS();
 							}
 						}
 					}
@@ -99,14 +99,14 @@ namespace IXRIRIO.SbcSCSClient
 			cAddGroupCommand.execute(m_tcpClientConnection);
 			System.Collections.Generic.List<CReadWriteParameter> list = new System.Collections.Generic.List<CReadWriteParameter>(a_parameters.Count);
 			list.AddRange(a_parameters);
-			Dictionary<string, CReadWriteParameter> dictionary = new Dictionary<string, CReadWriteParameter>(a_parameters.Count);
-			foreach (CReadWriteParameter current in a_parameters)
+			Dictionary<string, CReadWriteParameter> parametersById = new Dictionary<string, CReadWriteParameter>(a_parameters.Count);
+			foreach (CReadWriteParameter parameter in a_parameters)
 			{
-				dictionary.Add(current.id, current);
+				parametersById.Add(parameter.id, parameter);
 			}
 			lock (m_groupDict)
 			{
-				m_groupDict.Add(a_strGroupName, dictionary);
+				m_groupDict.Add(a_strGroupName, parametersById);
 				m_strGroupNames.Add(a_strGroupName);
 				m_groupListsDict.Add(a_strGroupName, list);
 			}
@@ -150,23 +150,23 @@ namespace IXRIRIO.SbcSCSClient
 			}
 			a_Error = RWParameterErrorEnum.NO_ERROR;
 			a_nProgress = 0;
-			int num = 0;
+			int answeredCount = 0;
 			lock (m_groupDict)
 			{
-				foreach (CReadWriteParameter current in m_groupListsDict[a_strGroupName])
+				foreach (CReadWriteParameter parameter in m_groupListsDict[a_strGroupName])
 				{
-					if (current.timeStamp != 0L)
+					if (parameter.timeStamp != 0L)
 					{
-						num++;
-						if (current.error.hasError)
+						answeredCount++;
+						if (parameter.error.hasError)
 						{
 							if (a_Error == RWParameterErrorEnum.NO_ERROR)
 							{
-								a_Error = current.error.errorEnum;
+								a_Error = parameter.error.errorEnum;
 							}
 							else
 							{
-								if (a_Error != current.error.errorEnum)
+								if (a_Error != parameter.error.errorEnum)
 								{
 									a_Error = RWParameterErrorEnum.GENERIC_ERROR;
 								}
@@ -174,7 +174,7 @@ namespace IXRIRIO.SbcSCSClient
 						}
 					}
 				}
-				a_nProgress = (byte)(num * 100 / m_groupListsDict[a_strGroupName].Count);
+				a_nProgress = (byte)(answeredCount * 100 / m_groupListsDict[a_strGroupName].Count);
 			}
 		}
 	}
