@@ -5,16 +5,16 @@ namespace IXRIRIO.SbcSCS.TCPCommands
 	{
 		internal override void execute()
 		{
-			string text = m_tcpConnection.sbc.readStringFromInputBuffer("groupName");
+			string strGroupName = m_tcpConnection.sbc.readStringFromInputBuffer("groupName");
 			if (m_tcpConnection.isReadOnly)
 			{
 				throw new InvalidOperationException("This is a read-only connection.");
 			}
-			if (!m_tcpConnection.groupsDict.ContainsKey(text))
+			if (!m_tcpConnection.groupsDict.ContainsKey(strGroupName))
 			{
-				throw new ArgumentException("There is no group:" + text, "strGroupName");
+				throw new ArgumentException("There is no group:" + strGroupName, "strGroupName");
 			}
-			CTCPGroup cTCPGroup = m_tcpConnection.groupsDict[text];
+			CTCPGroup cTCPGroup = m_tcpConnection.groupsDict[strGroupName];
 			BaseInterfacesAndTypes.IClientDeviceCommunication clientDeviceCommunication = m_tcpConnection.clientConnnection;
 			string groupName = cTCPGroup.groupName;
 			System.Collections.Generic.IList<BaseInterfacesAndTypes.CReadWriteParameter> parameters = cTCPGroup.parameters;
