@@ -5,13 +5,13 @@ namespace IXRIRIO.SbcSCS.TCPCommands
 	{
 		internal override void execute()
 		{
-			int num = m_tcpConnection.sbc.readInt32FromInputBuffer("count");
-			if (num < 0)
+			int count = m_tcpConnection.sbc.readInt32FromInputBuffer("count");
+			if (count < 0)
 			{
 				throw new System.ArgumentOutOfRangeException("count");
 			}
 			System.Collections.Generic.SortedList<string, string> sortedList = new System.Collections.Generic.SortedList<string, string>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				string key = m_tcpConnection.sbc.readStringFromInputBuffer("parameterName");
 				string value = m_tcpConnection.sbc.readStringFromInputBuffer("parameterValue");
