@@ -66,9 +66,9 @@ namespace IXRIRIO.CommunicationDatabase
         /// </summary>
         private void loadCommandsTableBinary(BinaryReader a_binaryReader)
         {
-            int num = a_binaryReader.ReadInt32();
+            int commandCount = a_binaryReader.ReadInt32();
             commandsDict.Clear();
-            for (int index = 0; index < num; ++index)
+            for (int index = 0; index < commandCount; ++index)
             {
                 CCommunicationCommand<TReadCommand, TWriteCommand> communicationCommand = new CCommunicationCommand<TReadCommand, TWriteCommand>();
                 communicationCommand.loadCommandBinary(a_binaryReader, structDict, parameterDict, m_responseCodeTables);
@@ -82,9 +82,9 @@ namespace IXRIRIO.CommunicationDatabase
         /// </summary>
         private void loadParamTypeTableBinary(BinaryReader a_binaryReader)
         {
-            int num = a_binaryReader.ReadInt32();
+            int parameterCount = a_binaryReader.ReadInt32();
             parameterDict.Clear();
-            for (int index = 0; index < num; ++index)
+            for (int index = 0; index < parameterCount; ++index)
             {
                 CParameter<TReadCommand, TWriteCommand> stParameter = new CParameter<TReadCommand, TWriteCommand>();
                 stParameter.id = a_binaryReader.ReadString();
@@ -96,8 +96,8 @@ namespace IXRIRIO.CommunicationDatabase
         private void loadRespCodeTablesBinary(BinaryReader a_binaryReader)
         {
             responseCodeTables.Clear();
-            int num1 = a_binaryReader.ReadInt32();
-            for (int index = 0; index < num1; ++index)
+            int tableCount = a_binaryReader.ReadInt32();
+            for (int index = 0; index < tableCount; ++index)
             {
                 CResponseCodeTable responseCodeTable = new CResponseCodeTable();
                 responseCodeTable.loadBinary(a_binaryReader);
@@ -113,15 +113,15 @@ namespace IXRIRIO.CommunicationDatabase
         private void loadStructTablesBinary(BinaryReader a_binaryReader)
         {
             structDict.Clear();
-            int num1 = a_binaryReader.ReadInt32();
-            for (int index1 = 0; index1 < num1; ++index1)
+            int structCount = a_binaryReader.ReadInt32();
+            for (int structIndex = 0; structIndex < structCount; ++structIndex)
             {
                 TStruct tstruct = new TStruct
                 {
                     name = a_binaryReader.ReadString()
                 };
-                int num2 = a_binaryReader.ReadInt32();
-                for (int index2 = 0; index2 < num2; ++index2)
+                int parameterCount = a_binaryReader.ReadInt32();
+                for (int parameterIndex = 0; parameterIndex < parameterCount; ++parameterIndex)
                 {
                     string strId = a_binaryReader.ReadString();
                     CParameter<TReadCommand, TWriteCommand> stParameter;
@@ -130,10 +130,10 @@ namespace IXRIRIO.CommunicationDatabase
                         stParameter = new CParameter<TReadCommand, TWriteCommand>();
                         stParameter.isDummyValue = true;
                         loadTypeInfoBinary(stParameter, a_binaryReader);
-                        bool flag = a_binaryReader.ReadBoolean();
-                        if (flag)
+                        bool isConstParameter = a_binaryReader.ReadBoolean();
+                        if (isConstParameter)
                             stParameter.parameterValue = a_binaryReader.ReadString();
-                        stParameter.isConstParameter = flag;
+                        stParameter.isConstParameter = isConstParameter;
                         // A dummy id that already exists in parameterDict makes Add throw. Dummy
                         // ids therefore have to be unique across all structs.
                         parameterDict.Add(strId, stParameter);
@@ -177,18 +177,18 @@ namespace IXRIRIO.CommunicationDatabase
         /// </summary>
         public virtual void loadXML(CTurboDataSet a_dataSet)
         {
-            CTurboDataTable table1 = a_dataSet.getTable("PARAM_TYPE");
-            if (table1 == null)
+            CTurboDataTable paramTypeTable = a_dataSet.getTable("PARAM_TYPE");
+            if (paramTypeTable == null)
             {
                 throw new ArgumentException("Communication Database must have a 'PARAM_TYPE' table!");
             }
-            loadParamTypeTableXML(table1);
+            loadParamTypeTableXML(paramTypeTable);
             loadStructTablesXML(a_dataSet);
             loadRespCodeTablesXML(a_dataSet);
-            CTurboDataTable table2 = a_dataSet.getTable("COMMANDS");
-            if (table2 != null)
+            CTurboDataTable commandsTable = a_dataSet.getTable("COMMANDS");
+            if (commandsTable != null)
             {
-                loadCommandsTableXML(table2);
+                loadCommandsTableXML(commandsTable);
             }
         }
 
