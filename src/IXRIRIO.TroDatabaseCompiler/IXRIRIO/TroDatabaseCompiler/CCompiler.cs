@@ -2354,7 +2354,7 @@ namespace IXRIRIO.TroDatabaseCompiler
             }
             m_sb.AppendLine("m_parameters=new Dictionary<int,IBaseParameter>(" + a_ptable.parameters.Count.ToString() + ");");
             m_sb.AppendLine("m_statusParameters=new IBaseParameter[" + statusParameters.Count.ToString() + "];");
-            // Ceiling division by 100, to match the i2%100 split below. Example: 250 parameters
+            // Ceiling division by 100, to match the parameterIndex%100 split below. Example: 250 parameters
             // give 3 init methods covering 0-99, 100-199 and 200-249.
             int paramterGroupSize = (a_ptable.parameters.Values.Count + 99) / 100;
             for (int i = 0; i < paramterGroupSize; i++)
@@ -2370,20 +2370,20 @@ namespace IXRIRIO.TroDatabaseCompiler
 
             m_sb.AppendLine("}//end Constructor of C" + a_ptable.name);
 
-            int i2 = 0;
+            int parameterIndex = 0;
             foreach (IParameter parameter in a_ptable.parameters.Values)
             {
                 // Each init method holds at most 100 parameter constructions, which keeps single
                 // generated methods small. The count here must stay in step with paramterGroupSize
                 // above.
-                if (i2%100 == 0)
+                if (parameterIndex%100 == 0)
                 {
-                    if (i2 > 0)
+                    if (parameterIndex > 0)
                     {
                         m_sb.AppendLine("}");
                         m_sb.AppendLine();
                     }
-                    m_sb.AppendLine("private void initParameters" + (i2/100).ToString() + "()");
+                    m_sb.AppendLine("private void initParameters" + (parameterIndex/100).ToString() + "()");
                     m_sb.AppendLine("{");
                 }
 
@@ -2401,12 +2401,12 @@ namespace IXRIRIO.TroDatabaseCompiler
                     // defaultConstID and defaultFlags, so there is always a comma to remove.
                     m_sb.Length -= 1;
                     m_sb.Length -= Environment.NewLine.Length;
-                    i2++;
+                    parameterIndex++;
                     m_sb.AppendLine("});");
                     m_sb.AppendLine();
                 }
             }
-            if (i2 > 0)
+            if (parameterIndex > 0)
                 m_sb.AppendLine("}");
             m_sb.AppendLine();
             m_sb.AppendLine("public override string name");
@@ -4254,13 +4254,13 @@ namespace IXRIRIO.TroDatabaseCompiler
                 addDynamicParameterArray(vts.versionConversionParameter,"Parameter");
                 m_sb.AppendLine(";");
             }
-            int k2 = 0;
+            int columnIndex = 0;
             foreach (string s in m_db._VERSION.otherColumns)
             {
-                m_sb.AppendLine("m_userColumnNames.Add(\"" + toCSString(s) + "\"," + k2.ToString() + ");");
-                k2++;
+                m_sb.AppendLine("m_userColumnNames.Add(\"" + toCSString(s) + "\"," + columnIndex.ToString() + ");");
+                columnIndex++;
             }
-            m_sb.AppendLine("m_userColumnNames.Add(\"VER\"," + k2.ToString() + ");");
+            m_sb.AppendLine("m_userColumnNames.Add(\"VER\"," + columnIndex.ToString() + ");");
 
             m_sb.AppendLine("}");
             addVersionDependetTableCreation();
