@@ -141,9 +141,9 @@ namespace IXRIRIO.TrovisView4Logic.VirtualDatabase
 
             // Every per-row visibility, lock, read, write and invalid array below is sized to this
             // count so row indexes line up across all of them.
-            var num = a_Options.Count;
+            var optionCount = a_Options.Count;
 
-            m_rows = new List<CBaseLinkResolver[]>(num);
+            m_rows = new List<CBaseLinkResolver[]>(optionCount);
 
             foreach (CVirtualComboEntry option in a_Options)
             {
@@ -157,26 +157,26 @@ namespace IXRIRIO.TrovisView4Logic.VirtualDatabase
                 );
             }
 
-            m_nVisibleTreeIDs = new int[num][];
-            m_nVisibleParameterIDs = new int[num][];
-            m_bVisibleTreeNegativLink = new bool[num][];
-            m_bVisibleParameterNegativLink = new bool[num][];
-            m_nLockedTreeIDs = new int[num][];
-            m_nLockedParameterIDs = new int[num][];
-            m_bLockedTreeNegativLink = new bool[num][];
-            m_bLockedParameterNegativLink = new bool[num][];
-            m_nReadTreeIDs = new int[num][];
-            m_nReadParameterIDs = new int[num][];
-            m_bReadTreeNegativLink = new bool[num][];
-            m_bReadParameterNegativLink = new bool[num][];
-            m_nWriteTreeIDs = new int[num][];
-            m_nWriteParameterIDs = new int[num][];
-            m_bWriteTreeNegativLink = new bool[num][];
-            m_bWriteParameterNegativLink = new bool[num][];
-            m_nInvalidTreeIDs = new int[num][];
-            m_nInvalidParameterIDs = new int[num][];
-            m_bInvalidTreeNegativLink = new bool[num][];
-            m_bInvalidParameterNegativLink = new bool[num][];
+            m_nVisibleTreeIDs = new int[optionCount][];
+            m_nVisibleParameterIDs = new int[optionCount][];
+            m_bVisibleTreeNegativLink = new bool[optionCount][];
+            m_bVisibleParameterNegativLink = new bool[optionCount][];
+            m_nLockedTreeIDs = new int[optionCount][];
+            m_nLockedParameterIDs = new int[optionCount][];
+            m_bLockedTreeNegativLink = new bool[optionCount][];
+            m_bLockedParameterNegativLink = new bool[optionCount][];
+            m_nReadTreeIDs = new int[optionCount][];
+            m_nReadParameterIDs = new int[optionCount][];
+            m_bReadTreeNegativLink = new bool[optionCount][];
+            m_bReadParameterNegativLink = new bool[optionCount][];
+            m_nWriteTreeIDs = new int[optionCount][];
+            m_nWriteParameterIDs = new int[optionCount][];
+            m_bWriteTreeNegativLink = new bool[optionCount][];
+            m_bWriteParameterNegativLink = new bool[optionCount][];
+            m_nInvalidTreeIDs = new int[optionCount][];
+            m_nInvalidParameterIDs = new int[optionCount][];
+            m_bInvalidTreeNegativLink = new bool[optionCount][];
+            m_bInvalidParameterNegativLink = new bool[optionCount][];
         }
 
         /// <summary>
@@ -210,10 +210,10 @@ namespace IXRIRIO.TrovisView4Logic.VirtualDatabase
             foreach (var row in m_rows)
             {
                 string[] columnData = new string[m_ColumnNames.Count];
-                for (int i2 = 0; i2 < m_ColumnNames.Count; ++i2)
+                for (int column = 0; column < m_ColumnNames.Count; ++column)
                 {
                     // Values are resolved in the context of the owning parameter's id.
-                    columnData[i2] = row[i2].getCurrentValue(a_ParentVirtualComboParameter.id);
+                    columnData[column] = row[column].getCurrentValue(a_ParentVirtualComboParameter.id);
                 }
 
                 dataTable.addRow(columnData);
