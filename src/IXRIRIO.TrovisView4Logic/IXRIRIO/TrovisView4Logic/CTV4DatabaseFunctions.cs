@@ -196,10 +196,10 @@ namespace IXRIRIO.TrovisView4Logic
 			List<CTV4CommunicationParameter> returnValue = null;
 			foreach(CTV4CommunicationParameter commParameter in a_ParameterList)
 			{
-				IEnumerable<IBaseParameter> enumerable = commParameter.getAPs();
-				if(enumerable != null)
+				IEnumerable<IBaseParameter> dependentParameters = commParameter.getAPs();
+				if(dependentParameters != null)
 				{
-					foreach(IBaseParameter pmA in enumerable)
+					foreach(IBaseParameter pmA in dependentParameters)
 					{
 						// Matching is by reference on the parameter object. A parameter listed
 						// twice among another's dependencies adds that parameter twice.
@@ -379,10 +379,10 @@ namespace IXRIRIO.TrovisView4Logic
 			for(int i = 0; i < a_commParametersDict.Count; ++i)
 			{
 				CTV4CommunicationParameter commParameter = a_commParametersDict.GetValueAt(i);
-				IEnumerable<IBaseParameter> enumerable = commParameter.getAPs();
-				if(enumerable != null)
+				IEnumerable<IBaseParameter> dependentParameters = commParameter.getAPs();
+				if(dependentParameters != null)
 				{
-					foreach(IBaseParameter param in enumerable)
+					foreach(IBaseParameter param in dependentParameters)
 					{
 						// A dependency is taken only if it has communication entries and supports
 						// the requested direction. For dontCare, neither flag matters.
@@ -589,10 +589,10 @@ namespace IXRIRIO.TrovisView4Logic
 						commParameter.state == CTV4CommunicationParameter.TStateCommunication.POST_FUNCTION_SUCCEEDED ||
 						commParameter.state == CTV4CommunicationParameter.TStateCommunication.POST_FUNCTION_FAILED)
 					{
-						IEnumerable<IBaseParameter> enumerable = parameter.getDirectCommunicationDependetParameters();
-						if(enumerable != null)
+						IEnumerable<IBaseParameter> dependentParameters = parameter.getDirectCommunicationDependetParameters();
+						if(dependentParameters != null)
 						{
-							foreach(IBaseParameter depParam in enumerable)
+							foreach(IBaseParameter depParam in dependentParameters)
 							{
 								if(a_commParametersDict.ContainsKey(depParam))
 								{
