@@ -1004,13 +1004,13 @@ namespace IXRIRIO.TrovisView4Logic
 
             // The start command gets a snapshot of all online directories, including slot 0. Later
             // list changes therefore need a restart, not an edit.
-            IBaseTreeNode[] array = new IBaseTreeNode[m_OnlineDirectoriesList.Count];
+            IBaseTreeNode[] onlineDirectories = new IBaseTreeNode[m_OnlineDirectoriesList.Count];
             
-            m_OnlineDirectoriesList.CopyTo(array, 0);
+            m_OnlineDirectoriesList.CopyTo(onlineDirectories, 0);
             
             
             CTV4StartOnlineModeCommand startOnlineCommand = new CTV4StartOnlineModeCommand(callbackHandlerGoOnline,
-                    array,
+                    onlineDirectories,
                     TCommunicationCommand.goOnline,
                     null,
                     true);
