@@ -39,28 +39,28 @@ namespace IXRIRIO.SbcSELF
                     ++nIndex;
                     byte bReliable = a_Frame[nIndex];
                     ++nIndex;
-                    int a = a_Frame[nIndex];
+                    int nAckBufferSize = a_Frame[nIndex];
                     ++nIndex;
-                    a += a_Frame[nIndex] << 8;
+                    nAckBufferSize += a_Frame[nIndex] << 8;
                     ++nIndex;
-                    a += a_Frame[nIndex] << 16;
+                    nAckBufferSize += a_Frame[nIndex] << 16;
                     ++nIndex;
-                    a += a_Frame[nIndex] << 24;
+                    nAckBufferSize += a_Frame[nIndex] << 24;
                     ++nIndex;
-                    int b = a_Frame[nIndex];
+                    int nPriority = a_Frame[nIndex];
                     ++nIndex;
-                    b += a_Frame[nIndex] << 8;
+                    nPriority += a_Frame[nIndex] << 8;
                     ++nIndex;
-                    b += a_Frame[nIndex] << 16;
+                    nPriority += a_Frame[nIndex] << 16;
                     ++nIndex;
-                    b += a_Frame[nIndex] << 24;
+                    nPriority += a_Frame[nIndex] << 24;
                     ++nIndex;
                     streamType = "Open;"+streamNr.ToString()+";";
                     if(bReliable > 0)
                         streamType += "True";
                     else
                         streamType += "False";
-                    streamType += ";"+a.ToString()+";"+b.ToString();
+                    streamType += ";"+nAckBufferSize.ToString()+";"+nPriority.ToString();
                     break;
                 case OPEN_ACK:
                     byte bStreamNr2 = a_Frame[nIndex];
