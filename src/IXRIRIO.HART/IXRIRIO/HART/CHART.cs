@@ -2188,44 +2188,44 @@ namespace IXRIRIO.HART
                         m_commandDistPC.start();
                         return false;
                     }
-                    var n0 = wakeUpBytes[0];
+                    var addressByte = wakeUpBytes[0];
                     if (!m_hardwareHART.receiveData(wakeUpBytes, 1))
                     {
                         onNoiseData(wakeupbytes);
                         onNoiseData(new byte[] { delimiterByte });
-                        onNoiseData(new byte[] { n0 });
+                        onNoiseData(new byte[] { addressByte });
                         m_commandDistPC.start();
                         return false;
                     }
-                    var n1 = wakeUpBytes[0];
+                    var commandByte = wakeUpBytes[0];
                     if (!m_hardwareHART.receiveData(wakeUpBytes, 1))
                     {
                         onNoiseData(wakeupbytes);
                         onNoiseData(new byte[] { delimiterByte });
-                        onNoiseData(new byte[] { n0 });
-                        onNoiseData(new byte[] { n1 });
+                        onNoiseData(new byte[] { addressByte });
+                        onNoiseData(new byte[] { commandByte });
                         m_commandDistPC.start();
                         return false;
                     }
-                    var n2 = wakeUpBytes[0];
-                    var dataAndchecksumByte = new byte[n2 + 1];
-                    if (!m_hardwareHART.receiveData(dataAndchecksumByte, (uint)(n2 + 1)))
+                    var byteCountByte = wakeUpBytes[0];
+                    var dataAndchecksumByte = new byte[byteCountByte + 1];
+                    if (!m_hardwareHART.receiveData(dataAndchecksumByte, (uint)(byteCountByte + 1)))
                     {
                         onNoiseData(wakeupbytes);
                         onNoiseData(new byte[] { delimiterByte });
-                        onNoiseData(new byte[] { n0 });
-                        onNoiseData(new byte[] { n1 });
-                        onNoiseData(new byte[] { n2 });
+                        onNoiseData(new byte[] { addressByte });
+                        onNoiseData(new byte[] { commandByte });
+                        onNoiseData(new byte[] { byteCountByte });
                         m_commandDistPC.start();
                         return false;
                     }
 
                     //Build CommandBytes for processing
-                    a_Response = new byte[5 + n2];
+                    a_Response = new byte[5 + byteCountByte];
                     a_Response[0] = delimiterByte;
-                    a_Response[1] = n0;
-                    a_Response[2] = n1;
-                    a_Response[3] = n2;
+                    a_Response[1] = addressByte;
+                    a_Response[2] = commandByte;
+                    a_Response[3] = byteCountByte;
                     dataAndchecksumByte.CopyTo(a_Response, 4);
 
                 }
