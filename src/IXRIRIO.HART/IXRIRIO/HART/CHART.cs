@@ -16,7 +16,6 @@ namespace IXRIRIO.HART
     using System.IO;
     using System.Threading;
     using TurboDataSet;
-    using X = PureBaseTools.CPerformanceCounter;
 
     /// <summary>
     /// Serial driver for one field device, optionally reached through a remote I/O gateway. Public
@@ -731,7 +730,7 @@ namespace IXRIRIO.HART
                             {
                                 addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() virtual Command :" + currentC.id, 1);
                                 //nothing to do but assign flags :D
-                                assignValues(parameterDict, currentC, a_bLoop, X.getAbsoluteMS());
+                                assignValues(parameterDict, currentC, a_bLoop, CPerformanceCounter.getAbsoluteMS());
                             }
                             else
                             {
@@ -739,7 +738,7 @@ namespace IXRIRIO.HART
                                 if (!m_bOpen)
                                 {
                                     //We ended up in the middle of a loop and were closed in the meantime
-                                    setCommandParametersError(parameterDict, currentC, TParameterErrorInfo.NOT_CONNECTED, X.getAbsoluteMS());
+                                    setCommandParametersError(parameterDict, currentC, TParameterErrorInfo.NOT_CONNECTED, CPerformanceCounter.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))//cancled
                                     {
                                         return;
@@ -765,7 +764,7 @@ namespace IXRIRIO.HART
                                     {
                                         errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = "Max. Command Duration (readTimeout*maxErrorRetries) >" + MAX_COMMAND_DURATION.ToString() + "ms"
-                                    }, X.getAbsoluteMS());
+                                    }, CPerformanceCounter.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))
                                     {
                                         return;
@@ -815,7 +814,7 @@ namespace IXRIRIO.HART
                                     bool bGeneralRetry = false;//error in transfer(noisedata)
                                     bool bBusyRetry = false;//well known error, can be handled by repeat after delay
                                     bErrorOccured = !(executeCommand(commandBytes, out result, currentC.readTimeout, currentC));
-                                    nTimeStamp = X.getAbsoluteMS();
+                                    nTimeStamp = CPerformanceCounter.getAbsoluteMS();
                                     //check problems
                                     if (bErrorOccured)
                                     {
@@ -993,7 +992,7 @@ namespace IXRIRIO.HART
                                 if (errorInfo.hasError)
                                 {
                                     addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() error. Parameter will be written twice and the first one had an error. ParameterID:" + p.id, 0);
-                                    setCommandParametersError(parameterDict, currentC, parameterDict[p.id].error, X.getAbsoluteMS());
+                                    setCommandParametersError(parameterDict, currentC, parameterDict[p.id].error, CPerformanceCounter.getAbsoluteMS());
                                     bErrorFlag = true;
                                     break;
                                 }
@@ -1008,7 +1007,7 @@ namespace IXRIRIO.HART
                                 if (!readParameterDict.ContainsKey(p.id))
                                 {
                                     addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() optimize error. Required parameter was not readed before. ParameterID:" + p.id, 0);
-                                    setParametersError(a_ParameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                                    setParametersError(a_ParameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, CPerformanceCounter.getAbsoluteMS());
                                     bErrorFlag = true;
                                     break;
                                 }
@@ -1019,7 +1018,7 @@ namespace IXRIRIO.HART
                                 if (p_rw.timeStamp == 0 || p_rw.error.hasError)
                                 {
                                     addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() Required parameter was not readed successfully before. ParameterID:" + p_rw.id, 0);
-                                    setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strReadBeforeWriteError") }, X.getAbsoluteMS()); ;
+                                    setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strReadBeforeWriteError") }, CPerformanceCounter.getAbsoluteMS()); ;
                                     bErrorFlag = true;
                                     break;
                                 }
@@ -1050,7 +1049,7 @@ namespace IXRIRIO.HART
                             {
                                 addLogLine($"{nameof(CHART)}::{nameof(writeParametersToDevice)}() virtual Command :" + currentC.id, 1);
                                 //nothing to do but assign flags :D
-                                setParametersWritten(parameterDict, currentC, X.getAbsoluteMS());
+                                setParametersWritten(parameterDict, currentC, CPerformanceCounter.getAbsoluteMS());
                                 //notify parameter written
                                 if (!onProgress(a_progessDelegate))
                                 {
@@ -1064,7 +1063,7 @@ namespace IXRIRIO.HART
                                 if (!m_bOpen)
                                 {
                                     //We ended up in the middle of a loop and were closed in the meantime
-                                    setCommandParametersError(parameterDict, currentC, TParameterErrorInfo.NOT_CONNECTED, X.getAbsoluteMS());
+                                    setCommandParametersError(parameterDict, currentC, TParameterErrorInfo.NOT_CONNECTED, CPerformanceCounter.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))
                                     {
                                         return;
@@ -1077,7 +1076,7 @@ namespace IXRIRIO.HART
                                     {
                                         errorEnum = RWParameterErrorEnum.GENERIC_ERROR,
                                         errorText = "Max. Command Duration (writeTimeout*maxErrorRetries) >" + MAX_COMMAND_DURATION.ToString() + "ms"
-                                    }, X.getAbsoluteMS());
+                                    }, CPerformanceCounter.getAbsoluteMS());
                                     if (!onProgress(a_progessDelegate))
                                     {
                                         return;
@@ -1113,7 +1112,7 @@ namespace IXRIRIO.HART
                                         bErrorOccured = true;
                                         Thread.Sleep(ERROR_SLEEP_TIME);
                                     }
-                                    nTimeStamp = X.getAbsoluteMS();
+                                    nTimeStamp = CPerformanceCounter.getAbsoluteMS();
                                     if (!bErrorOccured && !CHartCommandBase.checkChecksum(result))
                                     {
                                         bGeneralRetry = true;
@@ -1189,7 +1188,7 @@ namespace IXRIRIO.HART
                         {
                             if (parameterDict.ContainsKey(p.id))//Only set an error for the non optimized temp parameters
                             {
-                                setParameterError(parameterDict[p.id], new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = ex.Message }, X.getAbsoluteMS());
+                                setParameterError(parameterDict[p.id], new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = ex.Message }, CPerformanceCounter.getAbsoluteMS());
                             }
                         }
                         continue;
@@ -1546,7 +1545,7 @@ namespace IXRIRIO.HART
             {
                 if (wrwP.error.hasError)
                 {
-                    setParameterError(a_rwParameter, wrwP.error, X.getAbsoluteMS());
+                    setParameterError(a_rwParameter, wrwP.error, CPerformanceCounter.getAbsoluteMS());
                     return false;
                 }
                 continue;
@@ -1609,7 +1608,7 @@ namespace IXRIRIO.HART
             catch (Exception ex)
             {
                 addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() optimize error :" + ex.ToString(), 0);
-                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, CPerformanceCounter.getAbsoluteMS());
                 return false;
             }
             return true;
@@ -1650,7 +1649,7 @@ namespace IXRIRIO.HART
             catch (Exception ex)
             {
                 addLogLine($"{nameof(CHART)}::writeParametersFromDevice() optimize error :" + ex.ToString(), 0);
-                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, X.getAbsoluteMS());
+                setParametersError(a_parameterList, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strOptimizeErrorException") }, CPerformanceCounter.getAbsoluteMS());
                 return false;
             }
             return true;
@@ -1683,11 +1682,11 @@ namespace IXRIRIO.HART
                 var plainParameterID = getPlainParameterID(rwElement.id);
                 if (!m_database.parameterDict.ContainsKey(plainParameterID))
                 {
-                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strUnknownCommand") }, X.getAbsoluteMS());
+                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strUnknownCommand") }, CPerformanceCounter.getAbsoluteMS());
                 }
                 else if (a_bRead && !m_database.isParameterReadable(plainParameterID) || !a_bRead && !m_database.isParameterWriteable(plainParameterID))
                 {
-                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strNotAllowedCommand") }, X.getAbsoluteMS());
+                    setParameterError(rwElement, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strNotAllowedCommand") }, CPerformanceCounter.getAbsoluteMS());
                 }
                 else
                 {
@@ -1797,7 +1796,7 @@ namespace IXRIRIO.HART
             if (!m_bOpen)
             {
                 addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() not open!", 0);
-                setParametersError(a_ParameterList, TParameterErrorInfo.NOT_CONNECTED, X.getAbsoluteMS());
+                setParametersError(a_ParameterList, TParameterErrorInfo.NOT_CONNECTED, CPerformanceCounter.getAbsoluteMS());
                 return false;
             }
             return true;
@@ -2039,13 +2038,13 @@ namespace IXRIRIO.HART
                     m_commandDistPC.start();
                     return false;
                 }
-                var sendStartPositionUS = X.getAbsoluteUS();
+                var sendStartPositionUS = CPerformanceCounter.getAbsoluteUS();
                 if (!m_hardwareHART.sendData(a_Reqeust))
                 {
                     m_commandDistPC.start();
                     return false;
                 }
-                var sendEndPositionUS = X.getAbsoluteUS();
+                var sendEndPositionUS = CPerformanceCounter.getAbsoluteUS();
 
 
                 //check if we can simulate the blocking send method. Since MX still has no driver blocking mode we needto do this here. the waitTime will sleep cooperative and does not close gaps in USB. We can hasteningly call receive data so there may be no gaps in USB in theory...if this sleep causes any problems i can use a different approach (yield or nonsleep to close usb gap)
@@ -2114,7 +2113,7 @@ namespace IXRIRIO.HART
                         }
                     }
                 }
-                receveStartPositionUS = X.getAbsoluteUS();
+                receveStartPositionUS = CPerformanceCounter.getAbsoluteUS();
                 // Backdates the receive start by the preamble and delimiter time for the monitor,
                 // at 10 bits per byte.
                 receveStartPositionUS -= (long)((wakeupByteCount + 1) * (10000000.0 / m_hardwareHART.getEffectiveBaud()));
@@ -2229,7 +2228,7 @@ namespace IXRIRIO.HART
                     dataAndchecksumByte.CopyTo(a_Response, 4);
 
                 }
-                var receiveEndPositionUS = X.getAbsoluteUS();
+                var receiveEndPositionUS = CPerformanceCounter.getAbsoluteUS();
                 m_commandDistPC.start();
                 //uncertain parse parts do not have 1st receive adjustments -> estimage with data size + 8
                 var fTransmitDuration100ns = (long)(a_Response.Length * 1000000 * 10 / m_hardwareHART.getEffectiveBaud());
