@@ -101,7 +101,7 @@ namespace IXRIRIO.TroDatabase
             {
                 for (int iRow = 0; iRow < iconTable.getRowCount(); iRow++)
                 {
-                    CIconEntry he = new CIconEntry(this)
+                    CIconEntry iconEntry = new CIconEntry(this)
                     {
                         id = (int)uint.Parse(iconTable.getItem("ID", iRow)),
                         fileName = (string)a_LanguageTable.getLString(iconTable.getItem("Name", iRow), lstring.Source.IconFileName)
@@ -109,9 +109,9 @@ namespace IXRIRIO.TroDatabase
 
                     if (iconTable.containsColumn("Name_DEV"))
                     {
-                        he.name_DEV = iconTable.getItem("Name_DEV", iRow);
+                        iconEntry.name_DEV = iconTable.getItem("Name_DEV", iRow);
                     }
-                    m_iconEntries.Add(he.id, he);
+                    m_iconEntries.Add(iconEntry.id, iconEntry);
                 }
                 // SortedList indexing here is by key, so m_iconEntries[iRow] throws when id iRow
                 // is absent; either way a gap such as 0,2,3 fails.
