@@ -36,7 +36,7 @@ namespace IXRIRIO.TroDatabase
                     CTreeTable currentTree = a_aktTrees[curTreeIndex];
 
                     // Passen die Bäume zueinander? !! TreeNodes sind nicht Test vollständig verglichen, aber ist zuminderst das nächst wichtige Merkmal !!
-                    bool bUpdateVersionePossible = false;
+                    bool bTreesConflict = false;
                     // Nodes are compared only once the merged tree holds more than the root; two
                     // trees conflict when any shared node ID differs in equalsAll.
                     if (a_uberTree.TREENodes.Count > 1)
@@ -48,16 +48,16 @@ namespace IXRIRIO.TroDatabase
                             {
                                 if (!notC2NodeOrNull.equalsAll(node))
                                 {
-                                    // Despite its name, true here means the trees do not fit
-                                    // together, and the tree is left for a later pass.
-                                    bUpdateVersionePossible = true;   // Bäume passen nicht zueinander.
+                                    // True means the trees do not fit together, and the tree is
+                                    // left for a later pass.
+                                    bTreesConflict = true;   // Bäume passen nicht zueinander.
                                     break;
                                 }
                             }
                         }
                     }
 
-                    if (!bUpdateVersionePossible)
+                    if (!bTreesConflict)
                     {
                         // CurrentTree in a_uberTree integrieren.
                         int iLastPos = 0;
