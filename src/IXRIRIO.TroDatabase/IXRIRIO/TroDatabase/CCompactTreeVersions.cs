@@ -43,10 +43,10 @@ namespace IXRIRIO.TroDatabase
                     {
                         foreach (CTreeNode node in currentTree.TREENodes)
                         {
-                            CTreeNode notC2NodeOrNull = a_uberTree.TREENodes.getByID(node.id);
-                            if (notC2NodeOrNull != null)
+                            CTreeNode mergedNodeOrNull = a_uberTree.TREENodes.getByID(node.id);
+                            if (mergedNodeOrNull != null)
                             {
-                                if (!notC2NodeOrNull.equalsAll(node))
+                                if (!mergedNodeOrNull.equalsAll(node))
                                 {
                                     // True means the trees do not fit together, and the tree is
                                     // left for a later pass.
@@ -63,8 +63,8 @@ namespace IXRIRIO.TroDatabase
                         int iLastPos = 0;
                         foreach (CTreeNode ctn in currentTree.TREENodes)
                         {
-                            CTreeNode notCuberTNodeOrNull = a_uberTree.TREENodes.getByID(ctn.id);
-                            if (notCuberTNodeOrNull == null)
+                            CTreeNode mergedNodeOrNull = a_uberTree.TREENodes.getByID(ctn.id);
+                            if (mergedNodeOrNull == null)
                             {
                                 CTreeNode newTN = new CTreeNode(a_uberTree, ctn);
                                 // A new node is inserted right after the last matched or inserted
@@ -78,7 +78,7 @@ namespace IXRIRIO.TroDatabase
                             {
                                 // While the merged tree holds only the root, that root is replaced
                                 // with a copy of this tree's root node with ID 0.
-                                if(notCuberTNodeOrNull.id == 0 && a_uberTree.TREENodes.Count <2)
+                                if(mergedNodeOrNull.id == 0 && a_uberTree.TREENodes.Count <2)
                                 {
                                      a_uberTree.TREENodes.Clear();
                                      a_uberTree.rootNode = new CTreeNode(a_uberTree, ctn);
@@ -86,7 +86,7 @@ namespace IXRIRIO.TroDatabase
                                 }
                                 else
                                 {
-                                    iLastPos = a_uberTree.TREENodes.IndexOf(notCuberTNodeOrNull);
+                                    iLastPos = a_uberTree.TREENodes.IndexOf(mergedNodeOrNull);
                                 }
                             }
                         }
