@@ -28,7 +28,7 @@ namespace IXRIRIO.Fdt.Tests
     [Fact]
     public void the3793_0TreeTableLinksEveryNodeToItsParent()
     {
-      // The tree table constructor of the module (not in the first commit) builds the nodes of all initTree blocks,
+      // The tree table constructor of the module (missing from its generated code) builds the nodes of all initTree blocks,
       // links each to its parent and keeps the parameter links its permission rules read.
       IXRIRIO.CompiledDatabase.TrovisDTM3793_0.CDatabase database = new IXRIRIO.CompiledDatabase.TrovisDTM3793_0.CDatabase();
       CBaseTreeTable tree = new IXRIRIO.CompiledDatabase.TrovisDTM3793_0.C_TREE_3010000(database);

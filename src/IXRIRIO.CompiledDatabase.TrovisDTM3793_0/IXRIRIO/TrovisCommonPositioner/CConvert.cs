@@ -1,5 +1,5 @@
 // The positioner conversion functions the 3793-0 database calls (function 100, "Unique ID High"); their library
-// (namespace IXRIRIO.TrovisCommonPositioner) is in no part of the first commit. Raw value: the 32-bit device
+// (namespace IXRIRIO.TrovisCommonPositioner) is in no source. Raw value: the 32-bit device
 // word; shown value: that word as eight hex digits, the way an identifier is read off the device.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Module tables the compiled database registers (CDatabase) whose generated classes are not in the first commit.
-// The rows come from the module description XML, which the first commit does not hold either: each user table
+// Module tables the compiled database registers (CDatabase) whose generated classes are missing from the source tree.
+// The rows come from the module description XML, which no source holds either: each user table
 // has the two columns every user table of this module has ("Value", "Name") and no rows; each struct table no links.
 using System.Collections.Generic;
 using IXRIRIO.CoreDatabaseLogic;

@@ -1,4 +1,4 @@
-// Generated-code pieces the first commit lacks for this module: the function table (CVersionTable.functionTable)
+// Generated-code pieces of this module that are missing from the source tree: the function table (CVersionTable.functionTable)
 // and the level table (CVersionTable.levelTable), in the form the database compiler writes them. The function ids
 // are the ones this module's parameters and tree pass to buildParamList; each id is bound to the function the
 // calling code names beside it, with the delegate kind the 3793-0 module's function table gives that function.
@@ -57,7 +57,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
 
   /// <summary>
   /// User levels of this module: the levels its tree permissions compare with (0, 10, 20). The level names are
-  /// language texts of the module description, which the first commit lacks: the level id stands for its name.
+  /// language texts of the module description, which no source holds: the level id stands for its name.
   /// </summary>
   public class C_LEVEL : CBaseLevelTable
   {
@@ -80,7 +80,7 @@ namespace IXRIRIO.CompiledDatabase.TrovisDTM3730_3_v2
   public partial class C_OBJECT_PARAMETER_3730_3_v2
   {
     /// <summary>
-    /// Parameters 500..599 of the module: the generated block is not in the first commit.
+    /// Parameters 500..599 of the module: the generated block is missing.
     /// </summary>
     private void initParameters5()
     {

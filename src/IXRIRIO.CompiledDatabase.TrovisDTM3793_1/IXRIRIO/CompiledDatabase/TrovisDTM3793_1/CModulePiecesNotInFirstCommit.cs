@@ -1,6 +1,6 @@
-// The 3793-1 module is a fragment in the first commit: its tree blocks other than initTree7, all its parameter blocks,
+// The 3793-1 module's generated code is a fragment: its tree blocks other than initTree7, all its parameter blocks,
 // its main, menu, level and function tables and its CDatabase are not there (they are generated from the module
-// description, which the first commit lacks too). These are those pieces in the form the database compiler writes
+// description, which no source holds either). These are those pieces in the form the database compiler writes
 // them, without the module data they would carry: the tree holds the nodes of initTree7, the parameter table is
 // empty, the main table has the one SDC table the module holds (C_SDC_DTM_HART_3793_1).
 using System;

@@ -1,4 +1,4 @@
-// Generated-code piece the first commit lacks: the table name of the parameter table, as the compiler writes it
+// Generated-code piece missing from the source tree: the table name of the parameter table, as the compiler writes it
 // ("_" + table name, cf. C_OBJECT_PARAMETER_3730_3_v2.name).
 namespace IXRIRIO.CompiledDatabase.TrovisDTM3793_1
 {

@@ -1,4 +1,4 @@
-// Generated-code piece the first commit lacks: the tree table constructor and the static initTree entry, written
+// Generated-code piece missing from the source tree: the tree table constructor and the static initTree entry, written
 // as the database compiler (033, addTreeTable) writes it. The direct dependencies are the
 // parameter links the permission methods of this class read (their "Link:&0x..." texts), in index order.
 using System.Collections.Generic;
