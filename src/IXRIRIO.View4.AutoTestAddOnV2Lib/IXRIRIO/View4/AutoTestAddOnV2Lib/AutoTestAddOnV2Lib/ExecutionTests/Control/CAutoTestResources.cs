@@ -3,8 +3,8 @@ using System.Windows;
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Control
 {
     /// <summary>
-    /// The image resources the execution and log views name (StaticResource) and that no file of the first
-    /// commit defines (Resources/AutoTestImages.xaml: blank 1x1 placeholders). The add-on's views live in the
+    /// The image resources the execution and log views name (StaticResource) and that no other file
+    /// defines (Resources/AutoTestImages.xaml: blank 1x1 placeholders). The add-on's views live in the
     /// host's window, so the entry class merges them into the host application's resources.
     /// </summary>
     public static class CAutoTestResources

@@ -4,7 +4,7 @@ using System.Windows.Media.Imaging;
 namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Control
 {
     /// <summary>
-    /// The icons of the execution view's tool bar. The first commit has no image files for them: each is a
+    /// The icons of the execution view's tool bar. The source holds no image files for them: each is a
     /// blank 1x1 placeholder.
     /// </summary>
     public static class CTestIconController
