@@ -4,8 +4,8 @@ using System.Windows.Media;
 namespace IXRIRIO.CommonWPFControls.Wizard
 {
     /// <summary>
-    /// The two pictures a wizard page shows beside its content (added for the UDO device selection wizard of part 072,
-    /// whose pages set them): a logo (e.g. the device picture) and a border picture.
+    /// The two pictures a wizard page shows beside its content (the pages of the UDO device selection wizard of part 072
+    /// set them): a logo (e.g. the device picture) and a border picture.
     /// </summary>
     public partial class CWizardPage
     {

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using IXRIRIO.Common.TypeExtensions;
 using IXRIRIO.TurboDataSet;
 
-// Moved here unchanged from 056 src/TrovisView4Logic/TrovisView4Logic.cs: IApplicationRemoteControl (TV4Interfaces)
-// names this type, so it must live in the contract assembly to keep TV4Interfaces free of TrovisView4Logic.
+// Unchanged text from TrovisView4Logic.cs (056). IApplicationRemoteControl (TV4Interfaces) names this type, so it
+// lives in the contract assembly, which keeps TV4Interfaces free of TrovisView4Logic.
 namespace IXRIRIO.TrovisView4Logic.VirtualDatabase
 {
     /// <summary>
