@@ -122,7 +122,7 @@ namespace IXRIRIO.Udo.Tests
                 setpoint.Value = "70";
                 mode.Value = "2";
 
-                udo.kernel.saveFileAs(strFile, (IBaseDirectoryTreeNode)((CBaseDatabase)udo.database).currentTreeTable.rootNode);
+                udo.kernel.saveFileAs(strFile, ((CBaseDatabase)udo.database).currentTreeTable.rootNode);
                 setpoint.Value = "20";
                 mode.Value = "3";
 

@@ -145,7 +145,7 @@ namespace IXRIRIO.View4.GUI
 
         private IBaseDirectoryTreeNode rootNode
         {
-            get { return (IBaseDirectoryTreeNode)CProgramm.database.currentTreeTable.rootNode; }
+            get { return CProgramm.database.currentTreeTable.rootNode; }
         }
 
         private static MenuItem menuItem(string a_strHeader, Action a_action)

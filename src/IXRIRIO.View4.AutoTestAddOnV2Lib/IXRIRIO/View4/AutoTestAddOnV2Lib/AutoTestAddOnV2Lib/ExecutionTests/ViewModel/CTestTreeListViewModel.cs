@@ -158,7 +158,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
                 }
                 if (parentViewModel is CExecutionContainerControlViewModel controlVM)
                 {
-                    foreach (var container in ((CExecutionContainerControl)controlVM.ExecutionContainer).ExecutionContainers)
+                    foreach (var container in controlVM.ExecutionContainer.ExecutionContainers)
                     {
                         yield return createTreeNodeViewModel(tree, container, (View.TreeNode)parent);
                     }
@@ -168,7 +168,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
             public bool HasChildren(object parent)
             {
                 return (parent as View.TreeNode)?.Tag is CExecutionContainerControlViewModel controlVM
-                    && ((CExecutionContainerControl)controlVM.ExecutionContainer).ExecutionContainers.Count > 0;
+                    && controlVM.ExecutionContainer.ExecutionContainers.Count > 0;
             }
 
             public event PropertyChangedEventHandler PropertyChanged;
