@@ -92,7 +92,6 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Vie
         {
             get
             {
-                int level = Level;
                 foreach (TreeNode child in Children)
                 {
                     yield return child;
