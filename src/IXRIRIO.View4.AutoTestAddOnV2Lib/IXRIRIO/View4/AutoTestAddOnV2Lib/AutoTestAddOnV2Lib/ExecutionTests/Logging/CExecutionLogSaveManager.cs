@@ -266,7 +266,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
             setLogFolder(a_FilePath);
 
-            var minaa = ReplaceEnvironmentVariables(a_FilePath);
+            var masterLogFilePath = ReplaceEnvironmentVariables(a_FilePath);
 
             //Now start with file creation, because now the filenames will be produced
             int countContainers = createFilenames(a_tests);
@@ -287,7 +287,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
 
             // The master file keeps the full expanded path given by the caller, while the test
             // logs go into the folder derived from it.
-            CMasterLog.SaveMasterLogFile(minaa, a_tests, this);
+            CMasterLog.SaveMasterLogFile(masterLogFilePath, a_tests, this);
 
             Reset(); // just to be sure everything gets resetted.
         }
