@@ -1401,12 +1401,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
             {
                 get
                 {
-                    CTestControl l_cey = m_refData.Original as CTestControl;
-                    if (l_cey == null)
+                    CTestControl l_testControl = m_refData.Original as CTestControl;
+                    if (l_testControl == null)
                     {
                         throw new Exception("CWrapperTestInstruction::RefOriginalBase => type test is wrong");
                     }
-                    return l_cey;
+                    return l_testControl;
                 }
             }
 
@@ -1420,8 +1420,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                 {
                     // Unlike RefOriginal, this returns null instead of throwing when Working is
                     // unset or has another type.
-                    CTestControl l_cey = m_refData.Working as CTestControl;
-                    return l_cey;
+                    CTestControl l_testControl = m_refData.Working as CTestControl;
+                    return l_testControl;
                 }
                 set
                 {
