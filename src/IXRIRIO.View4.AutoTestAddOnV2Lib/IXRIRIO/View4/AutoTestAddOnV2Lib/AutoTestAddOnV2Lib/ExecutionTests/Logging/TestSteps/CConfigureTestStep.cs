@@ -257,12 +257,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 return EExecutionStatus.Cancelled;
             }
 
-            // The name reads inverted: this is true when the write failed (no success, a timeout,
-            // or an error message on the node), so WriteSuccessful below is its negation.
-            var wasWritingParameterSuccessful = !wasParameterWritten ||
+            // True when the write failed (no success, a timeout, or an error message on the
+            // node), so WriteSuccessful below is its negation.
+            var hasWritingParameterFailed = !wasParameterWritten ||
                                                 hasParameterWriteTimedOut ||
                                                 a_ParameterTreeNode.treeItemParameter.errorMessage != null;
-            a_ExecutionConfigureParameter.WriteSuccessful = !wasWritingParameterSuccessful;
+            a_ExecutionConfigureParameter.WriteSuccessful = !hasWritingParameterFailed;
 
             EExecutionStatus wasParameterWrittenExecutionStatus;
 
@@ -286,7 +286,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             // Failed write while checkWriteSuccess is set means success was expected: Error, or
             // SuccessWithErrors when Config_WriteError is ignored. WriteSuccessful is forced false
             // either way.
-            if (wasWritingParameterSuccessful && CurrentConfigurationParameterItem.checkWriteSuccess)
+            if (hasWritingParameterFailed && CurrentConfigurationParameterItem.checkWriteSuccess)
             {
                 a_ExecutionConfigureParameter.WriteSuccessful = false;
                 if (a_ExecutionConfigureParameter.ConfigurationParameterItem.IgnoreErrors.Any(e => e.IgnoreErrorType == CIgnoreError.EIgnoreErrorType.Config_WriteError))
