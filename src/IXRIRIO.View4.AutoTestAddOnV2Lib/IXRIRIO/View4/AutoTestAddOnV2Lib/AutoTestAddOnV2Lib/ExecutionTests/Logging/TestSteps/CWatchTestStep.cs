@@ -450,13 +450,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         /// range form is tested first, so a pattern holding both ".." and "&lt;" is read as a
         /// range.
         /// </summary>
-        private bool proofIfVar1PartOfVar2(string var1, string var2)
+        private bool proofIfVar1PartOfVar2(string value, string pattern)
         {
             double proofIfDouble;
-            if(var2.Contains(".."))
+            if(pattern.Contains(".."))
             {
                 // Only the first two pieces are used. "1..2..3" yields the range 1 to 2.
-                string[] array = var2.Split("..");
+                string[] array = pattern.Split("..");
                 // The guard uses the current culture while the comparison below uses the invariant
                 // culture, so the guard and the comparison can disagree on decimal separators.
                 // When either side is not a number the range falls through to a text match against
@@ -465,7 +465,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                     // Both bounds of a range are parsed with the invariant culture, and a read
                     // value that is not a number fails the check. Bounds are inclusive, so "2..5"
                     // accepts 2, 3.5 and 5.
-                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value >= double.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture) && var1Value <= double.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue) && numericValue >= double.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture) && numericValue <= double.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return true;
                     }
@@ -473,23 +473,23 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 }
                 // With non-numeric bounds a value passes only if it equals one of the two bounds
                 // exactly. Nothing between them counts, so "A..C" matches "A" and "C" but not "B".
-                if (var1 == array[0] || var1 == array[1])
+                if (value == array[0] || value == array[1])
                 {
                     return true;
                 }
                 return false;
             }
 
-            string var2Backup = var2;
-            if (var2.Contains("<"))
+            string patternBackup = pattern;
+            if (pattern.Contains("<"))
             {
-                string[] array = var2.Split("<");
+                string[] array = pattern.Split("<");
                 // Only the text after the last "<" is used as the limit. "<10" and "x<10" both
                 // become the limit 10, and the value must be strictly below it.
-                var2 = array[array.Length - 1];
-                if (double.TryParse(var2, out proofIfDouble))
+                pattern = array[array.Length - 1];
+                if (double.TryParse(pattern, out proofIfDouble))
                 {
-                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value < double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue) && numericValue < double.Parse(pattern, System.Globalization.CultureInfo.InvariantCulture))
                         {
                             return true;
                         }
@@ -497,30 +497,30 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 }
                 // When the limit is not a number, the whole original pattern, including the "<",
                 // is compared as text against the value.
-                var2 = var2Backup;
-                if (var2 == var1)
+                pattern = patternBackup;
+                if (pattern == value)
                 {
                     return true;
                 }
                 return false;
 
             }
-            else if (var2.Contains(">"))
+            else if (pattern.Contains(">"))
             {
-                string[] array = var2.Split(">");
+                string[] array = pattern.Split(">");
                 // Only the text after the last ">" is used, and the value must be strictly above
                 // it. A non-numeric limit falls back to an exact match against the full pattern.
-                var2 = array[array.Length - 1];
-                if (double.TryParse(var2, out proofIfDouble))
+                pattern = array[array.Length - 1];
+                if (double.TryParse(pattern, out proofIfDouble))
                 {
-                    if (double.TryParse(var1, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double var1Value) && var1Value > double.Parse(var2, System.Globalization.CultureInfo.InvariantCulture))
+                    if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue) && numericValue > double.Parse(pattern, System.Globalization.CultureInfo.InvariantCulture))
                     {
                         return true;
                     }
                     return false;
                 }
-                var2 = var2Backup;
-                if (var2 == var1)
+                pattern = patternBackup;
+                if (pattern == value)
                 {
                     return true;
                 }
@@ -528,7 +528,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             }
 
 
-            if(var1 == var2)
+            if(value == pattern)
             {
                 return true;
             }
