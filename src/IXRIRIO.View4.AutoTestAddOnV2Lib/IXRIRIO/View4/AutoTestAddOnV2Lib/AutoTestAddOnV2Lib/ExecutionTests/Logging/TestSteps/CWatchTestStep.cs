@@ -116,7 +116,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                         // the list is changed while it iterates.
                         foreach (string checkValue in executionParameterItem.WatchParameterItem.preValues.Clone())
                         {
-                            if (proofIfVar1PartOfVar2(((ITreeItem)treeNode.treeItemParameter).Value, checkValue))
+                            if (proofIfValuePartOfPattern(((ITreeItem)treeNode.treeItemParameter).Value, checkValue))
                             {
                                 result = result.MergeExecutionStatus(EExecutionStatus.Success);
                                 executionParameterItem.ExecutionStatus = executionParameterItem.ExecutionStatus.MergeExecutionStatus(EExecutionStatus.Success);
@@ -262,7 +262,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                     bool activeMatched = false;
                     foreach (string checkValue in executionParameterItem.WatchParameterItem.activeValues.Clone())
                     {
-                        if (proofIfVar1PartOfVar2(((ITreeItem)treeNode.treeItemParameter).Value,checkValue))
+                        if (proofIfValuePartOfPattern(((ITreeItem)treeNode.treeItemParameter).Value,checkValue))
                         {
                             executionParameterItem.ActiveValuesValid = true;
                             activeMatched = true;
@@ -375,7 +375,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 bool checkIsSame = false;
                 foreach (string checkValue in executionParameterItem.WatchParameterItem.expectedValues.Clone())
                 {
-                    if (proofIfVar1PartOfVar2(((ITreeItem)treeNode.treeItemParameter).Value, checkValue))
+                    if (proofIfValuePartOfPattern(((ITreeItem)treeNode.treeItemParameter).Value, checkValue))
                     {
                         result = result.MergeExecutionStatus(EExecutionStatus.Success);
                         executionParameterItem.ExecutionStatus = executionParameterItem.ExecutionStatus.MergeExecutionStatus(EExecutionStatus.Success);
@@ -450,7 +450,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         /// range form is tested first, so a pattern holding both ".." and "&lt;" is read as a
         /// range.
         /// </summary>
-        private bool proofIfVar1PartOfVar2(string value, string pattern)
+        private bool proofIfValuePartOfPattern(string value, string pattern)
         {
             double proofIfDouble;
             if(pattern.Contains(".."))
