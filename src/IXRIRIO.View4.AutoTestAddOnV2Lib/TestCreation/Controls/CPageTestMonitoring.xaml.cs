@@ -53,21 +53,21 @@ public partial class CPageTestMonitoring : CPageBase
             // of the name column, so it returns the raw values row for row alongside the display
             // names.
             string[] anyValueCurrentColumn = linkedTable.getCurrentNameColumn(cComboParameter.id, cComboParameter.getValueColumn(), cComboParameter.getValueColumn(), cComboParameter.rangeString);
-            string[] array = currentNameColumn;
+            string[] displayNames = currentNameColumn;
             ObservableCollection<CMultiSelectItem> observableCollection = new ObservableCollection<CMultiSelectItem>();
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < displayNames.Length; i++)
             {
                 // Rows whose display name is null or empty are skipped, but i still walks both
                 // arrays, so the name and value arrays must have the same length and order for the
                 // pairing to hold.
-                if (!string.IsNullOrEmpty(array[i]))
+                if (!string.IsNullOrEmpty(displayNames[i]))
                 {
                     CMultiSelectItem cMultiSelectItem = new CMultiSelectItem();
                     // Each pick-list entry shows the display name followed by its stored value,
                     // e.g. name "Off" with value "0" gives "Off (0)". The value alone is kept in
                     // value, so a_RawValues is matched against values and never against display
                     // text.
-                    cMultiSelectItem.text = array[i] + " (" + anyValueCurrentColumn[i] + ")";
+                    cMultiSelectItem.text = displayNames[i] + " (" + anyValueCurrentColumn[i] + ")";
                     cMultiSelectItem.value = anyValueCurrentColumn[i];
                     cMultiSelectItem.isSelected = a_RawValues.Contains(anyValueCurrentColumn[i]);
                     observableCollection.Add(cMultiSelectItem);
@@ -143,9 +143,9 @@ public partial class CPageTestMonitoring : CPageBase
             }
             if (a_listNodes is List<CAutoTestAddOnBaseListViewEntry>)
             {
-                foreach (CAutoTestAddOnBaseListViewEntry item2 in (List<CAutoTestAddOnBaseListViewEntry>)a_listNodes)
+                foreach (CAutoTestAddOnBaseListViewEntry entry in (List<CAutoTestAddOnBaseListViewEntry>)a_listNodes)
                 {
-                    int treeId = item2.baseParameter.treeId;
+                    int treeId = entry.baseParameter.treeId;
                     IBaseTreeNode iBaseTreeNode = base.m_base_database.currentTreeTable.nodeDictionary.GetValueOrDefault(treeId);
                     // An entry whose tree node is missing from the current tree is rejected in the
                     // same way as a node of the wrong type.
@@ -170,10 +170,10 @@ public partial class CPageTestMonitoring : CPageBase
             CDragDropFolderManager.CModule referenceOfCurrentModul = GetDragDropFolderManager(true).GetReferenceOfCurrentModul(base.m_base_database.moduleName);
             if (referenceOfCurrentModul != null)
             {
-                string text = referenceOfCurrentModul.IsDirectory(directoryTreeNode.directoryID);
-                if (!string.IsNullOrEmpty(text))
+                string specialParameter = referenceOfCurrentModul.IsDirectory(directoryTreeNode.directoryID);
+                if (!string.IsNullOrEmpty(specialParameter))
                 {
-                    return text;
+                    return specialParameter;
                 }
             }
         }
@@ -274,16 +274,16 @@ public partial class CPageTestMonitoring : CPageBase
         }
 
         string[] currentNameColumn = comboParameter.getLinkedTable().getCurrentNameColumn(comboParameter.id, comboParameter.getValueColumn(), comboParameter.getNameColumn(), comboParameter.rangeString);
-        double num = double.NaN;
+        double tableValue = double.NaN;
         // The index is checked against the name column before the value is read, so a selection
         // past the end of the table, or a row with no name, is handled as a free raw value and not
         // as a table entry.
         if (currentNameColumn.Length > comboBox.SelectedIndex && currentNameColumn[comboBox.SelectedIndex] != null)
         {
-            num = comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), comboBox.SelectedIndex);
+            tableValue = comboParameter.getLinkedTable().getValueForIndex(comboParameter.id, comboParameter.getValueColumn(), comboBox.SelectedIndex);
         }
 
-        if (double.IsNaN(num))
+        if (double.IsNaN(tableValue))
         {
             comboBoxItem = comboBox.SelectedItem as CComboBoxItem;
             // The edit dialog opens only when the selection actually changed from a previous item.
@@ -295,8 +295,8 @@ public partial class CPageTestMonitoring : CPageBase
                 cEditStringDialog.Title = "Bearbeitungsdialog";
                 cEditStringDialog.stringValue = comboBoxItem.index;
                 cEditStringDialog.Owner = Application.Current.MainWindow;
-                bool? flag = cEditStringDialog.ShowDialog();
-                if (flag == true)
+                bool? dialogResult = cEditStringDialog.ShowDialog();
+                if (dialogResult == true)
                 {
                     comboBoxItem.index = cEditStringDialog.stringValue;
                     comboBoxItem.name = "RawValue: " + cEditStringDialog.stringValue;
