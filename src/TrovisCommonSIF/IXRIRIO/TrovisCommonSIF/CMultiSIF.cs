@@ -50,8 +50,8 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             if (this.sifs == null)
                 return;
-            foreach (IfSIF4Extended icf4 in this.sifs)
-                ((IfSIF4DataCore)icf4).clearModified();
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).clearModified();
         }
 
         internal List<string[]> guiTypes { get; private set; }
@@ -60,16 +60,16 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             // Layout: a module count, then one "location,CoreType;GuiType" entry per module, then
             // per module a display name and a counted parameter block.
-            int index1 = 0;
-            int intValue = a_params[index1].intValue;
-            int index2 = index1 + 1;
+            int countOffset = 0;
+            int nSIFs = a_params[countOffset].intValue;
+            int parameterOffset = countOffset + 1;
 
-            this.sifs = new List<IfSIF4Extended>(intValue);
-            this.guiTypes = new List<string[]>(intValue);
-            for (int index3 = 0; index3 < intValue; ++index3)
+            this.sifs = new List<IfSIF4Extended>(nSIFs);
+            this.guiTypes = new List<string[]>(nSIFs);
+            for (int index = 0; index < nSIFs; ++index)
             {
-                string id = a_params[index2].Value;
-                ++index2;
+                string id = a_params[parameterOffset].Value;
+                ++parameterOffset;
                 string location = id.Split(',')[0];
                 // An entry without "," or ";" throws IndexOutOfRangeException here.
                 string strCoreTypeName = id.Split(',')[1].Split(';')[0];
@@ -101,12 +101,12 @@ namespace IXRIRIO.TrovisCommonSIF
                     throw new Exception("Das SIF " + strCoreTypeName + " in " + location + " konnte nicht gefunden werden.");
             }
             this.currentSifNames = new List<string>(this.sifs.Count);
-            foreach (IfSIF4Extended icf4Extended in this.sifs)
+            foreach (IfSIF4Extended sif in this.sifs)
             {
-                IfSIF4DataCore ifSif4DataCore = (IfSIF4DataCore)icf4Extended;
-                this.currentSifNames.Add(a_params[index2].Value);
-                ++index2;
-                IList<ITreeItem> aParams = this.getNextParams(a_params, ref index2);
+                IfSIF4DataCore ifSif4DataCore = (IfSIF4DataCore)sif;
+                this.currentSifNames.Add(a_params[parameterOffset].Value);
+                ++parameterOffset;
+                IList<ITreeItem> aParams = this.getNextParams(a_params, ref parameterOffset);
                 ifSif4DataCore.create(aParams, a_applicationInfo);
                 // Each module's update event is forwarded to this object's WM_UpdateEvent, read
                 // when it fires, so a later-assigned handler still receives it.
@@ -154,9 +154,9 @@ namespace IXRIRIO.TrovisCommonSIF
             int a_nOffset = 0;
             int nProgressOffset = 0;
             int index = 0;
-            foreach (IfSIF4Extended icf4Extended in sifs)
+            foreach (IfSIF4Extended sif in sifs)
             {
-                TParameterErrorInfo error = ((IfSIF4DataCore)icf4Extended).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                TParameterErrorInfo error = ((IfSIF4DataCore)sif).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
                     (int c, TParameterErrorInfo e, string strName) => {
                         // Progress is made global by adding the item counts of earlier modules:
                         // with counts 10 and 5, item 3 of the second module reports 13.
@@ -196,8 +196,8 @@ namespace IXRIRIO.TrovisCommonSIF
             this.m_strLanguage = a_strLanguage;
             if (this.sifs == null)
                 return;
-            foreach (IfSIF4Extended icf4Extended in this.sifs)
-                ((IfSIF4DataCore)icf4Extended).setLanguage(a_strLanguage);
+            foreach (IfSIF4Extended sif in this.sifs)
+                ((IfSIF4DataCore)sif).setLanguage(a_strLanguage);
         }
 
         public void setOperatingMode(bool a_bOnline)
@@ -234,9 +234,9 @@ namespace IXRIRIO.TrovisCommonSIF
             int a_nOffset = 0;
             int nProgressOffset = 0;
             int index = 0;
-            foreach (IfSIF4Extended icf4Extended in sifs)
+            foreach (IfSIF4Extended sif in sifs)
             {
-                TParameterErrorInfo error = ((IfSIF4DataCore)icf4Extended).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                TParameterErrorInfo error = ((IfSIF4DataCore)sif).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
                     (int c, TParameterErrorInfo e, string strName) => {
                         a_ProgressDelegate.Invoke(nProgressOffset + c, e, strName);
                     }
@@ -262,10 +262,10 @@ namespace IXRIRIO.TrovisCommonSIF
                 return (IList<ITreeItem>)new System.Collections.Generic.List<ITreeItem>();
             // A block is a count followed by that many items; the offset ends just after the
             // block.
-            int intValue = a_params[a_nOffset].intValue;
+            int arraySize = a_params[a_nOffset].intValue;
             ++a_nOffset;
-            List<ITreeItem> treeItemList = new List<ITreeItem>(intValue);
-            for (int index = 0; index < intValue; ++index)
+            List<ITreeItem> treeItemList = new List<ITreeItem>(arraySize);
+            for (int index = 0; index < arraySize; ++index)
             {
                 treeItemList.Add(a_params[a_nOffset]);
                 ++a_nOffset;
@@ -279,11 +279,11 @@ namespace IXRIRIO.TrovisCommonSIF
         /// </summary>
         public void writeToStream(System.IO.Stream a_stream)
         {
-            foreach (IfSIF4Extended icf4Extended in this.sifs)
+            foreach (IfSIF4Extended sif in this.sifs)
             {
                 using (var stream = new System.IO.MemoryStream())
                 {
-                    icf4Extended.writeToStream(stream);
+                    sif.writeToStream(stream);
                     byte[] bytes = stream.ToArray();
                     a_stream.Write(BitConverter.GetBytes(bytes.Length), 0, sizeof(int));
                     a_stream.Write(bytes, 0, bytes.Length);
@@ -295,14 +295,14 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             if (a_stream.Length <= 0)
                 return;
-            foreach (IfSIF4Extended icf4Extended in this.sifs)
+            foreach (IfSIF4Extended sif in this.sifs)
             {
                 byte[] length = new byte[sizeof(int)];
                 a_stream.Read(length, 0, sizeof(int));
                 byte[] bytes = new byte[BitConverter.ToInt32(length, 0)];
                 a_stream.Read(bytes, 0, bytes.Length);
                 using (var stream = new System.IO.MemoryStream(bytes))
-                    icf4Extended.readFromStream(stream);
+                    sif.readFromStream(stream);
             }
         }
 
@@ -310,11 +310,11 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             get
             {
-                foreach (IfSIF4Extended icf4Extended in this.sifs)
+                foreach (IfSIF4Extended sif in this.sifs)
                 {
                     // Reports the first module error in sifs order.
-                    if (icf4Extended.errorEnum != RWParameterErrorEnum.NO_ERROR)
-                        return icf4Extended.errorEnum;
+                    if (sif.errorEnum != RWParameterErrorEnum.NO_ERROR)
+                        return sif.errorEnum;
                 }
                 return RWParameterErrorEnum.NO_ERROR;
             }
@@ -324,10 +324,10 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             get
             {
-                bool flag = false;
+                bool reading = false;
                 foreach (IfSIF4Extended sif in this.sifs)
-                    flag |= sif.requiresParentDirectoryDataForReading;
-                return flag;
+                    reading |= sif.requiresParentDirectoryDataForReading;
+                return reading;
             }
         }
     }
