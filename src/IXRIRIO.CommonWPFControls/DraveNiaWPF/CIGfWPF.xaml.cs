@@ -737,12 +737,12 @@ namespace IXRIRIO.DraveNiaWPF {
         }
 
         /// <summary>
-        /// Despite the parameter name, a_fNewRange is a factor applied to the animated range, not
-        /// an absolute range. A running clock for the axis is stopped before being replaced.
+        /// a_fZoomFactor is a factor applied to the animated range, not an absolute range. A
+        /// running clock for the axis is stopped before being replaced.
         /// </summary>
-        private void zoomAxeCoreAnimated(CAxeCore a_AxeCore, Double a_fNewRange) {
+        private void zoomAxeCoreAnimated(CAxeCore a_AxeCore, Double a_fZoomFactor) {
             DoubleAnimation doubleAnimation = new DoubleAnimation() {
-                To = getAnimatedCurrentRange(a_AxeCore) * a_fNewRange,
+                To = getAnimatedCurrentRange(a_AxeCore) * a_fZoomFactor,
                 AccelerationRatio = 0.5,
                 DecelerationRatio = 0.5,
             };
