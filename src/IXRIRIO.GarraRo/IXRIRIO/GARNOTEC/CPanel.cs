@@ -58,10 +58,10 @@ namespace IXRIRIO.GARNOTEC
         }
 
 		/// <summary>
-		/// Despite its name, a_bSearchBackwards looks at later children, and false looks at earlier
-		/// ones. An element that is not a child here throws.
+		/// a_bSearchForwards looks at later children, and false looks at earlier ones. An element
+		/// that is not a child here throws.
 		/// </summary>
-		public override double getSiblingBaseline(CUIElement a_uiElement, bool a_bSearchBackwards)
+		public override double getSiblingBaseline(CUIElement a_uiElement, bool a_bSearchForwards)
 		{
 			var lc_index = children.IndexOf(a_uiElement);
             if (lc_index < 0)
@@ -69,7 +69,7 @@ namespace IXRIRIO.GARNOTEC
 				throw new System.InvalidOperationException();
 			}
 
-            if (a_bSearchBackwards)
+            if (a_bSearchForwards)
 			{
 				lc_index++;
 

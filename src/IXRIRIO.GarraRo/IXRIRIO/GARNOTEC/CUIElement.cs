@@ -247,7 +247,7 @@ namespace IXRIRIO.GARNOTEC
         /// <summary>
         /// NaN means no baseline. Panels override this to look through neighbouring children.
         /// </summary>
-        public virtual double getSiblingBaseline(CUIElement a_uiElement, bool a_bSearchBackwards)
+        public virtual double getSiblingBaseline(CUIElement a_uiElement, bool a_bSearchForwards)
 		{
             return double.NaN;
 		}
