@@ -852,13 +852,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
             {
                 a_list = Tree;
             }
-            foreach (var foo in a_list)
+            foreach (var ti in a_list)
             {
-                if (((DataObjectBase)foo.Data).CheckChanged())
+                if (((DataObjectBase)ti.Data).CheckChanged())
                 {
                     return true;
                 }
-                if (AnyTestHasChanges(foo.Items))
+                if (AnyTestHasChanges(ti.Items))
                 {
                     return true;
                 }
@@ -2100,14 +2100,14 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                     int i = 0;
                     foreach (TreeItem child in ti.Items)
                     {
-                        DataObjectBase foo = child.Data as DataObjectBase;
-                        tcdo.Data.ListTests.Insert(-1, i++, foo.IdentTestExt);
+                        DataObjectBase dob = child.Data as DataObjectBase;
+                        tcdo.Data.ListTests.Insert(-1, i++, dob.IdentTestExt);
                     }
                 }
                 else
                 {
-                    DataObjectBase foo = ti.Items[a_iIndex].Data as DataObjectBase;
-                    tcdo.Data.ListTests.Insert(a_iIndex, 0, foo.IdentTestExt);
+                    DataObjectBase dob = ti.Items[a_iIndex].Data as DataObjectBase;
+                    tcdo.Data.ListTests.Insert(a_iIndex, 0, dob.IdentTestExt);
                     tcdo.Data.ListTests.ReArrange(false);
                 }
             }
@@ -2545,9 +2545,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 
             List<TreeItem> dependenciesToAdd = a_drag.FindAllTreeItemTypOf(typeof(DataObjectBase));
 
-            foreach (var foo in dependenciesToAdd)
+            foreach (var ti in dependenciesToAdd)
             {
-                TestControlDataObject tcdo = foo.Data as TestControlDataObject;
+                TestControlDataObject tcdo = ti.Data as TestControlDataObject;
                 if (tcdo != null)
                 {
                     listNewTestFiles.Add(new KeyValuePair<Guid, string>(tcdo.Data.Identification, tcdo.Data.FileName));
@@ -3148,7 +3148,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
                             try
                             {
                                 var wit = kvp.Value.Data.ListTests[r];
-                                var foo = kvp.Value.Data.Ref.ListTests[r];
+                                var refItemTest = kvp.Value.Data.Ref.ListTests[r];
 
                                 DataObjectBase dbos = kvp.Key.Items[r].Data as DataObjectBase;
 
@@ -3170,9 +3170,9 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TreeView_MVVM_DragDrop.Models
 
                                 bool bIsKeyNameTestFile = false;
                                 string strKeyNameTestFile = "";
-                                if (kvp.Value.Data.Ref.DicTestFiles.ContainsKey(foo.KeyNameTestFile))
+                                if (kvp.Value.Data.Ref.DicTestFiles.ContainsKey(refItemTest.KeyNameTestFile))
                                 {
-                                    string strKeyTestFilePath = kvp.Value.Data.Ref.DicTestFiles[foo.KeyNameTestFile];
+                                    string strKeyTestFilePath = kvp.Value.Data.Ref.DicTestFiles[refItemTest.KeyNameTestFile];
                                     string strConvertedPathFileNameResult = CTestLoader.ConvertToAbsolutePathToParent(Path.GetDirectoryName(strRefPathFileNameTestControl), strKeyTestFilePath);
                                     if (strConvertedPathFileNameResult == dbos.DataRoot.FileName)
                                     {
