@@ -181,14 +181,14 @@ namespace IXRIRIO.BaseLayoutEngine
                     CConditionEvaluator cond = new CConditionEvaluator(entry.condition, m_valueResolver);
 
 
-                    Visibility cIsType = Visibility.Visible;
+                    Visibility elseVisibility = Visibility.Visible;
                     if (entry.condition.elseType == ElseType.Hide)
                     {
-                        cIsType = Visibility.Hidden;
+                        elseVisibility = Visibility.Hidden;
                     }
                     if (entry.condition.elseType == ElseType.Collapse)
                     {
-                        cIsType = Visibility.Collapsed;
+                        elseVisibility = Visibility.Collapsed;
                     }
 
                     int addChildrenCount = 0;
@@ -201,7 +201,7 @@ namespace IXRIRIO.BaseLayoutEngine
                     if (createdFrameworkElement != null)
                     {
 
-                        if (cIsType != Visibility.Visible)
+                        if (elseVisibility != Visibility.Visible)
                         {
                             //SetBinding
                             Binding visibilityBinding = new Binding
@@ -209,7 +209,7 @@ namespace IXRIRIO.BaseLayoutEngine
                                 Source = cond,
                                 Path = new PropertyPath("currentValue"),
                                 Converter = new CFlexBoolToVisibilityConverter(),
-                                ConverterParameter = cIsType
+                                ConverterParameter = elseVisibility
                             };
 
                             createdFrameworkElement.SetBinding(FrameworkElement.VisibilityProperty, visibilityBinding);
