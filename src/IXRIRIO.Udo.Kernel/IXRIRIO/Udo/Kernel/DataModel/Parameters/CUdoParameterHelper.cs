@@ -259,26 +259,26 @@ namespace IXRIRIO.Udo.Kernel.DataModel.Parameters
                     {
                         // A parameter can show up at several tree nodes, and each one's parent
                         // directory is updated.
-                        IList<IBaseTreeNode> undoTreeNodes = a_udoParam.database.currentTreeTable.getParameterTreeNodes(a_udoParam);
-                        if (undoTreeNodes == null)
+                        IList<IBaseTreeNode> udoTreeNodes = a_udoParam.database.currentTreeTable.getParameterTreeNodes(a_udoParam);
+                        if (udoTreeNodes == null)
                             break;
-                        foreach (IBaseTreeNode undoTreeNode in undoTreeNodes)
+                        foreach (IBaseTreeNode udoTreeNode in udoTreeNodes)
                         {
                             // Root nodes are skipped because only a parent directory can track
                             // marked children.
-                            if (undoTreeNode.parentTreeNode != null) // root tree nodes do not have a parent tree node
+                            if (udoTreeNode.parentTreeNode != null) // root tree nodes do not have a parent tree node
                             {
-                                if (CUdoTreeNodeAnalyzer.isEditableParameter(undoTreeNode) || CUdoTreeNodeAnalyzer.isReadable(undoTreeNode) || CUdoTreeNodeAnalyzer.isWriteable(undoTreeNode))
+                                if (CUdoTreeNodeAnalyzer.isEditableParameter(udoTreeNode) || CUdoTreeNodeAnalyzer.isReadable(udoTreeNode) || CUdoTreeNodeAnalyzer.isWriteable(udoTreeNode))
                                 {
                                     // The cast assumes every parent of such a node is a
                                     // CUdoDirectoryTreeNode.
-                                    CUdoDirectoryTreeNode parentDirectoryTreeNode = (CUdoDirectoryTreeNode)undoTreeNode.parentDirectoryTreeNode;
+                                    CUdoDirectoryTreeNode parentDirectoryTreeNode = (CUdoDirectoryTreeNode)udoTreeNode.parentDirectoryTreeNode;
                                     // The parameter's current Read flag decides whether the node
                                     // is marked or unmarked, not the fact that it changed.
                                     if ((a_udoParam.parameterFlags & TParameterFlags.Read) == TParameterFlags.Read)
-                                        parentDirectoryTreeNode.markChildTreeNodeAsModified(undoTreeNode);
+                                        parentDirectoryTreeNode.markChildTreeNodeAsModified(udoTreeNode);
                                     else
-                                        parentDirectoryTreeNode.unmarkChildTreeNodeAsModified(undoTreeNode);
+                                        parentDirectoryTreeNode.unmarkChildTreeNodeAsModified(udoTreeNode);
                                 }
                             }
                         }
