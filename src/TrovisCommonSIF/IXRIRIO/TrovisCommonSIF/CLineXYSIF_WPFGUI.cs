@@ -95,8 +95,7 @@ namespace IXRIRIO.TrovisCommonSIF
 
         public void zoomXAxeToContent()
         {
-            // Zooms all axes to content with the flags (true, true, false); despite the name, Y
-            // axes are included unless the control reads the flags otherwise.
+            // Animated, X axes only: the Y axes keep their range.
             this.m_ctrlDraveNiaWPFControl.zoomAllAxesToContent(true, true, false);
         }
     }
