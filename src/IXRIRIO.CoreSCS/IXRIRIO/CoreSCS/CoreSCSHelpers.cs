@@ -11,7 +11,7 @@ using System.Xml;
 namespace IXRIRIO.CoreSCS
 {
     ///-------------------------------------------------------------------------------------------------
-    /// file:   Core\Server\SCS\AiCoreSCS.cs
+    /// file:   Core\Server\SCS\CoreSCSHelpers.cs
     ///
     /// summary:    This file contains the internal used classes for scs management.
     ///-------------------------------------------------------------------------------------------------
