@@ -97,8 +97,7 @@ namespace IXRIRIO.TroDatabase
 			{
 				string columnName = table.getColumnName(i);
 				bool isKnownColumn = false;
-				string[] knownColumns = KNOWN_COLUMNS;
-				foreach (string knownColumn in knownColumns)
+				foreach (string knownColumn in KNOWN_COLUMNS)
 				{
 					if (knownColumn == columnName)
 					{
