@@ -95,11 +95,7 @@ namespace IXRIRIO.TroDatabase
 					}
 				}
 			}
-			List<lstring> value = new List<lstring>
-			{
-				a_lstring
-			};
-			lstrings.Add(a_lstring.id, value);
+			lstrings.Add(a_lstring.id, new List<lstring> { a_lstring });
 		}
 
 		internal void releaseReference(lstring a_lstring)
@@ -185,11 +181,7 @@ namespace IXRIRIO.TroDatabase
 						{
 							reference.id = m_nNextID;
 							m_nNextID++;
-							List<lstring> value = new List<lstring>
-							{
-								reference
-							};
-							lstrings.Add(reference.id, value);
+							lstrings.Add(reference.id, new List<lstring> { reference });
 							list.Remove(reference);
 							// Step back because Remove shifted the next element into index j.
 							j--;
@@ -288,8 +280,7 @@ namespace IXRIRIO.TroDatabase
 					break;
 				}
 			}
-			string[] fileNamesToLoad = fileNames;
-			foreach (string fileName in fileNamesToLoad)
+			foreach (string fileName in fileNames)
 			{
 				try
 				{
@@ -313,8 +304,7 @@ namespace IXRIRIO.TroDatabase
 			}
 			CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.NeutralCultures);
 			CultureInfo culture = null;
-			CultureInfo[] neutralCultures = cultures;
-			foreach (CultureInfo candidate in neutralCultures)
+			foreach (CultureInfo candidate in cultures)
 			{
 				if (candidate.ThreeLetterISOLanguageName == isoCode)
 				{
@@ -361,11 +351,7 @@ namespace IXRIRIO.TroDatabase
 					lstring lstring = new lstring(this, lstring.Source.LanguageTable);
 					lstring.setString(table.getItem("Name", j), textSlot);
 					lstring.id = id;
-					List<lstring> value = new List<lstring>
-					{
-						lstring
-					};
-					lstrings.Add(id, value);
+					lstrings.Add(id, new List<lstring> { lstring });
 					if (id >= m_nNextID)
 					{
 						m_nNextID = id + 1;
@@ -450,8 +436,7 @@ namespace IXRIRIO.TroDatabase
 			}
 			for (int i = 0; i < lstrings.Count; i++)
 			{
-				List<lstring> list = lstrings.Values[i];
-				lstring lstring = list[0];
+				lstring lstring = lstrings.Values[i][0];
 				if (!m_savedStrings[lstring.id])
 				{
 					lstrings.Remove(lstring.id);
@@ -479,8 +464,7 @@ namespace IXRIRIO.TroDatabase
 				for (int j = 0; j < lstrings.Count; j++)
 				{
 					string[] row = new string[languages.Length + 1];
-					List<lstring> list = lstrings.Values[j];
-					lstring lstring = list[0];
+					lstring lstring = lstrings.Values[j][0];
 					row[0] = lstring.id.ToString();
 					for (int k = 1; k <= languages.Length; k++)
 					{
