@@ -281,7 +281,7 @@ namespace IXRIRIO.SbcSCSClient
 			System.TimeSpan timeSpan = endTime - startTime;
 			if (timeSpan.TotalSeconds != 0.0)
 			{
-				bytesPerSecondToServer = (int)((double)blockSize / timeSpan.TotalSeconds);
+				bytesPerSecondToServer = (int)(blockSize / timeSpan.TotalSeconds);
 			}
 			else
 			{
@@ -299,7 +299,7 @@ namespace IXRIRIO.SbcSCSClient
 			timeSpan = endTime - startTime;
 			if (timeSpan.TotalSeconds != 0.0)
 			{
-				bytesPerSecondFromServer = (int)((double)blockSize / timeSpan.TotalSeconds);
+				bytesPerSecondFromServer = (int)(blockSize / timeSpan.TotalSeconds);
 				return;
 			}
 			bytesPerSecondFromServer = 2147483647;
