@@ -43,21 +43,18 @@ namespace IXRIRIO.SbcSCSClient
 		{
 			get
 			{
-				bool result;
 				if (Monitor.TryEnter(this))
 				{
 					try
 					{
-						result = isServerConnectedInternal();
-						return result;
+						return isServerConnectedInternal();
 					}
 					finally
 					{
 						Monitor.Exit(this);
 					}
 				}
-				result = (m_sbc != null);
-				return result;
+				return m_sbc != null;
 			}
 		}
 		public System.TimeSpan pingTime
