@@ -74,8 +74,7 @@ namespace IXRIRIO.SbcSCSClient
 					{
 						if (m_groupDict.ContainsKey(groupName))
 						{
-							System.Collections.Generic.Dictionary<string, CReadWriteParameter>.ValueCollection values = m_groupDict[groupName].Values;
-							foreach (CReadWriteParameter parameter in values)
+							foreach (CReadWriteParameter parameter in m_groupDict[groupName].Values)
 							{
 								parameter.error = new TParameterErrorInfo
 								{
