@@ -11,10 +11,7 @@ namespace IXRIRIO.SbcSCS.TCPCommands
 				throw new ArgumentException("There is no group:" + strGroupName, "strGroupName");
 			}
 			CTCPGroup cTCPGroup = m_tcpConnection.groupsDict[strGroupName];
-			BaseInterfacesAndTypes.IClientDeviceCommunication clientDeviceCommunication = m_tcpConnection.clientConnnection;
-			string groupName = cTCPGroup.groupName;
-			System.Collections.Generic.IList<BaseInterfacesAndTypes.CReadWriteParameter> parameters = cTCPGroup.parameters;
-			clientDeviceCommunication.readGroupAsync(groupName, parameters);
+			m_tcpConnection.clientConnnection.readGroupAsync(cTCPGroup.groupName, cTCPGroup.parameters);
 			cTCPGroup.groupAction = GroupAction.READ_ASYNC;
 		}
 	}
