@@ -42,7 +42,7 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             bool isModified = false;
             foreach (IfSIF4Extended sif in sifs)
-                isModified |= ((IfSIF4DataCore)sif).checkModified();
+                isModified |= sif.checkModified();
             return isModified;
         }
 
@@ -51,7 +51,7 @@ namespace IXRIRIO.TrovisCommonSIF
             if (this.sifs == null)
                 return;
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).clearModified();
+                sif.clearModified();
         }
 
         internal List<string[]> guiTypes { get; private set; }
@@ -88,14 +88,14 @@ namespace IXRIRIO.TrovisCommonSIF
                 if (assembly == null) {
                     throw new System.IO.FileNotFoundException(@"Die Datei " + location + @" konnte nicht geladen werden.");
                 }
-                Type type = Enumerable.Where<Type>((IEnumerable<Type>)assembly.GetTypes(), (Func<Type, bool>)(ty =>
+                Type type = Enumerable.Where<Type>(assembly.GetTypes(), ty =>
                 {
                     if (ty.IsClass)
                         return ty.Name == strCoreTypeName;
                     return false;
-                })).FirstOrDefault<Type>();
+                }).FirstOrDefault<Type>();
                 // The type is matched by simple class name, and the interface only by its name.
-                if ((object)type != null && Enumerable.Any<Type>((IEnumerable<Type>)type.GetInterfaces(), (Func<Type, bool>)(interf => interf.Name == "IfSIF4Extended")))
+                if ((object)type != null && Enumerable.Any<Type>(type.GetInterfaces(), interf => interf.Name == "IfSIF4Extended"))
                     this.sifs.Add((IfSIF4Extended)Activator.CreateInstance(type));
                 else
                     throw new Exception("Das SIF " + strCoreTypeName + " in " + location + " konnte nicht gefunden werden.");
@@ -103,14 +103,14 @@ namespace IXRIRIO.TrovisCommonSIF
             this.currentSifNames = new List<string>(this.sifs.Count);
             foreach (IfSIF4Extended sif in this.sifs)
             {
-                IfSIF4DataCore ifSif4DataCore = (IfSIF4DataCore)sif;
+                IfSIF4DataCore ifSif4DataCore = sif;
                 this.currentSifNames.Add(a_params[parameterOffset].Value);
                 ++parameterOffset;
                 IList<ITreeItem> aParams = this.getNextParams(a_params, ref parameterOffset);
                 ifSif4DataCore.create(aParams, a_applicationInfo);
                 // Each module's update event is forwarded to this object's WM_UpdateEvent, read
                 // when it fires, so a later-assigned handler still receives it.
-                ifSif4DataCore.WM_UpdateEvent = (WM_UpdateDelegate)Delegate.Combine((Delegate)ifSif4DataCore.WM_UpdateEvent, (Delegate)new WM_UpdateDelegate((EventArgs a, object s) =>
+                ifSif4DataCore.WM_UpdateEvent = (WM_UpdateDelegate)Delegate.Combine(ifSif4DataCore.WM_UpdateEvent, new WM_UpdateDelegate((EventArgs a, object s) =>
                 {
                     WM_UpdateEvent?.Invoke(a, s);
                 }));
@@ -122,13 +122,13 @@ namespace IXRIRIO.TrovisCommonSIF
         public void Dispose()
         {
             foreach (var sif in sifs)
-                ((IDisposable)sif).Dispose();
+                sif.Dispose();
         }
 
         public void exportToDataSet(CTurboDataSet a_dataSet)
         {
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).exportToDataSet(a_dataSet);
+                sif.exportToDataSet(a_dataSet);
         }
 
         public int getReadItemCount()
@@ -137,16 +137,16 @@ namespace IXRIRIO.TrovisCommonSIF
             // after no call or a changed module set.
             this.m_readItemCount = new List<int>(this.sifs.Count);
             foreach (IfSIF4Extended sif in this.sifs)
-                this.m_readItemCount.Add(((IfSIF4DataCore)sif).getReadItemCount());
-            return Enumerable.Sum((IEnumerable<int>)this.m_readItemCount);
+                this.m_readItemCount.Add(sif.getReadItemCount());
+            return Enumerable.Sum(this.m_readItemCount);
         }
 
         public int getWriteItemCount()
         {
             this.m_writeItemCount = new List<int>(this.sifs.Count);
             foreach (IfSIF4Extended sif in this.sifs)
-                this.m_writeItemCount.Add(((IfSIF4DataCore)sif).getWriteItemCount());
-            return Enumerable.Sum((IEnumerable<int>)this.m_writeItemCount);
+                this.m_writeItemCount.Add(sif.getWriteItemCount());
+            return Enumerable.Sum(this.m_writeItemCount);
         }
 
         public TParameterErrorInfo read(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
@@ -156,7 +156,7 @@ namespace IXRIRIO.TrovisCommonSIF
             int index = 0;
             foreach (IfSIF4Extended sif in sifs)
             {
-                TParameterErrorInfo error = ((IfSIF4DataCore)sif).read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                TParameterErrorInfo error = sif.read(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
                     (int c, TParameterErrorInfo e, string strName) => {
                         // Progress is made global by adding the item counts of earlier modules:
                         // with counts 10 and 5, item 3 of the second module reports 13.
@@ -174,19 +174,19 @@ namespace IXRIRIO.TrovisCommonSIF
         public void readFromFile(CTroFile a_file)
         {
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).readFromFile(a_file);
+                sif.readFromFile(a_file);
         }
 
         public void reinitialize()
         {
             foreach (var sif in sifs)
-                ((IfSIF4DataCore)sif).reinitialize();
+                sif.reinitialize();
         }
 
         public void setCommunication(IClientConnection a_Sdc)
         {
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).setCommunication(a_Sdc);
+                sif.setCommunication(a_Sdc);
         }
 
         private string m_strLanguage = "eng";
@@ -197,13 +197,13 @@ namespace IXRIRIO.TrovisCommonSIF
             if (this.sifs == null)
                 return;
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).setLanguage(a_strLanguage);
+                sif.setLanguage(a_strLanguage);
         }
 
         public void setOperatingMode(bool a_bOnline)
         {
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).setOperatingMode(a_bOnline);
+                sif.setOperatingMode(a_bOnline);
         }
 
         public void updateFromSIF(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo)
@@ -216,7 +216,7 @@ namespace IXRIRIO.TrovisCommonSIF
             {
                 this.currentSifNames.Add(a_params[a_nOffset].Value);
                 ++a_nOffset;
-                ((IfSIF4DataCore)sif).updateFromSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
+                sif.updateFromSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
             }
             // Tab headers are refreshed only once a GUI has been attached.
             gui?.updateSIFNames();
@@ -226,7 +226,7 @@ namespace IXRIRIO.TrovisCommonSIF
         {
             int a_nOffset = 0;
             foreach (IfSIF4Extended sif in sifs)
-                ((IfSIF4DataCore)sif).updateToSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
+                sif.updateToSIF(getNextParams(a_params, ref a_nOffset), a_applicationInfo);
         }
 
         public TParameterErrorInfo write(IList<ITreeItem> a_params, IApplicationInfo a_applicationInfo, progressDelegate a_ProgressDelegate)
@@ -236,7 +236,7 @@ namespace IXRIRIO.TrovisCommonSIF
             int index = 0;
             foreach (IfSIF4Extended sif in sifs)
             {
-                TParameterErrorInfo error = ((IfSIF4DataCore)sif).write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
+                TParameterErrorInfo error = sif.write(getNextParams(a_params, ref a_nOffset), a_applicationInfo,
                     (int c, TParameterErrorInfo e, string strName) => {
                         a_ProgressDelegate.Invoke(nProgressOffset + c, e, strName);
                     }
@@ -252,14 +252,14 @@ namespace IXRIRIO.TrovisCommonSIF
         public void writeToFile(CTroFile a_file)
         {
             foreach (IfSIF4Extended sif in this.sifs)
-                ((IfSIF4DataCore)sif).writeToFile(a_file);
+                sif.writeToFile(a_file);
         }
 
         private IList<ITreeItem> getNextParams(IList<ITreeItem> a_params, ref int a_nOffset)
         {
             // An empty list yields empty blocks for every module without moving the offset.
             if (a_params.Count == 0)
-                return (IList<ITreeItem>)new System.Collections.Generic.List<ITreeItem>();
+                return new System.Collections.Generic.List<ITreeItem>();
             // A block is a count followed by that many items; the offset ends just after the
             // block.
             int arraySize = a_params[a_nOffset].intValue;
@@ -270,7 +270,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 treeItemList.Add(a_params[a_nOffset]);
                 ++a_nOffset;
             }
-            return (IList<ITreeItem>)treeItemList;
+            return treeItemList;
         }
 
         /// <summary>
