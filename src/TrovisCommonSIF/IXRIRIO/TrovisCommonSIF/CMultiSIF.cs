@@ -106,8 +106,7 @@ namespace IXRIRIO.TrovisCommonSIF
                 IfSIF4DataCore ifSif4DataCore = sif;
                 this.currentSifNames.Add(a_params[parameterOffset].Value);
                 ++parameterOffset;
-                IList<ITreeItem> aParams = this.getNextParams(a_params, ref parameterOffset);
-                ifSif4DataCore.create(aParams, a_applicationInfo);
+                ifSif4DataCore.create(this.getNextParams(a_params, ref parameterOffset), a_applicationInfo);
                 // Each module's update event is forwarded to this object's WM_UpdateEvent, read
                 // when it fires, so a later-assigned handler still receives it.
                 ifSif4DataCore.WM_UpdateEvent = (WM_UpdateDelegate)Delegate.Combine(ifSif4DataCore.WM_UpdateEvent, new WM_UpdateDelegate((EventArgs a, object s) =>
