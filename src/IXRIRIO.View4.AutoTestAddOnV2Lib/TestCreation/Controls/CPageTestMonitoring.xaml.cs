@@ -48,12 +48,11 @@ public partial class CPageTestMonitoring : CPageBase
             {
                 return;
             }
-            string[] currentNameColumn = linkedTable.getCurrentNameColumn(cComboParameter.id, cComboParameter.getValueColumn(), cComboParameter.getNameColumn(), cComboParameter.rangeString);
+            string[] displayNames = linkedTable.getCurrentNameColumn(cComboParameter.id, cComboParameter.getValueColumn(), cComboParameter.getNameColumn(), cComboParameter.rangeString);
             // This is the same lookup as the previous line with the value column passed in place
             // of the name column, so it returns the raw values row for row alongside the display
             // names.
             string[] anyValueCurrentColumn = linkedTable.getCurrentNameColumn(cComboParameter.id, cComboParameter.getValueColumn(), cComboParameter.getValueColumn(), cComboParameter.rangeString);
-            string[] displayNames = currentNameColumn;
             ObservableCollection<CMultiSelectItem> observableCollection = new ObservableCollection<CMultiSelectItem>();
             for (int i = 0; i < displayNames.Length; i++)
             {
