@@ -49,7 +49,7 @@ namespace IXRIRIO.AutoTest.Tests
             });
         }
 
-        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue, AsyncCommResult a_connectResult = AsyncCommResult.complete, bool a_bByCommandLine = false, List<string> a_activeValues = null)
+        private static (CTestExecutionControlUnit unit, string logDir, List<string> calls) RunWatchTest(string a_deviceValue, string a_preValue, AsyncCommResult a_connectResult = AsyncCommResult.complete, bool a_bByCommandLine = false, List<string> a_activeValues = null, string a_logFolderName = "logs")
         {
             var device = new Dictionary<int, string> { { 10, a_deviceValue } };
             var db = TestFixture.MakeDatabase(new Dictionary<int, IBaseTreeNode> { { 10, TestFixture.MakeParameterNode(10, 40000, "Speed", "0") } });
@@ -101,7 +101,7 @@ namespace IXRIRIO.AutoTest.Tests
             var loader = new CTestLoader { Database = db };
             Assert.True(loader.LoadTest(ctrlPath));
             unit.SaveLogs = true;
-            unit.LogRootFolder = Path.Combine(dir, "logs");
+            unit.LogRootFolder = Path.Combine(dir, a_logFolderName);
             unit.StartTests(new List<CTestBase> { loader.TestHierarchie.Test.RefOriginalBase }).Wait();
             return (unit, unit.LogRootFolder, calls);
         }
@@ -188,6 +188,14 @@ namespace IXRIRIO.AutoTest.Tests
             ds.readXml(files.Single(f => f.EndsWith(".ts_logs.xml")));
             var watchTable = ds.getTable("CExecutionWatchParameter");
             Assert.Equal("Success", watchTable.getItem("ExecutionStatus", 0));
+        }
+
+        [Fact]
+        public void WatchTest_LogFolderIsHidden_TestLogsGoIntoIt()
+        {
+            // Mono gives a folder whose name starts with a dot the hidden attribute.
+            var (_, logDir, _) = RunWatchTest("5", "5", a_logFolderName: ".logs");
+            Assert.NotEmpty(Directory.GetFiles(logDir, "*.ts_logs.xml", SearchOption.AllDirectories));
         }
 
         [Fact]

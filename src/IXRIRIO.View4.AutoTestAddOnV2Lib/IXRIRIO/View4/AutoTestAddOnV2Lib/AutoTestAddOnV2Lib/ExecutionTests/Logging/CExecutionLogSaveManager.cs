@@ -298,9 +298,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             a_FilePath = ReplaceEnvironmentVariables(a_FilePath);
 
             // If the path is an existing folder it is used as is. Otherwise the path is taken as a
-            // file path and its parent folder is used. The attribute check needs an exact match,
-            // so a folder with any extra attribute, such as hidden, is treated as a file path.
-            string? folder = PathEx.Exists(a_FilePath) && File.GetAttributes(a_FilePath) == FileAttributes.Directory 
+            // file path and its parent folder is used.
+            string? folder = PathEx.Exists(a_FilePath) && File.GetAttributes(a_FilePath).HasFlag(FileAttributes.Directory) 
                                 ? a_FilePath 
                                 : Path.GetDirectoryName(a_FilePath);
 
