@@ -353,8 +353,8 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                                                             CAsyncCommunicationResult a_AsyncCommunicationResult)
         {
             // check if read parameter is successful
-            if (a_AsyncCommunicationResult.a_result != AsyncCommResult.complete &&
-                a_AsyncCommunicationResult.a_result != AsyncCommResult.notStarted &&
+            if ((a_AsyncCommunicationResult.a_result != AsyncCommResult.complete &&
+                a_AsyncCommunicationResult.a_result != AsyncCommResult.notStarted) ||
                 a_ParameterTreeNode.treeItemParameter.errorMessage != null)
             {
                 // The read-back failure is gated on the write-error ignore flag, not a separate
