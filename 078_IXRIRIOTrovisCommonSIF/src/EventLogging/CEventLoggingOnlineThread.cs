@@ -117,20 +117,21 @@ namespace IXRIRIO.TrovisCommonSIF.EventLogging
                         }
                       }
                     }
-                    // All batch parameters have arrived, so the write group is released.
+                    // All batch parameters have arrived; the write group is released once the read
+                    // counts as complete.
                     if (itemsDone.Count == readWriteData.Count)
                     {
                       m_parentSif.setArbitraryMessage(EventLoggingStatusBarArbitraryMessages.ReadingSuccess);
-                      items.Clear();
-                      itemsDone.Clear();
 
-                      m_protocolAdapter.clearGroup(writeGroupName);
                       // The read counts as complete only if the counter still equals the value the
-                      // read started with and the sample is newer. Otherwise readWriteData stays
-                      // filled and the guard stays set.
+                      // read started with and the sample is newer. Otherwise the batch and its write
+                      // group stay as they are and the guard stays set.
                       if (dataHistCounter == totalCounterValue && dataHistTimestamp < item.timeStamp)
                       { 
                         // read complete
+                        items.Clear();
+                        itemsDone.Clear();
+                        m_protocolAdapter.clearGroup(writeGroupName);
                         readWriteData.Clear();
                         m_parentSif.bDataConsistence = true;
                         bDataHistGuard = false;
