@@ -37,5 +37,18 @@ namespace IXRIRIO.Layout.Tests
 			Assert.Equal(55, yCore.currentRange, 6);
 			host.runFrame(new TSize(400, 300));
 		}
+
+		[Fact]
+		public void CollapsingAHiddenElementInvalidatesItsMeasure()
+		{
+			var element = new CUIElement { visibility = Visibility.Hidden, width = 50 };
+			var host = new CHost(element);
+			host.runFrame(new TSize(400, 300));
+			Assert.Equal(50, element.desiredSize.width);
+
+			element.visibility = Visibility.Collapsed;
+
+			Assert.False(element.isMeasureValid);
+		}
 	}
 }

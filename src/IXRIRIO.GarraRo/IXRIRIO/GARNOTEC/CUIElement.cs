@@ -499,9 +499,10 @@ namespace IXRIRIO.GARNOTEC
                                                                                                                              , onVisibilityPropertyChanged);
 
 		/// <summary>
-		/// Measure is invalidated only when the change crosses the line between visible and
-		/// invisible. Hidden and Collapsed both count as invisible here. Render and isVisible are
-		/// refreshed only when the change moves to or from Visible.
+		/// Measure is invalidated when the change crosses the line between visible and
+		/// invisible (Hidden and Collapsed both count as invisible here) or moves to or from
+		/// Collapsed, which measures as zero. Render and isVisible are refreshed only when the
+		/// change moves to or from Visible.
 		/// </summary>
 		private static void onVisibilityPropertyChanged(object a_sender, CDependencyPropertyChangedEventArgs a_args)
 		{
@@ -526,7 +527,8 @@ namespace IXRIRIO.GARNOTEC
 				newMakesItInvisible = true;
 			}
 
-			if (oldMakesItInvisible != newMakesItInvisible)
+			if (  oldMakesItInvisible != newMakesItInvisible
+			   || (oldValue == Visibility.Collapsed) != (newValue == Visibility.Collapsed))
 			{
 				// invalidate measure, because visual size changes if we change from visible to not visible state or similar
 
