@@ -111,6 +111,56 @@ namespace IXRIRIO.FLoad.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the checksum command 219 with a_nRefusedSubCommand (0: start, 1: status read)
+        /// as an unknown command, so the device refuses it.
+        /// </summary>
+        private class CChecksumRefusingStandIn : CSspBootloaderStandIn
+        {
+            private readonly byte m_nRefusedSubCommand;
+
+            public CChecksumRefusingStandIn(byte a_nRefusedSubCommand) : base(3730, 12345, 0x10000, 0x1FFFF)
+            {
+                m_nRefusedSubCommand = a_nRefusedSubCommand;
+            }
+
+            protected override byte[] answer(byte[] a_request)
+            {
+                int nCommand = (a_request.Length > 6 && a_request[6] == 0 ? 9 : 7) + 1;
+                if (a_request.Length > nCommand + 3 && a_request[nCommand] == 219 && a_request[nCommand + 1] == m_nRefusedSubCommand)
+                {
+                    a_request = (byte[])a_request.Clone();
+                    a_request[nCommand + 1] = 99;
+                    ushort nCrc = crc16(a_request.Take(a_request.Length - 2).ToArray());
+                    a_request[a_request.Length - 2] = (byte)nCrc;
+                    a_request[a_request.Length - 1] = (byte)(nCrc >> 8);
+                }
+                return base.answer(a_request);
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void refusedChecksumStartOrStatusReadEndsTheUpdateFailed(byte a_nRefusedSubCommand)
+        {
+            using (CSspBootloaderStandIn device = new CChecksumRefusingStandIn(a_nRefusedSubCommand))
+            {
+                device.startUdp(UDP_PORT);
+                using (CSspBootloaderManagerExt manager = connect())
+                {
+                    manager.setContainerFirmwareFiles(CFirmwareFileStorage.loadDataFirmwareFiles(new[] { CFirmwareFileTests.dataFile("firmware_ssp52.xml") }));
+
+                    manager.startFirmwareUpdate();
+
+                    CDeviceFunctionStatusInfo status = waitForEnd(manager);
+                    Assert.Equal(EDeviceFunctionErrorEnum.CommunicationError, status.errorEnum);
+                    Assert.False(manager.wasLastFirmwareUpdateSuccessful);
+                    Assert.Equal(0, device.getDescriptionState(1));     // never marked valid
+                }
+            }
+        }
+
         [Fact]
         public void deviceThatStopsAnsweringEndsTheUpdateWithTimeout()
         {

@@ -60,10 +60,13 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 			CSspChecksumCalculationStartCommand aChecksumCalculationStartCommand = new CSspChecksumCalculationStartCommand(bootloaderCommandActions, m_nFirmwareIndex);
 			aChecksumCalculationStartCommand.process();
 
-			// If the start command fails, the error stays on that command and this one ends
-			// without its own error.
+			// If the start command fails, this one ends with that command's error.
 			if (aChecksumCalculationStartCommand.isFailed)
+			{
+				errorEnum = aChecksumCalculationStartCommand.errorEnum;
+				setError(aChecksumCalculationStartCommand.errorText);
 				return;
+			}
 
 			CSspChecksumCalculationStatusReadingCommand aChecksumCalculationStatusReadingCommand = new CSspChecksumCalculationStatusReadingCommand(bootloaderCommandActions);
 			// No overall timeout: the loop only ends on cancel, a failed read, or a status other
@@ -77,7 +80,11 @@ namespace IXRIRIO.FLoad2SspLib.BootloaderCommands
 
 				aChecksumCalculationStatusReadingCommand.process();
 				if (aChecksumCalculationStatusReadingCommand.isFailed)
+				{
+					errorEnum = aChecksumCalculationStatusReadingCommand.errorEnum;
+					setError(aChecksumCalculationStatusReadingCommand.errorText);
 					return;
+				}
 
 				Thread.Sleep(100);
 			}
