@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net.Sockets;
 using IXRIRIO.BaseInterfacesAndTypes;
 using IXRIRIO.SbcSCS;
 using IXRIRIO.SbcSCSClient;
@@ -74,6 +75,21 @@ namespace IXRIRIO.Communication.Tests
                 server.stopServer();
                 server.close();
             }
+        }
+
+        [Fact]
+        public void closeStopsTheListening()
+        {
+            CTCPServer server = new CTCPServer();
+            server.startServer(PORT + 2, true);
+            CTCPClientConnection client = new CTCPClientConnection();
+            client.connectToServer(new object[] { "127.0.0.1", PORT + 2, PORT + 2 });
+            client.disconnectFromServer();
+
+            server.close();
+
+            using (TcpClient probe = new TcpClient())
+                Assert.ThrowsAny<SocketException>(() => probe.Connect("127.0.0.1", PORT + 2));
         }
     
         private static void setUserValue(string a_strSection, string a_strName, string a_strValue)

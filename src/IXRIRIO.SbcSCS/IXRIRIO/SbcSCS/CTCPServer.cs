@@ -96,6 +96,7 @@ namespace IXRIRIO.SbcSCS
     public void close()
     {
       m_bClosing = true;
+      m_Server.stopServer();
       CTCPConnectionThread[] l_threads;
       lock (this)
       {
