@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
@@ -220,6 +222,31 @@ namespace IXRIRIO.AutoTest.Tests
             var watch = test.ExecutionWatchParameters.Single();
             Assert.Contains(watch.LogEntries, l => l.TitleTranslationKey == "LogTitle_Info_ActiveValuesCheck");
             Assert.DoesNotContain(watch.LogEntries, l => l.TitleTranslationKey == "LogTitle_Info_ActiveValuesOutside");
+        }
+
+        [Fact]
+        public void WatchTest_NumericPatterns_AreReadTheSameUnderEveryCulture()
+        {
+            CultureInfo saved = CultureInfo.CurrentCulture, savedDefault = CultureInfo.DefaultThreadCurrentCulture;
+            EExecutionStatus RunUnder(string a_culture, string a_deviceValue, string a_pattern)
+            {
+                CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo(a_culture);
+                return RunWatchTest(a_deviceValue, a_pattern).unit.ExecutionContainersStatus;
+            }
+            try
+            {
+                // A decimal comma is no number: "1,5..2,5" is not the range 15 to 25, "<2,5" not the limit 25.
+                Assert.Equal(EExecutionStatus.Error, RunUnder("de-DE", "20", "1,5..2,5;30"));
+                Assert.Equal(EExecutionStatus.Error, RunUnder("de-DE", "3", "<2,5;30"));
+                // A decimal point is read as one under a culture that groups with spaces.
+                Assert.Equal(EExecutionStatus.Success, RunUnder("fr-FR", "2", "1.5..2.5"));
+                Assert.Equal(EExecutionStatus.Success, RunUnder("fr-FR", "2", ">1.5"));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = savedDefault;
+                Thread.CurrentThread.CurrentCulture = saved;
+            }
         }
 
         [Fact]

@@ -457,11 +457,11 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
             {
                 // Only the first two pieces are used. "1..2..3" yields the range 1 to 2.
                 string[] array = pattern.Split("..");
-                // The guard uses the current culture while the comparison below uses the invariant
-                // culture, so the guard and the comparison can disagree on decimal separators.
+                // The guard reads the bounds as the comparison below does, with the invariant
+                // culture, and takes no thousands separator, so "1,5" is no number.
                 // When either side is not a number the range falls through to a text match against
                 // the bounds.
-                if (double.TryParse(array[0], out proofIfDouble) && double.TryParse(array[1], out proofIfDouble)) {
+                if (double.TryParse(array[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out proofIfDouble) && double.TryParse(array[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out proofIfDouble)) {
                     // Both bounds of a range are parsed with the invariant culture, and a read
                     // value that is not a number fails the check. Bounds are inclusive, so "2..5"
                     // accepts 2, 3.5 and 5.
@@ -487,7 +487,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 // Only the text after the last "<" is used as the limit. "<10" and "x<10" both
                 // become the limit 10, and the value must be strictly below it.
                 pattern = array[array.Length - 1];
-                if (double.TryParse(pattern, out proofIfDouble))
+                if (double.TryParse(pattern, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out proofIfDouble))
                 {
                     if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue) && numericValue < double.Parse(pattern, System.Globalization.CultureInfo.InvariantCulture))
                         {
@@ -511,7 +511,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
                 // Only the text after the last ">" is used, and the value must be strictly above
                 // it. A non-numeric limit falls back to an exact match against the full pattern.
                 pattern = array[array.Length - 1];
-                if (double.TryParse(pattern, out proofIfDouble))
+                if (double.TryParse(pattern, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out proofIfDouble))
                 {
                     if (double.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double numericValue) && numericValue > double.Parse(pattern, System.Globalization.CultureInfo.InvariantCulture))
                     {
