@@ -6,6 +6,7 @@ using System.Threading;
 using IXRIRIO.CoreObjects;
 using IXRIRIO.TurboDataSet;
 using IXRIRIO.TV4Interfaces;
+using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Logging;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.Utilities;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest;
 using IXRIRIO.View4.AutoTestAddOnV2Lib.TestCreation.DataModel;
@@ -247,6 +248,25 @@ namespace IXRIRIO.AutoTest.Tests
                 CultureInfo.DefaultThreadCurrentCulture = savedDefault;
                 Thread.CurrentThread.CurrentCulture = saved;
             }
+        }
+
+        [Fact]
+        public void SaveWithRelativePath_WritesTheLogsIntoThatFolder()
+        {
+            var (unit, _, _) = RunWatchTest("5", "5");
+            string saved = System.Environment.CurrentDirectory;
+            string dir = TestFixture.NewTempDir();
+            try
+            {
+                System.Environment.CurrentDirectory = dir;
+                new CExecutionLogSaveManager().Save(unit.ExecutionContainers, "rel/_MainLog.log.xml");
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = saved;
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "rel", "sequence.tc_logs.xml")));
+            Assert.True(File.Exists(Path.Combine(dir, "rel", "speed.ts_logs.xml")));
         }
 
         [Fact]

@@ -562,7 +562,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         {
             string controlLogFileName = GetFilename(a_control);
 
-            a_control.SaveLogs(this, Path.Combine(a_saveFolder, controlLogFileName), a_includeTestData, a_CountdownEvent);
+            a_control.SaveLogs(this, controlLogFileName, a_includeTestData, a_CountdownEvent);
 
 
             if (a_saveChildren)
@@ -576,7 +576,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.AutoTestAddOnV2Lib.ExecutionTests.Log
         {
             string testLogFileName = GetFilename(a_test);
 
-            a_test.SaveLogs(this, Path.Combine(saveFolder, testLogFileName), a_includeTestData, countdownEvent);
+            a_test.SaveLogs(this, testLogFileName, a_includeTestData, countdownEvent);
         }
     }
 }
