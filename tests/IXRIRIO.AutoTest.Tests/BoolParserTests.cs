@@ -21,6 +21,15 @@ namespace IXRIRIO.AutoTest.Tests
         }
 
         [Fact]
+        public void Parse_TwoListLiterals_AreTwoTokens()
+        {
+            var parser = new CBoolParser("x in [1,2] and y in [3,4]");
+            Assert.True(parser.Parse(), string.Join(";", parser.Errors));
+            Assert.Equal(CBoolTokenizer.BoolTokenType.AND, parser.Root.TokenType);
+            Assert.Equal(new[] { "x", "y" }, parser.GetVariables());
+        }
+
+        [Fact]
         public void Evaluate_UnderCommaCultures_ReadsDecimalsAndResolvesReferences()
         {
             var resolver = FakeObject.Create<IRefResolver>(null, (name, args) => 13.0);

@@ -119,7 +119,7 @@ public class CBoolTokenizer
         string numPattern = @"[+-]?((\d+(\.(?!\.)\d*)?)|(\.\d+))  # any (signed) number";
         string varPattern = @"[a-zA-Z_][a-zA-Z_\d+]*  # variable identifier";
         string strPattern = @"(?<q>[""'])((?:\\\k<q>|(?:(?!\k<q>)).)*)(\k<q>)  # string";
-        string listPattern = @"\[.*\]  # array";
+        string listPattern = @"\[.*?\]  # array";
         string refPattern = @"[\!]?\&0x[0-9a-fA-F]+  # reference to parameter (e.g. &0x09009990)";
 
         // With IgnorePatternWhitespace, spaces in the pattern are ignored and each # comment runs
