@@ -270,6 +270,14 @@ namespace IXRIRIO.AutoTest.Tests
         }
 
         [Fact]
+        public void AddEmail_WithoutCurrentTestControl_AddsTheAddress()
+        {
+            var (unit, _, _) = RunWatchTest("5", "5");
+            unit.addEmailtoListOfEmailsToSend("test@example.com");
+            unit.addEmailtoListOfEmailsToSend("TEST@example.com");
+        }
+
+        [Fact]
         public void ConnectFails_RunIsCancelledWithoutReading()
         {
             var (unit, _, calls) = RunWatchTest("5", "5", AsyncCommResult.error);

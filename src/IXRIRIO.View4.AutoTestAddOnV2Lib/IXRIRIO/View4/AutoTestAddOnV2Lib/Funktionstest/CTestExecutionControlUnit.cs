@@ -651,12 +651,12 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                         else
                         {
                             // The second-to-last part after splitting on "." and "\" names the
-                            // attachment, e.g. "Tests\Suite.xml" gives "Suite.txt". This needs at
-                            // least one "." or "\".
+                            // attachment, e.g. "Tests\Suite.xml" gives "Suite.txt". Without any "."
+                            // or "\" the whole string names it, e.g. "" gives ".txt".
                             string[] temp = m_currentTestControl.Split(new string[] { ".", "\\" }, StringSplitOptions.None);
                             foreach (string contained_path in erm.Attachmentpaths)
                             {
-                                if (contained_path.Contains(temp[temp.Length - 2] + ".txt"))
+                                if (contained_path.Contains(temp[Math.Max(temp.Length - 2, 0)] + ".txt"))
                                 {
                                     alreadyAdded = true;
                                     break;
@@ -664,7 +664,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                             }
                             if (!alreadyAdded)
                             {
-                                string newPath = Path.Combine(DirectoryPath, temp[temp.Length - 2] + @".txt");
+                                string newPath = Path.Combine(DirectoryPath, temp[Math.Max(temp.Length - 2, 0)] + @".txt");
                                 erm.Attachmentpaths.Add(newPath);
                             }
                         }
@@ -696,7 +696,7 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.Funktionstest
                 {
                     string[] temp = m_currentTestControl.Split(new string[] { ".", "\\" }, StringSplitOptions.None);
 
-                    string newPath = Path.Combine(DirectoryPath, temp[temp.Length - 2] + @".txt");
+                    string newPath = Path.Combine(DirectoryPath, temp[Math.Max(temp.Length - 2, 0)] + @".txt");
                     erm.Attachmentpaths.Add(newPath);
                 }
                 m_listOfEmailsToSend.Add(erm);
