@@ -138,7 +138,7 @@ namespace IXRIRIO.Common.Collections
             actionQueueThread.stopThread();
 
             // Both "after current action" modes drop the pending actions; their result handles are
-            // never completed or signalled.
+            // completed as cancelled and signalled.
             if (a_disposeMode == EAsyncActionQueueDisposeModes.DisposeAfterCurrentAction ||
                 a_disposeMode == EAsyncActionQueueDisposeModes.DisposeSilentlyAfterCurrentAction)
             {

@@ -286,9 +286,13 @@ namespace IXRIRIO.Common.Collections
         /// </summary>
         internal void clearQueue()
         {
-            // Cleared actions are never completed.
+            // Cleared actions are completed as cancelled, which releases their waiters.
             lock (m_actionQueue)
             {
+                foreach (CAsyncAction action in m_actionQueue)
+                {
+                    action.IsCancelled = true;
+                }
                 m_actionQueue.Clear();
             }
         }

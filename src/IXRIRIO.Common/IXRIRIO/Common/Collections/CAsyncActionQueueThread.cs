@@ -168,13 +168,17 @@ namespace IXRIRIO.Common.Collections
         }
 
         /// <summary>
-        /// Pending actions are dropped without being completed, so callers waiting on their
-        /// AsyncWaitHandle are not signalled.
+        /// Pending actions are dropped and completed as cancelled, so callers waiting on their
+        /// AsyncWaitHandle are released.
         /// </summary>
         internal void clearQueue()
         {
             lock (this.m_actionQueue)
             {
+                foreach (CAsyncAction action in this.m_actionQueue)
+                {
+                    action.handleDisabledQueuing();
+                }
                 this.m_actionQueue.Clear();
             }
         }
