@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 
 using Xunit;
 
@@ -201,6 +202,24 @@ namespace IXRIRIO.View4.Tests
                 IBaseTreeNode stroke = CProgramm.database.currentTreeTable.nodeList.Single(node => node.treeItemType == TTreeItemTypes.Parameter && node.treeItemParameter.name == "Stroke");
                 Assert.Contains(stroke.parentTreeNode, rootNode.childNodes);
                 Assert.Equal(15, stroke.treeItemParameter.doubleValue);
+            }
+        }
+
+        [Fact]
+        public void clearingTheVirtualTreeTakesALinkedSeparatorAtTheEndOutOfTheNodeList()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                ITV4DirectoryTreeNode directory = acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
+                IBaseTreeNode separator = CProgramm.database.currentTreeTable.nodeList.First(node => node.treeItemType == TTreeItemTypes.Separator);
+                ITV4TreeNode linkedSeparator = acm.addVirtualTreeNode(directory, separator, CNormalDirectoryType.singelton, true);
+
+                ((CVirtualTreeManager)typeof(CTV4ApplicationControlManager).GetField("m_virtualTreeManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(acm)).clearAll();
+
+                Assert.DoesNotContain(linkedSeparator, CProgramm.database.currentTreeTable.nodeList);
+                Assert.DoesNotContain(directory, CProgramm.database.currentTreeTable.nodeList);
             }
         }
 

@@ -488,6 +488,7 @@ namespace IXRIRIO.TrovisView4Logic
                 || (m_currentTreeTable.nodeList[m_currentTreeTable.nodeList.Count - 1] is CVirtualLinkedParameterTreeNode)
                 || (m_currentTreeTable.nodeList[m_currentTreeTable.nodeList.Count - 1] is CVirtualLinkedDirectoryTreeNode)
                 || (m_currentTreeTable.nodeList[m_currentTreeTable.nodeList.Count - 1] is CVirtualSeparatorTreeNode)
+                || (m_currentTreeTable.nodeList[m_currentTreeTable.nodeList.Count - 1] is CVirtualLinkedSeparatorTreeNode)
                 || (m_currentTreeTable.nodeList[m_currentTreeTable.nodeList.Count - 1] is CVirtualParameterTreeNode))
             {
                 m_currentTreeTable.nodeList.RemoveAt(m_currentTreeTable.nodeList.Count - 1);
