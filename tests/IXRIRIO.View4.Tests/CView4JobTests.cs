@@ -224,6 +224,26 @@ namespace IXRIRIO.View4.Tests
         }
 
         [Fact]
+        public void treeNodeIsFoundAgainByItsFullNameBeforeAnEarlierNodeWithItsOldId()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                ITV4TreeNode closingTime = (ITV4TreeNode)parameterNode(2);
+                // stored before a version change gave its id to the root node, which comes first in the list
+                Type findInfoType = typeof(CTV4ApplicationControlManager).GetNestedType("TTreeNodeFindInfo", BindingFlags.NonPublic);
+                object findInfo = Activator.CreateInstance(findInfoType);
+                findInfoType.GetField("fullName").SetValue(findInfo, closingTime.fullName);
+                findInfoType.GetField("id").SetValue(findInfo, rootNode.id);
+
+                object found = typeof(CTV4ApplicationControlManager).GetMethod("findTreeNode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(acm, new[] { findInfo });
+
+                Assert.Same(closingTime, found);
+            }
+        }
+
+        [Fact]
         public void listViewOffersReadAndWriteForAParameterOfTheShippedModule()
         {
             // the events timer's ticks wait while the test works on the application

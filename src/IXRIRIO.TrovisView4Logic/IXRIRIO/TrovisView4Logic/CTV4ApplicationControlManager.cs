@@ -1687,16 +1687,18 @@ namespace IXRIRIO.TrovisView4Logic
       /// </summary>
       private IBaseTreeNode findTreeNode(TTreeNodeFindInfo a_TreeNodeFindInfo)
       {
-         // Linear scan over every node. A node matches when either its full name or its id
-         // matches, so the first node in list order that satisfies either wins. A name match on a
-         // later node does not beat an id match on an earlier one.
+         // Linear scans over every node. A full name match anywhere in the list wins; only when no
+         // node has the full name does the first node with the id match.
          foreach (ITV4TreeNode node in this.m_Database.currentTreeTable.nodeList)
          {
             if (node.fullName == a_TreeNodeFindInfo.fullName)
             {
                return node;
             }
+         }
 
+         foreach (ITV4TreeNode node in this.m_Database.currentTreeTable.nodeList)
+         {
             // The id is the fallback for a node whose full name changed, for example after a
             // version change. It can return a different node that happens to reuse the id.
             if (node.id == a_TreeNodeFindInfo.id)
