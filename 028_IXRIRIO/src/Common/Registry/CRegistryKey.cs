@@ -242,7 +242,7 @@ namespace IXRIRIO.Common.Registry
                             rootRegistryKey.integrateSubKey(currentRegistryKey);
                         }
                     }
-                    else if (line.StartsWith("\""))
+                    else if (line.StartsWith("\"") || line.StartsWith("@"))
                     {
                         string sCompleteLine = line;
 

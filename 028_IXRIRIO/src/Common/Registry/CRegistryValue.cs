@@ -105,8 +105,10 @@ namespace IXRIRIO.Common.Registry
             }
 
             // The entry is split once, after the closing quote of the name when present, so a name
-            // or data containing '=' stays intact.
-            int iSeparator = a_parseString.IndexOf("\"=", StringComparison.Ordinal);
+            // or data containing '=' stays intact. The default value of a key is written as @ and
+            // has the empty name.
+            bool bIsDefaultValue = a_parseString.StartsWith("@=", StringComparison.Ordinal);
+            int iSeparator = bIsDefaultValue ? 0 : a_parseString.IndexOf("\"=", StringComparison.Ordinal);
             string[] str2s = iSeparator < 0
                 ? a_parseString.Split(new[] { "=" }, 2, StringSplitOptions.None)
                 : new[] { a_parseString.Substring(0, iSeparator + 1), a_parseString.Substring(iSeparator + 2) };
@@ -118,8 +120,8 @@ namespace IXRIRIO.Common.Registry
             // Strips the first and last character of the left side, which are expected to be the
             // surrounding quotes; an entry like "=..." or a one-character name part leaves nothing
             // and is rejected below.
-            string sValueName = str2s[0].Substring(1, str2s[0].Length - 2);
-            if (string.IsNullOrEmpty(sValueName))
+            string sValueName = bIsDefaultValue ? string.Empty : str2s[0].Substring(1, str2s[0].Length - 2);
+            if (!bIsDefaultValue && string.IsNullOrEmpty(sValueName))
             {
                 throw new ArgumentNullException("The name of the registry value may not be null or empty!");
             }
