@@ -66,6 +66,9 @@ namespace IXRIRIO.Layout.Tests
             Assert.Equal(25.0, setpoint.doubleValue);
             CEdit.MathADD(args(db, par(db, CSampleDatabase.ID_SETPOINT), num(db, 10), par(db, CSampleDatabase.ID_MODE), num(db, -2.5)), db, none);
             Assert.Equal(9.5, setpoint.doubleValue);
+            // slope: (result, X0, Y0, X1, Y1, multiplier) gives multiplier * (Y1 - Y0) / (X1 - X0)
+            CEdit.calculateSlope(args(db, par(db, CSampleDatabase.ID_SETPOINT), num(db, 0), num(db, 10), num(db, 4), num(db, 30), num(db, 2)), db, none);
+            Assert.Equal(10.0, setpoint.doubleValue);
 
             // Warning before write: asked when the value equals the compare value; the answer decides
             var warn = args(db, par(db, CSampleDatabase.ID_MODE), num(db, 2), text(db, "Switch to auto?\rThe valve moves."));

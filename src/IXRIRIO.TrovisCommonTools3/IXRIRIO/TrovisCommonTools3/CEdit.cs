@@ -50,12 +50,12 @@ namespace IXRIRIO.TrovisCommonTools3
             ++iIndex;
             double fMulty = a_data[iIndex].doubleValue;
             double fResult = 0;
-            // The guard compares Y1 with X1 because the divisor is X1 - Y1; when they are equal
+            // The guard compares X1 with X0 because the divisor is X1 - X0; when they are equal
             // the result stays 0 instead of dividing by zero.
-            if (fYPoint1 != fXPoint1)
+            if (fXPoint1 != fXPoint0)
             {
-                // Example: X0=10, Y0=4, X1=6, Y1=3, Mult=2 gives 2*(10-4)/(6-3) = 4.
-                fResult = fMulty * (fXPoint0 - fYPoint0) / (fXPoint1 - fYPoint1);
+                // Example: X0=10, Y0=4, X1=6, Y1=3, Mult=2 gives 2*(3-4)/(6-10) = 0.5.
+                fResult = fMulty * (fYPoint1 - fYPoint0) / (fXPoint1 - fXPoint0);
             }
 
             // The result is written back into argument 0; the inputs are left unchanged.
