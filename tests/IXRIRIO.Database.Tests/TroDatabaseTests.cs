@@ -94,6 +94,18 @@ namespace IXRIRIO.Database.Tests
         }
 
         [Fact]
+        public void oldResolveOverloadThrowsOnlyWhenItsFlagAsksForIt()
+        {
+            CTroDatabase db = loadSample(newDirectory(), "");
+            CVersionTableSet vts = db._VERSION.versionTableSets[0];
+            // parameter 1's name "$4" is a multilingual text, which cannot become a single string
+            CLinkedString name = vts.PARAMETER.parameters[1].name.linkedString;
+
+            Assert.Null(db.resolveToString(vts, name, null, false, CTroDatabase.ResolveFocus.Normal));
+            Assert.Throws<NotSupportedException>(() => db.resolveToString(vts, name, null, true, CTroDatabase.ResolveFocus.Normal));
+        }
+
+        [Fact]
         public void nextIdCheckReportsAnUnreachableNodeThatPointsToItself()
         {
             CTroDatabase db = loadSample(newDirectory(), "");

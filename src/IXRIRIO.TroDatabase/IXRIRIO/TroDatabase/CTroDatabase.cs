@@ -272,9 +272,8 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public lstring resolveToLString(CVersionTableSet a_vts, CFunctionParameterListLinkedString a_FunctionParameterListLinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            // true maps to dontThrow and false to throwAllwaysIfNotResolvable, so the meaning of
-            // the old boolean is inverted.
-            return resolveToLString(a_vts, a_FunctionParameterListLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            // true maps to throwAllwaysIfNotResolvable and false to dontThrow.
+            return resolveToLString(a_vts, a_FunctionParameterListLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public string resolveToString(CVersionTableSet a_vts, CFunctionParameterListLinkedString a_FunctionParameterListLinkedString, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -302,7 +301,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public string resolveToString(CVersionTableSet a_vts, CFunctionParameterListLinkedString a_FunctionParameterListLinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToString(a_vts, a_FunctionParameterListLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToString(a_vts, a_FunctionParameterListLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public lstring resolveToLString(CVersionTableSet a_vts, CFunctionLinkedString a_FunctionLinkedString, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -335,7 +334,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public lstring resolveToLString(CVersionTableSet a_vts, CFunctionLinkedString a_FunctionLinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToLString(a_vts, a_FunctionLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToLString(a_vts, a_FunctionLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public string resolveToString(CVersionTableSet a_vts, CFunctionLinkedString a_FunctionLinkedString, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -366,7 +365,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public string resolveToString(CVersionTableSet a_vts, CFunctionLinkedString a_FunctionLinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToString(a_vts, a_FunctionLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToString(a_vts, a_FunctionLinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public lstring resolveToLString(CVersionTableSet a_vts, CLinkedString a_LinkedString, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -384,7 +383,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public lstring resolveToLString(CVersionTableSet a_vts, CLinkedString a_LinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToLString(a_vts, a_LinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToLString(a_vts, a_LinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public string resolveToString(CVersionTableSet a_vts, CLinkedString a_LinkedString, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -409,7 +408,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public string resolveToString(CVersionTableSet a_vts, CLinkedString a_LinkedString, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToString(a_vts, a_LinkedString, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToString(a_vts, a_LinkedString, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public lstring resolveToLString(CVersionTableSet a_vts, CLink a_Link, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -439,7 +438,7 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public lstring resolveToLString(CVersionTableSet a_vts, CLink a_Link, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToLString(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToLString(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         public string resolveToString(CVersionTableSet a_vts, CLink a_Link, IParameter a_Caller, CTroDatabase.ExceptionSettings a_throwException, CTroDatabase.ResolveFocus a_resolveFocus)
@@ -476,13 +475,13 @@ namespace IXRIRIO.TroDatabase
         [Obsolete]
         public string resolveToString(CVersionTableSet a_vts, CLink a_Link, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveToString(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveToString(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         [Obsolete]
         public object resolveStaticLink(CVersionTableSet a_vts, CLink a_Link, IParameter a_Caller, bool a_bThrowException, CTroDatabase.ResolveFocus a_resolveFocus)
         {
-            return resolveStaticLink(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.dontThrow : ExceptionSettings.throwAllwaysIfNotResolvable, a_resolveFocus);
+            return resolveStaticLink(a_vts, a_Link, a_Caller, a_bThrowException ? ExceptionSettings.throwAllwaysIfNotResolvable : ExceptionSettings.dontThrow, a_resolveFocus);
         }
 
         /// <summary>
