@@ -236,5 +236,20 @@ namespace IXRIRIO.Udo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void aReadWhoseDeviceDoesNotAnswerReportsTheErrorToItsCaller()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(CUdoTestDevice.DEVICE_TYPE_ID, 12345, 123))
+            {
+                device.silent = true;
+                device.startEmulator(17);
+                using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR17" }, { "standardcommandstimeout", "200" } }))
+                {
+                    IBaseTreeNode root = ((CBaseDatabase)udo.database).currentTreeTable.rootNode;
+                    Assert.Equal(AsyncCommResult.error, communicate(a_callback => udo.kernel.beginReadTreeNodes(new[] { root }, true, false, false, false, a_callback, null)));
+                }
+            }
+        }
     }
 }

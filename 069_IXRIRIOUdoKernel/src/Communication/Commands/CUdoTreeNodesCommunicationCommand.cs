@@ -215,6 +215,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 			}
 
 			bool isConnected = false;
+			bool isSucceeded = false;
 			try
 			{
 				// Connect to device.
@@ -260,13 +261,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 				// Carry out actual communication.
 				communicateTreeNodes(m_treeNodesList, m_communicationType, m_bAreSubDirectoriesIncluded, m_bAreInteractiveGraphicsActionsIncluded, false, 1);
 
-				// Invoke callback.
-				if (callback != null)
-				{
-					// The callback runs only when the main communication is reached; any earlier
-					// return skips it.
-					callback(!isFailed, false, isCancelled, false, tag);
-				}
+				isSucceeded = !isFailed;
 			}
 			finally
 			{
@@ -300,6 +295,14 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
 
 				// Execute disconnect command.
 				executeSubCommand(deviceDisconnectingCommand);
+
+				// Invoke callback.
+				if (callback != null)
+				{
+					// The callback runs on every path; a step that returns early or throws reports
+					// a failure.
+					callback(isSucceeded, false, isCancelled, false, tag);
+				}
 			}
 		}
 

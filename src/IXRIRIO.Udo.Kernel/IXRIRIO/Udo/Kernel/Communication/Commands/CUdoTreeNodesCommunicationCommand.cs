@@ -91,6 +91,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             }
 
             bool l_bConnecttingFinished = false;
+            AsyncCommResult l_asyncCommResult = AsyncCommResult.error;
             try
             {
                 l_bConnecttingFinished = this.executeSubCommand(new CUdoDeviceConnectingCommand(clientConnection), false);
@@ -134,12 +135,14 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                     return;
                 }
 
-                // The callback is not invoked when an earlier step returns or throws; it only runs
-                // after the main transfer.
                 communicateTreeNodes(m_treeNodesList, m_communicationType, m_areSubDirectoriesIncluded, m_areInteractiveGraphicsActionsIncluded, false, 1);
 
-                AsyncCommResult l_asyncCommResult = AsyncCommResult.complete;
-
+                l_asyncCommResult = AsyncCommResult.complete;
+            }
+            finally
+            {
+                // The callback gets a result on every path: a step that returns early or throws
+                // reports an error, or the cancellation if the command was cancelled.
                 if (this.isFailed)
                 {
                     l_asyncCommResult = AsyncCommResult.error;
@@ -148,10 +151,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 {
                     l_asyncCommResult = AsyncCommResult.terminatedByUser;
                 }
-                callback?.Invoke(l_asyncCommResult, false, tag);
-            }
-            finally
-            {
+
                 if (m_communicationType == EUdoCommunicationTypes.Reading)
                 {
                     dataModel.database.removeTV4Action(TTV4Action.STATUS_DEVICE);
@@ -174,6 +174,7 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                 }
 
                 this.executeSubCommand(l_disconnectingCommand);
+                callback?.Invoke(l_asyncCommResult, false, tag);
             }
         }
 
