@@ -38,7 +38,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
         /// <summary>
         /// Holds the state of one download or upload started by the frame application. There is at
         /// most one at a time, kept in m_frameCommunicationRequest from the request until
-        /// finishFrameDownloadOrUpload clears it.
+        /// finishFrameDownloadOrUpload clears it, or the request clears it when its transfer
+        /// does not start.
         /// </summary>
         private class CFrameCommunicationRequest
         {
@@ -373,16 +374,18 @@ namespace IXRIRIO.Udo.Fdt.Kernel
         public bool DownloadRequest(string a_strInvokeId, string a_strParameterPath)
         {
             bool l_bRetVal = false;
+            bool l_bIsDataSetLocked = false;
             try
             {
                 CTracer.traceMethodBegin("CUdoFdtDeviceDtm.DownloadRequest", a_strInvokeId, a_strParameterPath);
 
                 // The preconditions include locking the data set in the host. That lock is
-                // released only by finishFrameDownloadOrUpload.
+                // released by finishFrameDownloadOrUpload, or below when the write does not start.
                 if (!this.checkFrameDownloadOrUploadPreconditions("CUdoFdtDeviceDtm.DownloadRequest"))
                 {
                     return false;
                 }
+                l_bIsDataSetLocked = true;
 
                 // The request must exist before the handlers are attached and the transfer starts,
                 // because the handlers write into it.
@@ -397,8 +400,8 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                 l_communication.ProgressChanged           += new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
 
                 // Only the start of the write is reported here. The result comes later through the
-                // frame-only handlers. If this returns false, the request and the handlers stay in
-                // place.
+                // frame-only handlers. If this returns false, the finally block releases the request
+                // and the handlers.
                 l_bRetVal = this.m_kernelControlManager.beginWriteCompleteDevice();
             }
             catch (Exception a_exc)
@@ -407,6 +410,18 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             }
             finally
             {
+                // A transfer that did not start gets no finished event, so the request, the
+                // frame-only handlers and the data set lock are released here.
+                if (l_bIsDataSetLocked && !l_bRetVal)
+                {
+                    this.m_server.communication.CommunicationError        -= new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
+                    this.m_server.communication.CommunicationCommandFinished -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandFinished_FrameOnly);
+                    this.m_server.communication.CommunicationCommandStarted  -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandStarted_FrameOnly);
+                    this.m_server.communication.ProgressChanged           -= new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
+                    m_frameCommunicationRequest = null;
+                    this.fdtContainer.UnlockDataSet(this.systemTag);
+                }
+
                 CTracer.traceMethodEnd("CUdoFdtDeviceDtm.DownloadRequest", l_bRetVal);
             }
 
@@ -416,6 +431,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
         public bool UploadRequest(string a_strInvokeId, string a_strParameterPath)
         {
             bool l_bRetVal = false;
+            bool l_bIsDataSetLocked = false;
             try
             {
                 CTracer.traceMethodBegin("CUdoFdtDeviceDtm.UploadRequest", a_strInvokeId, a_strParameterPath);
@@ -424,6 +440,7 @@ namespace IXRIRIO.Udo.Fdt.Kernel
                 {
                     return false;
                 }
+                l_bIsDataSetLocked = true;
 
                 m_frameCommunicationRequest = new CFrameCommunicationRequest(a_strInvokeId, EUdoCommunicationTypes.Reading);
 
@@ -443,6 +460,18 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             }
             finally
             {
+                // A transfer that did not start gets no finished event, so the request, the
+                // frame-only handlers and the data set lock are released here.
+                if (l_bIsDataSetLocked && !l_bRetVal)
+                {
+                    this.m_server.communication.CommunicationError        -= new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
+                    this.m_server.communication.CommunicationCommandFinished -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandFinished_FrameOnly);
+                    this.m_server.communication.CommunicationCommandStarted  -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandStarted_FrameOnly);
+                    this.m_server.communication.ProgressChanged           -= new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
+                    m_frameCommunicationRequest = null;
+                    this.fdtContainer.UnlockDataSet(this.systemTag);
+                }
+
                 CTracer.traceMethodEnd("CUdoFdtDeviceDtm.UploadRequest", l_bRetVal);
             }
 
