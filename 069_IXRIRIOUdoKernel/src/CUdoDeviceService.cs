@@ -32,6 +32,7 @@ namespace IXRIRIO.Udo.Kernel
         {
           case "w":
             t_node = a_kernelControlManager.database.currentTreeTable.nodeDictionary[int.Parse(t_communication.treeNodeID)];
+            t_node.treeItemParameter.Value = t_communication.data;
             a_kernelControlManager.beginWriteTreeNodes(new List<IBaseTreeNode>() { t_node }, false, false, false, true, null, false, null);
 
             break;

@@ -213,6 +213,27 @@ namespace IXRIRIO.Udo.Tests
         }
 
         [Fact]
+        public void aDeviceServiceWritesTheValueItSpecifies()
+        {
+            using (CSspDeviceStandIn device = new CSspDeviceStandIn(CUdoTestDevice.DEVICE_TYPE_ID, 12345, 123))
+            {
+                device.addParameter("100,1", "100,1", CSspDeviceStandIn.int4(33));
+                device.startEmulator(18);
+                CSSP.provider = null;
+                using (CUdoTestDevice udo = new CUdoTestDevice(new Dictionary<string, string> { { "connection", "EMULATOR18" } }))
+                using (ManualResetEvent finished = new ManualResetEvent(false))
+                {
+                    IBaseTreeNode setpointNode = ((CBaseDatabase)udo.database).currentTreeTable.getParameterTreeNodes(parameter(udo, "Setpoint"))[0];
+                    udo.server.communication.CommunicationCommandFinished += (a_sender, a_args) => finished.Set();
+                    new CUdoDeviceService("setpoint", "", new List<TUdoCommunicationItem> { new TUdoCommunicationItem("w", setpointNode.id.ToString(), "88") })
+                        .startDeviceService(udo.kernel);
+                    Assert.True(finished.WaitOne(60000), "communication did not end");
+                    Assert.Equal(CSspDeviceStandIn.int4(88), device.getValue("100,1"));
+                }
+            }
+        }
+
+        [Fact]
         public void aDeviceThatDoesNotAnswerFailsTheRead()
         {
             using (CSspDeviceStandIn device = new CSspDeviceStandIn(CUdoTestDevice.DEVICE_TYPE_ID, 12345, 123))

@@ -47,6 +47,7 @@ namespace IXRIRIO.Udo.Kernel
                 {
                     case "w":
                         var treeNode = ((CBaseDatabase)a_kernelControlManager.database).currentTreeTable.nodeDictionary[int.Parse(serviceCommunicationItem.treeNodeID)];
+                        treeNode.treeItemParameter.Value = serviceCommunicationItem.data;
                         a_kernelControlManager.beginWriteTreeNodes(new List<IBaseTreeNode> { treeNode }, false, false, false, true, GUIModeHandling.internally, null, false, false, false, null);
                         break;
                     case "r":
