@@ -208,12 +208,15 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
                     }
                 }
 
-            // Parameter pre-checks run outside the try block, so an exception thrown here skips
-            // the post-checks and leaves the handler undisposed.
-            udoPrePostChecksHandler.executeParametersPreChecks();
+            var areParametersPreChecked = false;
 
             try
             {
+                // Parameter pre-checks run inside the try block, so an exception thrown here still
+                // runs the directory post-checks and disposes the handler.
+                udoPrePostChecksHandler.executeParametersPreChecks();
+                areParametersPreChecked = true;
+
                 // An early return inside the try still runs the finally block, so post-checks and
                 // disposal happen even on cancellation.
                 if( isCancelled )
@@ -262,8 +265,10 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
             finally
             {
                 // Post-checks run on success, failure and cancellation alike, and their result is
-                // kept in areParametersPostChecksSucceeded.
-                areParametersPostChecksSucceeded = udoPrePostChecksHandler.executeParametersPostChecks( a_bAbortOnFailedPostCheck );
+                // kept in areParametersPostChecksSucceeded. The parameter post-checks need finished
+                // parameter pre-checks.
+                if( areParametersPreChecked )
+                    areParametersPostChecksSucceeded = udoPrePostChecksHandler.executeParametersPostChecks( a_bAbortOnFailedPostCheck );
                 udoPrePostChecksHandler.executeDirectoriesPostChecks();
 
                 udoPrePostChecksHandler.Dispose();

@@ -141,13 +141,17 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
         }
       }
       
-      // execute parameter pre checks
-      prePostChecksHandler.executeParametersPreChecks();
+      bool areParametersPreChecked = false;
       
       // The finally block runs the post-checks and disposes the handler on every path, including
-      // the early returns after cancellation and any exception thrown by the database hooks.
+      // the early returns after cancellation and any exception thrown by the pre checks or the
+      // database hooks.
       try
       {
+        // execute parameter pre checks
+        prePostChecksHandler.executeParametersPreChecks();
+        areParametersPreChecked = true;
+
         // check if command is already cancelled
         if (isCancelled)
         {
@@ -213,8 +217,11 @@ namespace IXRIRIO.Udo.Kernel.Communication.Commands
       }
       finally
       {
-        // execute post checks
-        this.areParametersPostChecksSucceeded = prePostChecksHandler.executeParametersPostChecks(a_bAbortOnFailedPostCheck);
+        // execute post checks (the parameter post checks need finished parameter pre checks)
+        if (areParametersPreChecked)
+        {
+          this.areParametersPostChecksSucceeded = prePostChecksHandler.executeParametersPostChecks(a_bAbortOnFailedPostCheck);
+        }
         // Directory post-checks run after the parameter post-checks, and their result is not
         // stored.
         prePostChecksHandler.executeDirectoriesPostChecks();
