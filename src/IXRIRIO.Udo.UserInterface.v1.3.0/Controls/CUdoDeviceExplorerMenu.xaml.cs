@@ -386,7 +386,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
 
         private void m_ctrlDeviceLoadDefaultsMenuItem_Click( object a_sender, RoutedEventArgs a_routedEventArgs )
         {
-            // Default values are loaded only when the warning box returns Ok. Any other result
+            // Default values are loaded only when the warning box returns Yes. Any other result
             // leaves the data model unchanged.
             if ( m_applicationControlManager.messageBoxProvider.Show ( CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("LoadingDefaultValues"),
                                                                        CUdoUserInterfaceResources.LANGUAGE_MANAGER.getString("LoadingDefaultValuesDescription"),
@@ -394,7 +394,7 @@ namespace IXRIRIO.Udo.UserInterface.Controls
                                                                        ProviderMessageBoxButtons.YesNo,
                                                                        ProviderMessageBoxIcon.Warning,
                                                                        ProviderMessageBoxDefaultButton.Button1
-                                                                     ) == ProviderMessageBoxResultEx.OK
+                                                                     ) == ProviderMessageBoxResultEx.Yes
                 )
             {
                 m_applicationControlManager.dataModel.loadDefaultSettings();
