@@ -106,6 +106,8 @@ namespace IXRIRIO.AutoTest.Tests
             unit.SaveLogs = true;
             unit.LogRootFolder = Path.Combine(dir, a_logFolderName);
             unit.StartTests(new List<CTestBase> { loader.TestHierarchie.Test.RefOriginalBase }).Wait();
+            // The test's own log is written on a pool thread that the run does not wait for.
+            SpinWait.SpinUntil(() => Directory.GetFiles(unit.LogRootFolder, "*.ts_logs.xml", SearchOption.AllDirectories).Length > 0, 5000);
             return (unit, unit.LogRootFolder, calls);
         }
 
