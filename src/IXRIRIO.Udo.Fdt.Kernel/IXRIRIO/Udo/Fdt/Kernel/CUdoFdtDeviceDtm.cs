@@ -410,16 +410,10 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             }
             finally
             {
-                // A transfer that did not start gets no finished event, so the request, the
-                // frame-only handlers and the data set lock are released here.
+                // A transfer that did not start gets no finished event, so it is released here.
                 if (l_bIsDataSetLocked && !l_bRetVal)
                 {
-                    this.m_server.communication.CommunicationError        -= new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
-                    this.m_server.communication.CommunicationCommandFinished -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandFinished_FrameOnly);
-                    this.m_server.communication.CommunicationCommandStarted  -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandStarted_FrameOnly);
-                    this.m_server.communication.ProgressChanged           -= new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
-                    m_frameCommunicationRequest = null;
-                    this.fdtContainer.UnlockDataSet(this.systemTag);
+                    this.releaseFrameDownloadOrUploadNotStarted();
                 }
 
                 CTracer.traceMethodEnd("CUdoFdtDeviceDtm.DownloadRequest", l_bRetVal);
@@ -460,22 +454,30 @@ namespace IXRIRIO.Udo.Fdt.Kernel
             }
             finally
             {
-                // A transfer that did not start gets no finished event, so the request, the
-                // frame-only handlers and the data set lock are released here.
+                // A transfer that did not start gets no finished event, so it is released here.
                 if (l_bIsDataSetLocked && !l_bRetVal)
                 {
-                    this.m_server.communication.CommunicationError        -= new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
-                    this.m_server.communication.CommunicationCommandFinished -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandFinished_FrameOnly);
-                    this.m_server.communication.CommunicationCommandStarted  -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandStarted_FrameOnly);
-                    this.m_server.communication.ProgressChanged           -= new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
-                    m_frameCommunicationRequest = null;
-                    this.fdtContainer.UnlockDataSet(this.systemTag);
+                    this.releaseFrameDownloadOrUploadNotStarted();
                 }
 
                 CTracer.traceMethodEnd("CUdoFdtDeviceDtm.UploadRequest", l_bRetVal);
             }
 
             return l_bRetVal;
+        }
+
+        /// <summary>
+        /// Releases a download or upload whose transfer did not start: the frame-only handlers, the
+        /// request and the data set lock.
+        /// </summary>
+        private void releaseFrameDownloadOrUploadNotStarted()
+        {
+            this.m_server.communication.CommunicationError        -= new EventHandler<CUdoCommunicationErrorEventArgs>(this.communication_CommunicationError_FrameOnly);
+            this.m_server.communication.CommunicationCommandFinished -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandFinished_FrameOnly);
+            this.m_server.communication.CommunicationCommandStarted  -= new EventHandler<CUdoCommunicationCommandEventArgs>(this.communication_CommunicationCommandStarted_FrameOnly);
+            this.m_server.communication.ProgressChanged           -= new EventHandler<CProgressChangedEventArgs>(this.communication_ProgressChanged_FrameOnly);
+            m_frameCommunicationRequest = null;
+            this.fdtContainer.UnlockDataSet(this.systemTag);
         }
 
         #endregion IDtmOnlineParameter
