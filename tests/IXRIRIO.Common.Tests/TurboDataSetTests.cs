@@ -120,6 +120,21 @@ namespace IXRIRIO.Common.Tests
         }
 
         [Fact]
+        public void SeekFromTheCurrentPositionOfAForwardOnlyStreamStepsBack()
+        {
+            var packed = new MemoryStream();
+            using (var zip = new System.IO.Compression.DeflateStream(packed, System.IO.Compression.CompressionMode.Compress, true))
+                zip.Write(new byte[] { 1, 2, 3, 4, 5 }, 0, 5);
+            packed.Position = 0;
+            var forwardOnly = new System.IO.Compression.DeflateStream(packed, System.IO.Compression.CompressionMode.Decompress);
+            var sis = (Stream)Activator.CreateInstance(typeof(CTurboDataSet).Assembly.GetType("IXRIRIO.TurboDataSet.CSeekableInputStream"), forwardOnly);
+
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, new[] { sis.ReadByte(), sis.ReadByte(), sis.ReadByte(), sis.ReadByte() }.Select(b => (byte)b));
+            Assert.Equal(2, sis.Seek(-2, SeekOrigin.Current));
+            Assert.Equal(3, sis.ReadByte());
+        }
+
+        [Fact]
         public void TablesWithADifferentColumnAreNotIdentical()
         {
             var a = new CTurboDataTable("_STATIC");

@@ -160,11 +160,10 @@ namespace IXRIRIO.TurboDataSet
 				return m_stream.Seek(offset, origin);
 			}
 
-			// Only SeekOrigin.Current is accepted here, and its offset is used as the new
-			// Position.
+			// Only SeekOrigin.Current is accepted here: the offset moves from the current Position.
 			if (origin == SeekOrigin.Current)
 			{
-				Position = offset;
+				Position += offset;
 			}
 			else
 			{
