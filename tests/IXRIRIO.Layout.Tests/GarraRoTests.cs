@@ -50,5 +50,20 @@ namespace IXRIRIO.Layout.Tests
 
 			Assert.False(element.isMeasureValid);
 		}
+
+		[Fact]
+		public void ChildTakesItsPanelsFlowDirectionAndIsArrangedAgain()
+		{
+			var child = new CUIElement();
+			var panel = new CStackPanel();
+			panel.addChild(child);
+			var host = new CHost(panel);
+			host.runFrame(new TSize(400, 300));
+
+			panel.flowDirection = FlowDirection.RightToLeft;
+
+			Assert.Equal(FlowDirection.RightToLeft, child.flowDirection);
+			Assert.False(child.isArrangeValid);
+		}
 	}
 }

@@ -685,8 +685,14 @@ namespace IXRIRIO.GARNOTEC
 
 		public FlowDirection flowDirection
 		{
-			get;
-			set;
+			get
+			{
+				return getValue<FlowDirection>(flowDirectionProperty);
+			}
+			set
+			{
+				setValue(flowDirectionProperty, value);
+			}
 		}
 	
 		#endregion
