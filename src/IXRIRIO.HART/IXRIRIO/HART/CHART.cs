@@ -747,13 +747,16 @@ namespace IXRIRIO.HART
                                 }
                                 // The port can drop underneath us. It is reopened in place, with
                                 // the monitor notified closed and then open.
-                                if (m_bOpen && !m_hardwareHART.isOpen)
+                                lock (this)
                                 {
-                                    m_bOpen = false;
-                                    updateHARTSettings();
-                                    m_hardwareHART.openConnection();
-                                    m_bOpen = true;
-                                    updateHARTSettings();
+                                    if (m_bOpen && !m_hardwareHART.isOpen)
+                                    {
+                                        m_bOpen = false;
+                                        updateHARTSettings();
+                                        m_hardwareHART.openConnection();
+                                        m_bOpen = true;
+                                        updateHARTSettings();
+                                    }
                                 }
                                 // Example: readTimeout 8000 with maxErrorRetries 2 gives 16000,
                                 // which is over 14000 ms, so the command errors out without being
@@ -878,18 +881,21 @@ namespace IXRIRIO.HART
                                 }
                                 else
                                 {
-                                    // The response has data between the header and the trailing
-                                    // checksum, hence length minus offset minus 1.
-                                    var dataStartOffset = getDataStartOffset(result);
+                                    lock (this)
+                                    {
+                                        // The response has data between the header and the trailing
+                                        // checksum, hence length minus offset minus 1.
+                                        var dataStartOffset = getDataStartOffset(result);
 
-                                    if (!currentC.Struct.setParameterValuesFromByteArray(result, dataStartOffset, result.Length - dataStartOffset - 1, true))
-                                    {
-                                        addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() not fitting response from device for Command :" + currentC.id, 0);
-                                        setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, nTimeStamp);
-                                    }
-                                    else
-                                    {
-                                        assignValues(parameterDict, currentC, a_bLoop, nTimeStamp);
+                                        if (!currentC.Struct.setParameterValuesFromByteArray(result, dataStartOffset, result.Length - dataStartOffset - 1, true))
+                                        {
+                                            addLogLine($"{nameof(CHART)}::{nameof(readParametersFromDevice)}() not fitting response from device for Command :" + currentC.id, 0);
+                                            setCommandParametersError(parameterDict, currentC, new TParameterErrorInfo() { errorEnum = RWParameterErrorEnum.GENERIC_ERROR, errorText = m_rm.getString("strIllegalAnswerFromDevice") }, nTimeStamp);
+                                        }
+                                        else
+                                        {
+                                            assignValues(parameterDict, currentC, a_bLoop, nTimeStamp);
+                                        }
                                     }
                                 }
                                 if (!onProgress(a_progessDelegate))
@@ -2000,24 +2006,27 @@ namespace IXRIRIO.HART
         private bool executeCommand(byte[] a_Reqeust, out byte[] a_Response, int a_nTimeout, CCommunicationCommand<CHartReadCommand, CHartWriteCommand> a_commandForMonitoring)
         {
             a_Response = null;
-            if (useRemoteIO)
+            lock (this)
             {
-                var remoteRequest = a_Reqeust;
-
-                m_database.parameterDict[COMMAND77_IO_CARD_ID].parameterValue = remoteIOIOCard.ToString();
-                m_database.parameterDict[COMMAND77_IO_CHANNEL_ID].parameterValue = remoteIOChannel.ToString();
-                m_database.parameterDict[COMMAND77_TRANSMIT_PREAMBLE_COUNT_ID].parameterValue = preambles.ToString();
-
-                // The embedded frame is sent without preambles and without its checksum byte. Its
-                // length must fit the 252-byte limit this check enforces.
-                int iRemoteContentLength = remoteRequest.Length - preambles - 1;
-                if (iRemoteContentLength > 252)
+                if (useRemoteIO)
                 {
-                    throw new NotSupportedException("Request for Command77 too long.");
-                }
-                m_database.parameterDict[COMMAND77_EMBEDDED_COMMAND_REQUEST_ID].parameterValue = getStringForBytes(remoteRequest.Skip(preambles).Take(iRemoteContentLength));
+                    var remoteRequest = a_Reqeust;
 
-                a_Reqeust = m_database.commandsDict["$$Command_77"].readCommand.getHARTCommand(remoteIOPreambles, remoteIOExpandedDeviceType, remoteIODeviceID);
+                    m_database.parameterDict[COMMAND77_IO_CARD_ID].parameterValue = remoteIOIOCard.ToString();
+                    m_database.parameterDict[COMMAND77_IO_CHANNEL_ID].parameterValue = remoteIOChannel.ToString();
+                    m_database.parameterDict[COMMAND77_TRANSMIT_PREAMBLE_COUNT_ID].parameterValue = preambles.ToString();
+
+                    // The embedded frame is sent without preambles and without its checksum byte. Its
+                    // length must fit the 252-byte limit this check enforces.
+                    int iRemoteContentLength = remoteRequest.Length - preambles - 1;
+                    if (iRemoteContentLength > 252)
+                    {
+                        throw new NotSupportedException("Request for Command77 too long.");
+                    }
+                    m_database.parameterDict[COMMAND77_EMBEDDED_COMMAND_REQUEST_ID].parameterValue = getStringForBytes(remoteRequest.Skip(preambles).Take(iRemoteContentLength));
+
+                    a_Reqeust = m_database.commandsDict["$$Command_77"].readCommand.getHARTCommand(remoteIOPreambles, remoteIOExpandedDeviceType, remoteIODeviceID);
+                }
             }
 
             //Add timeout to generated timeouts to count in wakeup cycles 
@@ -2240,31 +2249,34 @@ namespace IXRIRIO.HART
             }
 
             m_lastAswerReceived = DateTime.Now;
-            if (useRemoteIO)
+            lock (this)
             {
-                //parse response
-                if (!CHartCommandBase.checkChecksum(a_Response))
+                if (useRemoteIO)
                 {
-                    return false;
-                }
-                // A gateway busy reply returns true so the caller's busy test sees it and retries;
-                // any other gateway error returns false as a failed transfer.
-                if (isErrorResponse(a_Response))
-                {
-                    return isBusyResponse(a_Response);//only return true on busy response
-                }
-                var dataStartOffset = getDataStartOffset(a_Response);
+                    //parse response
+                    if (!CHartCommandBase.checkChecksum(a_Response))
+                    {
+                        return false;
+                    }
+                    // A gateway busy reply returns true so the caller's busy test sees it and retries;
+                    // any other gateway error returns false as a failed transfer.
+                    if (isErrorResponse(a_Response))
+                    {
+                        return isBusyResponse(a_Response);//only return true on busy response
+                    }
+                    var dataStartOffset = getDataStartOffset(a_Response);
 
-                // A command 77 response that does not parse is returned as is, so the caller sees
-                // the gateway frame itself.
-                if (!m_database.commandsDict["$$Command_77"].Struct.setParameterValuesFromByteArray(a_Response, dataStartOffset, a_Response.Length - dataStartOffset - 1, true))
-                {
-                    return true;
+                    // A command 77 response that does not parse is returned as is, so the caller sees
+                    // the gateway frame itself.
+                    if (!m_database.commandsDict["$$Command_77"].Struct.setParameterValuesFromByteArray(a_Response, dataStartOffset, a_Response.Length - dataStartOffset - 1, true))
+                    {
+                        return true;
+                    }
+                    var responseCommandBytes = getBytesFromString(m_database.parameterDict[COMMAND77_EMBEDDED_COMMAND_RESPONSE_ID].parameterCommunicationValue);
+                    a_Response = new byte[responseCommandBytes.Length + 1];
+                    responseCommandBytes.CopyTo(a_Response, 0);
+                    a_Response[a_Response.Length - 1] = CHartCommandBase.makeCheckSum(a_Response, 0, a_Response.Length - 1);
                 }
-                var responseCommandBytes = getBytesFromString(m_database.parameterDict[COMMAND77_EMBEDDED_COMMAND_RESPONSE_ID].parameterCommunicationValue);
-                a_Response = new byte[responseCommandBytes.Length + 1];
-                responseCommandBytes.CopyTo(a_Response, 0);
-                a_Response[a_Response.Length - 1] = CHartCommandBase.makeCheckSum(a_Response, 0, a_Response.Length - 1);
             }
             return true;
         }
