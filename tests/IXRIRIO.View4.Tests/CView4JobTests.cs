@@ -206,6 +206,32 @@ namespace IXRIRIO.View4.Tests
         }
 
         [Fact]
+        public void savedLinkedDirectoryKeepsItsNameBesideAnOwnDirectoryWithTheOriginalsIdAsDirectoryId()
+        {
+            // the events timer's ticks wait while the test works on the application
+            lock (CProgramm.syncRoot)
+            {
+                CTV4ApplicationControlManager acm = start();
+                // the link takes directory id 3, so the third own directory gets directory id 6, the tree-node id of the linked original
+                ITV4TreeNode linked = acm.addVirtualTreeNode(rootNode, CProgramm.database.currentTreeTable.nodeDictionary[6], CNormalDirectoryType.singelton, true);
+                ((CVirtualDirectory)linked.treeItemDirectory).currentLanguageName = "Linked";
+                for (int i = 0; i < 3; i++)
+                {
+                    acm.createVirtualDirectory(rootNode, CNormalDirectoryType.singelton);
+                }
+                string[] names = rootNode.childNodes.Where(node => node.treeItemType == TTreeItemTypes.Directory).Select(node => node.treeItemDirectory.name).ToArray();
+                CTurboDataSet dataset = new CTurboDataSet();
+                acm.saveVirtualTreeToDataset(dataset, CNormalDirectoryType.singelton);
+                CProgramm.shutdown();
+                acm = start();
+
+                acm.loadVirtualTreeFromDataset(dataset, CNormalDirectoryType.singelton);
+
+                Assert.Equal(names, rootNode.childNodes.Where(node => node.treeItemType == TTreeItemTypes.Directory).Select(node => node.treeItemDirectory.name).ToArray());
+            }
+        }
+
+        [Fact]
         public void clearingTheVirtualTreeTakesALinkedSeparatorAtTheEndOutOfTheNodeList()
         {
             // the events timer's ticks wait while the test works on the application

@@ -873,9 +873,11 @@ namespace IXRIRIO.TrovisView4Logic
             if (m_virtualDirectoryTreeNodeDict.ContainsKey(a_baseTreeNode.id))
             {
                 CVirtualDirectory virDirectory = (CVirtualDirectory)a_baseTreeNode.treeItemDirectory;
-                strRow[COLUMN_TREE_LINKED_ID] = m_virtualDirectoryDict[virDirectory].ToString();
+                // Keyed by its own tree-node ID: linked rows use the original's tree-node ID, so a
+                // directory ID here could name the same language row.
+                strRow[COLUMN_TREE_LINKED_ID] = a_baseTreeNode.id.ToString();
                 //add directory to language directory table
-                a_directoryLanguageTable.addRow(new string[] { m_virtualDirectoryDict[virDirectory].ToString() });
+                a_directoryLanguageTable.addRow(new string[] { strRow[COLUMN_TREE_LINKED_ID] });
                 saveLanguageDict(a_directoryLanguageTable, virDirectory.languageDict);
             }
 
@@ -892,9 +894,10 @@ namespace IXRIRIO.TrovisView4Logic
             if (m_virtualSeparatorTreeNodeDict.ContainsKey(a_baseTreeNode.id))
             {
                 CVirtualSeparator virSeparator = (CVirtualSeparator)a_baseTreeNode.treeItemSeparator;
-                strRow[COLUMN_TREE_LINKED_ID] = m_virtualSeparatorDict[virSeparator].ToString();
+                // Own tree-node ID, for the same reason as own virtual directories.
+                strRow[COLUMN_TREE_LINKED_ID] = a_baseTreeNode.id.ToString();
                 //add separator to language separator table
-                a_separatorLanguageTable.addRow(new string[] { m_virtualSeparatorDict[virSeparator].ToString() });
+                a_separatorLanguageTable.addRow(new string[] { strRow[COLUMN_TREE_LINKED_ID] });
                 saveLanguageDict(a_separatorLanguageTable, virSeparator.languageDict);
             }
 
