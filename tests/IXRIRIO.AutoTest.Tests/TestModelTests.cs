@@ -86,6 +86,18 @@ namespace IXRIRIO.AutoTest.Tests
         }
 
         [Fact]
+        public void TestControlWrapper_KeyWithOtherPath_IsRefusedAndNothingInserted()
+        {
+            string dir = TestFixture.NewTempDir();
+            string ctrlPath = Path.Combine(dir, "sequence.xml");
+            var wrapper = new CTestControl.CWrapperTestControl(new CTestLoader.RefDataContainer { Original = CTestControl.CreateNew(ctrlPath, null) });
+            wrapper.CreateWorkingCopyFromOriginal();
+            wrapper.ListTests.Insert(-1, 0, "", "Speed test", Path.Combine(dir, "a.xml"), ctrlPath);
+            Assert.Equal(-1, wrapper.ListTests.Insert(-1, 1, "", "Speed test", Path.Combine(dir, "b.xml"), ctrlPath));
+            Assert.Equal((1, 1), (wrapper.ListTests.Count, wrapper.Ref.ListTests.Count));
+        }
+
+        [Fact]
         public void TestControlWrapper_FileCannotBeWritten_IsNotReportedAsSaved()
         {
             string ctrlPath = Path.Combine(TestFixture.NewTempDir(), "missing", "sequence.xml");

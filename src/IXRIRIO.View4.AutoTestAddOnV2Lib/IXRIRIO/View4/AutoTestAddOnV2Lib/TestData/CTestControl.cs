@@ -1546,6 +1546,13 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                 {
                     try
                     {
+                        // A key is stored once with a path relative to the parent. If the same key
+                        // already maps to a different relative path, -1 is returned before the item
+                        // is inserted into either list.
+                        if (m_parent.Ref.DicTestFiles.ContainsKey(a_strKeyNameTestFile) && m_parent.Ref.DicTestFiles[a_strKeyNameTestFile] != CTestLoader.ConvertToRelativePathToParent(a_strPathFileNameParent, a_strFileNameInsert))
+                        {
+                            return -1;
+                        }
                         // An index outside 0..Count-1 appends the item in both the wrapper list
                         // and the model list.
                         if ((a_iInsert >= 0) && (a_iInsert < m_listTests.Count))
@@ -1567,23 +1574,10 @@ namespace IXRIRIO.View4.AutoTestAddOnV2Lib.TestData
                         {
                             m_parent.Ref.ListTests.Add(new CItemTest(m_parent.RefWorking) { ID = a_id, KeyNameTestFile = a_strKeyNameTestFile, TestRepetition = a_iRepetition });
                         }
-                        // Renumbering runs before the file dictionary is updated, so IDs match
-                        // positions even when the path check below returns -1.
                         ReArrange();
-                        // A key is stored once with a path relative to the parent. If the same key
-                        // already maps to a different relative path, -1 is returned, but the item
-                        // has already been inserted into both lists.
                         if (!m_parent.Ref.DicTestFiles.ContainsKey(a_strKeyNameTestFile))
                         {
                             m_parent.Ref.DicTestFiles.Add(a_strKeyNameTestFile, CTestLoader.ConvertToRelativePathToParent(a_strPathFileNameParent, a_strFileNameInsert));
-                        }
-                        else
-                        {
-                            var l_string_tmp_file_relative = CTestLoader.ConvertToRelativePathToParent(a_strPathFileNameParent, a_strFileNameInsert);
-                            if (m_parent.Ref.DicTestFiles[a_strKeyNameTestFile] != l_string_tmp_file_relative)
-                            {
-                                return -1;
-                            }
                         }
                         return a_iInsert;
                     }
